@@ -1,0 +1,7 @@
+namespace FrontEndV1_4.Common.ModelInfo {
+    public enum eSqlBuilderType { 
+        allColumns,
+        changesOnly,
+        changesDelta
+    }
+}

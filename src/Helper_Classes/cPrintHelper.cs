@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using DevExpress.XtraGrid;
+using DevExpress.XtraPivotGrid;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace FrontEndV1_4.Helper_Classes
+{
+    public class cPrintHelper
+    {
+        public static PageHeaderFooter BuildPivotHeaderFooter(PageHeaderFooter phf, String pLayoutName, int headerFontSize)
+        {
+            String Title = "";
+            String HeaderString = pLayoutName;
+            phf.Header.Content.Clear();
+            phf.Header.Content.AddRange(new[] { Title, HeaderString });
+            phf.Header.LineAlignment = BrickAlignment.Center;
+            Font headerFont = new Font(phf.Header.Font.FontFamily, headerFontSize, FontStyle.Bold);
+            phf.Header.Font = headerFont;
+            String[] FooterString = new[] { "Pages: [Page # of Pages #]",
+                                            "User: " + cEmployee.Username,
+                                            "Date: [Date Printed]" };
+            phf.Footer.Content.Clear();
+            phf.Footer.Content.AddRange(FooterString);
+            phf.Footer.LineAlignment = BrickAlignment.Center;
+            return phf;
+        }
+        public static void Print_ReceiptPrinter(XtraReport pReport)
+        {
+            if (cPrinter.ReceiptPrinterName != "")
+            {
+                try
+                {
+                    pReport.Print(cPrinter.ReceiptPrinterName);
+                }
+                catch
+                {
+                    pReport.ShowRibbonPreviewDialog();
+                }
+            }
+            else pReport.ShowRibbonPreviewDialog();
+        }
+        public static void Print_SalesOrderPrinter(XtraReport pReport)
+        {
+            if (cPrintSettings.SalesOrderPrinter != "")
+            {
+                try
+                {
+                    pReport.Print(cPrintSettings.SalesOrderPrinter);
+                }
+                catch
+                {
+                    pReport.ShowRibbonPreviewDialog();
+                }
+            }
+            else pReport.ShowRibbonPreviewDialog();
+        }
+        public static void Print_ServiceOrderPrinter(XtraReport pReport)
+        {
+            if (cPrintSettings.ServiceOrderPrinter != "")
+            {
+                try
+                {
+                    pReport.Print(cPrintSettings.ServiceOrderPrinter);
+                }
+                catch
+                {
+                    pReport.ShowRibbonPreviewDialog();
+                }
+            }
+            else pReport.ShowRibbonPreviewDialog();
+        }
+        public static void Print_ReportPrinter(XtraReport pReport)
+        {
+            if (cPrinter.ReportPrinterName != "")
+            {
+                try
+                {
+                    pReport.Print(cPrinter.ReportPrinterName);
+                }
+                catch
+                {
+                    pReport.ShowRibbonPreviewDialog();
+                }
+            }
+            else pReport.ShowRibbonPreviewDialog();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FrontEndV1_4.InvForms.Transfer
+{
+    public enum eTransType
+    {
+        Cancel,
+        Incoming,
+        Outgoing
+    }
+}
