@@ -51,7 +51,7 @@ namespace IdeaBlade.Persistence
             var t = Table;
             if (RowState == DataRowState.Added) { t.Rows.Remove(this); return; }
             AcceptChanges();
-            t.Rows.Remove(this);
+            if (RowState != DataRowState.Detached) t.Rows.Remove(this);
         }
 
         protected T GetParent<T>(EntityRelation relation) where T : Entity

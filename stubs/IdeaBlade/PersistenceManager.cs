@@ -702,7 +702,7 @@ namespace IdeaBlade.Persistence
                 if (!IsConnected)
                     throw new PersistenceManagerSaveException(new SaveResult { Exception = new PersistenceServerException("Save failed - This PersistenceManager is not currently connected - Reconnect before attempting to save", PersistenceOperation.Save) });
                 var all = (entities == null ? GetEntities(DataRowState.Added | DataRowState.Modified | DataRowState.Deleted) : entities.Cast<Entity>())
-                    .Where(e => e != null && !e.IsNullEntity && (e.RowState == DataRowState.Added || e.RowState == DataRowState.Modified || e.RowState == DataRowState.Deleted))
+                    .Where(e => e != null && !e.IsNullEntity).Select(Own).Where(e => (e.RowState == DataRowState.Added || e.RowState == DataRowState.Modified || e.RowState == DataRowState.Deleted))
                     .Distinct().ToList();
                 if (all.Count == 0) return new SaveResult { Ok = true, SaveOperation = SaveOperation.None };
                 var order = options.PersistenceOrder != null ? options.PersistenceOrder.ToList() : new List<Type>();
@@ -744,6 +744,15 @@ namespace IdeaBlade.Persistence
                     EntitiesWithErrors = errors.Count > 0 ? errors : null, SavedEntities = new EntityList<Entity>(saved), Exception = first
                 };
             }
+        }
+
+        // an entity of another manager is saved through this manager's copy of it (as ImportEntities made it)
+        Entity Own(Entity e)
+        {
+            var t = e.Table as EntityTable;
+            if (t == null || t.Manager == this || t.PrimaryKey.Length == 0 || e.RowState == DataRowState.Detached) return e;
+            var mine = Table(e.GetType());
+            return FindRow(mine, Values(e, mine, e.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current), DeletedRowsIfAny(mine)) ?? e;
         }
 
         // parents before children, from the Model's relations
