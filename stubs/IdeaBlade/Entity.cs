@@ -127,7 +127,7 @@ namespace IdeaBlade.Persistence
         public bool IsPrimaryKeyColumn { get { return IsPrimaryKey; } }
         public bool IsAutoIdentity { get; private set; }
 
-        public static EntityColumn[] GetEntityColumns(Type entityType) { return Meta.Columns(entityType).ToArray(); }
+        public static System.Collections.ObjectModel.ReadOnlyCollection<EntityColumn> GetEntityColumns(Type entityType) { return Meta.Columns(entityType).AsReadOnly(); }
         public override string ToString() { return ColumnName; }
     }
 

@@ -112,12 +112,14 @@ namespace IdeaBlade.Persistence
             ServiceOption = other.ServiceOption;
             DefaultSaveOptions = other.DefaultSaveOptions.Clone();
             IsConnected = other.IsConnected;
+            IsLoggedIn = other.IsLoggedIn;
         }
 
         public static PersistenceManager DefaultManager { get { return defaultManager ?? (defaultManager = new PersistenceManager(false)); } }
         public string DataSourceExtension { get; private set; }
         public PersistenceServiceOption ServiceOption { get; private set; }
         public bool IsConnected { get; private set; }
+        public bool IsLoggedIn { get; private set; }
         public SaveOptions DefaultSaveOptions { get; set; }
         public bool EnforceConstraints { get { return cache.EnforceConstraints; } set { cache.EnforceConstraints = value; } }
         public event EventHandler<GetEntitiesCompletedEventArgs> GetEntitiesCompleted;
@@ -134,7 +136,7 @@ namespace IdeaBlade.Persistence
         public bool Connect()
         {
             using (Open()) { }
-            IsConnected = true;
+            IsConnected = IsLoggedIn = true;
             return true;
         }
 
