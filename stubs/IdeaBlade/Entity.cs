@@ -8,14 +8,15 @@ using System.Reflection.Emit;
 
 namespace IdeaBlade.Persistence
 {
-    public abstract class Entity : DataRow
+    public abstract class Entity : DataRow, System.ComponentModel.INotifyPropertyChanged
     {
         internal bool isNull;
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected Entity(DataRowBuilder rowBuilder) : base(rowBuilder) { }
 
         protected object GetColumnValue(EntityColumn column)
         {
-            var v = this[column.ColumnName];
+            var v = RowState == DataRowState.Deleted ? this[column.ColumnName, DataRowVersion.Original] : this[column.ColumnName];
             return v == DBNull.Value ? null : v;
         }
 
@@ -24,7 +25,9 @@ namespace IdeaBlade.Persistence
             if (isNull) return;
             var c = Table.Columns[column.ColumnName];
             var nv = value == null ? DBNull.Value : Meta.Convert(value, c.DataType);
-            if (!Equals(this[c], nv)) this[c] = nv;
+            if (Equals(this[c], nv)) return;
+            this[c] = nv;
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(column.ColumnName));
         }
 
         public PersistenceManager PersistenceManager { get { return (Table as EntityTable)?.Manager; } }
