@@ -311,13 +311,14 @@ namespace IdeaBlade.Persistence
                 var eq = paged != null ? paged.Query : (EntityQuery)query;
                 var type = eq.EntityType;
                 var t = Table(type);
-                if (paged != null && fetch == FetchStrategy.CacheOnly)
+                var cacheOnly = fetch == FetchStrategy.CacheOnly || (!IsConnected && fetch != FetchStrategy.DataSourceOnly);
+                if (paged != null && cacheOnly)
                 {
                     var page = eq.Order(CachedRows(type).Where(r => eq.Matches(r, this))).Skip(paged.Offset).Take(paged.PageSize).ToList();
                     paged.IsLastPage = page.Count < paged.PageSize;
                     return page;
                 }
-                if (fetch == FetchStrategy.CacheOnly || (!IsConnected && fetch != FetchStrategy.DataSourceOnly && paged == null))
+                if (cacheOnly)
                     return eq.Order(CachedRows(type).Where(r => eq.Matches(r, this))).ToList();
                 CheckConnected(PersistenceOperation.Fetch);
                 var ctx = new SqlCtx();
