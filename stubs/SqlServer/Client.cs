@@ -227,7 +227,19 @@ namespace SqlServer.Client
             return c;
         }
 
-        string MariaDbText => CommandType == CommandType.StoredProcedure ? TSql.Name(CommandText) : TSql.ToMariaDb(CommandText);
+        string MariaDbText => CommandType == CommandType.StoredProcedure ? TSql.Name(CommandText) : ColumnLists(TSql.ToMariaDb(CommandText));
+
+        // INSERT INTO t VALUES (...) leaves out SQL Server's identity column; MariaDB needs the other columns named.
+        string ColumnLists(string sql) => Regex.Replace(sql, @"\bINSERT\s+(?:INTO\s+)?(`[^`]+`|\w+)\s*(?=VALUES\b)", m =>
+        {
+            string table = m.Groups[1].Value.Trim('`');
+            using (var c = new MySqlCommand("SELECT GROUP_CONCAT(CONCAT('`', COLUMN_NAME, '`') ORDER BY ORDINAL_POSITION) FROM information_schema.COLUMNS"
+                + " WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @t AND EXTRA NOT LIKE '%auto_increment%'", connection.Inner, Transaction?.Inner))
+            {
+                c.Parameters.AddWithValue("@t", table);
+                return c.ExecuteScalar() is string cols ? "INSERT INTO `" + table + "` (" + cols + ") " : m.Value;
+            }
+        }, RegexOptions.IgnoreCase);
 
         T Run<T>(Func<MySqlCommand, T> run)
         {

@@ -212,6 +212,7 @@ namespace SqlServer.Client
                     }
                     if (x.T == "(") depth++;
                     else if (x.T == ")") depth--;
+                    else if (x.Is("VALUES", "DEFAULT") && depth == 0) select = true;
                     else if (x.Is("CASE")) cases++;
                     else if (x.Is("END") && cases > 0) cases--;
                     toks.Add(x);
@@ -246,10 +247,14 @@ namespace SqlServer.Client
         static string Batch(string batch)
         {
             List<Stmt> stmts = new Parser(Lex(batch)).All();
+            // IF <the object exists> DROP ...: MariaDB's DROP ... IF EXISTS, which may not stand inside a block.
+            for (int i = 0; i < stmts.Count; i++)
+                if (stmts[i] is Cond c && !c.Loop && c.Else == null && c.Then is Simple d && d.Toks[0].Is("DROP") && d.Toks.Count > 2 && !d.Toks[2].Is("IF"))
+                    stmts[i] = new Simple { Toks = d.Toks.Take(2).Concat(new[] { W("IF"), W("EXISTS") }).Concat(d.Toks.Skip(2)).ToList() };
             if (stmts.All(s => s is Simple)) return string.Join(";\n", stmts.Select(s => Plain(((Simple)s).Toks)).Where(s => s != ""));
-            var sb = new StringBuilder("tsql: BEGIN NOT ATOMIC\n");
+            var sb = new StringBuilder("BEGIN NOT ATOMIC\ntsql: BEGIN\n");
             foreach (Stmt s in stmts) sb.Append(Compound(s));
-            return sb.Append("END").ToString();
+            return sb.Append("END;\nEND").ToString();
         }
 
         // One statement inside a compound block, each line ending with a semicolon.
@@ -302,7 +307,7 @@ namespace SqlServer.Client
                 case "CREATE": case "ALTER": case "DROP":
                     string kind = toks.Skip(1).Take(3).FirstOrDefault(x => x.Is(Objects) && !x.Is("OR", "UNIQUE", "CLUSTERED", "NONCLUSTERED"))?.U;
                     if (kind == "DATABASE")
-                        return lead == "ALTER" ? "" : lead + " DATABASE `" + (toks.Count > 2 ? toks[2].T : "") + "`";
+                        return lead == "ALTER" ? "" : lead + " DATABASE `" + (toks.Count > 2 ? toks[2].T : "") + "`" + (lead == "CREATE" ? " CHARACTER SET utf8mb4" : "");
                     if (kind == "PROC" || kind == "PROCEDURE")
                         return lead == "DROP" ? "DROP PROCEDURE " + Emit(Rewrite(toks.Skip(2).ToList())) : Procedure(toks);
                     if (kind == "VIEW" && lead != "DROP") return View(toks);
