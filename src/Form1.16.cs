@@ -283,7 +283,7 @@ namespace FrontEndV1_4
 					{
 						var Ids = new List<long>();
 						var cs = "Server=" + @"(localdb)\MSSQLLocalDB" + ";Initial Catalog=" + FrontEndV1_4.Settings.AppSettings.Default.localDb + "; Integrated Security=true";
-						using (var sqlCon = new System.Data.SqlClient.SqlConnection(cs))
+						using (var sqlCon = new SqlServer.Client.SqlConnection(cs))
 						{
 							var restoreStrategy = new RestoreStrategy(true, true, MergeStrategy.OverwriteChanges);
 
@@ -298,7 +298,7 @@ namespace FrontEndV1_4
 
 							sqlCon.Open();
 
-							using (var listCmd = new System.Data.SqlClient.SqlCommand("SELECT * FROM LocalDataCopy", sqlCon))
+							using (var listCmd = new SqlServer.Client.SqlCommand("SELECT * FROM LocalDataCopy", sqlCon))
 							{
 								using (var r = listCmd.ExecuteReader())
 								{
@@ -338,7 +338,7 @@ namespace FrontEndV1_4
 
 							foreach (var secretId in Ids)
 							{
-								using (var delCmd = new System.Data.SqlClient.SqlCommand("DELETE FROM LocalDataCopy WHERE Id = @id", sqlCon))
+								using (var delCmd = new SqlServer.Client.SqlCommand("DELETE FROM LocalDataCopy WHERE Id = @id", sqlCon))
 								{
 									delCmd.Parameters.AddWithValue("@id", secretId);
 									delCmd.ExecuteNonQuery();

@@ -14,7 +14,7 @@ using IdeaBlade.Persistence;
 using FrontEndV1_4.Services;
 using MSEnum;
 using DevExpress.LookAndFeel;
-using System.Data.SqlClient;
+using SqlServer.Client;
 using Microsoft.SqlServer.Management.Smo;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.Design;

@@ -17,7 +17,7 @@ using Model;
 using WindowsApplication2;
 using System.Reflection;
 using System.IO;
-using System.Data.SqlClient;
+using SqlServer.Client;
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
 using System.Runtime.Remoting.Contexts;

@@ -3,7 +3,7 @@ using IdeaBlade.Util;
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.SqlClient;
+using SqlServer.Client;
 using System.IO;
 using System.IO.Compression;
 using System.Security.Cryptography;

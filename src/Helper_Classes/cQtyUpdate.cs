@@ -17,7 +17,7 @@ using System.Linq;
 using System.Data;
 using System.Collections;
 using IdeaBlade.Persistence;
-using System.Data.SqlClient;
+using SqlServer.Client;
 
 namespace FrontEndV1_4.Helper_Classes
 {
