@@ -227,7 +227,7 @@ namespace SqlServer.Client
             return c;
         }
 
-        string MariaDbText => CommandType == CommandType.StoredProcedure ? TSql.Name(CommandText) : ColumnLists(TSql.ToMariaDb(CommandText));
+        string MariaDbText => CommandType == CommandType.StoredProcedure ? TSql.Name(CommandText) : ColumnLists(TSql.ToMariaDb(CommandText) is string t && t.Trim() != "" ? t : "DO 0");
 
         // INSERT INTO t VALUES (...) leaves out SQL Server's identity column; MariaDB needs the other columns named.
         string ColumnLists(string sql) => Regex.Replace(sql, @"\bINSERT\s+(?:INTO\s+)?(`[^`]+`|\w+)\s*(?=VALUES\b)", m =>
@@ -268,21 +268,35 @@ namespace SqlServer.Client
         public new SqlDataReader ExecuteReader(CommandBehavior behavior) => Run(c => new SqlDataReader(c.ExecuteReader(behavior)));
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader(behavior);
 
-        // RESTORE DATABASE name FROM DISK = file: the file is a SQL script (a dump) that is run into a new database of that name.
+        // BACKUP DATABASE name TO DISK = file writes the database as a SQL script (a dump); RESTORE DATABASE name FROM DISK = file
+        // runs such a script into a new database of that name.
         bool Restore()
         {
-            Match m = Regex.Match(CommandText, @"^\s*restore\s+database\s+(\[[^\]]+\]|\w+)\s+from\s+disk\s*=\s*(@\w+|N?'(?:[^']|'')*')", RegexOptions.IgnoreCase);
+            Match m = Regex.Match(CommandText, @"^\s*(backup|restore)\s+database\s+(\[[^\]]+\]|\w+)\s+(?:to|from)\s+disk\s*=\s*(@\w+|N?'(?:[^']|'')*')", RegexOptions.IgnoreCase);
             if (!m.Success) return false;
-            string db = TSql.Name(m.Groups[1].Value), file = m.Groups[2].Value;
+            string db = TSql.Name(m.Groups[2].Value), file = m.Groups[3].Value;
             file = file.StartsWith("@") ? Convert.ToString(parameters[file].Value) : file.Substring(file.IndexOf('\'') + 1).TrimEnd('\'').Replace("''", "'");
-            string script = File.ReadAllText(file);
             try
             {
-                using (var c = new MySqlCommand("DROP DATABASE IF EXISTS `" + db + "`; CREATE DATABASE `" + db + "`; USE `" + db + "`;", connection.Inner)) c.ExecuteNonQuery();
-                foreach (string batch in TSql.Batches(script))
-                    using (var c = new MySqlCommand(TSql.ToMariaDb(batch), connection.Inner)) c.ExecuteNonQuery();
+                if (m.Groups[1].Value.Equals("backup", StringComparison.OrdinalIgnoreCase))
+                {
+                    var b = new MySqlConnectionStringBuilder(new SqlConnectionStringBuilder(connection.ConnectionString).ToMariaDb());
+                    var psi = new System.Diagnostics.ProcessStartInfo("mariadb-dump", "-h " + b.Server + " -P " + b.Port + " -u " + b.UserID + " --single-transaction --skip-triggers --result-file=\"" + file + "\" " + db)
+                        { UseShellExecute = false, RedirectStandardError = true };
+                    psi.EnvironmentVariables["MYSQL_PWD"] = b.Password;
+                    using (var p = System.Diagnostics.Process.Start(psi))
+                    {
+                        string err = p.StandardError.ReadToEnd();
+                        p.WaitForExit();
+                        if (p.ExitCode != 0) throw new SqlException(err.Trim(), 3201, null);
+                    }
+                    return true;
+                }
+                string script = File.ReadAllText(file);
+                using (var c = new MySqlCommand("DROP DATABASE IF EXISTS `" + db + "`; CREATE DATABASE `" + db + "` CHARACTER SET utf8mb4; USE `" + db + "`;", connection.Inner)) c.ExecuteNonQuery();
+                using (var c = new MySqlCommand(script, connection.Inner) { CommandTimeout = 0 }) c.ExecuteNonQuery();
             }
-            catch (Exception e) { throw SqlException.From(e); }
+            catch (MySqlException e) { throw SqlException.From(e); }
             return true;
         }
     }

@@ -303,7 +303,9 @@ namespace SqlServer.Client
                 case "RAISERROR": case "THROW":
                     Tok msg = toks.FirstOrDefault(x => x.K == K.Str);
                     return "SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = " + (msg != null ? Emit(new[] { msg }) : "'error'");
-                case "USE": return "USE `" + Name(Emit(toks.Skip(1))) + "`";
+                case "USE":
+                    string db = toks.Count > 1 ? toks[1].T : "";
+                    return db.Equals("master", StringComparison.OrdinalIgnoreCase) ? "" : "USE `" + db + "`";
                 case "CREATE": case "ALTER": case "DROP":
                     string kind = toks.Skip(1).Take(3).FirstOrDefault(x => x.Is(Objects) && !x.Is("OR", "UNIQUE", "CLUSTERED", "NONCLUSTERED"))?.U;
                     if (kind == "DATABASE")
@@ -436,7 +438,7 @@ namespace SqlServer.Client
                     Tok al = i + 3 < src.Count ? src[i + 3] : null;
                     bool alias = al != null && (al.K == K.Ident || (al.K == K.Word && !NotAlias.Contains(al.U)));
                     o.Add(new Tok(K.Word, "(" + sub + ")", x.Pre));
-                    if (!alias) o.Add(W("AS " + after.T));
+                    if (!alias) o.Add(W("AS `" + after.T + "`"));
                     i += 2; continue;
                 }
                 if ((x.K == K.Word || x.K == K.Ident) && x.T.Equals("dbo", StringComparison.OrdinalIgnoreCase) && next?.T == ".") { i++; continue; }
