@@ -51,7 +51,6 @@ namespace SqlServer.Client
                 || name.Equals("(localdb)", StringComparison.OrdinalIgnoreCase) || name.Equals("localhost", StringComparison.OrdinalIgnoreCase)
                 || name.Equals(Environment.MachineName, StringComparison.OrdinalIgnoreCase);
             if (!local) host = name;
-            if (!local && ds.Contains(",") && uint.TryParse(ds.Substring(ds.LastIndexOf(',') + 1), out uint dsPort)) port = dsPort;
             if (!local && !IntegratedSecurity && UserID != "") { user = UserID; pwd = Password; }
             string db = InitialCatalog;
             if (db.Equals("master", StringComparison.OrdinalIgnoreCase)) db = "";
