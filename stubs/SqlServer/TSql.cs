@@ -626,6 +626,7 @@ namespace SqlServer.Client
             var nameToks = new List<Tok>();
             for (; i < toks.Count && (toks[i].K == K.Word || toks[i].K == K.Ident || toks[i].T == ".") && !toks[i].Is("AS"); i++) nameToks.Add(toks[i]);
             string name = Name(Emit(nameToks.Select(x => x.K == K.Ident ? new Tok(K.Word, "[" + x.T + "]") : x)));
+            if (i + 1 < toks.Count && toks[i].T == "(" && (toks[i + 1].T == ")" || toks[i + 1].Is("IN", "OUT", "INOUT"))) return Emit(toks);
             var ps = new List<string>(); var ins = new List<string>(); var outs = new List<string>();
             int depth = 0;
             while (i < toks.Count && !(depth <= 0 && toks[i].Is("AS")))
