@@ -212,6 +212,7 @@ namespace SqlServer.Client
                     }
                     if (x.T == "(") depth++;
                     else if (x.T == ")") depth--;
+                    else if (x.Is("VALUES", "DEFAULT") && depth == 0) select = true;
                     else if (x.Is("CASE")) cases++;
                     else if (x.Is("END") && cases > 0) cases--;
                     toks.Add(x);
@@ -246,10 +247,14 @@ namespace SqlServer.Client
         static string Batch(string batch)
         {
             List<Stmt> stmts = new Parser(Lex(batch)).All();
+            // IF <the object exists> DROP ...: MariaDB's DROP ... IF EXISTS, which may not stand inside a block.
+            for (int i = 0; i < stmts.Count; i++)
+                if (stmts[i] is Cond c && !c.Loop && c.Else == null && c.Then is Simple d && d.Toks[0].Is("DROP") && d.Toks.Count > 2 && !d.Toks[2].Is("IF"))
+                    stmts[i] = new Simple { Toks = d.Toks.Take(2).Concat(new[] { W("IF"), W("EXISTS") }).Concat(d.Toks.Skip(2)).ToList() };
             if (stmts.All(s => s is Simple)) return string.Join(";\n", stmts.Select(s => Plain(((Simple)s).Toks)).Where(s => s != ""));
-            var sb = new StringBuilder("tsql: BEGIN NOT ATOMIC\n");
+            var sb = new StringBuilder("BEGIN NOT ATOMIC\ntsql: BEGIN\n");
             foreach (Stmt s in stmts) sb.Append(Compound(s));
-            return sb.Append("END").ToString();
+            return sb.Append("END;\nEND").ToString();
         }
 
         // One statement inside a compound block, each line ending with a semicolon.
@@ -298,11 +303,13 @@ namespace SqlServer.Client
                 case "RAISERROR": case "THROW":
                     Tok msg = toks.FirstOrDefault(x => x.K == K.Str);
                     return "SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = " + (msg != null ? Emit(new[] { msg }) : "'error'");
-                case "USE": return "USE `" + Name(Emit(toks.Skip(1))) + "`";
+                case "USE":
+                    string db = toks.Count > 1 ? toks[1].T : "";
+                    return db.Equals("master", StringComparison.OrdinalIgnoreCase) ? "" : "USE `" + db + "`";
                 case "CREATE": case "ALTER": case "DROP":
                     string kind = toks.Skip(1).Take(3).FirstOrDefault(x => x.Is(Objects) && !x.Is("OR", "UNIQUE", "CLUSTERED", "NONCLUSTERED"))?.U;
                     if (kind == "DATABASE")
-                        return lead == "ALTER" ? "" : lead + " DATABASE `" + (toks.Count > 2 ? toks[2].T : "") + "`";
+                        return lead == "ALTER" ? "" : lead + " DATABASE `" + (toks.Count > 2 ? toks[2].T : "") + "`" + (lead == "CREATE" ? " CHARACTER SET utf8mb4" : "");
                     if (kind == "PROC" || kind == "PROCEDURE")
                         return lead == "DROP" ? "DROP PROCEDURE " + Emit(Rewrite(toks.Skip(2).ToList())) : Procedure(toks);
                     if (kind == "VIEW" && lead != "DROP") return View(toks);
@@ -431,7 +438,7 @@ namespace SqlServer.Client
                     Tok al = i + 3 < src.Count ? src[i + 3] : null;
                     bool alias = al != null && (al.K == K.Ident || (al.K == K.Word && !NotAlias.Contains(al.U)));
                     o.Add(new Tok(K.Word, "(" + sub + ")", x.Pre));
-                    if (!alias) o.Add(W("AS " + after.T));
+                    if (!alias) o.Add(W("AS `" + after.T + "`"));
                     i += 2; continue;
                 }
                 if ((x.K == K.Word || x.K == K.Ident) && x.T.Equals("dbo", StringComparison.OrdinalIgnoreCase) && next?.T == ".") { i++; continue; }
@@ -619,6 +626,7 @@ namespace SqlServer.Client
             var nameToks = new List<Tok>();
             for (; i < toks.Count && (toks[i].K == K.Word || toks[i].K == K.Ident || toks[i].T == ".") && !toks[i].Is("AS"); i++) nameToks.Add(toks[i]);
             string name = Name(Emit(nameToks.Select(x => x.K == K.Ident ? new Tok(K.Word, "[" + x.T + "]") : x)));
+            if (i + 1 < toks.Count && toks[i].T == "(" && (toks[i + 1].T == ")" || toks[i + 1].Is("IN", "OUT", "INOUT"))) return Emit(toks);
             var ps = new List<string>(); var ins = new List<string>(); var outs = new List<string>();
             int depth = 0;
             while (i < toks.Count && !(depth <= 0 && toks[i].Is("AS")))
