@@ -17,7 +17,6 @@ using DevExpress.LookAndFeel;
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Smo;
 using DevExpress.XtraReports;
-using DevExpress.XtraReports.Design;
 using Microsoft.SqlServer.Management.Common;
 using Model.Unmapped;
 using Model.Unmapped.Layaways;

@@ -11,7 +11,6 @@ using System.Net.Http;
 using Model;
 using Model.DomainModel;
 using System.Data.SqlClient;
-using DevExpress.XtraPrintingLinks;
 using System.Deployment.Application;
 using MSEnum;
 using DevExpress.XtraEditors;

@@ -7,7 +7,6 @@ using IdeaBlade.Persistence;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraEditors.Repository;
 
 namespace FrontEndV1_4.CustForms

@@ -1,6 +1,5 @@
 using IdeaBlade.Persistence;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using FrontEndV1_4.Settings;
 using Model;

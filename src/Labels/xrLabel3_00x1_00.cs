@@ -14,7 +14,6 @@ using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 using FrontEndV1_4.Helper_Classes;
 using System;
-using DevExpress.XtraReports.Native;
 using System.Reflection.Emit;
 using System.Windows.Forms;
 using FrontEndV1_4;

@@ -12,7 +12,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using PaymentProcessing;
 using DevExpress.Accessibility;
-using DevExpress.XtraReports.Parameters;
 using PaymentProcessing.PSI;
 
 namespace FrontEndV1_4.Prompts

@@ -7,7 +7,6 @@ using FrontEndV1_4.Helper_Classes;
 using Model;
 using System.Diagnostics;
 using FrontEndV1_4.Classes;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraGrid.Columns;
 using ExceptionHandlingUtility;
 using FrontEndV1_4.NxlpValidation;

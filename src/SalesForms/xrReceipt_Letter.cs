@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using FrontEndV1_4.Helper_Classes;
 using Model;
-using Document = DevExpress.XtraPrinting.Document;
 
 #endregion
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using FrontEndV1_4;
-using DevExpress.XtraPrintingLinks;
 using System.IO;
 using Model;
 using FrontEndV1_4.Helper_Classes;

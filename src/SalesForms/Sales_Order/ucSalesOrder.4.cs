@@ -1,9 +1,6 @@
-using DevExpress.Printing;
-using DevExpress.Printing.Preview;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Helper_Classes.Print.Reports.SalesOrder;
@@ -27,7 +24,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraReports.UserDesigner;
 using DevExpress.DataProcessing;
 using DevExpress.XtraGrid.Views.Grid.Handler;
 using DevExpress.XtraBars.Ribbon;

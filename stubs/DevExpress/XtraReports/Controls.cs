@@ -188,6 +188,7 @@ namespace DevExpress.XtraReports.UI
         public bool AutoModule { get; set; }
         public bool ShowText { get; set; } = true;
         public BarCodeOrientation BarCodeOrientation { get; set; }
+        public TextAlignment Alignment { get; set; }
         internal override string PrintText(ReportRenderer r) => "|||" + (Text ?? "") + "|||";
     }
 
@@ -243,6 +244,7 @@ namespace DevExpress.XtraReports.UI
     public class Band : XRControl
     {
         public PageBreak PageBreak { get; set; }
+        public bool Expanded { get; set; } = true;
         public bool KeepTogetherWithDetailReports { get; set; }
         public override string Text { get => ""; set { } }
     }

@@ -53,6 +53,7 @@ namespace DevExpress.XtraReports.UI
         public bool ShowPrintMarginsWarning { get; set; } = true;
         public bool ShowPrintStatusDialog { get; set; } = true;
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
+        public List<IComponent> ComponentStorage { get; } = new List<IComponent>();
         public PrintingSystemBase PrintingSystem { get; }
         public PageList Pages => PrintingSystem.Pages;
         public ExportOptions ExportOptions => PrintingSystem.ExportOptions;
