@@ -427,12 +427,9 @@ namespace DevExpress.XtraReports.UI
         {
             List<object> rows;
             var parent = lv.Parent?.Owner;
-            if (lv is DetailReportBand && (lv.DataSource == null || ReferenceEquals(lv.DataSource, parent?.DataSource)))
-            {
-                if (string.IsNullOrEmpty(lv.DataMember)) rows = lv.DataSource == null ? new List<object> { null } : new List<object>();
-                else rows = List(Field(parentRow, Strip(lv.DataMember, parent?.DataMember), out _), "");
-            }
-            else rows = List(lv.DataSource, lv.DataMember);
+            if (lv is DetailReportBand && !string.IsNullOrEmpty(lv.DataMember) && (lv.DataSource == null || ReferenceEquals(lv.DataSource, parent?.DataSource)))
+                rows = List(Field(parentRow, Strip(lv.DataMember, parent?.DataMember), out _), "");
+            else rows = lv is DetailReportBand && lv.DataSource == null ? new List<object> { null } : List(lv.DataSource, lv.DataMember);
             if (!string.IsNullOrWhiteSpace(lv.FilterString)) rows = rows.Where(r => Match(r, lv.FilterString, lv.DataMember)).ToList();
             return rows;
         }
