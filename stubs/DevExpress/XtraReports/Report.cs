@@ -200,7 +200,7 @@ namespace DevExpress.XtraReports.UI
                     for (int k = n - 1; k >= changed; k--) foreach (var f in g.Footers.Where(b => b.Level == g.Levels[k])) PrintBand(f);
                 }
                 lv.index = i;
-                for (int k = changed; k < n && (i == 0 || changed < n); k++) foreach (var h in g.Headers.Where(b => b.Level == g.Levels[k])) PrintBand(h);
+                for (int k = changed; k < n; k++) foreach (var h in g.Headers.Where(b => b.Level == g.Levels[k])) PrintBand(h);
                 foreach (var d in bands.OfType<DetailBand>()) PrintBand(d);
                 foreach (var d in bands.OfType<DetailReportBand>().OrderBy(b => b.Level).ToList())
                 {
@@ -209,7 +209,7 @@ namespace DevExpress.XtraReports.UI
                 }
             }
             lv.index = rows.Count - 1;
-            for (int k = n - 1; k >= 0; k--) foreach (var f in g.Footers.Where(b => b.Level == g.Levels[k])) PrintBand(f);
+            for (int k = n - 1; k >= 0 && rows.Count > 0; k--) foreach (var f in g.Footers.Where(b => b.Level == g.Levels[k])) PrintBand(f);
             PrintBand(bands.OfType<ReportFooterBand>().FirstOrDefault());
             if (top && !sub)
             {
