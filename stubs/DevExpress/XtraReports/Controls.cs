@@ -97,7 +97,9 @@ namespace DevExpress.XtraReports.UI
         public float TopF { get => LocationFloat.Y; set => LocationFloat = new PointFloat(LocationFloat.X, value); }
         public PaddingInfo Padding { get; set; }
         public TextAlignment TextAlignment { get; set; }
-        public Font Font { get; set; }
+        Font font;
+        static readonly Font DefaultFont = new Font("Times New Roman", 9.75F);
+        public Font Font { get => font ?? Parent?.Font ?? DefaultFont; set => font = value; }
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }
         public Color BorderColor { get; set; }
