@@ -14,7 +14,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.UI.WinForms;
 using IdeaBlade.Util;
 using Model;
-using WindowsApplication2;
 using System.Reflection;
 using System.IO;
 using System.Data.SqlClient;
