@@ -8,17 +8,12 @@ using Model;
 using DevExpress.XtraEditors;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors.Repository;
-using EvvaVikSales2012.Properties;
-using EvvaVikSales2012;
-using EvvaVikSales2012.Controls;
 using System.Net.Mail;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Security.Cryptography;
 using System.Web;
 using System.Deployment.Application;
-using CalraRelPOS2012;
-using CalraRelPOS2012.Controls;
 
 namespace FrontEndV1_4
 {

@@ -6,14 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 
-using CPUFramework;
-using ExceptionsNS;
-using CPUWin;
 using Model;
-using ModelView;
-using MSEnum;
-using SolomonConnect;
-using Presentation;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 

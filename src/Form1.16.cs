@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using FrontEndV1_4.CustForms;
 using FrontEndV1_4.Helper_Classes;
-using FrontEndV1_4.InventoryForms;
 using FrontEndV1_4.SalesForms;
 using FrontEndV1_4.Services;
 using FrontEndV1_4.Setup;

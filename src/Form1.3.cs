@@ -12,7 +12,6 @@ using FrontEndV1_4.Prompts;
 using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Persistence;
 using FrontEndV1_4.Services;
-using MSEnum;
 using DevExpress.LookAndFeel;
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Smo;

@@ -13,10 +13,8 @@ using Model.DomainModel;
 using System.Data.SqlClient;
 using DevExpress.XtraPrintingLinks;
 using System.Deployment.Application;
-using MSEnum;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using AppHelper.Helper_Classes;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 

@@ -12,7 +12,6 @@ using IdeaBlade.Util;
 using FrontEndV1_4.Prompts;
 using FrontEndV1_4.Helper_Classes;
 using Model;
-using Transaction;
 using System.Deployment.Application;
 using FSettings = FrontEndV1_4.Settings;
 

@@ -10,8 +10,6 @@ using IdeaBlade.Persistence.Rdb;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid;
 
-using ExceptionHandlingUtility;
-using Transaction;
 using DevExpress.XtraEditors.Mask;
 using System.Net.Http;
 

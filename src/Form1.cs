@@ -15,7 +15,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 using System.Collections.Generic;
 using System.Threading;
-using Transaction;
 using System.Windows.Forms.VisualStyles;
 using Microsoft.SqlServer.Management.Smo;
 using FrontEndV1_4.SalesForms;

@@ -25,7 +25,6 @@ using System.Net.Http.Headers;
 using FrontEndV1_4.Helper_Classes;
 using System.Data;
 using MercuryShield;
-using FrontEndV1_4.DownloadManager;
 using FrontEndV1_4.Settings;
 
 namespace FrontEndV1_4 {

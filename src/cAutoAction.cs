@@ -11,7 +11,6 @@ using System.Deployment;
 
 using Microsoft.SqlServer.Management.Smo;
 using FrontEndV1_4.Helper_Classes;
-using FrontEndV1_4.Model_Classes;
 
 namespace FrontEndV1_4
 {

@@ -14,7 +14,6 @@ using FrontEndV1_4.SalesForms;
 using System.Xml.Linq;
 using FrontEndV1_4.EpsClasses;
 using FrontEndV1_4.Settings;
-using MSEnum;
 
 namespace FrontEndV1_4
 {

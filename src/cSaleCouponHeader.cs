@@ -7,8 +7,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using IdeaBlade.Util;
-using Transaction;
-using ExceptionHandlingUtility;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -18,7 +16,6 @@ using DevExpress.Skins;
 
 using System.Net.Sockets;
 using System.ServiceModel;
-using AppHelper;
 using FrontEndV1_4.Helper_Classes;
 
 namespace FrontEndV1_4

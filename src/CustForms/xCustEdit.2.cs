@@ -11,7 +11,6 @@ namespace FrontEndV1_4.CustForms {
     using Model;
     using AppHelper;
     using FrontEndV1_4.Helper_Classes;
-    using FrontEndV1_4.Helper_Classes.EntityHelpers;
 
     public partial class xCustEdit : DevExpress.XtraEditors.XtraForm {
         private void SaveFields() {

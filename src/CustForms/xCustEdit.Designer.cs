@@ -4,13 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using IdeaBlade.Util;
 using Model;
-using FrontEnd.Utilities;
 using DevExpress.XtraGrid.Columns;
 using System.Transactions;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using AppLib.AWS;
 using System.Collections.Concurrent;
 using Model.Unmapped;
 

@@ -17,8 +17,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 
 using FrontEndV1_4.Helper_Classes;
-using FrontEndV1_4.WS_Helper_Classes;
-using FrontEndV1_4.RetailWS;
 
 using IdeaBlade.Persistence;
 using Model;

@@ -4,7 +4,6 @@ using FrontEndV1_4.Helper_Classes;
 using System;
 using FrontEndV1_4.Prompts;
 using DevExpress.XtraEditors;
-using FrontEndV1_4.Prompts.EPS;
 
 
 namespace FrontEndV1_4.EpsClasses

@@ -11,9 +11,7 @@
  */
 using System;
 using Model;
-using Transaction;
 using MercuryShield;
-using MSEnum;
 using DevExpress.XtraEditors;
 using FrontEndV1_4.Properties;
 using System.Windows.Forms;

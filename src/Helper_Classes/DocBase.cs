@@ -1,6 +1,5 @@
 using System;
 using Model;
-using Transaction;
 using System.Collections.Generic;
 using System.Linq;
 using IdeaBlade.Persistence;

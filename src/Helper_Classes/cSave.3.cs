@@ -2,7 +2,6 @@ using FrontEndV1_4.Settings;
 using IdeaBlade.Persistence;
 using IdeaBlade.Util;
 using Model;
-using MSEnum;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Model;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using AppHelper;
 
 
 namespace FrontEndV1_4.Helper_Classes

@@ -1,6 +1,4 @@
-using FrontEndV1_4.Classes;
 using FrontEndV1_4.EpsClasses;
-using FrontEndV1_4.GlobalSettings;
 using IdeaBlade.Persistence;
 using Model;
 using System;

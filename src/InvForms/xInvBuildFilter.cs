@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using FrontEndV1_4.DBForms;
 using FrontEndV1_4.Helper_Classes;
-using FrontEndV1_4.InvClasses;
 
 namespace FrontEndV1_4.InvForms
 {

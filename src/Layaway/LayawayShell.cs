@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
-using FrontEndV1_4.Ajax;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Services;
-using FrontEndV1_4.ToolForms;
 using IdeaBlade.Persistence;
 using Model.BO;
 using Model.Unmapped.Layaways;

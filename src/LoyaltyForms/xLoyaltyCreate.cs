@@ -18,7 +18,6 @@ using DevExpress.XtraPrinting;
 using System.Windows.Threading;
 using DevExpress.XtraGrid.Columns;
 using FrontEndV1_4.Common;
-using CommonForms;
 using FrontEndV1_4.EpsClasses;
 using FrontEndV1_4.Common.ModelInfo;
 using FrontEndV1_4.ModelHelpers;

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using FrontEndV1_4.Helper_Classes;
 using Newtonsoft.Json;
 using FrontEndV1_4.Common;
-using Transaction;
 using FrontEndV1_4.EpsClasses;
 using FrontEndV1_4.Settings;
 

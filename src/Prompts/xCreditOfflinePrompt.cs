@@ -10,10 +10,8 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using PaymentProcessing;
 using DevExpress.Accessibility;
 using DevExpress.XtraReports.Parameters;
-using PaymentProcessing.PSI;
 
 namespace FrontEndV1_4.Prompts
 {

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using FrontEndV1_4.Enums;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Settings;
 using IdeaBlade.Persistence;

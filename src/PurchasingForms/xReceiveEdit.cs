@@ -10,7 +10,6 @@ using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Prompts;
 using FrontEndV1_4.Settings;
 
-using FrontEndV4.Controls;
 
 using FrontEndV1_4.Reports;
 
@@ -20,7 +19,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using Utilities;
 using IdeaBlade.Persistence;
 using Model;
 

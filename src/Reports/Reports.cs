@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
-using FrontEndV1_4.Finance;
 using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Persistence;
 using Model;

@@ -7,7 +7,6 @@ using DevExpress.XtraReports.UI;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using FrontEndV1_4;
-using AppHelper;
 using DevExpress.XtraPrinting;
 
 namespace FrontEndV1_4.Reports

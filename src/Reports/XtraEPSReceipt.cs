@@ -7,7 +7,6 @@ using DevExpress.XtraReports.UI;
 using System.Drawing.Printing;
 using Model;
 
-using FrontEndV1_4.Objects.ModelClasses;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.EpsClasses;
 

@@ -5,7 +5,7 @@ using System.Linq;
 using FrontEndV1_4.Filters;
 using Model;
 using FrontEndV1_4.Helper_Classes;
-using ReportsV1_4;
+using Helper;
 
 namespace FrontEndV1_4.Reports
 {

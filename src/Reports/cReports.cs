@@ -10,8 +10,6 @@ using DevExpress.XtraReports.UI;
 using System;
 using Model;
 using FrontEndV1_4.Helper_Classes;
-using Application.Controls;
-using FrontEndV1_4.Layouts;
 using DevExpress.XtraPrinting.BarCode;
 using FrontEndV1_4.Filters;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
-using FrontEndV1_4.ControlsCustom.cRepoItems;
 using FrontEndV1_4.Filters;
 using FrontEndV1_4.Helper_Classes;
 using DevExpress.XtraPivotGrid;

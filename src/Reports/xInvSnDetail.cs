@@ -9,7 +9,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using DevExpress.XtraEditors;
 using Model;
-using FrontEndV1_4.EntityFunctions;
 
 namespace FrontEndV1_4.Reports
 {

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using FrontEndV1_4.Classes;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Prompts;
 using IdeaBlade.Persistence;

@@ -3,9 +3,7 @@ using System.Drawing.Printing;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using MSEnum;
 using Model;
-using AppHelper;
 
 namespace FrontEndV1_4.Reports {
      public class xrSalesByCatg : DevExpress.XtraReports.UI.XtraReport {

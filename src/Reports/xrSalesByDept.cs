@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using FrontEndV1_4.IdeaAlign;
 using Model;
-using MSEnum;
 
 
 namespace FrontEndV1_4.Reports

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MSEnum;
 
 namespace FrontEndV1_4.SalesForms
 {

@@ -15,16 +15,10 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors.Designer.Utils;
 using DevExpress.Data.Filtering;
-using MSEnum;
 using System.Xml.Linq;
 using System.Windows.Forms.VisualStyles;
 using FrontEndV1_4.InvForms;
 using FrontEndV1_4.Helper_Classes;
-using FrontEndV1_4.CouponForms;
-using FrontEndV1_4.LocalForms;
-using FrontEndV1_4.MainMenu;
-using FrontEndV1_4.MessageList;
-using FrontEndV1_4.HelperClass;
 
 namespace FrontEndV1_4.SalesForms
 {

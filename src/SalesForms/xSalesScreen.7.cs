@@ -5,8 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using IdeaBlade.Persistence;
 
-using Backoffice.ReportForms;
-using Backoffice.UtilityForms;
 
 namespace FrontEndV1_4.SalesForms
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 
-using Utilities.Forms;
 
 namespace FrontEndV1_4.SalesForms
 {

@@ -25,7 +25,6 @@ using System.ServiceModel;
 using IdeaBlade.Persistence;
 
 using Model;
-using Transaction;
 
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Settings;

@@ -1,6 +1,5 @@
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using ExceptionHandlingUtility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,10 +8,8 @@ using System.Net.NetworkInformation;
 using System.ComponentModel;
 using System.Data.Common;
 using FrontEndV1_4.Helper_Classes;
-using MSEnum;
 using Model;
 using Model.Unmapped.Vouchers;
-using AppHelper;
 using Model.Workshops;
 namespace FrontEndV1_4.Services
 {

@@ -9,7 +9,6 @@ using Model.Customers;
 using ModelsPhase2_2.Properties;
 using ModelsPhase2_2.Security;
 using Model.Unmapped.Lookups;
-using ExceptionHandlingUtility;
 namespace FrontEndV1_4.Services
 {
     public static class InventoryLookupService

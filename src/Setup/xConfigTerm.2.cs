@@ -9,19 +9,11 @@ using DevExpress.XtraPrinting;
 using DevExpress.Utils;
 using FrontEndV1_4.ModelHelpers;
 using FrontEndV1_4.Settings;
-using FrontEndV1_4.Settings.Extensions;
-using FrontEndV1_4.ModelHelpers.DTOMgrs;
-using FrontEndV1_4.Setup.Forms;
 using Microsoft.SqlServer.Management.Smo;
-using FrontEndV1_4.Settings.Extensions.Preferences.Model;
-using FrontEndV1_4.Models;
-using FrontEndV1_4.Services.Print;
 using IdeaBlade.Persistence;
 using Model;
-using FrontEndV1_4.Models.Settings.RegisterInfo.Request;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using FrontEndV1_4.SalesForms;
-using FrontEndV1_4.Settings.Preferences.Model;
 
 namespace FrontEndV1_4.Setup
 {

@@ -16,7 +16,6 @@ using FrontEndV1_4.Reports;
 using FrontEndV1_4.Settings;
 using DevExpress.XtraReports.UI;
 using DevExpress.LookAndFeel;
-using HardwareHelperLib;
 using System.Runtime.Remoting.Contexts;
 
 namespace FrontEndV1_4.Setup

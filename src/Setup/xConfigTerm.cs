@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PosServices;
 using DevExpress;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -14,7 +13,6 @@ using System.Net.Http;
 using System.Drawing.Printing;
 using Newtonsoft.Json;
 using System.IO;
-using AppHelper;
 using DevExpress.Skins;
 
 using Newtonsoft.Json.Linq;

@@ -18,7 +18,6 @@ using FrontEndV1_4.PurchaseForms;
 using FrontEndV1_4.Reports;
 using FrontEndV1_4.CustForms;
 using FrontEndV1_4.SalesForms.Estimates;
-using FrontEndV1_4.SalesForms.ServiceOrder;
 using FrontEndV1_4.EmpForms;
 using FrontEndV1_4.EpsClasses;
 using FrontEndV1_4.Technician;

@@ -1,4 +1,3 @@
-using MSEnum;
 using System;
 using System.Net;
 using System.Net.Http;

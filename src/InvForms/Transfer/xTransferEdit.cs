@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using IdeaBlade.Persistence;
 using FrontEndV1_4.Helper_Classes;
-using FrontEndV1_4.TransactionForms;
 using FrontEndV1_4.Settings;
 
 namespace FrontEndV1_4.InvForms.Transfer

@@ -9,12 +9,10 @@ using DevExpress.XtraEditors.Repository;
 using FrontEndV1_4.CustForms;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.InvForms;
-using FrontEndV1_4.Mgmt.Utilities.Receipts.DocHeaders;
 using FrontEndV1_4.Prompts;
 using FrontEndV1_4.Settings;
 using IdeaBlade.Persistence;
 using Model;
-using AppHelper;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using AppHelper;
 using DevExpress.XtraEditors;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Settings;

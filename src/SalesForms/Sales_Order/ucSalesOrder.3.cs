@@ -13,8 +13,6 @@ using Model;
 using FrontEndV1_4.SalesForms.SalesOrder;
 using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Util;
-using Transaction;
-using AuthorizeNet;
 using FrontEndV1_4.Settings;
 using IdeaBlade.Persistence.Linq.Expressions;
 using FrontEndV1_4.Prompts;

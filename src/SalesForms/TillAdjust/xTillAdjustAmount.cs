@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using FrontEndV1_4.Buttons;
 using FrontEndV1_4.Prompts;
 
 namespace FrontEndV1_4.SalesForms.TillAdjust

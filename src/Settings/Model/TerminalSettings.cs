@@ -12,7 +12,6 @@ namespace FrontEndV1_4.Settings.Model
     using System.CodeDom.Compiler;
     using System.ComponentModel.Design;
     using System.Xml.Serialization;
-    using Transaction;
     using Newtonsoft.Json;
 
     [JsonObject("TerminalSettings")]
