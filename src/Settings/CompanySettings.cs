@@ -4,7 +4,7 @@ using System.Configuration;
 
 namespace FrontEndV1_4.Settings
 {
-    public sealed partial class CompanySettings : ApplicationSettingsBase
+    public sealed partial class CompanySettings : SettingsFile
     {
         public static CompanySettings Default { get; } = (CompanySettings)Synchronized(new CompanySettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool ArRequireSignature { get => (bool)this["ArRequireSignature"]; set => this["ArRequireSignature"] = value; }
@@ -28,7 +28,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("")] public string ValidationKey { get => (string)this["ValidationKey"]; set => this["ValidationKey"] = value; }
     }
 
-    public sealed partial class AppSettings : ApplicationSettingsBase
+    public sealed partial class AppSettings : SettingsFile
     {
         public static AppSettings Default { get; } = (AppSettings)Synchronized(new AppSettings());
         [UserScopedSetting, DefaultSettingValue("")] public string AppSkin { get => (string)this["AppSkin"]; set => this["AppSkin"] = value; }
@@ -39,33 +39,33 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("0")] public long reqDBVersion { get => (long)this["reqDBVersion"]; set => this["reqDBVersion"] = value; }
     }
 
-    public sealed partial class AuthSettings : ApplicationSettingsBase
+    public sealed partial class AuthSettings : SettingsFile
     {
         public static AuthSettings Default { get; } = (AuthSettings)Synchronized(new AuthSettings());
         [UserScopedSetting, DefaultSettingValue("2009-01-01T00:00:00")] public DateTime LastConnectionTime { get => (DateTime)this["LastConnectionTime"]; set => this["LastConnectionTime"] = value; }
         [UserScopedSetting, DefaultSettingValue("True")] public bool OnlineStartup { get => (bool)this["OnlineStartup"]; set => this["OnlineStartup"] = value; }
     }
 
-    public sealed partial class PersistenceSettings : ApplicationSettingsBase
+    public sealed partial class PersistenceSettings : SettingsFile
     {
         public static PersistenceSettings Default { get; } = (PersistenceSettings)Synchronized(new PersistenceSettings());
         [UserScopedSetting, DefaultSettingValue("")] public string RemoteBaseUrl { get => (string)this["RemoteBaseUrl"]; set => this["RemoteBaseUrl"] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool RemotePersistenceEnabled { get => (bool)this["RemotePersistenceEnabled"]; set => this["RemotePersistenceEnabled"] = value; }
     }
 
-    public sealed partial class StoredProc : ApplicationSettingsBase
+    public sealed partial class StoredProc : SettingsFile
     {
         public static StoredProc Default { get; } = (StoredProc)Synchronized(new StoredProc());
         [UserScopedSetting, DefaultSettingValue("BEGIN NOT ATOMIC FOR r IN (SELECT TABLE_NAME AS t, CONSTRAINT_NAME AS c FROM information_schema.REFERENTIAL_CONSTRAINTS WHERE CONSTRAINT_SCHEMA = DATABASE()) DO EXECUTE IMMEDIATE CONCAT('ALTER TABLE \"', r.t, '\" DROP FOREIGN KEY \"', r.c, '\"'); END FOR; END")] public string procDropFKs { get => (string)this["procDropFKs"]; set => this["procDropFKs"] = value; }
     }
 
-    public sealed partial class SettingsAWSS3 : ApplicationSettingsBase
+    public sealed partial class SettingsAWSS3 : SettingsFile
     {
         public static SettingsAWSS3 Default { get; } = (SettingsAWSS3)Synchronized(new SettingsAWSS3());
         [UserScopedSetting, DefaultSettingValue("")] public string S3BucketName { get => (string)this["S3BucketName"]; set => this["S3BucketName"] = value; }
     }
 
-    public sealed partial class EmailSettings : ApplicationSettingsBase
+    public sealed partial class EmailSettings : SettingsFile
     {
         public static EmailSettings Default { get; } = (EmailSettings)Synchronized(new EmailSettings());
         [UserScopedSetting, DefaultSettingValue("")] public string SmtpEmailAddress { get => (string)this["SmtpEmailAddress"]; set => this["SmtpEmailAddress"] = value; }

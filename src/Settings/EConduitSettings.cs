@@ -4,7 +4,7 @@ using System.Configuration;
 
 namespace FrontEndV1_4.EpsClasses.EConduit
 {
-    public sealed partial class EConduitSettings : ApplicationSettingsBase
+    public sealed partial class EConduitSettings : FrontEndV1_4.Settings.SettingsFile
     {
         public static EConduitSettings Default { get; } = (EConduitSettings)Synchronized(new EConduitSettings());
         [UserScopedSetting, DefaultSettingValue("")] public string ApiKey { get => (string)this["ApiKey"]; set => this["ApiKey"] = value; }

@@ -4,7 +4,7 @@ using System.Configuration;
 
 namespace FrontEndV1_4.Settings
 {
-    public sealed partial class EpsSettings : ApplicationSettingsBase
+    public sealed partial class EpsSettings : SettingsFile
     {
         public static EpsSettings Default { get; } = (EpsSettings)Synchronized(new EpsSettings());
         [UserScopedSetting, DefaultSettingValue("None")] public string AuthNet_AdditionalField { get => (string)this["AuthNet_AdditionalField"]; set => this["AuthNet_AdditionalField"] = value; }
@@ -28,7 +28,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("")] public string x_tran_key { get => (string)this["x_tran_key"]; set => this["x_tran_key"] = value; }
     }
 
-    public sealed partial class DataCapSettings : ApplicationSettingsBase
+    public sealed partial class DataCapSettings : SettingsFile
     {
         public static DataCapSettings Default { get; } = (DataCapSettings)Synchronized(new DataCapSettings());
         [UserScopedSetting, DefaultSettingValue("0")] public int ComPort { get => (int)this["ComPort"]; set => this["ComPort"] = value; }
@@ -58,7 +58,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("False")] public bool useLaneId { get => (bool)this["useLaneId"]; set => this["useLaneId"] = value; }
     }
 
-    public sealed partial class ValutecSettings : ApplicationSettingsBase
+    public sealed partial class ValutecSettings : SettingsFile
     {
         public static ValutecSettings Default { get; } = (ValutecSettings)Synchronized(new ValutecSettings());
         [UserScopedSetting, DefaultSettingValue("")] public string TerminalId { get => (string)this["TerminalId"]; set => this["TerminalId"] = value; }

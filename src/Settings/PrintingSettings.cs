@@ -4,7 +4,7 @@ using System.Configuration;
 
 namespace FrontEndV1_4.Settings
 {
-    public sealed partial class PrintingSettings : ApplicationSettingsBase
+    public sealed partial class PrintingSettings : SettingsFile
     {
         public static PrintingSettings Default { get; } = (PrintingSettings)Synchronized(new PrintingSettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool AutoPrintTimeClockReport { get => (bool)this["AutoPrintTimeClockReport"]; set => this["AutoPrintTimeClockReport"] = value; }
@@ -45,7 +45,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("")] public string ServiceOrderPrinter { get => (string)this["ServiceOrderPrinter"]; set => this["ServiceOrderPrinter"] = value; }
     }
 
-    public sealed partial class ReceiptSettings : ApplicationSettingsBase
+    public sealed partial class ReceiptSettings : SettingsFile
     {
         public static ReceiptSettings Default { get; } = (ReceiptSettings)Synchronized(new ReceiptSettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool PrintAttribute2 { get => (bool)this["PrintAttribute2"]; set => this["PrintAttribute2"] = value; }
@@ -57,7 +57,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("False")] public bool PrintSize { get => (bool)this["PrintSize"]; set => this["PrintSize"] = value; }
     }
 
-    public sealed partial class FormLayoutSettings : ApplicationSettingsBase
+    public sealed partial class FormLayoutSettings : SettingsFile
     {
         public static FormLayoutSettings Default { get; } = (FormLayoutSettings)Synchronized(new FormLayoutSettings());
         [UserScopedSetting] public byte[] AvgSalesTrans { get => (byte[])this["AvgSalesTrans"]; set => this["AvgSalesTrans"] = value; }
@@ -68,7 +68,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting] public byte[] TransferList { get => (byte[])this["TransferList"]; set => this["TransferList"] = value; }
     }
 
-    public sealed partial class CustomerSettings : ApplicationSettingsBase
+    public sealed partial class CustomerSettings : SettingsFile
     {
         public static CustomerSettings Default { get; } = (CustomerSettings)Synchronized(new CustomerSettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool OnNewPromptEmail { get => (bool)this["OnNewPromptEmail"]; set => this["OnNewPromptEmail"] = value; }
@@ -81,7 +81,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("False")] public bool UseEmailAsCustomerId { get => (bool)this["UseEmailAsCustomerId"]; set => this["UseEmailAsCustomerId"] = value; }
     }
 
-    public sealed partial class SalesSettings : ApplicationSettingsBase
+    public sealed partial class SalesSettings : SettingsFile
     {
         public static SalesSettings Default { get; } = (SalesSettings)Synchronized(new SalesSettings());
         [UserScopedSetting, DefaultSettingValue("0")] public decimal ChangeDue { get => (decimal)this["ChangeDue"]; set => this["ChangeDue"] = value; }
@@ -89,26 +89,26 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("0")] public decimal SOTaxRate { get => (decimal)this["SOTaxRate"]; set => this["SOTaxRate"] = value; }
     }
 
-    public sealed partial class InvSettings : ApplicationSettingsBase
+    public sealed partial class InvSettings : SettingsFile
     {
         public static InvSettings Default { get; } = (InvSettings)Synchronized(new InvSettings());
         [UserScopedSetting, DefaultSettingValue("100")] public int InvPageSize { get => (int)this["InvPageSize"]; set => this["InvPageSize"] = value; }
     }
 
-    public sealed partial class OptionalSettings : ApplicationSettingsBase
+    public sealed partial class OptionalSettings : SettingsFile
     {
         public static OptionalSettings Default { get; } = (OptionalSettings)Synchronized(new OptionalSettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool ShowRetailPriceOnPo { get => (bool)this["ShowRetailPriceOnPo"]; set => this["ShowRetailPriceOnPo"] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool ShowStorePriceOnPo { get => (bool)this["ShowStorePriceOnPo"]; set => this["ShowStorePriceOnPo"] = value; }
     }
 
-    public sealed partial class CustomSettings : ApplicationSettingsBase
+    public sealed partial class CustomSettings : SettingsFile
     {
         public static CustomSettings Default { get; } = (CustomSettings)Synchronized(new CustomSettings());
         [UserScopedSetting, DefaultSettingValue("")] public string DiscReason { get => (string)this["DiscReason"]; set => this["DiscReason"] = value; }
     }
 
-    public sealed partial class FilterSettings : ApplicationSettingsBase
+    public sealed partial class FilterSettings : SettingsFile
     {
         public static FilterSettings Default { get; } = (FilterSettings)Synchronized(new FilterSettings());
         [UserScopedSetting, DefaultSettingValue("10")] public int ShowTopCountDefault { get => (int)this["ShowTopCountDefault"]; set => this["ShowTopCountDefault"] = value; }

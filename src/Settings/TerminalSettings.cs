@@ -4,7 +4,7 @@ using System.Configuration;
 
 namespace FrontEndV1_4.Settings
 {
-    public sealed partial class TerminalSettings : ApplicationSettingsBase
+    public sealed partial class TerminalSettings : SettingsFile
     {
         public static TerminalSettings Default { get; } = (TerminalSettings)Synchronized(new TerminalSettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool AllowSavedSoEdit { get => (bool)this["AllowSavedSoEdit"]; set => this["AllowSavedSoEdit"] = value; }
@@ -57,7 +57,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("100")] public decimal UserMaxPerc { get => (decimal)this["UserMaxPerc"]; set => this["UserMaxPerc"] = value; }
     }
 
-    public sealed partial class AsyncSettings : ApplicationSettingsBase
+    public sealed partial class AsyncSettings : SettingsFile
     {
         public static AsyncSettings Default { get; } = (AsyncSettings)Synchronized(new AsyncSettings());
         [UserScopedSetting, DefaultSettingValue("True")] public bool Address { get => (bool)this["Address"]; set => this["Address"] = value; }
@@ -122,7 +122,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("True")] public bool Zout { get => (bool)this["Zout"]; set => this["Zout"] = value; }
     }
 
-    public sealed partial class TestSettings : ApplicationSettingsBase
+    public sealed partial class TestSettings : SettingsFile
     {
         public static TestSettings Default { get; } = (TestSettings)Synchronized(new TestSettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool ArChargeOnSoPrintout { get => (bool)this["ArChargeOnSoPrintout"]; set => this["ArChargeOnSoPrintout"] = value; }
@@ -145,7 +145,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("True")] public bool UseLayaways { get => (bool)this["UseLayaways"]; set => this["UseLayaways"] = value; }
     }
 
-    public sealed partial class DebugSettings : ApplicationSettingsBase
+    public sealed partial class DebugSettings : SettingsFile
     {
         public static DebugSettings Default { get; } = (DebugSettings)Synchronized(new DebugSettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool AsyncQueries { get => (bool)this["AsyncQueries"]; set => this["AsyncQueries"] = value; }
@@ -165,7 +165,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("False")] public bool Zout { get => (bool)this["Zout"]; set => this["Zout"] = value; }
     }
 
-    public sealed partial class TempSettings : ApplicationSettingsBase
+    public sealed partial class TempSettings : SettingsFile
     {
         public static TempSettings Default { get; } = (TempSettings)Synchronized(new TempSettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool GiftCardHistVoid { get => (bool)this["GiftCardHistVoid"]; set => this["GiftCardHistVoid"] = value; }
@@ -180,7 +180,7 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("False")] public bool voiceAuth { get => (bool)this["voiceAuth"]; set => this["voiceAuth"] = value; }
     }
 
-    public sealed partial class CacheSettings : ApplicationSettingsBase
+    public sealed partial class CacheSettings : SettingsFile
     {
         public static CacheSettings Default { get; } = (CacheSettings)Synchronized(new CacheSettings());
         [UserScopedSetting, DefaultSettingValue("False")] public bool CacheSaved { get => (bool)this["CacheSaved"]; set => this["CacheSaved"] = value; }
