@@ -12,7 +12,6 @@ using FrontEndV1_4.Prompts;
 using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Persistence;
 using FrontEndV1_4.Services;
-using MSEnum;
 using DevExpress.LookAndFeel;
 using SqlServer.Client;
 using Microsoft.SqlServer.Management.Smo;

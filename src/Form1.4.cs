@@ -12,10 +12,8 @@ using Model;
 using Model.DomainModel;
 using System.Data.SqlClient;
 using System.Deployment.Application;
-using MSEnum;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using AppHelper.Helper_Classes;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 

@@ -14,7 +14,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.UI.WinForms;
 using IdeaBlade.Util;
 using Model;
-using WindowsApplication2;
 using System.Reflection;
 using System.IO;
 using SqlServer.Client;
@@ -26,7 +25,6 @@ using System.Net.Http.Headers;
 using FrontEndV1_4.Helper_Classes;
 using System.Data;
 using MercuryShield;
-using FrontEndV1_4.DownloadManager;
 using FrontEndV1_4.Settings;
 
 namespace FrontEndV1_4 {

@@ -10,9 +10,7 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using PaymentProcessing;
 using DevExpress.Accessibility;
-using PaymentProcessing.PSI;
 
 namespace FrontEndV1_4.Prompts
 {
