@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace FrontEndV1_4
+{
+    // The program's data folder (cache files, logs, gift-card log, switch files), shared by all users
+    // of the machine; the per-user application data folder where the shared one cannot be written.
+    public static class cFolder
+    {
+        private static string mDataFolder;
+
+        public static string DataFolder
+        {
+            get
+            {
+                if (mDataFolder != null) return mDataFolder;
+                string name = string.IsNullOrEmpty(Application.CompanyName) ? "FrontEndV1_4" : Application.CompanyName;
+                foreach (Environment.SpecialFolder root in new[] { Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolder.LocalApplicationData })
+                {
+                    try
+                    {
+                        string path = Path.Combine(Environment.GetFolderPath(root), name);
+                        Directory.CreateDirectory(path);
+                        string probe = Path.Combine(path, ".write");
+                        File.WriteAllText(probe, "");
+                        File.Delete(probe);
+                        return mDataFolder = path;
+                    }
+                    catch (Exception) { }
+                }
+                return mDataFolder = Path.Combine(Path.GetTempPath(), name);
+            }
+        }
+    }
+}
