@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Windows.Forms;
 
 namespace FrontEndV1_4
 {
@@ -15,7 +14,7 @@ namespace FrontEndV1_4
             get
             {
                 if (mDataFolder != null) return mDataFolder;
-                string name = string.IsNullOrEmpty(Application.CompanyName) ? "FrontEndV1_4" : Application.CompanyName;
+                string name = typeof(cFolder).Assembly.GetName().Name;
                 foreach (Environment.SpecialFolder root in new[] { Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolder.LocalApplicationData })
                 {
                     try

@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 namespace FrontEndV1_4.Technician
 {
     // One line of a debug log file: <entry id=".." timestamp=".." username=".." source="..">text</entry>
+    [XmlRoot("entry")]
     public class logEntry
     {
         [XmlAttribute] public int id;
