@@ -12,7 +12,7 @@ fi
 mariadbd --no-defaults --user=root --datadir="$DIR/data" --bind-address=127.0.0.1 --port="$PORT" \
   --socket="$DIR/mysqld.sock" --pid-file="$DIR/mysqld.pid" --log-error="$DIR/error.log" \
   --lower-case-table-names=1 --sql-mode=ANSI_QUOTES,PIPES_AS_CONCAT,STRICT_TRANS_TABLES \
-  --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci >/dev/null 2>&1 &
+  --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci --max-allowed-packet=256M >/dev/null 2>&1 &
 for i in $(seq 1 60); do
   mariadb -h 127.0.0.1 -P "$PORT" -u root -e 'select 1' >/dev/null 2>&1 && break
   sleep 1

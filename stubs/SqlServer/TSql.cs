@@ -532,10 +532,20 @@ namespace SqlServer.Client
                 if (typePos)
                     switch (x.U)
                     {
-                        case "NVARCHAR": case "VARCHAR": m = max ? "LONGTEXT" : "VARCHAR"; break;
+                        case "NVARCHAR": case "VARCHAR":
+                            // Past 450 characters SQL Server cannot index a column either; TEXT keeps MariaDB's row size limit away.
+                            bool wide = next?.T == "(" && i + 2 < toks.Count && int.TryParse(toks[i + 2].T, out int len) && len > 450;
+                            m = max ? "LONGTEXT" : wide ? "TEXT" : "VARCHAR";
+                            if (wide) i += 3;
+                            break;
+                        case "TINYINT": m = next?.T == "(" ? null : "TINYINT UNSIGNED"; break;
+                        case "FLOAT": m = "DOUBLE"; if (next?.T == "(") i += 3; break;
+                        case "REAL": m = "FLOAT"; break;
+                        case "TEXT": m = "LONGTEXT"; break;
                         case "VARBINARY": m = max ? "LONGBLOB" : "VARBINARY"; break;
                         case "NCHAR": m = "CHAR"; break;
                         case "NTEXT": case "XML": m = "LONGTEXT"; break;
+                        case "DATETIMEOFFSET": m = "DATETIME(6)"; if (next?.T == "(") i += 3; break;
                         case "IMAGE": m = "LONGBLOB"; break;
                         case "UNIQUEIDENTIFIER": m = "CHAR(36)"; break;
                         case "DATETIME2": m = "DATETIME(6)"; if (next?.T == "(") i += 3; break;
