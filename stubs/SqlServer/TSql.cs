@@ -470,6 +470,14 @@ namespace SqlServer.Client
                     limits.Add((depth, n));
                     continue;
                 }
+                if (x.Is("OFFSET") && after != null && after.Is("ROW", "ROWS"))
+                {
+                    // OFFSET n ROWS [FETCH NEXT m ROWS ONLY]: LIMIT m OFFSET n.
+                    string fetch = i + 5 < src.Count && src[i + 3].Is("FETCH") ? src[i + 5].T : "18446744073709551615";
+                    o.Add(W("LIMIT " + fetch + " OFFSET " + next.T));
+                    i += fetch.Length < 20 ? 7 : 2;
+                    continue;
+                }
                 if (x.K == K.Word && x.U == "CAST" && call)
                 {
                     o.Add(x);
