@@ -309,7 +309,11 @@ namespace SqlServer.Client
                 case "CREATE": case "ALTER": case "DROP":
                     string kind = toks.Skip(1).Take(3).FirstOrDefault(x => x.Is(Objects) && !x.Is("OR", "UNIQUE", "CLUSTERED", "NONCLUSTERED"))?.U;
                     if (kind == "DATABASE")
-                        return lead == "ALTER" ? "" : lead + " DATABASE `" + (toks.Count > 2 ? toks[2].T : "") + "`" + (lead == "CREATE" ? " CHARACTER SET utf8mb4" : "");
+                    {
+                        string name = toks.Skip(2).FirstOrDefault(x => !x.Is("IF", "NOT", "EXISTS"))?.T;
+                        return lead == "ALTER" ? "" : lead + " DATABASE " + (toks.Any(x => x.Is("EXISTS")) ? "IF " + (lead == "CREATE" ? "NOT " : "") + "EXISTS " : "")
+                            + "`" + name + "`" + (lead == "CREATE" ? " CHARACTER SET utf8mb4" : "");
+                    }
                     if (kind == "PROC" || kind == "PROCEDURE")
                         return lead == "DROP" ? "DROP PROCEDURE " + Emit(Rewrite(toks.Skip(2).ToList())) : Procedure(toks);
                     if (kind == "VIEW" && lead != "DROP") return View(toks);
