@@ -371,9 +371,12 @@ namespace SqlServer.Client
             return "SELECT " + string.Join(", ", exprs) + " INTO " + string.Join(", ", vars) + " " + rest;
         }
 
-        // EXEC proc @a = 1, 2: CALL proc(1, 2); system procedures have no counterpart.
+        // EXEC proc @a = 1, 2: CALL proc(1, 2); other system procedures have no counterpart.
         static string Exec(List<Tok> toks)
         {
+            // EXEC (@sql) and EXEC sp_executesql @sql: dynamic SQL, run as it is.
+            if (toks.Count > 1 && toks[1].T == "(") return "EXECUTE IMMEDIATE " + Emit(Rewrite(toks.Skip(1).ToList()));
+            if (toks.Count > 2 && toks[1].U == "SP_EXECUTESQL") return "EXECUTE IMMEDIATE " + Emit(Rewrite(toks.Skip(2).TakeWhile(x => x.T != ",").ToList()));
             int i = 1;
             if (toks.Count > 2 && toks[1].K == K.Var && toks[2].T == "=") i = 3;
             var name = new List<Tok>();
@@ -453,7 +456,19 @@ namespace SqlServer.Client
                         : x.U == "SCOPE_IDENTITY" ? "LAST_INSERT_ID()" : x.U == "NEWID" ? "UUID()" : null;
                     if (f != null) { o.Add(new Tok(K.Word, f, x.Pre)); i += 2; continue; }
                 }
-                if (x.K == K.Word && call && (x.U == "ISNULL" || x.U == "LEN")) { o.Add(new Tok(K.Word, x.U == "ISNULL" ? "IFNULL" : "CHAR_LENGTH", x.Pre)); continue; }
+                if (x.K == K.Word && call && x.U == "ISNULL") { o.Add(new Tok(K.Word, "IFNULL", x.Pre)); continue; }
+                if (x.K == K.Word && call && x.U == "LEN")
+                {
+                    // LEN leaves trailing spaces out.
+                    int j = i + 1;
+                    for (int d = 0; j < src.Count; j++) { d += src[j].T == "(" ? 1 : src[j].T == ")" ? -1 : 0; if (d == 0) break; }
+                    o.Add(new Tok(K.Word, "CHAR_LENGTH", x.Pre)); o.Add(new Tok(K.Op, "(", "")); o.Add(new Tok(K.Word, "RTRIM", ""));
+                    List<Tok> arg = Rewrite(src.GetRange(i + 1, Math.Min(j, src.Count - 1) - i));
+                    arg[0] = new Tok(K.Op, "(", "");
+                    o.AddRange(arg);
+                    o.Add(new Tok(K.Op, ")", ""));
+                    i = j; continue;
+                }
                 if (x.K == K.Word && call && x.U == "OBJECT_ID" && after?.K == K.Str)
                 {
                     string n = Name(after.T).Replace("'", "''");
@@ -464,7 +479,6 @@ namespace SqlServer.Client
                     continue;
                 }
                 if (x.K == K.Var && (x.U == "@@IDENTITY" || x.U == "@@ROWCOUNT")) { o.Add(new Tok(K.Word, x.U == "@@IDENTITY" ? "LAST_INSERT_ID()" : "ROW_COUNT()", x.Pre)); continue; }
-                if (x.T == "+" && (o.LastOrDefault()?.K == K.Str || next?.K == K.Str)) { o.Add(new Tok(K.Op, "||", x.Pre)); continue; }
                 if (x.Is("TOP") && o.Count > 0 && o[o.Count - 1].Is("SELECT", "DISTINCT", "ALL"))
                 {
                     string n;
@@ -505,7 +519,46 @@ namespace SqlServer.Client
                 o.Add(x);
             }
             foreach (var l in limits) { o.Add(W("LIMIT")); o.Add(new Tok(K.Num, l.n)); }
+            Concat(o);
             return o;
+        }
+
+        static readonly string[] Ends = { "SELECT", "FROM", "WHERE", "AND", "OR", "THEN", "ELSE", "WHEN", "END", "AS", "SET", "ON", "IN", "LIKE", "IS", "NOT",
+            "CASE", "BY", "VALUES", "RETURN", "IF", "EXEC", "EXECUTE", "IMMEDIATE", "INTO", "HAVING", "DESC", "ASC" };
+
+        // + between strings: a chain of + that holds a string literal, or a bracketed concatenation, concatenates (|| under PIPES_AS_CONCAT).
+        static void Concat(List<Tok> o)
+        {
+            for (int i = 0; i < o.Count; i++)
+            {
+                if (o[i].T != "+") continue;
+                int a = Edge(o, i, -1), b = Edge(o, i, 1);
+                bool text = false;
+                bool call = false;
+                for (int k = a, d = 0; k <= b; k++)
+                {
+                    if (o[k].T == "(" && d == 0) call = k > 0 && o[k - 1].K == K.Word;
+                    d += o[k].T == "(" ? 1 : o[k].T == ")" ? -1 : 0;
+                    if ((d == 0 && o[k].K == K.Str) || (d == 1 && !call && o[k].T == "||")) text = true;
+                }
+                if (!text) continue;
+                for (int k = a, d = 0; k <= b; k++) { d += o[k].T == "(" ? 1 : o[k].T == ")" ? -1 : 0; if (d == 0 && o[k].T == "+") o[k] = new Tok(K.Op, "||", o[k].Pre); }
+            }
+        }
+
+        // The last token of the expression around o[i] in direction dir, paren groups taken whole.
+        static int Edge(List<Tok> o, int i, int dir)
+        {
+            int k = i, d = 0;
+            for (int j = i + dir; j >= 0 && j < o.Count; j += dir)
+            {
+                Tok x = o[j];
+                if (x.T == (dir > 0 ? "(" : ")")) d++;
+                else if (x.T == (dir > 0 ? ")" : "(")) { if (d == 0) break; d--; }
+                else if (d == 0 && ((x.K == K.Op && x.T != "+" && x.T != "." && x.T != "||") || (x.K == K.Word && Ends.Contains(x.U)))) break;
+                k = j;
+            }
+            return k;
         }
 
         static string CastType(string type)
