@@ -632,6 +632,10 @@ namespace SqlServer.Client
         {
             List<Tok> toks = Types(Rewrite(src));
             if (alter && toks.Any(x => x.Is("CHECK", "NOCHECK")) && toks.Any(x => x.Is("CONSTRAINT")) && !toks.Any(x => x.Is("ADD"))) return "";
+            // ADD [CONSTRAINT name] DEFAULT value FOR column: the column's default.
+            int add = toks.FindIndex(x => x.Is("ADD")), def = toks.FindIndex(x => x.Is("DEFAULT")), f = toks.FindIndex(x => x.Is("FOR"));
+            if (alter && add > 0 && f > def && (def == add + 1 || (def == add + 3 && toks[add + 1].Is("CONSTRAINT"))) && f + 1 < toks.Count)
+                return Emit(toks.Take(add).Concat(new[] { W("ALTER COLUMN"), toks[f + 1], W("SET DEFAULT") }).Concat(toks.GetRange(def + 1, f - def - 1)));
             var o = new List<Tok>();
             bool primary = toks.Any(x => x.Is("PRIMARY"));
             for (int i = 0; i < toks.Count; i++)
@@ -648,18 +652,7 @@ namespace SqlServer.Client
                     for (i++; i < toks.Count; i++) { d += toks[i].T == "(" ? 1 : toks[i].T == ")" ? -1 : 0; if (d == 0) break; }
                     continue;
                 }
-                if (x.Is("CONSTRAINT") && i + 2 < toks.Count && toks[i + 2].Is("DEFAULT"))
-                {
-                    int f = toks.FindIndex(i, y => y.Is("FOR"));
-                    if (alter && f > 0 && o.Count > 0 && o[o.Count - 1].Is("ADD"))
-                    {
-                        o.RemoveAt(o.Count - 1);
-                        o.Add(W("ALTER COLUMN")); o.Add(toks[f + 1]); o.Add(W("SET DEFAULT"));
-                        o.AddRange(toks.GetRange(i + 3, f - i - 3));
-                        i = f + 1; continue;
-                    }
-                    i++; continue;
-                }
+                if (x.Is("CONSTRAINT") && i + 2 < toks.Count && toks[i + 2].Is("DEFAULT")) { i++; continue; }
                 if (x.Is("IDENTITY"))
                 {
                     if (next?.T == "(") i = toks.FindIndex(i, y => y.T == ")");
