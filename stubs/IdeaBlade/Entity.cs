@@ -190,7 +190,7 @@ namespace IdeaBlade.Persistence
             if (pk.Length > 0) PrimaryKey = pk;
         }
         protected override Type GetRowType() { return EntityType; }
-        protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return (DataRow)Activator.CreateInstance(EntityType, builder); }
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return (DataRow)Activator.CreateInstance(EntityType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { builder }, null); }
     }
 
     // entity types, columns and relations found by reflection, and value helpers
@@ -233,7 +233,8 @@ namespace IdeaBlade.Persistence
                 foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
                     if (f.FieldType == typeof(EntityRelation) && f.GetValue(null) != null) list.Add((EntityRelation)f.GetValue(null));
             }
-            return relations = list;
+            if (list.Count > 0) relations = list;
+            return list;
         }
 
         internal static object Convert(object v, Type t)
