@@ -125,9 +125,11 @@ namespace IdeaBlade.Persistence
         public event EventHandler<GetEntitiesCompletedEventArgs> GetEntitiesCompleted;
 
         #region connection
+        public string GetConnectionString() { return IdeaBladeConfig.Instance.ConnectionFor(DataSourceExtension); }
+
         internal DbConnection Open()
         {
-            var c = new SqlServer.Client.SqlConnection(IdeaBladeConfig.Instance.ConnectionFor(DataSourceExtension));
+            var c = new SqlServer.Client.SqlConnection(GetConnectionString());
             try { c.Open(); }
             catch (Exception ex) { c.Dispose(); throw new PersistenceServerException(ex.Message, PersistenceOperation.Connect, ex); }
             return c;
