@@ -743,6 +743,18 @@ namespace IdeaBlade.Persistence
                     }
                 }
                 foreach (var e in saved) { tempIds.Remove(e); e.AcceptChanges(); }
+                // what is saved stays saved: checkpoints take the saved rows as they are now
+                var savedSet = new HashSet<Entity>(saved);
+                foreach (var cp in checkpoints)
+                {
+                    foreach (var list in cp.Values) list.RemoveAll(sn => savedSet.Contains(sn.Row));
+                    foreach (var e in saved.Where(x => x.RowState != DataRowState.Detached))
+                    {
+                        var t = (EntityTable)e.Table;
+                        if (!cp.ContainsKey(t)) cp[t] = new List<Snap>();
+                        cp[t].Add(new Snap { Row = e, State = DataRowState.Unchanged, Orig = e.ItemArray, Cur = e.ItemArray });
+                    }
+                }
                 return new SaveResult
                 {
                     Ok = errors.Count == 0, SaveOperation = saved.Count > 0 ? SaveOperation.Normal : SaveOperation.None,
