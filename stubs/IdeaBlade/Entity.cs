@@ -189,6 +189,8 @@ namespace IdeaBlade.Persistence
             var pk = Meta.Columns(type).Where(c => c.IsPrimaryKey).Select(c => Columns[c.ColumnName]).ToArray();
             if (pk.Length > 0) PrimaryKey = pk;
         }
+        internal bool MayHaveDeleted;
+        protected override void OnRowDeleted(DataRowChangeEventArgs e) { if (e.Row.RowState == DataRowState.Deleted) MayHaveDeleted = true; base.OnRowDeleted(e); }
         protected override Type GetRowType() { return EntityType; }
         protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return (DataRow)Activator.CreateInstance(EntityType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { builder }, null); }
     }

@@ -443,6 +443,7 @@ namespace IdeaBlade.Persistence
         Dictionary<string, Entity> DeletedRows(EntityTable t)
         {
             var d = new Dictionary<string, Entity>();
+            if (!t.MayHaveDeleted) return d;
             foreach (Entity r in t.Select(null, null, DataViewRowState.Deleted))
                 d[string.Join("|", t.PrimaryKey.Select(c => Meta.Key(r[c, DataRowVersion.Original])))] = r;
             return d;
