@@ -1,0 +1,492 @@
+// Stand-in for DevExpress XtraEditors: the value editors, each hosting the nearest Windows Forms control.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    // Holds EditValue, raises EditValueChanging/EditValueChanged and forwards the inner control's input events.
+    public class BaseEdit : Control
+    {
+        readonly RepositoryItem props;
+        object value;
+        internal bool syncing;
+        protected Control inner;
+        public BaseEdit()
+        {
+            props = CreateProperties();
+            props.owner = this;
+            props.changed = OnPropertiesChanged;
+            props.Appearance.changed = () => props.Appearance.ApplyTo(inner ?? this);
+            inner = CreateInner();
+            if (inner != null)
+            {
+                inner.Dock = DockStyle.Fill;
+                Controls.Add(inner);
+                inner.KeyDown += (s, e) => OnKeyDown(e);
+                inner.KeyUp += (s, e) => OnKeyUp(e);
+                inner.KeyPress += (s, e) => OnKeyPress(e);
+                inner.Click += (s, e) => OnClick(e);
+                inner.DoubleClick += (s, e) => OnDoubleClick(e);
+                inner.MouseDown += (s, e) => OnMouseDown(e);
+                inner.MouseUp += (s, e) => OnMouseUp(e);
+                inner.MouseMove += (s, e) => OnMouseMove(e);
+            }
+            Size = new Size(100, 20);
+        }
+        protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
+        protected virtual Control CreateInner() => null;
+        protected virtual void OnPropertiesChanged() => ShowValue();
+        public RepositoryItem Properties => props;
+        public event ChangingEventHandler EditValueChanging;
+        public event EventHandler EditValueChanged;
+        public object OldEditValue { get; private set; }
+        public bool IsModified { get; set; }
+        public bool EnterMoveNextControl { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public string ErrorText { get; set; }
+        public Utils.ToolTipController ToolTipController { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public virtual object EditValue { get => value; set => ChangeValue(value, false); }
+        protected internal bool ChangeValue(object nv, bool fromUser)
+        {
+            if (Same(nv, value)) return true;
+            var e = new ChangingEventArgs(value, nv);
+            props.RaiseEditValueChanging(this, e);
+            EditValueChanging?.Invoke(this, e);
+            if (e.Cancel) { ShowValue(); return false; }
+            OldEditValue = value;
+            value = e.NewValue;
+            if (fromUser) IsModified = true;
+            if (!fromUser || !(inner is TextBoxBase || inner is ComboBox && this is ComboBoxEdit)) ShowValue();
+            else { syncing = true; base.Text = inner.Text; syncing = false; }
+            props.RaiseEditValueChanged(this, EventArgs.Empty);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
+        internal static bool Same(object a, object b)
+        {
+            if (Equals(a, b)) return true;
+            if (a == null || b == null || a is DBNull || b is DBNull) return false;
+            if (a is IConvertible && b is IConvertible && !(a is string) && !(b is string))
+                try { return Convert.ToDecimal(a) == Convert.ToDecimal(b); } catch (Exception) { return false; }
+            return false;
+        }
+        protected virtual void ShowValue()
+        {
+            syncing = true;
+            try { string t = DisplayText; base.Text = t; if (inner != null && inner.Text != t) inner.Text = t; }
+            finally { syncing = false; }
+        }
+        public virtual string DisplayText => props.GetDisplayText(value);
+        public override string Text { get => inner != null ? inner.Text : base.Text; set => EditValue = value; }
+        public new bool Focused => ContainsFocus;
+        public new bool Focus() => inner != null && inner.CanFocus ? inner.Focus() : base.Focus();
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); inner?.Focus(); }
+        public virtual void SelectAll() { if (inner is TextBoxBase t) t.SelectAll(); else if (inner is ComboBox c && c.DropDownStyle != ComboBoxStyle.DropDownList) c.SelectAll(); }
+        public bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
+        public virtual void Reset() => EditValue = null;
+        public void SendKey(object message, KeyPressEventArgs e) { if (inner is TextBoxBase t && !char.IsControl(e.KeyChar)) t.SelectedText = e.KeyChar.ToString(); }
+    }
+
+    public class TextEdit : BaseEdit
+    {
+        protected override RepositoryItem CreateProperties() => new RepositoryItemTextEdit();
+        public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
+        protected override Control CreateInner()
+        {
+            var t = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+            t.TextChanged += (s, e) => { if (!syncing) ChangeValue(ParseText(t.Text), true); };
+            t.Leave += (s, e) => ShowValue();
+            return t;
+        }
+        protected TextBox Box => inner as TextBox;
+        protected override void OnPropertiesChanged()
+        {
+            if (Box != null)
+            {
+                var p = Properties;
+                Box.ReadOnly = p.ReadOnly;
+                Box.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
+                Box.PasswordChar = p.PasswordChar;
+                Box.UseSystemPasswordChar = p.UseSystemPasswordChar;
+                Box.CharacterCasing = p.CharacterCasing;
+            }
+            base.OnPropertiesChanged();
+        }
+        protected virtual object ParseText(string s)
+        {
+            var m = Properties.Mask;
+            if (m.MaskType == MaskType.Numeric)
+            {
+                if (string.IsNullOrWhiteSpace(s)) return Properties.AllowNullInput == DefaultBoolean.True ? null : (object)0m;
+                return decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? d : (object)s;
+            }
+            if (m.MaskType == MaskType.DateTime) return DateTime.TryParse(s, out var dt) ? dt : (object)s;
+            return s;
+        }
+        public int SelectionStart { get => Box?.SelectionStart ?? 0; set { if (Box != null) Box.SelectionStart = value; } }
+        public int SelectionLength { get => Box?.SelectionLength ?? 0; set { if (Box != null) Box.SelectionLength = value; } }
+        public string SelectedText { get => Box?.SelectedText ?? ""; set { if (Box != null) Box.SelectedText = value; } }
+        public void Select(int start, int length) => Box?.Select(start, length);
+        public void DeselectAll() => Box?.DeselectAll();
+        public int MaskBoxSelectionStart => SelectionStart;
+    }
+
+    public class MemoEdit : TextEdit
+    {
+        protected override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
+        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+        protected override Control CreateInner()
+        {
+            var t = (TextBox)base.CreateInner();
+            t.Multiline = true; t.ScrollBars = ScrollBars.Vertical; t.AcceptsReturn = true; t.WordWrap = true;
+            return t;
+        }
+        public string[] Lines { get => Box.Lines; set => EditValue = string.Join(Environment.NewLine, value ?? new string[0]); }
+    }
+
+    // A text box with the editor's buttons (other than drop-down arrows) beside it.
+    public class ButtonEdit : TextEdit
+    {
+        readonly FlowLayoutPanel strip = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Margin = Padding.Empty };
+        public ButtonEdit()
+        {
+            Controls.Add(strip);
+            Properties.Buttons.changed = BuildButtons;
+        }
+        protected override RepositoryItem CreateProperties() => new RepositoryItemButtonEdit();
+        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
+        void BuildButtons()
+        {
+            strip.Controls.Clear();
+            foreach (EditorButton eb in Properties.Buttons)
+            {
+                if (eb.Kind == ButtonPredefines.Combo || eb.Kind == ButtonPredefines.DropDown || !eb.Visible) continue;
+                var b = new Button { Text = eb.Caption ?? ButtonText(eb.Kind), Image = eb.Image, Width = 24, Margin = Padding.Empty, Enabled = eb.Enabled, Tag = eb };
+                b.Click += (s, e) => PerformClick(eb);
+                strip.Controls.Add(b);
+            }
+        }
+        static string ButtonText(ButtonPredefines k) => k == ButtonPredefines.Plus ? "+" : k == ButtonPredefines.Minus ? "-" : k == ButtonPredefines.Delete || k == ButtonPredefines.Close ? "x" : k == ButtonPredefines.Search ? "?" : k == ButtonPredefines.OK ? "ok" : "...";
+        public void PerformClick(EditorButton b)
+        {
+            var e = new ButtonPressedEventArgs(b);
+            Properties.RaiseButtonPressed(this, e); ButtonPressed?.Invoke(this, e);
+            Properties.RaiseButtonClick(this, e); ButtonClick?.Invoke(this, e);
+        }
+    }
+
+    public class PopupBaseEdit : ButtonEdit
+    {
+        public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
+        protected override RepositoryItem CreateProperties() => new RepositoryItemPopupBase();
+        public event EventHandler Popup;
+        public event CloseUpEventHandler CloseUp;
+        public event CancelEventHandler QueryPopUp;
+        public bool IsPopupOpen => inner is ComboBox c && c.DroppedDown;
+        public virtual void ShowPopup() { if (inner is ComboBox c && c.IsHandleCreated) c.DroppedDown = true; }
+        public virtual void ClosePopup() { if (inner is ComboBox c && c.IsHandleCreated) c.DroppedDown = false; }
+        internal void RaisePopup() { var q = new CancelEventArgs(); QueryPopUp?.Invoke(this, q); Properties.RaisePopup(this); Popup?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseCloseUp() { var e = new CloseUpEventArgs(EditValue); Properties.RaiseCloseUp(this, e); CloseUp?.Invoke(this, e); }
+        protected ComboBox NewCombo(bool list)
+        {
+            var c = new ComboBox { DropDownStyle = list ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown };
+            c.DropDown += (s, e) => { OnDropDown(); RaisePopup(); };
+            c.DropDownClosed += (s, e) => RaiseCloseUp();
+            return c;
+        }
+        protected virtual void OnDropDown() { }
+    }
+
+    public class ComboBoxEdit : PopupBaseEdit
+    {
+        public ComboBoxEdit() { Properties.Items.changed = Fill; }
+        protected override RepositoryItem CreateProperties() => new RepositoryItemComboBox();
+        public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
+        ComboBox Combo => (ComboBox)inner;
+        public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedValueChanged;
+        protected override Control CreateInner()
+        {
+            var c = NewCombo(false);
+            c.SelectedIndexChanged += (s, e) =>
+            {
+                if (syncing) return;
+                if (c.SelectedIndex >= 0) ChangeValue(Properties.Items[c.SelectedIndex], true);
+                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+                SelectedValueChanged?.Invoke(this, EventArgs.Empty);
+            };
+            c.TextChanged += (s, e) => { if (!syncing && c.SelectedIndex < 0 && c.DropDownStyle != ComboBoxStyle.DropDownList) ChangeValue(c.Text, true); };
+            return c;
+        }
+        void Fill()
+        {
+            syncing = true;
+            try { Combo.Items.Clear(); foreach (var o in Properties.Items) Combo.Items.Add(o ?? ""); }
+            finally { syncing = false; }
+            ShowValue();
+        }
+        protected override void OnPropertiesChanged()
+        {
+            var style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            if (Combo.DropDownStyle != style) { syncing = true; Combo.DropDownStyle = style; syncing = false; }
+            Combo.Enabled = !Properties.ReadOnly;
+            Combo.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
+            base.OnPropertiesChanged();
+        }
+        protected override void ShowValue()
+        {
+            syncing = true;
+            try
+            {
+                int i = Properties.Items.IndexOf(EditValue);
+                if (i < 0 && EditValue != null) for (int k = 0; k < Properties.Items.Count; k++) if (string.Equals(Convert.ToString(Properties.Items[k]), Convert.ToString(EditValue))) { i = k; break; }
+                if (Combo.Items.Count != Properties.Items.Count) { Combo.Items.Clear(); foreach (var o in Properties.Items) Combo.Items.Add(o ?? ""); }
+                Combo.SelectedIndex = i;
+                if (i < 0 && Combo.DropDownStyle != ComboBoxStyle.DropDownList) Combo.Text = DisplayText;
+                base.Text = DisplayText;
+            }
+            finally { syncing = false; }
+        }
+        public int SelectedIndex
+        {
+            get => Properties.Items.IndexOf(EditValue);
+            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
+        }
+        public object SelectedItem { get => SelectedIndex >= 0 ? EditValue : null; set => EditValue = value; }
+    }
+
+    // Lists the rows of Properties.DataSource by DisplayMember; EditValue is the selected row's ValueMember.
+    public class LookUpEdit : PopupBaseEdit
+    {
+        IList rows = new object[0];
+        object boundList;
+        protected override RepositoryItem CreateProperties() => new RepositoryItemLookUpEdit();
+        public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
+        ComboBox Combo => (ComboBox)inner;
+        public event EventHandler ListChanged;
+        protected override Control CreateInner()
+        {
+            var c = NewCombo(true);
+            c.SelectedIndexChanged += (s, e) => { if (!syncing && c.SelectedIndex >= 0 && c.SelectedIndex < rows.Count) ChangeValue(Properties.ValueOf(rows[c.SelectedIndex]), true); };
+            return c;
+        }
+        protected override void OnDropDown() => Fill();
+        void Fill()
+        {
+            var ds = Properties.DataSource;
+            rows = Properties.Rows();
+            if (!ReferenceEquals(ds, boundList))
+            {
+                if (boundList is IBindingList ob) ob.ListChanged -= OnList;
+                boundList = ds;
+                if (ds is IBindingList nb) nb.ListChanged += OnList;
+            }
+            syncing = true;
+            try
+            {
+                Combo.BeginUpdate();
+                Combo.Items.Clear();
+                foreach (var r in rows) Combo.Items.Add(Properties.DisplayOf(r));
+                Combo.EndUpdate();
+                Combo.SelectedIndex = IndexOfValue(EditValue);
+                base.Text = DisplayText;
+            }
+            finally { syncing = false; }
+        }
+        void OnList(object s, ListChangedEventArgs e) { if (!syncing) { Fill(); ListChanged?.Invoke(this, EventArgs.Empty); } }
+        int IndexOfValue(object v)
+        {
+            if (v == null || v is DBNull) return -1;
+            for (int i = 0; i < rows.Count; i++) if (Same(Properties.ValueOf(rows[i]), v)) return i;
+            return -1;
+        }
+        protected override void OnPropertiesChanged() { Combo.Enabled = !Properties.ReadOnly; Fill(); }
+        protected override void ShowValue() => Fill();
+        public override string DisplayText
+        {
+            get { var r = Properties.GetDataSourceRowByKeyValue(EditValue); return r != null ? Properties.DisplayOf(r) : EditValue == null || EditValue is DBNull ? (Properties.NullText ?? "") : Convert.ToString(EditValue); }
+        }
+        public override string Text { get => DisplayText; set { var r = Properties.GetDataSourceRowByDisplayValue(value); EditValue = r == null ? null : Properties.ValueOf(r); } }
+        public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
+        public object GetColumnValue(string fieldName) { var r = GetSelectedDataRow(); return r == null ? null : RepositoryItemLookUpEditBase.Field(r, fieldName); }
+        public object GetColumnValue(LookUpColumnInfo c) => GetColumnValue(c.FieldName);
+        public int ItemIndex { get => IndexOfValue(EditValue) ; set { Fill(); EditValue = value >= 0 && value < rows.Count ? Properties.ValueOf(rows[value]) : null; } }
+        public void RefreshEditValue() => Fill();
+    }
+
+    public class DateEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateProperties() => new RepositoryItemDateEdit();
+        public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
+        protected DateTimePicker Picker => (DateTimePicker)inner;
+        protected override Control CreateInner()
+        {
+            var p = new DateTimePicker { Format = DateTimePickerFormat.Short };
+            p.ValueChanged += (s, e) => { if (!syncing) ChangeValue(KeepTime ? p.Value : p.Value.Date, true); };
+            p.DropDown += (s, e) => RaisePopup();
+            p.CloseUp += (s, e) => RaiseCloseUp();
+            return p;
+        }
+        protected virtual bool KeepTime { get { var f = Properties.Mask.EditMask + Properties.DisplayFormat.FormatString; return f.IndexOf('h') >= 0 || f.IndexOf('H') >= 0; } }
+        protected override void ShowValue()
+        {
+            syncing = true;
+            try
+            {
+                var v = EditValue;
+                if (v is DateTime d && d >= Picker.MinDate && d <= Picker.MaxDate) { Picker.Value = d; Picker.Format = Format; Picker.CustomFormat = CustomFormat; }
+                else { Picker.Format = DateTimePickerFormat.Custom; Picker.CustomFormat = " "; }
+                base.Text = DisplayText;
+            }
+            finally { syncing = false; }
+        }
+        protected virtual DateTimePickerFormat Format => string.IsNullOrEmpty(CustomFormat) ? DateTimePickerFormat.Short : DateTimePickerFormat.Custom;
+        protected virtual string CustomFormat { get { var f = Properties.DisplayFormat.FormatString; return string.IsNullOrEmpty(f) || f.Length == 1 || f.Contains("{") ? null : f; } }
+        protected override void OnPropertiesChanged()
+        {
+            Picker.Enabled = !Properties.ReadOnly;
+            if (Properties.MinValue > DateTimePicker.MinimumDateTime) Picker.MinDate = Properties.MinValue;
+            if (Properties.MaxValue > DateTimePicker.MinimumDateTime && Properties.MaxValue < DateTimePicker.MaximumDateTime) Picker.MaxDate = Properties.MaxValue;
+            ShowValue();
+        }
+        public override string DisplayText => EditValue is DateTime d ? (Properties.DisplayFormat.FormatString.Length > 0 ? Properties.DisplayFormat.GetDisplayText(d) : d.ToShortDateString()) : "";
+        public override string Text { get => DisplayText; set => EditValue = DateTime.TryParse(value, out var d) ? d : (object)null; }
+        public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
+    }
+
+    public class TimeEdit : DateEdit
+    {
+        protected override RepositoryItem CreateProperties() => new RepositoryItemTimeEdit();
+        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
+        protected override Control CreateInner() { var p = (DateTimePicker)base.CreateInner(); p.ShowUpDown = true; p.Format = DateTimePickerFormat.Time; return p; }
+        protected override bool KeepTime => true;
+        protected override DateTimePickerFormat Format => DateTimePickerFormat.Time;
+        public override string DisplayText => EditValue is DateTime d ? d.ToLongTimeString() : "";
+        public DateTime Time { get => DateTime; set => EditValue = value; }
+    }
+
+    public class SpinEdit : ButtonEdit
+    {
+        protected override RepositoryItem CreateProperties() => new RepositoryItemSpinEdit();
+        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
+        NumericUpDown Num => (NumericUpDown)inner;
+        protected override Control CreateInner()
+        {
+            var n = new NumericUpDown { Minimum = -1000000000, Maximum = 1000000000 };
+            n.ValueChanged += (s, e) => { if (!syncing) ChangeValue(n.Value, true); };
+            n.TextChanged += (s, e) => { if (!syncing && decimal.TryParse(n.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) ChangeValue(d, true); };
+            return n;
+        }
+        protected override void OnPropertiesChanged()
+        {
+            var p = Properties;
+            bool limited = p.MinValue != 0 || p.MaxValue != 0;
+            Num.Minimum = limited ? p.MinValue : -1000000000; Num.Maximum = limited ? Math.Max(p.MinValue, p.MaxValue) : 1000000000;
+            Num.Increment = p.Increment;
+            Num.ReadOnly = p.ReadOnly;
+            var m = (p.Mask.EditMask ?? "").Trim();
+            Num.DecimalPlaces = m.Length > 1 && char.IsDigit(m[m.Length - 1]) ? m[m.Length - 1] - '0' : m == "d" || m == "n0" || m == "N0" || !p.IsFloatValue ? 0 : Num.DecimalPlaces;
+            ShowValue();
+        }
+        protected override void ShowValue()
+        {
+            syncing = true;
+            try { decimal v = Value; Num.Value = Math.Max(Num.Minimum, Math.Min(Num.Maximum, v)); base.Text = DisplayText; }
+            finally { syncing = false; }
+        }
+        public decimal Value
+        {
+            get { var v = EditValue; if (v == null || v is DBNull) return 0; try { return Convert.ToDecimal(v, CultureInfo.CurrentCulture); } catch (FormatException) { return 0; } }
+            set => EditValue = value;
+        }
+    }
+
+    public class CheckEdit : BaseEdit
+    {
+        protected override RepositoryItem CreateProperties() => new RepositoryItemCheckEdit();
+        public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
+        CheckBox Box => (CheckBox)inner;
+        public event EventHandler CheckedChanged;
+        public event EventHandler CheckStateChanged;
+        public CheckEdit() { EditValue = false; }
+        protected override Control CreateInner()
+        {
+            var b = new CheckBox { AutoCheck = true };
+            b.CheckStateChanged += (s, e) =>
+            {
+                if (syncing) return;
+                var p = Properties;
+                ChangeValue(b.CheckState == CheckState.Checked ? p.ValueChecked : b.CheckState == CheckState.Unchecked ? p.ValueUnchecked : p.ValueGrayed, true);
+            };
+            return b;
+        }
+        protected override void OnPropertiesChanged()
+        {
+            var p = Properties;
+            Box.Text = p.Caption; Box.AutoCheck = !p.ReadOnly; Box.ThreeState = p.AllowGrayed;
+            if (p.GlyphAlignment == HorzAlignment.Far) { Box.CheckAlign = ContentAlignment.MiddleRight; Box.TextAlign = ContentAlignment.MiddleRight; }
+            base.Text = p.Caption;
+            ShowValue();
+        }
+        CheckState last = CheckState.Unchecked;
+        protected override void ShowValue()
+        {
+            var st = CheckState;
+            if (Box.CheckState != st) { syncing = true; try { Box.CheckState = st; } finally { syncing = false; } }
+            if (st == last) return;
+            last = st;
+            if (st == CheckState.Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
+                foreach (Control c in Parent.Controls)
+                    if (c is CheckEdit o && o != this && o.Properties.RadioGroupIndex == Properties.RadioGroupIndex) o.Checked = false;
+            CheckStateChanged?.Invoke(this, EventArgs.Empty);
+            CheckedChanged?.Invoke(this, EventArgs.Empty);
+        }
+        public CheckState CheckState
+        {
+            get { var v = EditValue; var p = Properties; return Same(v, p.ValueChecked) || (v is string s && string.Equals(s, Convert.ToString(p.ValueChecked), StringComparison.OrdinalIgnoreCase)) ? CheckState.Checked : (p.AllowGrayed && Same(v, p.ValueGrayed)) ? CheckState.Indeterminate : CheckState.Unchecked; }
+            set => EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed;
+        }
+        public bool Checked { get => CheckState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
+        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+        public override string DisplayText => Properties.Caption;
+        public void Toggle() => Checked = !Checked;
+    }
+
+    public class PictureEdit : BaseEdit
+    {
+        protected override RepositoryItem CreateProperties() => new RepositoryItemPictureEdit();
+        public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
+        PictureBox Pic => (PictureBox)inner;
+        protected override Control CreateInner() => new PictureBox();
+        protected override void OnPropertiesChanged()
+        {
+            var m = Properties.SizeMode;
+            Pic.SizeMode = m == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : m == PictureSizeMode.Zoom || m == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage;
+        }
+        protected override void ShowValue() => Pic.Image = Image;
+        public Image Image
+        {
+            get
+            {
+                var v = EditValue;
+                if (v is Image i) return i;
+                if (v is byte[] b && b.Length > 0) try { return Image.FromStream(new System.IO.MemoryStream(b)); } catch (ArgumentException) { }
+                return null;
+            }
+            set => EditValue = value;
+        }
+        public override string DisplayText => "";
+    }
+}
