@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using DevExpress.Utils.Frames;
 
 using System.Data.SqlClient;
 

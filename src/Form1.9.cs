@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Data.Mask;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Newtonsoft.Json;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using DevExpress.DataProcessing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;

@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Alerter;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Model;

@@ -6,8 +6,6 @@ using IdeaBlade.Persistence.Rdb;
 using Model;
 using FrontEndV1_4.Helper_Classes;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Docking2010;
-using DevExpress.XtraBars.Docking2010.Views;
 using System.Drawing;
 using FrontEndV1_4;
 

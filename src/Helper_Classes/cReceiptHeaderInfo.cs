@@ -5,8 +5,6 @@ using IdeaBlade.Persistence.Rdb;
 using Model;
 using FrontEndV1_4.Helper_Classes;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Docking2010;
-using DevExpress.XtraBars.Docking2010.Views;
 
 namespace FrontEndV1_4.Helper_Classes
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FrontEndV1_4;
 using DevExpress.XtraEditors;
-using DevExpress.XtraExport;
 using System.Data.SqlClient;
 using IdeaBlade.Persistence;
 using Model;

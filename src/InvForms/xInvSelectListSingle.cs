@@ -1,7 +1,5 @@
 using DevExpress.Data;
-using DevExpress.Data.Helpers;
 using DevExpress.Utils;
-using DevExpress.Utils.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

@@ -1,5 +1,4 @@
 using FrontEndV1_4.EpsClasses;
-using DevExpress.XtraGrid.Localization;
 using System.Windows.Forms;
 namespace FrontEndV1_4.LoyaltyForms
 {

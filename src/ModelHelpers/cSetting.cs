@@ -4,7 +4,6 @@
  */
 using System;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
 using Model;
 using FrontEndV1_4.Helper_Classes;
 

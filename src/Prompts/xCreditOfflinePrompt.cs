@@ -11,7 +11,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using PaymentProcessing;
-using DevExpress.Accessibility;
 using DevExpress.XtraReports.Parameters;
 using PaymentProcessing.PSI;
 

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
-using DevExpress.Printing;
 using DevExpress.XtraPrinting;
 using Model;
 using FrontEndV1_4.Helper_Classes;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data.Filtering;
 
 namespace FrontEndV1_4.Reports
 {

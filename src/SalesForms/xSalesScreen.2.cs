@@ -1,4 +1,3 @@
-using DevExpress.Utils.Paint;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraReports.UI;
 using FrontEndV1_4.Settings;

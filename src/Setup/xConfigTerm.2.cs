@@ -19,7 +19,6 @@ using FrontEndV1_4.Services.Print;
 using IdeaBlade.Persistence;
 using Model;
 using FrontEndV1_4.Models.Settings.RegisterInfo.Request;
-using DevExpress.XtraGrid.Views.Layout.Events;
 using FrontEndV1_4.SalesForms;
 using FrontEndV1_4.Settings.Preferences.Model;
 

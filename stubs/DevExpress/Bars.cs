@@ -61,7 +61,8 @@ namespace DevExpress.XtraBars
         public int CategoryGuid { get; set; }
         public BarManagerCategory Category { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject ItemAppearance => Appearance;
+        public StateAppearances ItemAppearance { get; } = new StateAppearances();
+        public XtraEditors.Controls.BorderStyles Border { get; set; }
         public event ItemClickEventHandler ItemClick;
         public void PerformClick() { if (enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, new BarItemLink(this))); Manager?.RaiseItemClick(this); }
     }
@@ -101,8 +102,17 @@ namespace DevExpress.XtraBars
         public bool DrawSizeGrip { get; set; }
     }
 
+    public class StateAppearances
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
+        public AppearanceObject Disabled { get; } = new AppearanceObject();
+    }
+
     public class Bar
     {
+        public StateAppearances BarAppearance { get; } = new StateAppearances();
         internal ToolStrip strip;
         public Bar() { }
         public Bar(BarManager m, string name) { Manager = m; BarName = name; Text = name; m?.Bars.Add(this); }

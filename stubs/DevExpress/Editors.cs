@@ -27,8 +27,10 @@ namespace DevExpress.XtraEditors
         public XtraUserControl() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public PanelControl() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; }

@@ -52,6 +52,7 @@ namespace DevExpress.XtraEditors
         public bool EnterMoveNextControl { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public string ErrorText { get; set; }
+        public object MenuManager { get; set; }
         public Utils.ToolTipController ToolTipController { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
@@ -70,8 +71,10 @@ namespace DevExpress.XtraEditors
             else { syncing = true; base.Text = inner.Text; syncing = false; }
             props.RaiseEditValueChanged(this, EventArgs.Empty);
             EditValueChanged?.Invoke(this, EventArgs.Empty);
+            ShowValueChanged();
             return true;
         }
+        protected virtual void ShowValueChanged() { }
         internal static bool Same(object a, object b)
         {
             if (Equals(a, b)) return true;
@@ -364,6 +367,8 @@ namespace DevExpress.XtraEditors
         public override string DisplayText => EditValue is DateTime d ? (Properties.DisplayFormat.FormatString.Length > 0 ? Properties.DisplayFormat.GetDisplayText(d) : d.ToShortDateString()) : "";
         public override string Text { get => DisplayText; set => EditValue = DateTime.TryParse(value, out var d) ? d : (object)null; }
         public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
+        public event EventHandler DateTimeChanged;
+        protected override void ShowValueChanged() => DateTimeChanged?.Invoke(this, EventArgs.Empty);
     }
 
     public class TimeEdit : DateEdit

@@ -34,6 +34,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
+        public bool ImmediateUpdateAutoFilter { get; set; } = true;
     }
 
     public class GridColumn
@@ -95,7 +96,11 @@ namespace DevExpress.XtraGrid.Columns
         public string UnboundExpression { get; set; }
         public GridColumnSummaryItemCollection Summary { get; }
         public GridColumnSummaryItem SummaryItem { get { if (Summary.Count == 0) Summary.Add(new GridColumnSummaryItem()); return Summary[0]; } }
-        public string FilterString { get; set; }
+        ColumnFilterInfo filter = ColumnFilterInfo.Empty;
+        public ColumnFilterInfo FilterInfo { get => filter; set { filter = value ?? ColumnFilterInfo.Empty; view?.FilterChanged(); } }
+        public void ClearFilter() => FilterInfo = null;
+        public FormatInfo GroupFormat { get; } = new FormatInfo();
+        public bool ShowUnboundExpressionMenu { get; set; }
         public object ImageOptions { get; set; }
         public void BestFit() { }
         public override string ToString() => GetCaption();
@@ -114,6 +119,36 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByFieldName(string field) { foreach (var c in this) if (string.Equals(c.FieldName, field, StringComparison.OrdinalIgnoreCase)) return c; return null; }
         public GridColumn ColumnByName(string name) { foreach (var c in this) if (c.Name == name) return c; return null; }
         public GridColumn this[string field] => ColumnByFieldName(field);
+    }
+
+    public enum ColumnFilterType { None, Value, Custom, AutoFilter }
+    // A column filter: FilterString such as "[IsSold] = False", or else equality with Value.
+    public class ColumnFilterInfo
+    {
+        public static readonly ColumnFilterInfo Empty = new ColumnFilterInfo();
+        public ColumnFilterInfo() { }
+        public ColumnFilterInfo(object value) { Type = ColumnFilterType.Value; Value = value; }
+        public ColumnFilterInfo(string filterString) { Type = ColumnFilterType.Custom; FilterString = filterString; }
+        public ColumnFilterInfo(ColumnFilterType type, object value, string filterString, string displayText) { Type = type; Value = value; FilterString = filterString; DisplayText = displayText; }
+        public ColumnFilterType Type { get; }
+        public object Value { get; }
+        public string FilterString { get; } = "";
+        public string DisplayText { get; } = "";
+        internal bool IsEmpty => Type == ColumnFilterType.None || (Value == null && string.IsNullOrEmpty(FilterString));
+        internal bool Fits(Func<string, object> field, object cell)
+        {
+            if (IsEmpty) return true;
+            var m = System.Text.RegularExpressions.Regex.Match(FilterString ?? "", @"^\s*\[([^\]]+)\]\s*(=|<>|!=|<=|>=|<|>)\s*(.+?)\s*$");
+            if (!m.Success) return Value == null || XtraEditors.BaseEdit.Same(cell, Value) || string.Equals(Convert.ToString(cell), Convert.ToString(Value), StringComparison.CurrentCultureIgnoreCase);
+            object v = field(m.Groups[1].Value), lit = m.Groups[3].Value;
+            string s = (string)lit;
+            if (s.StartsWith("'") && s.EndsWith("'") && s.Length >= 2) lit = s.Substring(1, s.Length - 2).Replace("''", "'");
+            else if (bool.TryParse(s, out var b)) lit = b;
+            else if (decimal.TryParse(s, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d)) lit = d;
+            int c = v == null || v is DBNull ? -1 : v is bool vb && lit is bool lb ? vb.CompareTo(lb)
+                : lit is decimal ld && v is IConvertible && !(v is string) ? Convert.ToDecimal(v).CompareTo(ld) : string.Compare(Convert.ToString(v), Convert.ToString(lit), StringComparison.CurrentCultureIgnoreCase);
+            switch (m.Groups[2].Value) { case "=": return c == 0; case "<>": case "!=": return c != 0; case "<": return c < 0; case ">": return c > 0; case "<=": return c <= 0; default: return c >= 0; }
+        }
     }
 
     public class GridColumnSortInfo

@@ -50,6 +50,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsFocusedView => grid?.MainView == this;
         public void Invalidate() => grid?.Invalidate();
         public virtual void LayoutChanged() { }
+        public abstract int FocusedRowHandle { get; set; }
     }
 
     // Rows are the items of the bound list (DataRowView for a table), filtered and sorted; a row handle is an index into them.
@@ -189,6 +190,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 for (int i = 0; i < source.Count; i++)
                 {
                     var r = source[i];
+                    if (!Columns.All(col => col.FilterInfo.Fits(f => RepositoryItemLookUpEditBase.Field(r, f), Value(r, col)))) continue;
                     if (CustomRowFilter != null)
                     {
                         var e = new RowFilterEventArgs(i);
@@ -340,7 +342,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool PostEditor() { var g = GridControl; if (g != null && g.IsCurrentCellInEditMode) { g.CommitEdit(DataGridViewDataErrorContexts.Commit); return g.EndEdit(); } return true; }
         public bool UpdateCurrentRow() => PostEditor();
         public void RefreshRow(int h) { if (IsValidRowHandle(h)) GridControl?.InvalidateRow(h); }
-        public virtual int FocusedRowHandle { get => focused; set => SetFocus(value, focusedColumn, false); }
+        public override int FocusedRowHandle { get => focused; set => SetFocus(value, focusedColumn, false); }
         public GridColumn FocusedColumn { get => focusedColumn; set => SetFocus(focused, value, false); }
         public int TopRowIndex { get => GridControl?.FirstDisplayedScrollingRowIndex ?? 0; set { if (GridControl != null && IsValidRowHandle(value)) GridControl.FirstDisplayedScrollingRowIndex = value; } }
         internal void SetFocus(int h, GridColumn c, bool quiet)
@@ -391,7 +393,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void DeleteRow(int h) { if (IsValidRowHandle(h)) { var r = rows[h]; if (r is DataRowView d) d.Delete(); else source.Remove(r); RefreshData(); } }
         public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(i => i)) { var r = rows[h]; if (r is DataRowView d) d.Delete(); else source.Remove(r); } RefreshData(); }
         public void ClearSorting() => SortInfo.Clear();
-        public void ClearColumnsFilter() { ActiveFilterString = ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
+        internal void FilterChanged() { ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
+        public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = null; ActiveFilterString = ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
         public void ApplyColumnsFilter() { ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
         internal object Summary(SummaryItemType t, string field)
         {

@@ -54,6 +54,7 @@ namespace DevExpress.XtraEditors.Controls
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public int Index { get; internal set; }
+        public int Width { get; set; } = -1;
     }
 
     public class ObservedList<T> : Collection<T>
@@ -249,6 +250,7 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get => display; set { display = value ?? ""; Changed(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; Changed(); } }
         public event ProcessNewValueEventHandler ProcessNewValue;
+        public DefaultBoolean AcceptEditorTextAsNewValue { get; set; }
         internal IList Rows()
         {
             if (ds == null) return new object[0];

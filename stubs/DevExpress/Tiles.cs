@@ -127,6 +127,7 @@ namespace DevExpress.XtraEditors
         public TileItemCollection Items { get; }
         public string Name { get; set; }
         public string Text { get; set; }
+        public object Tag { get; set; }
         public bool Visible { get; set; } = true;
     }
     public class TileGroupCollection : Collection<TileGroup>
@@ -159,8 +160,8 @@ namespace DevExpress.XtraEditors
         public bool AnimateArrival { get; set; }
         public Orientation Orientation { get => FlowDirection == FlowDirection.TopDown ? Orientation.Vertical : Orientation.Horizontal; set { FlowDirection = value == Orientation.Vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight; WrapContents = true; } }
         public TileControlScrollMode ScrollMode { get; set; }
-        public TileItemContentAlignment HorizontalContentAlignment { get; set; }
-        public TileItemContentAlignment VerticalContentAlignment { get; set; }
+        public HorzAlignment HorizontalContentAlignment { get; set; }
+        public VertAlignment VerticalContentAlignment { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event TileItemClickEventHandler ItemClick;
         internal void RaiseItemClick(TileItemEventArgs e) => ItemClick?.Invoke(this, e);

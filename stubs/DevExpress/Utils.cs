@@ -161,8 +161,12 @@ namespace DevExpress.LookAndFeel
 
 namespace DevExpress.Skins
 {
-    public static class SkinManager
+    public class SkinContainer { internal SkinContainer(string n) { SkinName = n; } public string SkinName { get; } }
+    public class SkinManager
     {
+        public static SkinManager Default { get; } = new SkinManager();
+        public System.Collections.Generic.List<SkinContainer> Skins { get; } = new System.Collections.Generic.List<SkinContainer>
+        { new SkinContainer("DevExpress Style"), new SkinContainer("Office 2010 Blue"), new SkinContainer("Money Twins"), new SkinContainer("Black") };
         public static void EnableFormSkins() { }
         public static void EnableMdiFormSkins() { }
     }

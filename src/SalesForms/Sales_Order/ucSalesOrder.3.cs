@@ -22,7 +22,6 @@ using DevExpress.XtraReports.UI;
 using IdeaBlade.Persistence.Linq;
 using System.Collections;
 using System.Threading;
-using DevExpress.Data.ChartDataVisualization;
 
 namespace FrontEndV1_4.SalesForms.Sales_Order
 {
