@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -17,7 +18,9 @@ namespace DevExpress.XtraEditors
     {
         readonly RepositoryItem props;
         object value;
-        internal bool syncing;
+        internal bool syncing, typing;
+        // A value typed into the inner text box: the text stays as typed.
+        protected void Typed(object v) { typing = true; try { ChangeValue(v, true); } finally { typing = false; } }
         protected Control inner;
         public BaseEdit()
         {
@@ -67,7 +70,7 @@ namespace DevExpress.XtraEditors
             OldEditValue = value;
             value = e.NewValue;
             if (fromUser) IsModified = true;
-            if (!fromUser || !(inner is TextBoxBase || inner is ComboBox && this is ComboBoxEdit)) ShowValue();
+            if (!typing) ShowValue();
             else { syncing = true; base.Text = inner.Text; syncing = false; }
             props.RaiseEditValueChanged(this, EventArgs.Empty);
             EditValueChanged?.Invoke(this, EventArgs.Empty);
@@ -89,6 +92,7 @@ namespace DevExpress.XtraEditors
             try { string t = DisplayText; base.Text = t; if (inner != null && inner.Text != t) inner.Text = t; }
             finally { syncing = false; }
         }
+        protected void SetControlText(string s) => base.Text = s;
         public virtual string DisplayText => props.GetDisplayText(value);
         public override string Text { get => inner != null ? inner.Text : base.Text; set => EditValue = value; }
         public new bool Focused => ContainsFocus;
@@ -107,7 +111,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var t = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
-            t.TextChanged += (s, e) => { if (!syncing) ChangeValue(ParseText(t.Text), true); };
+            t.TextChanged += (s, e) => { if (!syncing) Typed(ParseText(t.Text)); };
             t.Leave += (s, e) => ShowValue();
             return t;
         }
@@ -190,26 +194,27 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PopupBaseEdit : ButtonEdit
+    public class PopupBaseEdit : ButtonEdit, Utils.Win.IPopupControl
     {
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
         protected override RepositoryItem CreateProperties() => new RepositoryItemPopupBase();
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
         public event CancelEventHandler QueryPopUp;
-        public bool IsPopupOpen => inner is ComboBox c && c.DroppedDown;
+        public virtual Control PopupWindow => null;
+        public virtual bool IsPopupOpen => inner is ComboBox c && c.DroppedDown;
         public virtual void ShowPopup() { if (inner is ComboBox c && c.IsHandleCreated) c.DroppedDown = true; }
         public virtual void ClosePopup() { if (inner is ComboBox c && c.IsHandleCreated) c.DroppedDown = false; }
-        internal void RaisePopup() { var q = new CancelEventArgs(); QueryPopUp?.Invoke(this, q); Properties.RaisePopup(this); Popup?.Invoke(this, EventArgs.Empty); }
+        protected void OnQueryPopUp(CancelEventArgs q) => QueryPopUp?.Invoke(this, q);
+        internal void RaisePopup() { Properties.RaisePopup(this); Popup?.Invoke(this, EventArgs.Empty); }
         internal void RaiseCloseUp() { var e = new CloseUpEventArgs(EditValue); Properties.RaiseCloseUp(this, e); CloseUp?.Invoke(this, e); }
         protected ComboBox NewCombo(bool list)
         {
             var c = new ComboBox { DropDownStyle = list ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown };
-            c.DropDown += (s, e) => { OnDropDown(); RaisePopup(); };
+            c.DropDown += (s, e) => RaisePopup();
             c.DropDownClosed += (s, e) => RaiseCloseUp();
             return c;
         }
-        protected virtual void OnDropDown() { }
     }
 
     public class ComboBoxEdit : PopupBaseEdit
@@ -230,7 +235,7 @@ namespace DevExpress.XtraEditors
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
                 SelectedValueChanged?.Invoke(this, EventArgs.Empty);
             };
-            c.TextChanged += (s, e) => { if (!syncing && c.SelectedIndex < 0 && c.DropDownStyle != ComboBoxStyle.DropDownList) ChangeValue(c.Text, true); };
+            c.TextChanged += (s, e) => { if (!syncing && c.SelectedIndex < 0 && c.DropDownStyle != ComboBoxStyle.DropDownList) Typed(c.Text); };
             return c;
         }
         void Fill()
@@ -258,7 +263,7 @@ namespace DevExpress.XtraEditors
                 if (Combo.Items.Count != Properties.Items.Count) { Combo.Items.Clear(); foreach (var o in Properties.Items) Combo.Items.Add(o ?? ""); }
                 Combo.SelectedIndex = i;
                 if (i < 0 && Combo.DropDownStyle != ComboBoxStyle.DropDownList) Combo.Text = DisplayText;
-                base.Text = DisplayText;
+                SetControlText(DisplayText);
             }
             finally { syncing = false; }
         }
@@ -270,22 +275,42 @@ namespace DevExpress.XtraEditors
         public object SelectedItem { get => SelectedIndex >= 0 ? EditValue : null; set => EditValue = value; }
     }
 
-    // Lists the rows of Properties.DataSource by DisplayMember; EditValue is the selected row's ValueMember.
+    // Lists the rows of Properties.DataSource (columns from Properties.Columns) in a drop-down window; EditValue is the chosen row's ValueMember.
     public class LookUpEdit : PopupBaseEdit
     {
         IList rows = new object[0];
         object boundList;
+        readonly Button arrow = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", TabStop = false, Margin = Padding.Empty };
+        ToolStripDropDown drop;
+        Panel popup;
+        ListView list;
+        string typed = "";
+        public LookUpEdit()
+        {
+            Controls.Add(arrow);
+            arrow.Click += (s, e) => { if (IsPopupOpen) ClosePopup(); else ShowPopup(); };
+            var box = Box;
+            box.ReadOnly = true; box.BackColor = SystemColors.Window;
+            box.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) { ShowPopup(); e.Handled = true; }
+                else if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up) { Fill(); int i = ItemIndex + (e.KeyCode == Keys.Down ? 1 : -1); if (!Properties.ReadOnly && i >= 0 && i < rows.Count) ChangeValue(Properties.ValueOf(rows[i]), true); e.Handled = true; }
+                else if (e.KeyCode == Keys.Delete && Properties.AllowNullInput == DefaultBoolean.True && !Properties.ReadOnly) ChangeValue(null, true);
+            };
+            box.KeyPress += (s, e) =>
+            {
+                if (Properties.ReadOnly || char.IsControl(e.KeyChar)) { typed = ""; return; }
+                Fill(); typed += e.KeyChar;
+                for (int i = 0; i < rows.Count; i++)
+                    if (Properties.DisplayOf(rows[i]).StartsWith(typed, StringComparison.CurrentCultureIgnoreCase)) { ChangeValue(Properties.ValueOf(rows[i]), true); return; }
+                typed = e.KeyChar.ToString();
+            };
+        }
         protected override RepositoryItem CreateProperties() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
-        ComboBox Combo => (ComboBox)inner;
         public event EventHandler ListChanged;
-        protected override Control CreateInner()
-        {
-            var c = NewCombo(true);
-            c.SelectedIndexChanged += (s, e) => { if (!syncing && c.SelectedIndex >= 0 && c.SelectedIndex < rows.Count) ChangeValue(Properties.ValueOf(rows[c.SelectedIndex]), true); };
-            return c;
-        }
-        protected override void OnDropDown() => Fill();
+        public override Control PopupWindow => popup;
+        public override bool IsPopupOpen => drop != null && drop.Visible;
         void Fill()
         {
             var ds = Properties.DataSource;
@@ -296,37 +321,69 @@ namespace DevExpress.XtraEditors
                 boundList = ds;
                 if (ds is IBindingList nb) nb.ListChanged += OnList;
             }
-            syncing = true;
-            try
-            {
-                Combo.BeginUpdate();
-                Combo.Items.Clear();
-                foreach (var r in rows) Combo.Items.Add(Properties.DisplayOf(r));
-                Combo.EndUpdate();
-                Combo.SelectedIndex = IndexOfValue(EditValue);
-                base.Text = DisplayText;
-            }
-            finally { syncing = false; }
         }
-        void OnList(object s, ListChangedEventArgs e) { if (!syncing) { Fill(); ListChanged?.Invoke(this, EventArgs.Empty); } }
-        int IndexOfValue(object v)
+        void OnList(object s, ListChangedEventArgs e) { Fill(); ShowValue(); ListChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnPropertiesChanged() { arrow.Enabled = !Properties.ReadOnly; Fill(); ShowValue(); }
+        protected override void ShowValue()
         {
-            if (v == null || v is DBNull) return -1;
-            for (int i = 0; i < rows.Count; i++) if (Same(Properties.ValueOf(rows[i]), v)) return i;
-            return -1;
+            syncing = true;
+            try { Box.Text = DisplayText; SetControlText(Box.Text); } finally { syncing = false; }
         }
-        protected override void OnPropertiesChanged() { Combo.Enabled = !Properties.ReadOnly; Fill(); }
-        protected override void ShowValue() => Fill();
+        protected override object ParseText(string s) => EditValue;
         public override string DisplayText
         {
             get { var r = Properties.GetDataSourceRowByKeyValue(EditValue); return r != null ? Properties.DisplayOf(r) : EditValue == null || EditValue is DBNull ? (Properties.NullText ?? "") : Convert.ToString(EditValue); }
         }
         public override string Text { get => DisplayText; set { var r = Properties.GetDataSourceRowByDisplayValue(value); EditValue = r == null ? null : Properties.ValueOf(r); } }
+        public override void ShowPopup()
+        {
+            if (Properties.ReadOnly || !Enabled) return;
+            Fill();
+            var q = new CancelEventArgs();
+            OnQueryPopUp(q);
+            if (q.Cancel) return;
+            var cols = Properties.Columns.Where(c => c.Visible).ToList();
+            if (cols.Count == 0) cols.Add(new LookUpColumnInfo(Properties.DisplayMember));
+            list = new ListView { View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Dock = DockStyle.Fill, HeaderStyle = Properties.ShowHeader ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None };
+            foreach (var c in cols) list.Columns.Add(c.Caption ?? c.FieldName, c.Width > 0 ? c.Width : Math.Max(80, Width / cols.Count));
+            int sel = ItemIndex;
+            for (int i = 0; i < rows.Count; i++)
+            {
+                var r = rows[i];
+                var texts = cols.Select(c => string.IsNullOrEmpty(c.FieldName) ? Properties.DisplayOf(r) : FormatCell(c, RepositoryItemLookUpEditBase.Field(r, c.FieldName))).ToArray();
+                list.Items.Add(new ListViewItem(texts) { Tag = i, Selected = i == sel });
+            }
+            popup = new Panel { Size = new Size(Math.Max(Width, Math.Max(Properties.PopupFormMinSize.Width, Properties.PopupWidth)), Math.Max(Properties.PopupFormMinSize.Height, Math.Min(Properties.DropDownRows, Math.Max(rows.Count, 1)) * 18 + 26)) };
+            popup.Controls.Add(list);
+            list.ItemActivate += (s, e) => Choose();
+            list.Click += (s, e) => Choose();
+            list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Choose(); else if (e.KeyCode == Keys.Escape) ClosePopup(); };
+            RaisePopup();
+            drop = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
+            drop.Items.Add(new ToolStripControlHost(popup) { Padding = Padding.Empty, Margin = Padding.Empty, AutoSize = false, Size = popup.Size });
+            drop.Closed += (s, e) => RaiseCloseUp();
+            drop.Show(this, new Point(0, Height));
+            list.Focus();
+            if (sel >= 0 && sel < list.Items.Count) list.EnsureVisible(sel);
+        }
+        static string FormatCell(LookUpColumnInfo c, object v) => c.FormatType != FormatType.None && !string.IsNullOrEmpty(c.FormatString) ? new FormatInfo { FormatType = c.FormatType, FormatString = c.FormatString }.GetDisplayText(v) : Convert.ToString(v);
+        void Choose()
+        {
+            if (list == null || list.SelectedItems.Count == 0) return;
+            int i = (int)list.SelectedItems[0].Tag;
+            ClosePopup();
+            if (i < rows.Count) ChangeValue(Properties.ValueOf(rows[i]), true);
+        }
+        public override void ClosePopup() { if (drop != null && drop.Visible) drop.Close(); }
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
         public object GetColumnValue(string fieldName) { var r = GetSelectedDataRow(); return r == null ? null : RepositoryItemLookUpEditBase.Field(r, fieldName); }
         public object GetColumnValue(LookUpColumnInfo c) => GetColumnValue(c.FieldName);
-        public int ItemIndex { get => IndexOfValue(EditValue) ; set { Fill(); EditValue = value >= 0 && value < rows.Count ? Properties.ValueOf(rows[value]) : null; } }
-        public void RefreshEditValue() => Fill();
+        public int ItemIndex
+        {
+            get { Fill(); var v = EditValue; if (v == null || v is DBNull) return -1; for (int i = 0; i < rows.Count; i++) if (Same(Properties.ValueOf(rows[i]), v)) return i; return -1; }
+            set { Fill(); EditValue = value >= 0 && value < rows.Count ? Properties.ValueOf(rows[value]) : null; }
+        }
+        public void RefreshEditValue() { Fill(); ShowValue(); }
     }
 
     public class DateEdit : PopupBaseEdit
@@ -351,7 +408,7 @@ namespace DevExpress.XtraEditors
                 var v = EditValue;
                 if (v is DateTime d && d >= Picker.MinDate && d <= Picker.MaxDate) { Picker.Value = d; Picker.Format = Format; Picker.CustomFormat = CustomFormat; }
                 else { Picker.Format = DateTimePickerFormat.Custom; Picker.CustomFormat = " "; }
-                base.Text = DisplayText;
+                SetControlText(DisplayText);
             }
             finally { syncing = false; }
         }
@@ -391,7 +448,7 @@ namespace DevExpress.XtraEditors
         {
             var n = new NumericUpDown { Minimum = -1000000000, Maximum = 1000000000 };
             n.ValueChanged += (s, e) => { if (!syncing) ChangeValue(n.Value, true); };
-            n.TextChanged += (s, e) => { if (!syncing && decimal.TryParse(n.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) ChangeValue(d, true); };
+            n.TextChanged += (s, e) => { if (!syncing && decimal.TryParse(n.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) Typed(d); };
             return n;
         }
         protected override void OnPropertiesChanged()
@@ -408,7 +465,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             syncing = true;
-            try { decimal v = Value; Num.Value = Math.Max(Num.Minimum, Math.Min(Num.Maximum, v)); base.Text = DisplayText; }
+            try { decimal v = Value; Num.Value = Math.Max(Num.Minimum, Math.Min(Num.Maximum, v)); SetControlText(DisplayText); }
             finally { syncing = false; }
         }
         public decimal Value
@@ -442,7 +499,7 @@ namespace DevExpress.XtraEditors
             var p = Properties;
             Box.Text = p.Caption; Box.AutoCheck = !p.ReadOnly; Box.ThreeState = p.AllowGrayed;
             if (p.GlyphAlignment == HorzAlignment.Far) { Box.CheckAlign = ContentAlignment.MiddleRight; Box.TextAlign = ContentAlignment.MiddleRight; }
-            base.Text = p.Caption;
+            SetControlText(p.Caption);
             ShowValue();
         }
         CheckState last = CheckState.Unchecked;

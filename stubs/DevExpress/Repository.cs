@@ -134,6 +134,15 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
 
+    public class LookUpEditAutoSuggestEventArgs : EventArgs
+    {
+        public LookUpEditAutoSuggestEventArgs(string text) { Text = text; }
+        public string Text { get; }
+        public System.Threading.Tasks.Task<ICollection> QuerySuggestions { get; set; }
+        public int MinimumAnimationDuration { get; private set; }
+        public void SetMinimumAnimationDuration(int ms) => MinimumAnimationDuration = ms;
+    }
+
     public static class IgnoreCaseComparisonFunctions
     {
         public static Func<string, string, bool> GetContains(CompareInfo info, CompareOptions options) => (text, part) => info.IndexOf(text ?? "", part ?? "", options) >= 0;
@@ -302,7 +311,8 @@ namespace DevExpress.XtraEditors.Repository
     }
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
-        public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
+        RepositoryItemTimeEdit cal;
+        public RepositoryItemTimeEdit CalendarTimeProperties => cal ?? (cal = new RepositoryItemTimeEdit());
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public DefaultBoolean VistaDisplayMode { get; set; }

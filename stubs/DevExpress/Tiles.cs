@@ -56,7 +56,9 @@ namespace DevExpress.XtraEditors
     }
     public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
 
-    public class TileItem : Component
+    public interface ITileItem { string Text { get; set; } void PerformItemClick(); }
+
+    public class TileItem : Component, ITileItem
     {
         internal TileGroup group;
         bool enabled = true, visible = true, check;

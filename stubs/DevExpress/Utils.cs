@@ -109,6 +109,12 @@ namespace DevExpress.Utils
         public Point ControlMousePosition { get; }
         public ToolTipControlInfo Info { get; set; }
     }
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public string ToolTip { get; set; }
+        public string Title { get; set; }
+        public Control SelectedControl { get; set; }
+    }
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     // On a Windows Forms ToolTip: asks GetActiveObjectInfo for the text under the mouse of each control it watches.
@@ -177,4 +183,9 @@ namespace DevExpress.Data
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+}
+
+namespace DevExpress.Utils.Win
+{
+    public interface IPopupControl { Control PopupWindow { get; } }
 }
