@@ -11,6 +11,7 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using PaymentProcessing;
+using DevExpress.Accessibility;
 using DevExpress.XtraReports.Parameters;
 using PaymentProcessing.PSI;
 

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress XtraEditors: the value editors, each hosting the nearest Windows Forms control.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -315,6 +316,13 @@ namespace DevExpress.XtraEditors
         {
             var ds = Properties.DataSource;
             rows = Properties.Rows();
+            var sort = Properties.Columns.FirstOrDefault(c => c.SortOrder != Data.ColumnSortOrder.None);
+            if (sort != null)
+            {
+                var l = rows.Cast<object>().OrderBy(r => RepositoryItemLookUpEditBase.Field(r, sort.FieldName) as IComparable, Comparer<IComparable>.Default).ToList();
+                if (sort.SortOrder == Data.ColumnSortOrder.Descending) l.Reverse();
+                rows = l;
+            }
             if (!ReferenceEquals(ds, boundList))
             {
                 if (boundList is IBindingList ob) ob.ListChanged -= OnList;

@@ -12,13 +12,6 @@ namespace DevExpress.Utils
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum FormatType { None, Numeric, DateTime, Custom }
 
-    public struct PointFloat
-    {
-        public PointFloat(float x, float y) { X = x; Y = y; }
-        public float X { get; set; }
-        public float Y { get; set; }
-    }
-
     public class FormatInfo
     {
         public FormatType FormatType { get; set; }

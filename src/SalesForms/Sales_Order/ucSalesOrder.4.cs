@@ -1,3 +1,5 @@
+using DevExpress.Printing;
+using DevExpress.Printing.Preview;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPrinting;
@@ -26,6 +28,9 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraReports.UserDesigner;
+using DevExpress.DataProcessing;
+using DevExpress.XtraGrid.Views.Grid.Handler;
+using DevExpress.XtraBars.Ribbon;
 using System.IO;
 using DevExpress.XtraGrid;
 
