@@ -87,15 +87,28 @@ namespace DevExpress.XtraGrid.Views.Base
         protected override void OnGridChanged() => OnDataSourceChanged();
         bool Active => GridControl != null && GridControl.MainView == this;
         public object DataSource => GridControl?.DataSource;
+        CurrencyManager cm;
+        bool settingPos, pendingSource;
+        void OnPosition(object s, EventArgs e)
+        {
+            if (settingPos || cm == null) return;
+            int i = cm.Position;
+            if (i >= 0 && i < source.Count) { int h = rows.IndexOf(source[i]); if (h >= 0 && h != focused) SetFocus(h, focusedColumn, false); }
+        }
         internal void OnDataSourceChanged()
         {
             if (!Active) return;
+            if (initCount > 0) { pendingSource = true; return; }
+            pendingSource = false;
             var ds = GridControl.DataSource;
+            if (cm != null) cm.PositionChanged -= OnPosition;
+            cm = (ds as BindingSource)?.CurrencyManager;
+            if (cm != null) cm.PositionChanged += OnPosition;
             source = ds == null ? new object[0] : ListBindingHelper.GetList(ds, GridControl.DataMember) as IList ?? new object[0];
             if (hooked != null) hooked.ListChanged -= OnListChanged;
             hooked = source as IBindingList;
             if (hooked != null) hooked.ListChanged += OnListChanged;
-            if (Columns.Count == 0 && source.Count >= 0) PopulateColumns();
+            if (Columns.Count == 0 && OptionsBehaviorBase.AutoPopulateColumns) PopulateColumns();
             Rebuild();
             RefreshData();
             if (rows.Count > 0 && focused < 0) SetFocus(0, focusedColumn, true);
@@ -115,10 +128,10 @@ namespace DevExpress.XtraGrid.Views.Base
             var ps = ListBindingHelper.GetListItemProperties(source);
             int i = 0;
             foreach (PropertyDescriptor p in ps)
-                if (Columns.ColumnByFieldName(p.Name) == null && !typeof(IList).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(string))
+                if (Columns.ColumnByFieldName(p.Name) == null && (p.PropertyType == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType)))
                 { var c = new GridColumn { FieldName = p.Name, Caption = p.DisplayName }; Columns.Add(c); c.VisibleIndex = i++; }
         }
-        public override void EndInit() { base.EndInit(); if (initCount == 0) { Rebuild(); RefreshData(); } }
+        public override void EndInit() { base.EndInit(); if (initCount == 0) { if (pendingSource) OnDataSourceChanged(); else { Rebuild(); RefreshData(); } } }
         public override void LayoutChanged() { if (initCount == 0) Rebuild(); }
         public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.RawVisibleIndex).ToList();
         internal void ReindexVisible(GridColumn moved)
@@ -352,6 +365,11 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = focused; var prevCol = focusedColumn;
             focused = h; focusedColumn = c;
             ShowFocus();
+            if (cm != null && IsValidRowHandle(h))
+            {
+                int i = source.IndexOf(rows[h]);
+                if (i >= 0 && i < cm.Count && cm.Position != i) { settingPos = true; try { cm.Position = i; } finally { settingPos = false; } }
+            }
             if (prev != h) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, h));
             if (prevCol != c) FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prevCol, c));
         }
