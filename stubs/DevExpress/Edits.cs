@@ -281,7 +281,7 @@ namespace DevExpress.XtraEditors
     {
         IList rows = new object[0];
         object boundList;
-        readonly Button arrow = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", TabStop = false, Margin = Padding.Empty };
+        readonly Button arrow = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false, Margin = Padding.Empty };
         ToolStripDropDown drop;
         Panel popup;
         ListView list;
@@ -290,6 +290,7 @@ namespace DevExpress.XtraEditors
         {
             Controls.Add(arrow);
             arrow.Click += (s, e) => { if (IsPopupOpen) ClosePopup(); else ShowPopup(); };
+            arrow.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, arrow.ClientRectangle, arrow.Enabled ? ButtonState.Normal : ButtonState.Inactive);
             var box = Box;
             box.ReadOnly = true; box.BackColor = SystemColors.Window;
             box.KeyDown += (s, e) =>
@@ -473,7 +474,12 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             syncing = true;
-            try { decimal v = Value; Num.Value = Math.Max(Num.Minimum, Math.Min(Num.Maximum, v)); SetControlText(DisplayText); }
+            try
+            {
+                decimal v = Value;
+                if (Properties.IsFloatValue && string.IsNullOrEmpty(Properties.Mask.EditMask)) Num.DecimalPlaces = Math.Min(4, Math.Max(Num.DecimalPlaces, (decimal.GetBits(v)[3] >> 16) & 0xFF));
+                Num.Value = Math.Max(Num.Minimum, Math.Min(Num.Maximum, v)); SetControlText(DisplayText);
+            }
             finally { syncing = false; }
         }
         public decimal Value

@@ -40,7 +40,7 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumn
     {
         internal ColumnView view;
-        string field = "", caption;
+        string fieldName = "", caption;
         bool visible; int visibleIndex = -1; internal int width = 75;
         ColumnSortOrder sort;
         RepositoryItem edit;
@@ -53,10 +53,10 @@ namespace DevExpress.XtraGrid.Columns
         void Layout() => view?.LayoutChanged();
         public ColumnView View => view;
         public string Name { get; set; }
-        public string FieldName { get => field; set { field = value ?? ""; Layout(); } }
+        public string FieldName { get => fieldName; set { fieldName = value ?? ""; Layout(); } }
         public string Caption { get => caption; set { caption = value; Layout(); } }
         public string CustomizationCaption { get; set; }
-        public string GetCaption() => string.IsNullOrEmpty(caption) ? field : caption;
+        public string GetCaption() => !string.IsNullOrEmpty(caption) ? caption : System.Text.RegularExpressions.Regex.Replace(fieldName.Substring(fieldName.LastIndexOf('.') + 1), "(?<=[a-z])(?=[A-Z])", " ");
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public bool Visible
