@@ -173,12 +173,20 @@ namespace DevExpress.XtraBars
             get => form;
             set
             {
-                if (form != null) form.FindForm()?.Let(f => f.KeyDown -= OnKey);
                 form = value;
-                var f2 = value?.FindForm() ?? value as Form;
-                if (f2 != null) { f2.KeyPreview = true; f2.KeyDown += OnKey; }
-                else if (value != null) value.ParentChanged += (s, e) => { var f3 = value.FindForm(); if (f3 != null) { f3.KeyPreview = true; f3.KeyDown -= OnKey; f3.KeyDown += OnKey; } };
+                if (value == null) return;
+                Attach();
+                value.HandleCreated += (s, e) => Attach();
+                value.ParentChanged += (s, e) => Attach();
             }
+        }
+        Form hooked;
+        void Attach()
+        {
+            var f = form as Form ?? form?.FindForm();
+            if (f == null || f == hooked) return;
+            if (hooked != null) hooked.KeyDown -= OnKey;
+            hooked = f; f.KeyPreview = true; f.KeyDown += OnKey;
         }
         // Runs the item whose shortcut is the pressed key.
         void OnKey(object s, KeyEventArgs e)
@@ -216,5 +224,4 @@ namespace DevExpress.XtraBars
         }
     }
 
-    static class Ext { public static void Let<T>(this T x, Action<T> a) => a(x); }
 }

@@ -182,7 +182,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.Columns.Add(dc);
                 }
                 ApplyView(g);
-                g.RowCount = rows.Count;
+                if (g.Columns.Count > 0) g.RowCount = rows.Count;
                 ShowFocus();
             }
             finally { g.building = was; }
@@ -232,7 +232,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (Active)
                 {
                     var g = GridControl; bool was = g.building; g.building = true;
-                    try { if (g.RowCount != rows.Count) g.RowCount = rows.Count; } finally { g.building = was; }
+                    try { if (g.RowCount != rows.Count && g.Columns.Count > 0) g.RowCount = rows.Count; } finally { g.building = was; }
                     g.Invalidate();
                 }
                 SetFocus(nf, focusedColumn, true);
