@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors
         public ContentImageOptions ContentImageOptions { get; } = new ContentImageOptions();
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         public GroupControl() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); AppearanceCaption = new AppearanceObject(() => AppearanceCaption.ApplyTo(this)); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -50,6 +50,8 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; }
         public bool ShowCaption { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ContentImageOptions

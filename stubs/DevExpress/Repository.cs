@@ -154,7 +154,7 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraEditors.Repository
 {
     // Settings of an editor; the editor that owns it is told of each change.
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         internal BaseEdit owner;
         internal Action changed;
