@@ -42,10 +42,10 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get => h; set { h = value; changed?.Invoke(); } }
         public VertAlignment VAlignment { get => v; set { v = value; changed?.Invoke(); } }
         public WordWrap WordWrap { get => w; set { w = value; changed?.Invoke(); } }
-        public ContentAlignment ToContent()
+        public ContentAlignment ToContent(bool centred = false)
         {
             int row = v == VertAlignment.Top ? 0 : v == VertAlignment.Bottom ? 2 : 1;
-            int col = h == HorzAlignment.Center ? 1 : h == HorzAlignment.Far ? 2 : 0;
+            int col = h == HorzAlignment.Center || (h == HorzAlignment.Default && centred) ? 1 : h == HorzAlignment.Far ? 2 : 0;
             return (ContentAlignment)(1 << (row * 4 + col));
         }
         public HorizontalAlignment ToHorizontal() => h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
@@ -73,8 +73,9 @@ namespace DevExpress.Utils
             if (font != null) c.Font = font;
             if (!fore.IsEmpty) c.ForeColor = fore;
             if (!back.IsEmpty) c.BackColor = back;
+            if (TextOptions.HAlignment == HorzAlignment.Default && TextOptions.VAlignment == VertAlignment.Default) return;
             if (c is Label l) l.TextAlign = TextOptions.ToContent();
-            else if (c is ButtonBase b) b.TextAlign = TextOptions.ToContent();
+            else if (c is ButtonBase b) b.TextAlign = TextOptions.ToContent(true);
             else if (c is TextBox t) t.TextAlign = TextOptions.ToHorizontal();
         }
     }
