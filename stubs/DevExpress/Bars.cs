@@ -58,7 +58,7 @@ namespace DevExpress.XtraBars
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public Image Glyph { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
-        public int CategoryGuid { get; set; }
+        public Guid CategoryGuid { get; set; }
         public BarManagerCategory Category { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public StateAppearances ItemAppearance { get; } = new StateAppearances();

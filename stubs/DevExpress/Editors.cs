@@ -17,7 +17,15 @@ namespace DevExpress.XtraEditors
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; }
-        public XtraForm() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); }
+        public XtraForm() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); IconOptions = new FormIconOptions(this); }
+        public FormIconOptions IconOptions { get; }
+    }
+
+    public class FormIconOptions
+    {
+        readonly Form form;
+        internal FormIconOptions(Form f) { form = f; }
+        public Icon Icon { get => form.Icon; set { if (value != null) form.Icon = value; } }
     }
 
     public class XtraUserControl : UserControl
