@@ -1,0 +1,23 @@
+using System;
+using IdeaBlade.Persistence;
+
+namespace Model
+{
+    public abstract partial class RoleRightsDataRow : Entity
+    {
+        protected RoleRightsDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(RoleRights), "Id", typeof(long), false, true, true);
+        public static readonly EntityColumn AssignIdEntityColumn = new EntityColumn(typeof(RoleRights), "AssignId", typeof(long), true, false, false);
+        public static readonly EntityColumn AuthorizedEntityColumn = new EntityColumn(typeof(RoleRights), "Authorized", typeof(string), true, false, false);
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(RoleRights), "ModifyDate", typeof(DateTime), false, false, false);
+        public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
+        public virtual long? AssignId { get { return (long?)GetColumnValue(AssignIdEntityColumn); } set { SetColumnValue(AssignIdEntityColumn, value); } }
+        public virtual string Authorized { get { return (string)GetColumnValue(AuthorizedEntityColumn); } set { SetColumnValue(AuthorizedEntityColumn, value); } }
+        public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+    }
+
+    public partial class RoleRights : RoleRightsDataRow
+    {
+        public RoleRights(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using IdeaBlade.Persistence;
+
+namespace Model
+{
+    public abstract partial class VendorDataRow : Entity
+    {
+        protected VendorDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(Vendor), "Id", typeof(long), false, true, true);
+        public static readonly EntityColumn CompanyEntityColumn = new EntityColumn(typeof(Vendor), "Company", typeof(string), true, false, false);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Vendor), "CompanyCode", typeof(long), true, false, false);
+        public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(Vendor), "Inactive", typeof(bool), false, false, false);
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(Vendor), "ModifyDate", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn VendorCodeEntityColumn = new EntityColumn(typeof(Vendor), "VendorCode", typeof(string), true, false, false);
+        public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
+        public virtual string Company { get { return (string)GetColumnValue(CompanyEntityColumn); } set { SetColumnValue(CompanyEntityColumn, value); } }
+        public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public virtual bool Inactive { get { return (bool)(GetColumnValue(InactiveEntityColumn) ?? false); } set { SetColumnValue(InactiveEntityColumn, value); } }
+        public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual string VendorCode { get { return (string)GetColumnValue(VendorCodeEntityColumn); } set { SetColumnValue(VendorCodeEntityColumn, value); } }
+    }
+
+    public partial class Vendor : VendorDataRow
+    {
+        public Vendor(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+    }
+}
