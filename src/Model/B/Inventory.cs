@@ -34,13 +34,14 @@ namespace Model
         public static readonly EntityColumn IsFlashItemEntityColumn = new EntityColumn(typeof(Inventory), "IsFlashItem", typeof(bool), false, false, false);
         public static readonly EntityColumn IsFoodItemEntityColumn = new EntityColumn(typeof(Inventory), "IsFoodItem", typeof(bool), false, false, false);
         public static readonly EntityColumn IsLottoPayoutEntityColumn = new EntityColumn(typeof(Inventory), "IsLottoPayout", typeof(bool), true, false, false);
+        public static readonly EntityColumn IsNonInventoryEntityColumn = new EntityColumn(typeof(Inventory), "IsNonInventory", typeof(bool), false, false, false);
         public static readonly EntityColumn IsPackageEntityColumn = new EntityColumn(typeof(Inventory), "IsPackage", typeof(bool), true, false, false);
         public static readonly EntityColumn IsStyleMainItemEntityColumn = new EntityColumn(typeof(Inventory), "IsStyleMainItem", typeof(bool), false, false, false);
         public static readonly EntityColumn IsTaxableEntityColumn = new EntityColumn(typeof(Inventory), "IsTaxable", typeof(bool), false, false, false);
         public static readonly EntityColumn IsUOMSubItemEntityColumn = new EntityColumn(typeof(Inventory), "IsUOMSubItem", typeof(bool), false, false, false);
         public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(Inventory), "ItemNum", typeof(long), false, false, false);
         public static readonly EntityColumn LastCostEntityColumn = new EntityColumn(typeof(Inventory), "LastCost", typeof(decimal), false, false, false);
-        public static readonly EntityColumn LocationOHQtyEntityColumn = new EntityColumn(typeof(Inventory), "LocationOHQty", typeof(decimal), true, false, false);
+        public static readonly EntityColumn LocationOHQtyEntityColumn = new EntityColumn(typeof(Inventory), "LocationOHQty", typeof(decimal), false, false, false);
         public static readonly EntityColumn MinPriceEntityColumn = new EntityColumn(typeof(Inventory), "MinPrice", typeof(int), true, false, false);
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(Inventory), "ModifyDate", typeof(DateTime), false, false, false);
         public static readonly EntityColumn MsrpEntityColumn = new EntityColumn(typeof(Inventory), "Msrp", typeof(string), true, false, false);
@@ -60,7 +61,7 @@ namespace Model
         public static readonly EntityColumn SizeEntityColumn = new EntityColumn(typeof(Inventory), "Size", typeof(string), true, false, false);
         public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(Inventory), "Sku", typeof(string), true, false, false);
         public static readonly EntityColumn StorePriceTempEntityColumn = new EntityColumn(typeof(Inventory), "StorePriceTemp", typeof(decimal), true, false, false);
-        public static readonly EntityColumn StyleParentItemNumEntityColumn = new EntityColumn(typeof(Inventory), "StyleParentItemNum", typeof(long), false, false, false);
+        public static readonly EntityColumn StyleParentItemNumEntityColumn = new EntityColumn(typeof(Inventory), "StyleParentItemNum", typeof(long), true, false, false);
         public static readonly EntityColumn SubCategoryIdEntityColumn = new EntityColumn(typeof(Inventory), "SubCategoryId", typeof(long), true, false, false);
         public static readonly EntityColumn TempQtyEntityColumn = new EntityColumn(typeof(Inventory), "TempQty", typeof(decimal), true, false, false);
         public static readonly EntityColumn Udf1EntityColumn = new EntityColumn(typeof(Inventory), "Udf1", typeof(string), true, false, false);
@@ -75,6 +76,7 @@ namespace Model
         public static readonly EntityColumn VendorCodeEntityColumn = new EntityColumn(typeof(Inventory), "VendorCode", typeof(string), true, false, false);
         public static readonly EntityColumn VendorCompanyEntityColumn = new EntityColumn(typeof(Inventory), "VendorCompany", typeof(string), true, false, false);
         public static readonly EntityColumn VendorItemNumEntityColumn = new EntityColumn(typeof(Inventory), "VendorItemNum", typeof(long), false, false, false);
+        public static readonly EntityColumn EmpSpiffAmtEntityColumn = new EntityColumn(typeof(Inventory), "EmpSpiffAmt", typeof(decimal), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual bool AllowSales { get { return (bool)(GetColumnValue(AllowSalesEntityColumn) ?? false); } set { SetColumnValue(AllowSalesEntityColumn, value); } }
         public virtual bool AllowSalesOrder { get { return (bool)(GetColumnValue(AllowSalesOrderEntityColumn) ?? false); } set { SetColumnValue(AllowSalesOrderEntityColumn, value); } }
@@ -103,13 +105,14 @@ namespace Model
         public virtual bool IsFlashItem { get { return (bool)(GetColumnValue(IsFlashItemEntityColumn) ?? false); } set { SetColumnValue(IsFlashItemEntityColumn, value); } }
         public virtual bool IsFoodItem { get { return (bool)(GetColumnValue(IsFoodItemEntityColumn) ?? false); } set { SetColumnValue(IsFoodItemEntityColumn, value); } }
         public virtual bool? IsLottoPayout { get { return (bool?)GetColumnValue(IsLottoPayoutEntityColumn); } set { SetColumnValue(IsLottoPayoutEntityColumn, value); } }
+        public virtual bool IsNonInventory { get { return (bool)(GetColumnValue(IsNonInventoryEntityColumn) ?? false); } set { SetColumnValue(IsNonInventoryEntityColumn, value); } }
         public virtual bool? IsPackage { get { return (bool?)GetColumnValue(IsPackageEntityColumn); } set { SetColumnValue(IsPackageEntityColumn, value); } }
         public virtual bool IsStyleMainItem { get { return (bool)(GetColumnValue(IsStyleMainItemEntityColumn) ?? false); } set { SetColumnValue(IsStyleMainItemEntityColumn, value); } }
         public virtual bool IsTaxable { get { return (bool)(GetColumnValue(IsTaxableEntityColumn) ?? false); } set { SetColumnValue(IsTaxableEntityColumn, value); } }
         public virtual bool IsUOMSubItem { get { return (bool)(GetColumnValue(IsUOMSubItemEntityColumn) ?? false); } set { SetColumnValue(IsUOMSubItemEntityColumn, value); } }
         public virtual long ItemNum { get { return (long)(GetColumnValue(ItemNumEntityColumn) ?? 0L); } set { SetColumnValue(ItemNumEntityColumn, value); } }
         public virtual decimal LastCost { get { return (decimal)(GetColumnValue(LastCostEntityColumn) ?? 0m); } set { SetColumnValue(LastCostEntityColumn, value); } }
-        public virtual decimal? LocationOHQty { get { return (decimal?)GetColumnValue(LocationOHQtyEntityColumn); } set { SetColumnValue(LocationOHQtyEntityColumn, value); } }
+        public virtual decimal LocationOHQty { get { return (decimal)(GetColumnValue(LocationOHQtyEntityColumn) ?? 0m); } set { SetColumnValue(LocationOHQtyEntityColumn, value); } }
         public virtual int? MinPrice { get { return (int?)GetColumnValue(MinPriceEntityColumn); } set { SetColumnValue(MinPriceEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual string Msrp { get { return (string)GetColumnValue(MsrpEntityColumn); } set { SetColumnValue(MsrpEntityColumn, value); } }
@@ -129,7 +132,7 @@ namespace Model
         public virtual string Size { get { return (string)GetColumnValue(SizeEntityColumn); } set { SetColumnValue(SizeEntityColumn, value); } }
         public virtual string Sku { get { return (string)GetColumnValue(SkuEntityColumn); } set { SetColumnValue(SkuEntityColumn, value); } }
         public virtual decimal? StorePriceTemp { get { return (decimal?)GetColumnValue(StorePriceTempEntityColumn); } set { SetColumnValue(StorePriceTempEntityColumn, value); } }
-        public virtual long StyleParentItemNum { get { return (long)(GetColumnValue(StyleParentItemNumEntityColumn) ?? 0L); } set { SetColumnValue(StyleParentItemNumEntityColumn, value); } }
+        public virtual long? StyleParentItemNum { get { return (long?)GetColumnValue(StyleParentItemNumEntityColumn); } set { SetColumnValue(StyleParentItemNumEntityColumn, value); } }
         public virtual long? SubCategoryId { get { return (long?)GetColumnValue(SubCategoryIdEntityColumn); } set { SetColumnValue(SubCategoryIdEntityColumn, value); } }
         public virtual decimal? TempQty { get { return (decimal?)GetColumnValue(TempQtyEntityColumn); } set { SetColumnValue(TempQtyEntityColumn, value); } }
         public virtual string Udf1 { get { return (string)GetColumnValue(Udf1EntityColumn); } set { SetColumnValue(Udf1EntityColumn, value); } }
@@ -144,10 +147,18 @@ namespace Model
         public virtual string VendorCode { get { return (string)GetColumnValue(VendorCodeEntityColumn); } set { SetColumnValue(VendorCodeEntityColumn, value); } }
         public virtual string VendorCompany { get { return (string)GetColumnValue(VendorCompanyEntityColumn); } set { SetColumnValue(VendorCompanyEntityColumn, value); } }
         public virtual long VendorItemNum { get { return (long)(GetColumnValue(VendorItemNumEntityColumn) ?? 0L); } set { SetColumnValue(VendorItemNumEntityColumn, value); } }
+        public virtual decimal? EmpSpiffAmt { get { return (decimal?)GetColumnValue(EmpSpiffAmtEntityColumn); } set { SetColumnValue(EmpSpiffAmtEntityColumn, value); } }
+        public virtual ReadOnlyEntityList<InvStoreQuantity> InvStoreQuantities { get { return GetChildren<InvStoreQuantity>(EntityRelations.Inventory_InvStoreQuantity); } }
+        public virtual ReadOnlyEntityList<Inventory> Inventories { get { return GetChildren<Inventory>(EntityRelations.Inventory_Inventory); } }
+        public virtual ReadOnlyEntityList<InvSN> InvSNs { get { return GetChildren<InvSN>(EntityRelations.Inventory_InvSN); } }
+        public virtual Vendor Vendor { get { return GetParent<Vendor>(EntityRelations.Vendor_Inventory); } }
+        public virtual SubCategory SubCategory { get { return GetParent<SubCategory>(EntityRelations.SubCategory_Inventory); } }
+        public virtual Categories Categories { get { return GetParent<Categories>(EntityRelations.Categories_Inventory); } }
     }
 
     public partial class Inventory : InventoryDataRow
     {
         public Inventory(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public bool isNullEntity() { return IsNullEntity; }
     }
 }

@@ -7,9 +7,9 @@ namespace Model
     {
         protected PODetailDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(PODetail), "Id", typeof(long), false, true, true);
-        public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(PODetail), "Cost", typeof(decimal), true, false, false);
-        public static readonly EntityColumn ExtCostEntityColumn = new EntityColumn(typeof(PODetail), "ExtCost", typeof(decimal), true, false, false);
-        public static readonly EntityColumn FlashItemNumEntityColumn = new EntityColumn(typeof(PODetail), "FlashItemNum", typeof(long), false, false, false);
+        public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(PODetail), "Cost", typeof(decimal), false, false, false);
+        public static readonly EntityColumn ExtCostEntityColumn = new EntityColumn(typeof(PODetail), "ExtCost", typeof(decimal), false, false, false);
+        public static readonly EntityColumn FlashItemNumEntityColumn = new EntityColumn(typeof(PODetail), "FlashItemNum", typeof(string), true, false, false);
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(PODetail), "InvGroupId", typeof(long), false, false, false);
         public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(PODetail), "ItemNum", typeof(long), true, false, false);
         public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(PODetail), "LocationId", typeof(string), true, false, false);
@@ -27,9 +27,9 @@ namespace Model
         public static readonly EntityColumn TempQtyEntityColumn = new EntityColumn(typeof(PODetail), "TempQty", typeof(decimal), true, false, false);
         public static readonly EntityColumn VendorItemNumEntityColumn = new EntityColumn(typeof(PODetail), "VendorItemNum", typeof(string), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
-        public virtual decimal? Cost { get { return (decimal?)GetColumnValue(CostEntityColumn); } set { SetColumnValue(CostEntityColumn, value); } }
-        public virtual decimal? ExtCost { get { return (decimal?)GetColumnValue(ExtCostEntityColumn); } set { SetColumnValue(ExtCostEntityColumn, value); } }
-        public virtual long FlashItemNum { get { return (long)(GetColumnValue(FlashItemNumEntityColumn) ?? 0L); } set { SetColumnValue(FlashItemNumEntityColumn, value); } }
+        public virtual decimal Cost { get { return (decimal)(GetColumnValue(CostEntityColumn) ?? 0m); } set { SetColumnValue(CostEntityColumn, value); } }
+        public virtual decimal ExtCost { get { return (decimal)(GetColumnValue(ExtCostEntityColumn) ?? 0m); } set { SetColumnValue(ExtCostEntityColumn, value); } }
+        public virtual string FlashItemNum { get { return (string)GetColumnValue(FlashItemNumEntityColumn); } set { SetColumnValue(FlashItemNumEntityColumn, value); } }
         public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual long? ItemNum { get { return (long?)GetColumnValue(ItemNumEntityColumn); } set { SetColumnValue(ItemNumEntityColumn, value); } }
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
@@ -46,6 +46,8 @@ namespace Model
         public virtual decimal RsvdQty { get { return (decimal)(GetColumnValue(RsvdQtyEntityColumn) ?? 0m); } set { SetColumnValue(RsvdQtyEntityColumn, value); } }
         public virtual decimal? TempQty { get { return (decimal?)GetColumnValue(TempQtyEntityColumn); } set { SetColumnValue(TempQtyEntityColumn, value); } }
         public virtual string VendorItemNum { get { return (string)GetColumnValue(VendorItemNumEntityColumn); } set { SetColumnValue(VendorItemNumEntityColumn, value); } }
+        public virtual POHeader POHeader { get { return GetParent<POHeader>(EntityRelations.POHeader_PODetail); } }
+        public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_PODetail); } }
     }
 
     public partial class PODetail : PODetailDataRow

@@ -22,7 +22,7 @@ namespace Model
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(POHeader), "ModifyDate", typeof(DateTime), false, false, false);
         public static readonly EntityColumn OrderDateTimeEntityColumn = new EntityColumn(typeof(POHeader), "OrderDateTime", typeof(DateTime), false, false, false);
         public static readonly EntityColumn PoMessageEntityColumn = new EntityColumn(typeof(POHeader), "PoMessage", typeof(string), true, false, false);
-        public static readonly EntityColumn PONumEntityColumn = new EntityColumn(typeof(POHeader), "PONum", typeof(int), false, false, false);
+        public static readonly EntityColumn PONumEntityColumn = new EntityColumn(typeof(POHeader), "PONum", typeof(long), false, false, false);
         public static readonly EntityColumn PoNumFullEntityColumn = new EntityColumn(typeof(POHeader), "PoNumFull", typeof(string), true, false, false);
         public static readonly EntityColumn QtyDueEntityColumn = new EntityColumn(typeof(POHeader), "QtyDue", typeof(decimal), false, false, false);
         public static readonly EntityColumn QtyDuePercEntityColumn = new EntityColumn(typeof(POHeader), "QtyDuePerc", typeof(decimal), false, false, false);
@@ -40,6 +40,8 @@ namespace Model
         public static readonly EntityColumn VendorCodeEntityColumn = new EntityColumn(typeof(POHeader), "VendorCode", typeof(string), true, false, false);
         public static readonly EntityColumn VendorNameEntityColumn = new EntityColumn(typeof(POHeader), "VendorName", typeof(string), true, false, false);
         public static readonly EntityColumn VendorPhoneEntityColumn = new EntityColumn(typeof(POHeader), "VendorPhone", typeof(string), true, false, false);
+        public static readonly EntityColumn AddressIdEntityColumn = new EntityColumn(typeof(POHeader), "AddressId", typeof(long), true, false, false);
+        public static readonly EntityColumn CombinedPOIdEntityColumn = new EntityColumn(typeof(POHeader), "CombinedPOId", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual string Address1 { get { return (string)GetColumnValue(Address1EntityColumn); } set { SetColumnValue(Address1EntityColumn, value); } }
         public virtual string Address2 { get { return (string)GetColumnValue(Address2EntityColumn); } set { SetColumnValue(Address2EntityColumn, value); } }
@@ -56,7 +58,7 @@ namespace Model
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual DateTime OrderDateTime { get { return (DateTime)(GetColumnValue(OrderDateTimeEntityColumn) ?? default(DateTime)); } set { SetColumnValue(OrderDateTimeEntityColumn, value); } }
         public virtual string PoMessage { get { return (string)GetColumnValue(PoMessageEntityColumn); } set { SetColumnValue(PoMessageEntityColumn, value); } }
-        public virtual int PONum { get { return (int)(GetColumnValue(PONumEntityColumn) ?? 0); } set { SetColumnValue(PONumEntityColumn, value); } }
+        public virtual long PONum { get { return (long)(GetColumnValue(PONumEntityColumn) ?? 0L); } set { SetColumnValue(PONumEntityColumn, value); } }
         public virtual string PoNumFull { get { return (string)GetColumnValue(PoNumFullEntityColumn); } set { SetColumnValue(PoNumFullEntityColumn, value); } }
         public virtual decimal QtyDue { get { return (decimal)(GetColumnValue(QtyDueEntityColumn) ?? 0m); } set { SetColumnValue(QtyDueEntityColumn, value); } }
         public virtual decimal QtyDuePerc { get { return (decimal)(GetColumnValue(QtyDuePercEntityColumn) ?? 0m); } set { SetColumnValue(QtyDuePercEntityColumn, value); } }
@@ -74,6 +76,15 @@ namespace Model
         public virtual string VendorCode { get { return (string)GetColumnValue(VendorCodeEntityColumn); } set { SetColumnValue(VendorCodeEntityColumn, value); } }
         public virtual string VendorName { get { return (string)GetColumnValue(VendorNameEntityColumn); } set { SetColumnValue(VendorNameEntityColumn, value); } }
         public virtual string VendorPhone { get { return (string)GetColumnValue(VendorPhoneEntityColumn); } set { SetColumnValue(VendorPhoneEntityColumn, value); } }
+        public virtual long? AddressId { get { return (long?)GetColumnValue(AddressIdEntityColumn); } set { SetColumnValue(AddressIdEntityColumn, value); } }
+        public virtual long? CombinedPOId { get { return (long?)GetColumnValue(CombinedPOIdEntityColumn); } set { SetColumnValue(CombinedPOIdEntityColumn, value); } }
+        public virtual SOHeader SOHeader { get { return GetParent<SOHeader>(EntityRelations.SOHeader_POHeader); } }
+        public virtual Vendor Vendor { get { return GetParent<Vendor>(EntityRelations.Vendor_POHeader); } }
+        public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_POHeader); } }
+        public virtual CompanyLocation CompanyLocation { get { return GetParent<CompanyLocation>(EntityRelations.CompanyLocation_POHeader); } }
+        public virtual Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_POHeader); } }
+        public virtual ReadOnlyEntityList<PODetail> PODetails { get { return GetChildren<PODetail>(EntityRelations.POHeader_PODetail); } }
+        public virtual ReadOnlyEntityList<ReceivingHeader> ReceivingHeaders { get { return GetChildren<ReceivingHeader>(EntityRelations.POHeader_ReceivingHeader); } }
     }
 
     public partial class POHeader : POHeaderDataRow

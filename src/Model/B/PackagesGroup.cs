@@ -14,6 +14,7 @@ namespace Model
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual string GroupName { get { return (string)GetColumnValue(GroupNameEntityColumn); } set { SetColumnValue(GroupNameEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual ReadOnlyEntityList<PackagesItem> PackagesItems { get { return GetChildren<PackagesItem>(EntityRelations.PackagesGroup_PackagesItem); } }
     }
 
     public partial class PackagesGroup : PackagesGroupDataRow

@@ -1,17 +1,45 @@
 using System;
-using IdeaBlade.Persistence;
+using System.Collections.Generic;
+using System.Xml.Serialization;
 
-namespace Model
+namespace FrontEndV1_4.Helper_Classes
 {
-    public abstract partial class RealTimeXmlDataRow : Entity
+    // the pending quantity-update file: XmlSerializer root with the groups of updates
+    public class RealTimeXml
     {
-        protected RealTimeXmlDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
-        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(RealTimeXml), "Id", typeof(long), false, true, true);
-        public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
+        [XmlElement("InvQtyUpdate")]
+        public RealTimeInvQtyUpdate[] InvQtyUpdate { get; set; }
     }
 
-    public partial class RealTimeXml : RealTimeXmlDataRow
+    // one company's batch, sent to the server methods InvStoreQuantity.UpdateQty, UpdateQtyDefect and UpdateField2
+    public class RealTimeInvQtyUpdate
     {
-        public RealTimeXml(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public long CompanyCode { get; set; }
+        [XmlElement("QtyUpdate")]
+        public RealTimeQtyUpdate[] QtyUpdate { get; set; }
+        [XmlElement("FieldSet")]
+        public RealTimeQtyFieldSet[] FieldSet { get; set; }
+    }
+
+    public class RealTimeQtyUpdate
+    {
+        public string DocNumFull { get; set; }
+        public long InvGroupId { get; set; }
+        public long ItemNum { get; set; }
+        public string LocationId { get; set; }
+        public long ModifiedBy { get; set; }
+        public string ProgramName { get; set; }
+        public string Source { get; set; }
+        public long ValueChange { get; set; }
+    }
+
+    public class RealTimeQtyFieldSet
+    {
+        public string DocNumFull { get; set; }
+        public long InvGroupId { get; set; }
+        public long ItemNum { get; set; }
+        public string StoredProcName { get; set; }
+        [XmlIgnore]
+        public List<System.Data.SqlClient.SqlParameter> sqlParameters { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace Model
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Id", typeof(long), false, true, true);
         public static readonly EntityColumn AcqRefDataEntityColumn = new EntityColumn(typeof(ReceiptCharge), "AcqRefData", typeof(string), true, false, false);
         public static readonly EntityColumn AIDEntityColumn = new EntityColumn(typeof(ReceiptCharge), "AID", typeof(string), true, false, false);
-        public static readonly EntityColumn AmountEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Amount", typeof(string), true, false, false);
+        public static readonly EntityColumn AmountEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Amount", typeof(decimal), false, false, false);
         public static readonly EntityColumn AppLabelEntityColumn = new EntityColumn(typeof(ReceiptCharge), "AppLabel", typeof(string), true, false, false);
         public static readonly EntityColumn ApprovalCodeEntityColumn = new EntityColumn(typeof(ReceiptCharge), "ApprovalCode", typeof(string), true, false, false);
         public static readonly EntityColumn ARCEntityColumn = new EntityColumn(typeof(ReceiptCharge), "ARC", typeof(string), true, false, false);
@@ -45,7 +45,7 @@ namespace Model
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual string AcqRefData { get { return (string)GetColumnValue(AcqRefDataEntityColumn); } set { SetColumnValue(AcqRefDataEntityColumn, value); } }
         public virtual string AID { get { return (string)GetColumnValue(AIDEntityColumn); } set { SetColumnValue(AIDEntityColumn, value); } }
-        public virtual string Amount { get { return (string)GetColumnValue(AmountEntityColumn); } set { SetColumnValue(AmountEntityColumn, value); } }
+        public virtual decimal Amount { get { return (decimal)(GetColumnValue(AmountEntityColumn) ?? 0m); } set { SetColumnValue(AmountEntityColumn, value); } }
         public virtual string AppLabel { get { return (string)GetColumnValue(AppLabelEntityColumn); } set { SetColumnValue(AppLabelEntityColumn, value); } }
         public virtual string ApprovalCode { get { return (string)GetColumnValue(ApprovalCodeEntityColumn); } set { SetColumnValue(ApprovalCodeEntityColumn, value); } }
         public virtual string ARC { get { return (string)GetColumnValue(ARCEntityColumn); } set { SetColumnValue(ARCEntityColumn, value); } }
@@ -78,10 +78,38 @@ namespace Model
         public virtual string TVR { get { return (string)GetColumnValue(TVREntityColumn); } set { SetColumnValue(TVREntityColumn, value); } }
         public virtual bool Voided { get { return (bool)(GetColumnValue(VoidedEntityColumn) ?? false); } set { SetColumnValue(VoidedEntityColumn, value); } }
         public virtual string WkstName { get { return (string)GetColumnValue(WkstNameEntityColumn); } set { SetColumnValue(WkstNameEntityColumn, value); } }
+        public virtual ReceiptTender ReceiptTender { get { return GetParent<ReceiptTender>(EntityRelations.ReceiptTender_ReceiptCharge); } }
+        public virtual SOPayment SOPayment { get { return GetParent<SOPayment>(EntityRelations.SOPayment_ReceiptCharge); } }
+        public virtual ServiceTender ServiceTender { get { return GetParent<ServiceTender>(EntityRelations.ServiceTender_ReceiptCharge); } }
+        public virtual GiftCardTender GiftCardTender { get { return GetParent<GiftCardTender>(EntityRelations.GiftCardTender_ReceiptCharge); } }
+        public virtual CompanyLocation CompanyLocation { get { return GetParent<CompanyLocation>(EntityRelations.CompanyLocation_ReceiptCharge); } }
+        public virtual ReadOnlyEntityList<EpsSignature> EpsSignatures { get { return GetChildren<EpsSignature>(EntityRelations.ReceiptCharge_EpsSignature); } }
     }
 
     public partial class ReceiptCharge : ReceiptChargeDataRow
     {
         public ReceiptCharge(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static ReceiptCharge Create(PersistenceManager pm, long? companyCode, string locationId)
+        {
+            var e = pm.CreateEntity<ReceiptCharge>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.LocationId = locationId;
+            e.TimeStamp = DateTime.Now;
+            e.TimeStampUTC = DateTime.UtcNow;
+            e.AddToManager();
+            return e;
+        }
+
+        public static ReceiptCharge Create(PersistenceManager pm, string maskedCardNumber, string approvalCode, string transNum, long? tenderId, long? companyCode, string cardType, string locationId)
+        {
+            var e = Create(pm, companyCode, locationId);
+            e.MaskedCardNumber = maskedCardNumber;
+            e.ApprovalCode = approvalCode;
+            e.TransNum = transNum;
+            e.TenderID = tenderId;
+            e.CardType = cardType;
+            return e;
+        }
     }
 }

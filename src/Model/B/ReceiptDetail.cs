@@ -88,10 +88,29 @@ namespace Model
         public virtual string Size { get { return (string)GetColumnValue(SizeEntityColumn); } set { SetColumnValue(SizeEntityColumn, value); } }
         public virtual decimal? Tax { get { return (decimal?)GetColumnValue(TaxEntityColumn); } set { SetColumnValue(TaxEntityColumn, value); } }
         public virtual string TaxRateItems { get { return (string)GetColumnValue(TaxRateItemsEntityColumn); } set { SetColumnValue(TaxRateItemsEntityColumn, value); } }
+        public virtual ReceiptHeader ReceiptHeader { get { return GetParent<ReceiptHeader>(EntityRelations.ReceiptHeader_ReceiptDetail); } }
+        public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_ReceiptDetail); } }
+        public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_ReceiptDetail); } }
+        public virtual ReceiptDetail ReceiptDetail { get { return GetParent<ReceiptDetail>(EntityRelations.ReceiptDetail_ReceiptDetail); } }
+        public virtual ReadOnlyEntityList<ReceiptDetail> ReceiptDetails { get { return GetChildren<ReceiptDetail>(EntityRelations.ReceiptDetail_ReceiptDetail); } }
+        public virtual ReadOnlyEntityList<ReceiptGiftCard> ReceiptGiftCards { get { return GetChildren<ReceiptGiftCard>(EntityRelations.ReceiptDetail_ReceiptGiftCard); } }
+        public virtual ReadOnlyEntityList<ReceiptPackItem> ReceiptPackItems { get { return GetChildren<ReceiptPackItem>(EntityRelations.ReceiptDetail_ReceiptPackItem); } }
     }
 
     public partial class ReceiptDetail : ReceiptDetailDataRow
     {
         public ReceiptDetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static ReceiptDetail Create(PersistenceManager pm, long? companyCode, long? invGroupId, string locationId, long receiptNum)
+        {
+            var e = pm.CreateEntity<ReceiptDetail>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.InvGroupId = invGroupId;
+            e.LocationId = locationId;
+            e.ReceiptNum = receiptNum;
+            e.ModifyDate = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
     }
 }

@@ -30,22 +30,22 @@ namespace Model
         public static readonly EntityColumn Notes4EntityColumn = new EntityColumn(typeof(ReceiptHeader), "Notes4", typeof(string), true, false, false);
         public static readonly EntityColumn NotesLongEntityColumn = new EntityColumn(typeof(ReceiptHeader), "NotesLong", typeof(string), true, false, false);
         public static readonly EntityColumn OrigRecIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "OrigRecId", typeof(long), true, false, false);
-        public static readonly EntityColumn OrigSoIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "OrigSoId", typeof(int), true, false, false);
+        public static readonly EntityColumn OrigSoIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "OrigSoId", typeof(long), true, false, false);
         public static readonly EntityColumn ReceiptDateTimeEntityColumn = new EntityColumn(typeof(ReceiptHeader), "ReceiptDateTime", typeof(DateTime), true, false, false);
         public static readonly EntityColumn ReceiptDiscAmtEntityColumn = new EntityColumn(typeof(ReceiptHeader), "ReceiptDiscAmt", typeof(decimal), true, false, false);
         public static readonly EntityColumn ReceiptDiscLineEntityColumn = new EntityColumn(typeof(ReceiptHeader), "ReceiptDiscLine", typeof(int), true, false, false);
-        public static readonly EntityColumn ReceiptNumEntityColumn = new EntityColumn(typeof(ReceiptHeader), "ReceiptNum", typeof(long), true, false, false);
+        public static readonly EntityColumn ReceiptNumEntityColumn = new EntityColumn(typeof(ReceiptHeader), "ReceiptNum", typeof(long), false, false, false);
         public static readonly EntityColumn ReceiptNumFullEntityColumn = new EntityColumn(typeof(ReceiptHeader), "ReceiptNumFull", typeof(string), true, false, false);
         public static readonly EntityColumn ReceiptTypeEntityColumn = new EntityColumn(typeof(ReceiptHeader), "ReceiptType", typeof(long), true, false, false);
         public static readonly EntityColumn SaleCouponIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SaleCouponId", typeof(long), true, false, false);
         public static readonly EntityColumn SaleCouponNameEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SaleCouponName", typeof(string), true, false, false);
         public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(ReceiptHeader), "StoreName", typeof(string), true, false, false);
-        public static readonly EntityColumn SubTotalEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SubTotal", typeof(decimal), true, false, false);
+        public static readonly EntityColumn SubTotalEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SubTotal", typeof(decimal), false, false, false);
         public static readonly EntityColumn SubTotalAdjEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SubTotalAdj", typeof(decimal), false, false, false);
         public static readonly EntityColumn TaxEntityColumn = new EntityColumn(typeof(ReceiptHeader), "Tax", typeof(decimal), true, false, false);
         public static readonly EntityColumn TaxGroupIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TaxGroupId", typeof(long), false, false, false);
         public static readonly EntityColumn TenderAmountEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TenderAmount", typeof(decimal), false, false, false);
-        public static readonly EntityColumn TotalEntityColumn = new EntityColumn(typeof(ReceiptHeader), "Total", typeof(decimal), true, false, false);
+        public static readonly EntityColumn TotalEntityColumn = new EntityColumn(typeof(ReceiptHeader), "Total", typeof(decimal), false, false, false);
         public static readonly EntityColumn TotalDiscountsEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalDiscounts", typeof(decimal), false, false, false);
         public static readonly EntityColumn TotalItemCountEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalItemCount", typeof(int), false, false, false);
         public static readonly EntityColumn TotalRecQtyEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalRecQty", typeof(decimal), false, false, false);
@@ -77,22 +77,22 @@ namespace Model
         public virtual string Notes4 { get { return (string)GetColumnValue(Notes4EntityColumn); } set { SetColumnValue(Notes4EntityColumn, value); } }
         public virtual string NotesLong { get { return (string)GetColumnValue(NotesLongEntityColumn); } set { SetColumnValue(NotesLongEntityColumn, value); } }
         public virtual long? OrigRecId { get { return (long?)GetColumnValue(OrigRecIdEntityColumn); } set { SetColumnValue(OrigRecIdEntityColumn, value); } }
-        public virtual int? OrigSoId { get { return (int?)GetColumnValue(OrigSoIdEntityColumn); } set { SetColumnValue(OrigSoIdEntityColumn, value); } }
+        public virtual long? OrigSoId { get { return (long?)GetColumnValue(OrigSoIdEntityColumn); } set { SetColumnValue(OrigSoIdEntityColumn, value); } }
         public virtual DateTime? ReceiptDateTime { get { return (DateTime?)GetColumnValue(ReceiptDateTimeEntityColumn); } set { SetColumnValue(ReceiptDateTimeEntityColumn, value); } }
         public virtual decimal? ReceiptDiscAmt { get { return (decimal?)GetColumnValue(ReceiptDiscAmtEntityColumn); } set { SetColumnValue(ReceiptDiscAmtEntityColumn, value); } }
         public virtual int? ReceiptDiscLine { get { return (int?)GetColumnValue(ReceiptDiscLineEntityColumn); } set { SetColumnValue(ReceiptDiscLineEntityColumn, value); } }
-        public virtual long? ReceiptNum { get { return (long?)GetColumnValue(ReceiptNumEntityColumn); } set { SetColumnValue(ReceiptNumEntityColumn, value); } }
+        public virtual long ReceiptNum { get { return (long)(GetColumnValue(ReceiptNumEntityColumn) ?? 0L); } set { SetColumnValue(ReceiptNumEntityColumn, value); } }
         public virtual string ReceiptNumFull { get { return (string)GetColumnValue(ReceiptNumFullEntityColumn); } set { SetColumnValue(ReceiptNumFullEntityColumn, value); } }
         public virtual long? ReceiptType { get { return (long?)GetColumnValue(ReceiptTypeEntityColumn); } set { SetColumnValue(ReceiptTypeEntityColumn, value); } }
         public virtual long? SaleCouponId { get { return (long?)GetColumnValue(SaleCouponIdEntityColumn); } set { SetColumnValue(SaleCouponIdEntityColumn, value); } }
         public virtual string SaleCouponName { get { return (string)GetColumnValue(SaleCouponNameEntityColumn); } set { SetColumnValue(SaleCouponNameEntityColumn, value); } }
         public virtual string StoreName { get { return (string)GetColumnValue(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }
-        public virtual decimal? SubTotal { get { return (decimal?)GetColumnValue(SubTotalEntityColumn); } set { SetColumnValue(SubTotalEntityColumn, value); } }
+        public virtual decimal SubTotal { get { return (decimal)(GetColumnValue(SubTotalEntityColumn) ?? 0m); } set { SetColumnValue(SubTotalEntityColumn, value); } }
         public virtual decimal SubTotalAdj { get { return (decimal)(GetColumnValue(SubTotalAdjEntityColumn) ?? 0m); } set { SetColumnValue(SubTotalAdjEntityColumn, value); } }
         public virtual decimal? Tax { get { return (decimal?)GetColumnValue(TaxEntityColumn); } set { SetColumnValue(TaxEntityColumn, value); } }
         public virtual long TaxGroupId { get { return (long)(GetColumnValue(TaxGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }
         public virtual decimal TenderAmount { get { return (decimal)(GetColumnValue(TenderAmountEntityColumn) ?? 0m); } set { SetColumnValue(TenderAmountEntityColumn, value); } }
-        public virtual decimal? Total { get { return (decimal?)GetColumnValue(TotalEntityColumn); } set { SetColumnValue(TotalEntityColumn, value); } }
+        public virtual decimal Total { get { return (decimal)(GetColumnValue(TotalEntityColumn) ?? 0m); } set { SetColumnValue(TotalEntityColumn, value); } }
         public virtual decimal TotalDiscounts { get { return (decimal)(GetColumnValue(TotalDiscountsEntityColumn) ?? 0m); } set { SetColumnValue(TotalDiscountsEntityColumn, value); } }
         public virtual int TotalItemCount { get { return (int)(GetColumnValue(TotalItemCountEntityColumn) ?? 0); } set { SetColumnValue(TotalItemCountEntityColumn, value); } }
         public virtual decimal TotalRecQty { get { return (decimal)(GetColumnValue(TotalRecQtyEntityColumn) ?? 0m); } set { SetColumnValue(TotalRecQtyEntityColumn, value); } }
@@ -100,10 +100,39 @@ namespace Model
         public virtual string VoidReason { get { return (string)GetColumnValue(VoidReasonEntityColumn); } set { SetColumnValue(VoidReasonEntityColumn, value); } }
         public virtual DateTime VoidTime { get { return (DateTime)(GetColumnValue(VoidTimeEntityColumn) ?? default(DateTime)); } set { SetColumnValue(VoidTimeEntityColumn, value); } }
         public virtual string WkstName { get { return (string)GetColumnValue(WkstNameEntityColumn); } set { SetColumnValue(WkstNameEntityColumn, value); } }
+        public virtual Customer Customer { get { return GetParent<Customer>(EntityRelations.Customer_ReceiptHeader); } }
+        public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_ReceiptHeader); } set { CreatedBy = value == null ? null : (long?)value.EmployeeId; } }
+        public virtual CompanyLocation CompanyLocation { get { return GetParent<CompanyLocation>(EntityRelations.CompanyLocation_ReceiptHeader); } }
+        public virtual SOHeader SOHeader { get { return GetParent<SOHeader>(EntityRelations.SOHeader_ReceiptHeader); } }
+        public virtual ReceiptHeader ReceiptHeader { get { return GetParent<ReceiptHeader>(EntityRelations.ReceiptHeader_ReceiptHeader); } }
+        public virtual ReadOnlyEntityList<ReceiptHeader> ReceiptHeaders { get { return GetChildren<ReceiptHeader>(EntityRelations.ReceiptHeader_ReceiptHeader); } }
+        public virtual ReadOnlyEntityList<ReceiptDetail> ReceiptDetails { get { return GetChildren<ReceiptDetail>(EntityRelations.ReceiptHeader_ReceiptDetail); } }
+        public virtual ReadOnlyEntityList<ReceiptTender> ReceiptTenders { get { return GetChildren<ReceiptTender>(EntityRelations.ReceiptHeader_ReceiptTender); } }
+        public virtual ReadOnlyEntityList<ReceiptStaff> ReceiptStaffs { get { return GetChildren<ReceiptStaff>(EntityRelations.ReceiptHeader_ReceiptStaff); } }
     }
 
     public partial class ReceiptHeader : ReceiptHeaderDataRow
     {
         public ReceiptHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static ReceiptHeader Create(PersistenceManager pm, long? companyCode, string locationId, long receiptNum, long receiptType, long? employeeId)
+        {
+            var e = pm.CreateEntity<ReceiptHeader>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.LocationId = locationId;
+            e.ReceiptNum = receiptNum;
+            e.ReceiptType = receiptType;
+            e.CreatedBy = employeeId;
+            e.ReceiptDateTime = DateTime.Now;
+            e.ModifyDate = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
+
+        // server method: args { companyCode, locationId } -> cReceiptNum with the next receipt number of that store
+        public static object getNextReceiptNum(System.Security.Principal.IPrincipal principal, PersistenceManager pm, params object[] args)
+        {
+            return ModelSql.NextDocNum(pm, "SELECT MAX(ReceiptNum) FROM ReceiptHeader WHERE CompanyCode = @CompanyCode AND LocationId = @LocationId", args);
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace Model
         public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(ReceiptStaff), "LocationId", typeof(string), true, false, false);
         public static readonly EntityColumn ReceiptNumEntityColumn = new EntityColumn(typeof(ReceiptStaff), "ReceiptNum", typeof(long), false, false, false);
         public static readonly EntityColumn UsernameEntityColumn = new EntityColumn(typeof(ReceiptStaff), "Username", typeof(string), true, false, false);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(ReceiptStaff), "CompanyCode", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual int? CommissionEarned { get { return (int?)GetColumnValue(CommissionEarnedEntityColumn); } set { SetColumnValue(CommissionEarnedEntityColumn, value); } }
         public virtual decimal? CommMultiplyer { get { return (decimal?)GetColumnValue(CommMultiplyerEntityColumn); } set { SetColumnValue(CommMultiplyerEntityColumn, value); } }
@@ -22,10 +23,24 @@ namespace Model
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
         public virtual long ReceiptNum { get { return (long)(GetColumnValue(ReceiptNumEntityColumn) ?? 0L); } set { SetColumnValue(ReceiptNumEntityColumn, value); } }
         public virtual string Username { get { return (string)GetColumnValue(UsernameEntityColumn); } set { SetColumnValue(UsernameEntityColumn, value); } }
+        public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public virtual ReceiptHeader ReceiptHeader { get { return GetParent<ReceiptHeader>(EntityRelations.ReceiptHeader_ReceiptStaff); } }
+        public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_ReceiptStaff); } }
     }
 
     public partial class ReceiptStaff : ReceiptStaffDataRow
     {
         public ReceiptStaff(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static ReceiptStaff Create(PersistenceManager pm, long? companyCode, string locationId, long receiptNum, long? employeeId)
+        {
+            var e = pm.CreateEntity<ReceiptStaff>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.LocationId = locationId;
+            e.ReceiptNum = receiptNum;
+            e.EmployeeId = employeeId;
+            e.AddToManager();
+            return e;
+        }
     }
 }

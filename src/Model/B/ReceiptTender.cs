@@ -30,10 +30,27 @@ namespace Model
         public virtual long ReceiptNum { get { return (long)(GetColumnValue(ReceiptNumEntityColumn) ?? 0L); } set { SetColumnValue(ReceiptNumEntityColumn, value); } }
         public virtual long? TenderId { get { return (long?)GetColumnValue(TenderIdEntityColumn); } set { SetColumnValue(TenderIdEntityColumn, value); } }
         public virtual string TenderType { get { return (string)GetColumnValue(TenderTypeEntityColumn); } set { SetColumnValue(TenderTypeEntityColumn, value); } }
+        public virtual ReceiptHeader ReceiptHeader { get { return GetParent<ReceiptHeader>(EntityRelations.ReceiptHeader_ReceiptTender); } }
+        public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_ReceiptTender); } }
+        public virtual ReadOnlyEntityList<ReceiptCharge> ReceiptCharges { get { return GetChildren<ReceiptCharge>(EntityRelations.ReceiptTender_ReceiptCharge); } }
+        public virtual ReadOnlyEntityList<ReceiptGiftCard> ReceiptGiftCards { get { return GetChildren<ReceiptGiftCard>(EntityRelations.ReceiptTender_ReceiptGiftCard); } }
+        public virtual ReadOnlyEntityList<GiftCardCharge> GiftCardCharges { get { return GetChildren<GiftCardCharge>(EntityRelations.ReceiptTender_GiftCardCharge); } }
     }
 
     public partial class ReceiptTender : ReceiptTenderDataRow
     {
         public ReceiptTender(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static ReceiptTender Create(PersistenceManager pm, long? companyCode, string locationId, long? receiptNum, DateTime? dateTime, long? employeeId)
+        {
+            var e = pm.CreateEntity<ReceiptTender>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.LocationId = locationId;
+            e.ReceiptNum = receiptNum ?? 0;
+            e.DateTime = dateTime;
+            e.EmployeeId = employeeId;
+            e.AddToManager();
+            return e;
+        }
     }
 }

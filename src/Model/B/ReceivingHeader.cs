@@ -18,7 +18,7 @@ namespace Model
         public static readonly EntityColumn POIdEntityColumn = new EntityColumn(typeof(ReceivingHeader), "POId", typeof(long), true, false, false);
         public static readonly EntityColumn POLocationIdEntityColumn = new EntityColumn(typeof(ReceivingHeader), "POLocationId", typeof(string), true, false, false);
         public static readonly EntityColumn PoMessageEntityColumn = new EntityColumn(typeof(ReceivingHeader), "PoMessage", typeof(string), true, false, false);
-        public static readonly EntityColumn PONumEntityColumn = new EntityColumn(typeof(ReceivingHeader), "PONum", typeof(long), true, false, false);
+        public static readonly EntityColumn PONumEntityColumn = new EntityColumn(typeof(ReceivingHeader), "PONum", typeof(long), false, false, false);
         public static readonly EntityColumn QtyDueEntityColumn = new EntityColumn(typeof(ReceivingHeader), "QtyDue", typeof(decimal), false, false, false);
         public static readonly EntityColumn QtyDuePercEntityColumn = new EntityColumn(typeof(ReceivingHeader), "QtyDuePerc", typeof(decimal), false, false, false);
         public static readonly EntityColumn ReceiveDateTimeEntityColumn = new EntityColumn(typeof(ReceivingHeader), "ReceiveDateTime", typeof(DateTime), true, false, false);
@@ -46,7 +46,7 @@ namespace Model
         public virtual long? POId { get { return (long?)GetColumnValue(POIdEntityColumn); } set { SetColumnValue(POIdEntityColumn, value); } }
         public virtual string POLocationId { get { return (string)GetColumnValue(POLocationIdEntityColumn); } set { SetColumnValue(POLocationIdEntityColumn, value); } }
         public virtual string PoMessage { get { return (string)GetColumnValue(PoMessageEntityColumn); } set { SetColumnValue(PoMessageEntityColumn, value); } }
-        public virtual long? PONum { get { return (long?)GetColumnValue(PONumEntityColumn); } set { SetColumnValue(PONumEntityColumn, value); } }
+        public virtual long PONum { get { return (long)(GetColumnValue(PONumEntityColumn) ?? 0L); } set { SetColumnValue(PONumEntityColumn, value); } }
         public virtual decimal QtyDue { get { return (decimal)(GetColumnValue(QtyDueEntityColumn) ?? 0m); } set { SetColumnValue(QtyDueEntityColumn, value); } }
         public virtual decimal QtyDuePerc { get { return (decimal)(GetColumnValue(QtyDuePercEntityColumn) ?? 0m); } set { SetColumnValue(QtyDuePercEntityColumn, value); } }
         public virtual DateTime? ReceiveDateTime { get { return (DateTime?)GetColumnValue(ReceiveDateTimeEntityColumn); } set { SetColumnValue(ReceiveDateTimeEntityColumn, value); } }
@@ -62,6 +62,11 @@ namespace Model
         public virtual string VendorName { get { return (string)GetColumnValue(VendorNameEntityColumn); } set { SetColumnValue(VendorNameEntityColumn, value); } }
         public virtual string VendorPhone { get { return (string)GetColumnValue(VendorPhoneEntityColumn); } set { SetColumnValue(VendorPhoneEntityColumn, value); } }
         public virtual string WkstName { get { return (string)GetColumnValue(WkstNameEntityColumn); } set { SetColumnValue(WkstNameEntityColumn, value); } }
+        public virtual Vendor Vendor { get { return GetParent<Vendor>(EntityRelations.Vendor_ReceivingHeader); } }
+        public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_ReceivingHeader); } }
+        public virtual CompanyLocation CompanyLocation { get { return GetParent<CompanyLocation>(EntityRelations.CompanyLocation_ReceivingHeader); } }
+        public virtual POHeader POHeader { get { return GetParent<POHeader>(EntityRelations.POHeader_ReceivingHeader); } }
+        public virtual ReadOnlyEntityList<ReceivingDetail> ReceivingDetails { get { return GetChildren<ReceivingDetail>(EntityRelations.ReceivingHeader_ReceivingDetail); } }
     }
 
     public partial class ReceivingHeader : ReceivingHeaderDataRow

@@ -10,6 +10,7 @@ namespace Model
         public static readonly EntityColumn RequestHeaderIdEntityColumn = new EntityColumn(typeof(RequestStockDetail), "RequestHeaderId", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual long? RequestHeaderId { get { return (long?)GetColumnValue(RequestHeaderIdEntityColumn); } set { SetColumnValue(RequestHeaderIdEntityColumn, value); } }
+        public virtual RequestStockHeader RequestStockHeader { get { return GetParent<RequestStockHeader>(EntityRelations.RequestStockHeader_RequestStockDetail); } }
     }
 
     public partial class RequestStockDetail : RequestStockDetailDataRow

@@ -20,6 +20,7 @@ namespace Model
         public virtual long RequestNum { get { return (long)(GetColumnValue(RequestNumEntityColumn) ?? 0L); } set { SetColumnValue(RequestNumEntityColumn, value); } }
         public virtual string StoreName { get { return (string)GetColumnValue(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }
         public virtual string WkstName { get { return (string)GetColumnValue(WkstNameEntityColumn); } set { SetColumnValue(WkstNameEntityColumn, value); } }
+        public virtual ReadOnlyEntityList<RequestStockDetail> RequestStockDetails { get { return GetChildren<RequestStockDetail>(EntityRelations.RequestStockHeader_RequestStockDetail); } }
     }
 
     public partial class RequestStockHeader : RequestStockHeaderDataRow

@@ -9,7 +9,7 @@ namespace Model
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(SODetail), "Id", typeof(long), false, true, true);
         public static readonly EntityColumn CategoryEntityColumn = new EntityColumn(typeof(SODetail), "Category", typeof(string), true, false, false);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(SODetail), "CompanyCode", typeof(long), true, false, false);
-        public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(SODetail), "Cost", typeof(decimal), true, false, false);
+        public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(SODetail), "Cost", typeof(decimal), false, false, false);
         public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(SODetail), "CreateDate", typeof(DateTime), false, false, false);
         public static readonly EntityColumn DepartmentNameEntityColumn = new EntityColumn(typeof(SODetail), "DepartmentName", typeof(string), true, false, false);
         public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(SODetail), "Description", typeof(string), true, false, false);
@@ -29,10 +29,10 @@ namespace Model
         public static readonly EntityColumn PriceEntityColumn = new EntityColumn(typeof(SODetail), "Price", typeof(decimal), true, false, false);
         public static readonly EntityColumn QtyDeliverableEntityColumn = new EntityColumn(typeof(SODetail), "QtyDeliverable", typeof(long), false, false, false);
         public static readonly EntityColumn QtyDeliveredEntityColumn = new EntityColumn(typeof(SODetail), "QtyDelivered", typeof(long), true, false, false);
-        public static readonly EntityColumn QtyDueEntityColumn = new EntityColumn(typeof(SODetail), "QtyDue", typeof(long), true, false, false);
+        public static readonly EntityColumn QtyDueEntityColumn = new EntityColumn(typeof(SODetail), "QtyDue", typeof(long), false, false, false);
         public static readonly EntityColumn QtyReceivedEntityColumn = new EntityColumn(typeof(SODetail), "QtyReceived", typeof(long), false, false, false);
         public static readonly EntityColumn QtyReturnedEntityColumn = new EntityColumn(typeof(SODetail), "QtyReturned", typeof(long), false, false, false);
-        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(SODetail), "Quantity", typeof(int), true, false, false);
+        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(SODetail), "Quantity", typeof(long), true, false, false);
         public static readonly EntityColumn ReturnQtyEntityColumn = new EntityColumn(typeof(SODetail), "ReturnQty", typeof(decimal), true, false, false);
         public static readonly EntityColumn SaleCouponIdEntityColumn = new EntityColumn(typeof(SODetail), "SaleCouponId", typeof(long), true, false, false);
         public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(SODetail), "Sku", typeof(string), true, false, false);
@@ -41,7 +41,7 @@ namespace Model
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual string Category { get { return (string)GetColumnValue(CategoryEntityColumn); } set { SetColumnValue(CategoryEntityColumn, value); } }
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public virtual decimal? Cost { get { return (decimal?)GetColumnValue(CostEntityColumn); } set { SetColumnValue(CostEntityColumn, value); } }
+        public virtual decimal Cost { get { return (decimal)(GetColumnValue(CostEntityColumn) ?? 0m); } set { SetColumnValue(CostEntityColumn, value); } }
         public virtual DateTime CreateDate { get { return (DateTime)(GetColumnValue(CreateDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(CreateDateEntityColumn, value); } }
         public virtual string DepartmentName { get { return (string)GetColumnValue(DepartmentNameEntityColumn); } set { SetColumnValue(DepartmentNameEntityColumn, value); } }
         public virtual string Description { get { return (string)GetColumnValue(DescriptionEntityColumn); } set { SetColumnValue(DescriptionEntityColumn, value); } }
@@ -61,19 +61,35 @@ namespace Model
         public virtual decimal? Price { get { return (decimal?)GetColumnValue(PriceEntityColumn); } set { SetColumnValue(PriceEntityColumn, value); } }
         public virtual long QtyDeliverable { get { return (long)(GetColumnValue(QtyDeliverableEntityColumn) ?? 0L); } set { SetColumnValue(QtyDeliverableEntityColumn, value); } }
         public virtual long? QtyDelivered { get { return (long?)GetColumnValue(QtyDeliveredEntityColumn); } set { SetColumnValue(QtyDeliveredEntityColumn, value); } }
-        public virtual long? QtyDue { get { return (long?)GetColumnValue(QtyDueEntityColumn); } set { SetColumnValue(QtyDueEntityColumn, value); } }
+        public virtual long QtyDue { get { return (long)(GetColumnValue(QtyDueEntityColumn) ?? 0L); } set { SetColumnValue(QtyDueEntityColumn, value); } }
         public virtual long QtyReceived { get { return (long)(GetColumnValue(QtyReceivedEntityColumn) ?? 0L); } set { SetColumnValue(QtyReceivedEntityColumn, value); } }
         public virtual long QtyReturned { get { return (long)(GetColumnValue(QtyReturnedEntityColumn) ?? 0L); } set { SetColumnValue(QtyReturnedEntityColumn, value); } }
-        public virtual int? Quantity { get { return (int?)GetColumnValue(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
+        public virtual long? Quantity { get { return (long?)GetColumnValue(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public virtual decimal? ReturnQty { get { return (decimal?)GetColumnValue(ReturnQtyEntityColumn); } set { SetColumnValue(ReturnQtyEntityColumn, value); } }
         public virtual long? SaleCouponId { get { return (long?)GetColumnValue(SaleCouponIdEntityColumn); } set { SetColumnValue(SaleCouponIdEntityColumn, value); } }
         public virtual string Sku { get { return (string)GetColumnValue(SkuEntityColumn); } set { SetColumnValue(SkuEntityColumn, value); } }
         public virtual long? SOId { get { return (long?)GetColumnValue(SOIdEntityColumn); } set { SetColumnValue(SOIdEntityColumn, value); } }
         public virtual string TaxRateItems { get { return (string)GetColumnValue(TaxRateItemsEntityColumn); } set { SetColumnValue(TaxRateItemsEntityColumn, value); } }
+        public virtual SOHeader SOHeader { get { return GetParent<SOHeader>(EntityRelations.SOHeader_SODetail); } }
+        public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_SODetail); } }
+        public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_SODetail); } }
+        public virtual ReadOnlyEntityList<InvSN> InvSNs { get { return GetChildren<InvSN>(EntityRelations.SODetail_InvSN); } }
     }
 
     public partial class SODetail : SODetailDataRow
     {
         public SODetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static SODetail Create(PersistenceManager pm, long? companyCode, long itemNum, decimal quantity)
+        {
+            var e = pm.CreateEntity<SODetail>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.ItemNum = itemNum;
+            e.Quantity = (long)quantity;
+            e.CreateDate = DateTime.Now;
+            e.ModifyDate = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
     }
 }

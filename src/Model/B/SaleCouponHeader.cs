@@ -82,6 +82,9 @@ namespace Model
         public virtual int TempQtyItems { get { return (int)(GetColumnValue(TempQtyItemsEntityColumn) ?? 0); } set { SetColumnValue(TempQtyItemsEntityColumn, value); } }
         public virtual bool UseValidation { get { return (bool)(GetColumnValue(UseValidationEntityColumn) ?? false); } set { SetColumnValue(UseValidationEntityColumn, value); } }
         public virtual string ValidationCode { get { return (string)GetColumnValue(ValidationCodeEntityColumn); } set { SetColumnValue(ValidationCodeEntityColumn, value); } }
+        public virtual ReadOnlyEntityList<SaleCouponFilter> SaleCouponFilters { get { return GetChildren<SaleCouponFilter>(EntityRelations.SaleCouponHeader_SaleCouponFilter); } }
+        public virtual ReadOnlyEntityList<SaleCouponFilter> SaleCouponFilters_1 { get { return GetChildren<SaleCouponFilter>(EntityRelations.SaleCouponHeader_SaleCouponFilter_1); } }
+        public virtual ReadOnlyEntityList<SaleCouponStore> SaleCouponStores { get { return GetChildren<SaleCouponStore>(EntityRelations.SaleCouponHeader_SaleCouponStore); } }
     }
 
     public partial class SaleCouponHeader : SaleCouponHeaderDataRow

@@ -28,6 +28,8 @@ namespace Model
         public virtual DateTime TimeStamp { get { return (DateTime)(GetColumnValue(TimeStampEntityColumn) ?? default(DateTime)); } set { SetColumnValue(TimeStampEntityColumn, value); } }
         public virtual long TransNum { get { return (long)(GetColumnValue(TransNumEntityColumn) ?? 0L); } set { SetColumnValue(TransNumEntityColumn, value); } }
         public virtual string Voided { get { return (string)GetColumnValue(VoidedEntityColumn); } set { SetColumnValue(VoidedEntityColumn, value); } }
+        public virtual ServiceTender ServiceTender { get { return GetParent<ServiceTender>(EntityRelations.ServiceTender_ServiceCharge); } }
+        public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_ServiceCharge); } }
     }
 
     public partial class ServiceCharge : ServiceChargeDataRow

@@ -42,10 +42,22 @@ namespace Model
         public virtual long ServiceHeaderId { get { return (long)(GetColumnValue(ServiceHeaderIdEntityColumn) ?? 0L); } set { SetColumnValue(ServiceHeaderIdEntityColumn, value); } }
         public virtual long ServiceIntakeId { get { return (long)(GetColumnValue(ServiceIntakeIdEntityColumn) ?? 0L); } set { SetColumnValue(ServiceIntakeIdEntityColumn, value); } }
         public virtual string TaxRateItems { get { return (string)GetColumnValue(TaxRateItemsEntityColumn); } set { SetColumnValue(TaxRateItemsEntityColumn, value); } }
+        public virtual ServiceHeader ServiceHeader { get { return GetParent<ServiceHeader>(EntityRelations.ServiceHeader_ServiceDetail); } }
+        public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_ServiceDetail); } }
+        public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_ServiceDetail); } }
     }
 
     public partial class ServiceDetail : ServiceDetailDataRow
     {
         public ServiceDetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static ServiceDetail Create(PersistenceManager pm, long? companyCode, long serviceHeaderId)
+        {
+            var e = pm.CreateEntity<ServiceDetail>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.ServiceHeaderId = serviceHeaderId;
+            e.AddToManager();
+            return e;
+        }
     }
 }

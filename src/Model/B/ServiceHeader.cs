@@ -14,6 +14,7 @@ namespace Model
         public static readonly EntityColumn CompleteDateEntityColumn = new EntityColumn(typeof(ServiceHeader), "CompleteDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(ServiceHeader), "CustomerCode", typeof(long), true, false, false);
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(ServiceHeader), "EmployeeId", typeof(long), true, false, false);
+        public static readonly EntityColumn EmployeeUserNameEntityColumn = new EntityColumn(typeof(ServiceHeader), "EmployeeUserName", typeof(string), true, false, false);
         public static readonly EntityColumn EstCompleteDateEntityColumn = new EntityColumn(typeof(ServiceHeader), "EstCompleteDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn EstimateHeaderIdEntityColumn = new EntityColumn(typeof(ServiceHeader), "EstimateHeaderId", typeof(long), true, false, false);
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ServiceHeader), "InvGroupId", typeof(long), false, false, false);
@@ -26,7 +27,7 @@ namespace Model
         public static readonly EntityColumn PriorityLevelEntityColumn = new EntityColumn(typeof(ServiceHeader), "PriorityLevel", typeof(int), true, false, false);
         public static readonly EntityColumn ReceiptDiscAmtEntityColumn = new EntityColumn(typeof(ServiceHeader), "ReceiptDiscAmt", typeof(decimal), true, false, false);
         public static readonly EntityColumn SaleCouponIdEntityColumn = new EntityColumn(typeof(ServiceHeader), "SaleCouponId", typeof(long), true, false, false);
-        public static readonly EntityColumn ServiceNumEntityColumn = new EntityColumn(typeof(ServiceHeader), "ServiceNum", typeof(int), true, false, false);
+        public static readonly EntityColumn ServiceNumEntityColumn = new EntityColumn(typeof(ServiceHeader), "ServiceNum", typeof(long), true, false, false);
         public static readonly EntityColumn ServiceNum_WkstEntityColumn = new EntityColumn(typeof(ServiceHeader), "ServiceNum_Wkst", typeof(string), true, false, false);
         public static readonly EntityColumn ServiceObjectIdEntityColumn = new EntityColumn(typeof(ServiceHeader), "ServiceObjectId", typeof(long), true, false, false);
         public static readonly EntityColumn StartDateEntityColumn = new EntityColumn(typeof(ServiceHeader), "StartDate", typeof(DateTime), true, false, false);
@@ -50,6 +51,7 @@ namespace Model
         public virtual DateTime? CompleteDate { get { return (DateTime?)GetColumnValue(CompleteDateEntityColumn); } set { SetColumnValue(CompleteDateEntityColumn, value); } }
         public virtual long? CustomerCode { get { return (long?)GetColumnValue(CustomerCodeEntityColumn); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
         public virtual long? EmployeeId { get { return (long?)GetColumnValue(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
+        public virtual string EmployeeUserName { get { return (string)GetColumnValue(EmployeeUserNameEntityColumn); } set { SetColumnValue(EmployeeUserNameEntityColumn, value); } }
         public virtual DateTime? EstCompleteDate { get { return (DateTime?)GetColumnValue(EstCompleteDateEntityColumn); } set { SetColumnValue(EstCompleteDateEntityColumn, value); } }
         public virtual long? EstimateHeaderId { get { return (long?)GetColumnValue(EstimateHeaderIdEntityColumn); } set { SetColumnValue(EstimateHeaderIdEntityColumn, value); } }
         public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
@@ -62,7 +64,7 @@ namespace Model
         public virtual int? PriorityLevel { get { return (int?)GetColumnValue(PriorityLevelEntityColumn); } set { SetColumnValue(PriorityLevelEntityColumn, value); } }
         public virtual decimal? ReceiptDiscAmt { get { return (decimal?)GetColumnValue(ReceiptDiscAmtEntityColumn); } set { SetColumnValue(ReceiptDiscAmtEntityColumn, value); } }
         public virtual long? SaleCouponId { get { return (long?)GetColumnValue(SaleCouponIdEntityColumn); } set { SetColumnValue(SaleCouponIdEntityColumn, value); } }
-        public virtual int? ServiceNum { get { return (int?)GetColumnValue(ServiceNumEntityColumn); } set { SetColumnValue(ServiceNumEntityColumn, value); } }
+        public virtual long? ServiceNum { get { return (long?)GetColumnValue(ServiceNumEntityColumn); } set { SetColumnValue(ServiceNumEntityColumn, value); } }
         public virtual string ServiceNum_Wkst { get { return (string)GetColumnValue(ServiceNum_WkstEntityColumn); } set { SetColumnValue(ServiceNum_WkstEntityColumn, value); } }
         public virtual long? ServiceObjectId { get { return (long?)GetColumnValue(ServiceObjectIdEntityColumn); } set { SetColumnValue(ServiceObjectIdEntityColumn, value); } }
         public virtual DateTime? StartDate { get { return (DateTime?)GetColumnValue(StartDateEntityColumn); } set { SetColumnValue(StartDateEntityColumn, value); } }
@@ -78,10 +80,34 @@ namespace Model
         public virtual decimal? TotalActual { get { return (decimal?)GetColumnValue(TotalActualEntityColumn); } set { SetColumnValue(TotalActualEntityColumn, value); } }
         public virtual decimal TotalEstimate { get { return (decimal)(GetColumnValue(TotalEstimateEntityColumn) ?? 0m); } set { SetColumnValue(TotalEstimateEntityColumn, value); } }
         public virtual string WkstName { get { return (string)GetColumnValue(WkstNameEntityColumn); } set { SetColumnValue(WkstNameEntityColumn, value); } }
+        public virtual Customer Customer { get { return GetParent<Customer>(EntityRelations.Customer_ServiceHeader); } }
+        public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_ServiceHeader); } }
+        public virtual CompanyLocation CompanyLocation { get { return GetParent<CompanyLocation>(EntityRelations.CompanyLocation_ServiceHeader); } }
+        public virtual InvGroup InvGroup { get { return GetParent<InvGroup>(EntityRelations.InvGroup_ServiceHeader); } }
+        public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_ServiceHeader); } }
+        public virtual EstimateHeader EstimateHeader { get { return GetParent<EstimateHeader>(EntityRelations.EstimateHeader_ServiceHeader); } }
+        public virtual ServiceObject ServiceObject { get { return GetParent<ServiceObject>(EntityRelations.ServiceObject_ServiceHeader); } }
+        public virtual ReadOnlyEntityList<ServiceDetail> ServiceDetails { get { return GetChildren<ServiceDetail>(EntityRelations.ServiceHeader_ServiceDetail); } }
+        public virtual ReadOnlyEntityList<ServiceTender> ServiceTenders { get { return GetChildren<ServiceTender>(EntityRelations.ServiceHeader_ServiceTender); } }
+        public virtual ReadOnlyEntityList<ServiceWork> ServiceWorks { get { return GetChildren<ServiceWork>(EntityRelations.ServiceHeader_ServiceWork); } }
+        public virtual ReadOnlyEntityList<ServiceIntake> ServiceIntakes { get { return GetChildren<ServiceIntake>(EntityRelations.ServiceHeader_ServiceIntake); } }
     }
 
     public partial class ServiceHeader : ServiceHeaderDataRow
     {
         public ServiceHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static ServiceHeader Create(PersistenceManager pm, long? companyCode, long? invGroupId, string locationId, long serviceNum)
+        {
+            var e = pm.CreateEntity<ServiceHeader>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.InvGroupId = invGroupId ?? 0;
+            e.LocationId = locationId;
+            e.ServiceNum = serviceNum;
+            e.StartDate = DateTime.Now;
+            e.ModifyDate = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
     }
 }

@@ -7,7 +7,9 @@ namespace Model
     {
         protected ServiceIntakeDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ServiceIntake), "Id", typeof(long), false, true, true);
+        public static readonly EntityColumn ServiceHeaderIdEntityColumn = new EntityColumn(typeof(ServiceIntake), "ServiceHeaderId", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
+        public virtual long? ServiceHeaderId { get { return (long?)GetColumnValue(ServiceHeaderIdEntityColumn); } set { SetColumnValue(ServiceHeaderIdEntityColumn, value); } }
     }
 
     public partial class ServiceIntake : ServiceIntakeDataRow

@@ -24,6 +24,7 @@ namespace Model
         public virtual int? PriceEstimate { get { return (int?)GetColumnValue(PriceEstimateEntityColumn); } set { SetColumnValue(PriceEstimateEntityColumn, value); } }
         public virtual string ServiceNum { get { return (string)GetColumnValue(ServiceNumEntityColumn); } set { SetColumnValue(ServiceNumEntityColumn, value); } }
         public virtual decimal? TempHours { get { return (decimal?)GetColumnValue(TempHoursEntityColumn); } set { SetColumnValue(TempHoursEntityColumn, value); } }
+        public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_ServiceItem); } }
     }
 
     public partial class ServiceItem : ServiceItemDataRow

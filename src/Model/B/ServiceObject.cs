@@ -28,10 +28,27 @@ namespace Model
         public virtual string ItemDescriptor4 { get { return (string)GetColumnValue(ItemDescriptor4EntityColumn); } set { SetColumnValue(ItemDescriptor4EntityColumn, value); } }
         public virtual string ItemDescriptor5 { get { return (string)GetColumnValue(ItemDescriptor5EntityColumn); } set { SetColumnValue(ItemDescriptor5EntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_ServiceObject); } }
+        public virtual Customer Customer { get { return GetParent<Customer>(EntityRelations.Customer_ServiceObject); } }
     }
 
     public partial class ServiceObject : ServiceObjectDataRow
     {
         public ServiceObject(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static ServiceObject Create(PersistenceManager pm, long? companyCode, long? customerCode, string itemDescriptor1, string itemDescriptor2, string itemDescriptor3, string itemDescriptor4, string itemDescriptor5)
+        {
+            var e = pm.CreateEntity<ServiceObject>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.CustomerCode = customerCode;
+            e.ItemDescriptor1 = itemDescriptor1;
+            e.ItemDescriptor2 = itemDescriptor2;
+            e.ItemDescriptor3 = itemDescriptor3;
+            e.ItemDescriptor4 = itemDescriptor4;
+            e.ItemDescriptor5 = itemDescriptor5;
+            e.ModifyDate = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
     }
 }

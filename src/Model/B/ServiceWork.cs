@@ -48,10 +48,20 @@ namespace Model
         public virtual long ServiceIntakeId { get { return (long)(GetColumnValue(ServiceIntakeIdEntityColumn) ?? 0L); } set { SetColumnValue(ServiceIntakeIdEntityColumn, value); } }
         public virtual long? ServiceItemId { get { return (long?)GetColumnValue(ServiceItemIdEntityColumn); } set { SetColumnValue(ServiceItemIdEntityColumn, value); } }
         public virtual string ServiceNum { get { return (string)GetColumnValue(ServiceNumEntityColumn); } set { SetColumnValue(ServiceNumEntityColumn, value); } }
+        public virtual ServiceHeader ServiceHeader { get { return GetParent<ServiceHeader>(EntityRelations.ServiceHeader_ServiceWork); } }
+        public virtual ServiceItem ServiceItem { get { return GetParent<ServiceItem>(EntityRelations.ServiceItem_ServiceWork); } }
     }
 
     public partial class ServiceWork : ServiceWorkDataRow
     {
         public ServiceWork(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static ServiceWork Create(PersistenceManager pm, long? companyCode)
+        {
+            var e = pm.CreateEntity<ServiceWork>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.AddToManager();
+            return e;
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace Model
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual long? SpeedMenuId { get { return (long?)GetColumnValue(SpeedMenuIdEntityColumn); } set { SetColumnValue(SpeedMenuIdEntityColumn, value); } }
+        public virtual ReadOnlyEntityList<SpeedPageItem> SpeedPageItems { get { return GetChildren<SpeedPageItem>(EntityRelations.SpeedPage_SpeedPageItem); } }
     }
 
     public partial class SpeedPage : SpeedPageDataRow

@@ -7,7 +7,9 @@ namespace Model
     {
         protected SpeedPageItemDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(SpeedPageItem), "Id", typeof(long), false, true, true);
+        public static readonly EntityColumn SpeedPageIdEntityColumn = new EntityColumn(typeof(SpeedPageItem), "SpeedPageId", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
+        public virtual long? SpeedPageId { get { return (long?)GetColumnValue(SpeedPageIdEntityColumn); } set { SetColumnValue(SpeedPageIdEntityColumn, value); } }
     }
 
     public partial class SpeedPageItem : SpeedPageItemDataRow

@@ -14,6 +14,7 @@ namespace Model
         public static readonly EntityColumn RateEntityColumn = new EntityColumn(typeof(TaxGroupItems), "Rate", typeof(int), true, false, false);
         public static readonly EntityColumn TaxCatgItemsEntityColumn = new EntityColumn(typeof(TaxGroupItems), "TaxCatgItems", typeof(string), true, false, false);
         public static readonly EntityColumn TaxDeptItemsEntityColumn = new EntityColumn(typeof(TaxGroupItems), "TaxDeptItems", typeof(string), true, false, false);
+        public static readonly EntityColumn TaxGroupIdEntityColumn = new EntityColumn(typeof(TaxGroupItems), "TaxGroupId", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual int ExemptBelow { get { return (int)(GetColumnValue(ExemptBelowEntityColumn) ?? 0); } set { SetColumnValue(ExemptBelowEntityColumn, value); } }
         public virtual bool? IsLuxury { get { return (bool?)GetColumnValue(IsLuxuryEntityColumn); } set { SetColumnValue(IsLuxuryEntityColumn, value); } }
@@ -22,6 +23,7 @@ namespace Model
         public virtual int? Rate { get { return (int?)GetColumnValue(RateEntityColumn); } set { SetColumnValue(RateEntityColumn, value); } }
         public virtual string TaxCatgItems { get { return (string)GetColumnValue(TaxCatgItemsEntityColumn); } set { SetColumnValue(TaxCatgItemsEntityColumn, value); } }
         public virtual string TaxDeptItems { get { return (string)GetColumnValue(TaxDeptItemsEntityColumn); } set { SetColumnValue(TaxDeptItemsEntityColumn, value); } }
+        public virtual long? TaxGroupId { get { return (long?)GetColumnValue(TaxGroupIdEntityColumn); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }
     }
 
     public partial class TaxGroupItems : TaxGroupItemsDataRow

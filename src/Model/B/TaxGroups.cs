@@ -20,6 +20,9 @@ namespace Model
         public virtual bool IsTaxInclusive { get { return (bool)(GetColumnValue(IsTaxInclusiveEntityColumn) ?? false); } set { SetColumnValue(IsTaxInclusiveEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual decimal RestockingFee { get { return (decimal)(GetColumnValue(RestockingFeeEntityColumn) ?? 0m); } set { SetColumnValue(RestockingFeeEntityColumn, value); } }
+        public virtual ReadOnlyEntityList<TaxDepartment> TaxDepartments { get { return GetChildren<TaxDepartment>(EntityRelations.TaxGroups_TaxDepartment); } }
+        public virtual ReadOnlyEntityList<TaxCategory> TaxCategories { get { return GetChildren<TaxCategory>(EntityRelations.TaxGroups_TaxCategory); } }
+        public virtual ReadOnlyEntityList<TaxGroupItems> TaxGroupItemses { get { return GetChildren<TaxGroupItems>(EntityRelations.TaxGroups_TaxGroupItems); } }
     }
 
     public partial class TaxGroups : TaxGroupsDataRow

@@ -22,10 +22,20 @@ namespace Model
         public virtual long? EmployeeId { get { return (long?)GetColumnValue(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_TimeClock); } }
     }
 
     public partial class TimeClock : TimeClockDataRow
     {
         public TimeClock(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static TimeClock Create(PersistenceManager pm, long? companyCode)
+        {
+            var e = pm.CreateEntity<TimeClock>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.ModifyDate = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
     }
 }

@@ -7,7 +7,9 @@ namespace Model
     {
         protected TransferDefectDetailDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(TransferDefectDetail), "Id", typeof(long), false, true, true);
+        public static readonly EntityColumn TransferDefectHeaderIdEntityColumn = new EntityColumn(typeof(TransferDefectDetail), "TransferDefectHeaderId", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
+        public virtual long? TransferDefectHeaderId { get { return (long?)GetColumnValue(TransferDefectHeaderIdEntityColumn); } set { SetColumnValue(TransferDefectHeaderIdEntityColumn, value); } }
     }
 
     public partial class TransferDefectDetail : TransferDefectDetailDataRow

@@ -26,10 +26,23 @@ namespace Model
         public virtual long? Quantity { get { return (long?)GetColumnValue(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public virtual decimal RsvdQty { get { return (decimal)(GetColumnValue(RsvdQtyEntityColumn) ?? 0m); } set { SetColumnValue(RsvdQtyEntityColumn, value); } }
         public virtual long? TransferId { get { return (long?)GetColumnValue(TransferIdEntityColumn); } set { SetColumnValue(TransferIdEntityColumn, value); } }
+        public virtual TransferHeader TransferHeader { get { return GetParent<TransferHeader>(EntityRelations.TransferHeader_TransferDetail); } }
+        public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_TransferDetail); } }
     }
 
     public partial class TransferDetail : TransferDetailDataRow
     {
         public TransferDetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static TransferDetail Create(PersistenceManager pm, long? companyCode, long? itemNum, long? transferId)
+        {
+            var e = pm.CreateEntity<TransferDetail>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.ItemNum = itemNum;
+            e.TransferId = transferId;
+            e.ModifyDate = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
     }
 }

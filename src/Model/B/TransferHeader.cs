@@ -70,10 +70,35 @@ namespace Model
         public virtual DateTime? TransferDateTime { get { return (DateTime?)GetColumnValue(TransferDateTimeEntityColumn); } set { SetColumnValue(TransferDateTimeEntityColumn, value); } }
         public virtual string TransferNum { get { return (string)GetColumnValue(TransferNumEntityColumn); } set { SetColumnValue(TransferNumEntityColumn, value); } }
         public virtual long? WebOrderId { get { return (long?)GetColumnValue(WebOrderIdEntityColumn); } set { SetColumnValue(WebOrderIdEntityColumn, value); } }
+        public virtual ReadOnlyEntityList<TransferDetail> TransferDetails { get { return GetChildren<TransferDetail>(EntityRelations.TransferHeader_TransferDetail); } }
+        public virtual SOHeader SOHeader { get { return GetParent<SOHeader>(EntityRelations.SOHeader_TransferHeader); } set { SOId = value == null ? null : (long?)value.Id; } }
+        public virtual POHeader POHeader { get { return GetParent<POHeader>(EntityRelations.POHeader_TransferHeader); } }
+        public virtual InvGroup InvGroup_1 { get { return GetParent<InvGroup>(EntityRelations.InvGroup_TransferHeader_1); } }
     }
 
     public partial class TransferHeader : TransferHeaderDataRow
     {
         public TransferHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static TransferHeader Create(PersistenceManager pm, long? companyCode)
+        {
+            var e = pm.CreateEntity<TransferHeader>();
+            pm.GenerateId(e, TransferIdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.CreateDate = DateTime.Now;
+            e.ModifyDate = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
+
+        public static TransferHeader Create(PersistenceManager pm, long? companyCode, long employeeId, long invGroupIdSource, long invGroupIdDest, string transferNum, DateTime transferDateTime)
+        {
+            var e = Create(pm, companyCode);
+            e.EmployeeId = employeeId;
+            e.InvGroupIdSource = invGroupIdSource;
+            e.InvGroupIdDest = invGroupIdDest;
+            e.TransferNum = transferNum;
+            e.TransferDateTime = transferDateTime;
+            return e;
+        }
     }
 }

@@ -16,6 +16,7 @@ namespace Model
         public static readonly EntityColumn OrderDateEntityColumn = new EntityColumn(typeof(WebOrderHeader), "OrderDate", typeof(DateTime), false, false, false);
         public static readonly EntityColumn OrderGUIDEntityColumn = new EntityColumn(typeof(WebOrderHeader), "OrderGUID", typeof(string), true, false, false);
         public static readonly EntityColumn ShippedViaEntityColumn = new EntityColumn(typeof(WebOrderHeader), "ShippedVia", typeof(string), true, false, false);
+        public static readonly EntityColumn OrderNumberEntityColumn = new EntityColumn(typeof(WebOrderHeader), "OrderNumber", typeof(string), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual long CustomerCode { get { return (long)(GetColumnValue(CustomerCodeEntityColumn) ?? 0L); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
@@ -26,6 +27,9 @@ namespace Model
         public virtual DateTime OrderDate { get { return (DateTime)(GetColumnValue(OrderDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(OrderDateEntityColumn, value); } }
         public virtual string OrderGUID { get { return (string)GetColumnValue(OrderGUIDEntityColumn); } set { SetColumnValue(OrderGUIDEntityColumn, value); } }
         public virtual string ShippedVia { get { return (string)GetColumnValue(ShippedViaEntityColumn); } set { SetColumnValue(ShippedViaEntityColumn, value); } }
+        public virtual string OrderNumber { get { return (string)GetColumnValue(OrderNumberEntityColumn); } set { SetColumnValue(OrderNumberEntityColumn, value); } }
+        public virtual ReadOnlyEntityList<WebOrderDetail> WebOrderDetails { get { return GetChildren<WebOrderDetail>(EntityRelations.WebOrderHeader_WebOrderDetail); } }
+        public virtual ReadOnlyEntityList<WebOrderShipping> WebOrderShippings { get { return GetChildren<WebOrderShipping>(EntityRelations.WebOrderHeader_WebOrderShipping); } }
     }
 
     public partial class WebOrderHeader : WebOrderHeaderDataRow
