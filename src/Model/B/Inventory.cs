@@ -44,7 +44,7 @@ namespace Model
         public static readonly EntityColumn LocationOHQtyEntityColumn = new EntityColumn(typeof(Inventory), "LocationOHQty", typeof(decimal), false, false, false);
         public static readonly EntityColumn MinPriceEntityColumn = new EntityColumn(typeof(Inventory), "MinPrice", typeof(int), true, false, false);
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(Inventory), "ModifyDate", typeof(DateTime), false, false, false);
-        public static readonly EntityColumn MsrpEntityColumn = new EntityColumn(typeof(Inventory), "Msrp", typeof(string), true, false, false);
+        public static readonly EntityColumn MsrpEntityColumn = new EntityColumn(typeof(Inventory), "Msrp", typeof(decimal), true, false, false);
         public static readonly EntityColumn NonReturnableEntityColumn = new EntityColumn(typeof(Inventory), "NonReturnable", typeof(bool), false, false, false);
         public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(Inventory), "Notes", typeof(string), true, false, false);
         public static readonly EntityColumn NotesInternalEntityColumn = new EntityColumn(typeof(Inventory), "NotesInternal", typeof(string), true, false, false);
@@ -75,7 +75,7 @@ namespace Model
         public static readonly EntityColumn UseUOMPromptEntityColumn = new EntityColumn(typeof(Inventory), "UseUOMPrompt", typeof(bool), false, false, false);
         public static readonly EntityColumn VendorCodeEntityColumn = new EntityColumn(typeof(Inventory), "VendorCode", typeof(string), true, false, false);
         public static readonly EntityColumn VendorCompanyEntityColumn = new EntityColumn(typeof(Inventory), "VendorCompany", typeof(string), true, false, false);
-        public static readonly EntityColumn VendorItemNumEntityColumn = new EntityColumn(typeof(Inventory), "VendorItemNum", typeof(long), false, false, false);
+        public static readonly EntityColumn VendorItemNumEntityColumn = new EntityColumn(typeof(Inventory), "VendorItemNum", typeof(string), true, false, false);
         public static readonly EntityColumn EmpSpiffAmtEntityColumn = new EntityColumn(typeof(Inventory), "EmpSpiffAmt", typeof(decimal), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual bool AllowSales { get { return (bool)(GetColumnValue(AllowSalesEntityColumn) ?? false); } set { SetColumnValue(AllowSalesEntityColumn, value); } }
@@ -115,7 +115,7 @@ namespace Model
         public virtual decimal LocationOHQty { get { return (decimal)(GetColumnValue(LocationOHQtyEntityColumn) ?? 0m); } set { SetColumnValue(LocationOHQtyEntityColumn, value); } }
         public virtual int? MinPrice { get { return (int?)GetColumnValue(MinPriceEntityColumn); } set { SetColumnValue(MinPriceEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
-        public virtual string Msrp { get { return (string)GetColumnValue(MsrpEntityColumn); } set { SetColumnValue(MsrpEntityColumn, value); } }
+        public virtual decimal? Msrp { get { return (decimal?)GetColumnValue(MsrpEntityColumn); } set { SetColumnValue(MsrpEntityColumn, value); } }
         public virtual bool NonReturnable { get { return (bool)(GetColumnValue(NonReturnableEntityColumn) ?? false); } set { SetColumnValue(NonReturnableEntityColumn, value); } }
         public virtual string Notes { get { return (string)GetColumnValue(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
         public virtual string NotesInternal { get { return (string)GetColumnValue(NotesInternalEntityColumn); } set { SetColumnValue(NotesInternalEntityColumn, value); } }
@@ -146,7 +146,7 @@ namespace Model
         public virtual bool UseUOMPrompt { get { return (bool)(GetColumnValue(UseUOMPromptEntityColumn) ?? false); } set { SetColumnValue(UseUOMPromptEntityColumn, value); } }
         public virtual string VendorCode { get { return (string)GetColumnValue(VendorCodeEntityColumn); } set { SetColumnValue(VendorCodeEntityColumn, value); } }
         public virtual string VendorCompany { get { return (string)GetColumnValue(VendorCompanyEntityColumn); } set { SetColumnValue(VendorCompanyEntityColumn, value); } }
-        public virtual long VendorItemNum { get { return (long)(GetColumnValue(VendorItemNumEntityColumn) ?? 0L); } set { SetColumnValue(VendorItemNumEntityColumn, value); } }
+        public virtual string VendorItemNum { get { return (string)GetColumnValue(VendorItemNumEntityColumn); } set { SetColumnValue(VendorItemNumEntityColumn, value); } }
         public virtual decimal? EmpSpiffAmt { get { return (decimal?)GetColumnValue(EmpSpiffAmtEntityColumn); } set { SetColumnValue(EmpSpiffAmtEntityColumn, value); } }
         public virtual ReadOnlyEntityList<InvStoreQuantity> InvStoreQuantities { get { return GetChildren<InvStoreQuantity>(EntityRelations.Inventory_InvStoreQuantity); } }
         public virtual ReadOnlyEntityList<Inventory> Inventories { get { return GetChildren<Inventory>(EntityRelations.Inventory_Inventory); } }

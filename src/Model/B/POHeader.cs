@@ -12,10 +12,10 @@ namespace Model
         public static readonly EntityColumn CancelDateEntityColumn = new EntityColumn(typeof(POHeader), "CancelDate", typeof(DateTime), false, false, false);
         public static readonly EntityColumn CityStateZipEntityColumn = new EntityColumn(typeof(POHeader), "CityStateZip", typeof(string), true, false, false);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(POHeader), "CompanyCode", typeof(long), true, false, false);
-        public static readonly EntityColumn ConfirmationNumEntityColumn = new EntityColumn(typeof(POHeader), "ConfirmationNum", typeof(long), false, false, false);
+        public static readonly EntityColumn ConfirmationNumEntityColumn = new EntityColumn(typeof(POHeader), "ConfirmationNum", typeof(string), true, false, false);
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(POHeader), "EmployeeId", typeof(long), true, false, false);
         public static readonly EntityColumn FobEntityColumn = new EntityColumn(typeof(POHeader), "Fob", typeof(string), true, false, false);
-        public static readonly EntityColumn FreightEntityColumn = new EntityColumn(typeof(POHeader), "Freight", typeof(string), true, false, false);
+        public static readonly EntityColumn FreightEntityColumn = new EntityColumn(typeof(POHeader), "Freight", typeof(decimal), true, false, false);
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(POHeader), "Inactive", typeof(bool), false, false, false);
         public static readonly EntityColumn ItemCostEntityColumn = new EntityColumn(typeof(POHeader), "ItemCost", typeof(decimal), false, false, false);
         public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(POHeader), "LocationId", typeof(string), true, false, false);
@@ -28,7 +28,7 @@ namespace Model
         public static readonly EntityColumn QtyDuePercEntityColumn = new EntityColumn(typeof(POHeader), "QtyDuePerc", typeof(decimal), false, false, false);
         public static readonly EntityColumn SOFromTextEntityColumn = new EntityColumn(typeof(POHeader), "SOFromText", typeof(string), true, false, false);
         public static readonly EntityColumn SOIdEntityColumn = new EntityColumn(typeof(POHeader), "SOId", typeof(long), true, false, false);
-        public static readonly EntityColumn SONumEntityColumn = new EntityColumn(typeof(POHeader), "SONum", typeof(long), false, false, false);
+        public static readonly EntityColumn SONumEntityColumn = new EntityColumn(typeof(POHeader), "SONum", typeof(string), true, false, false);
         public static readonly EntityColumn StationNameEntityColumn = new EntityColumn(typeof(POHeader), "StationName", typeof(string), true, false, false);
         public static readonly EntityColumn StatusEntityColumn = new EntityColumn(typeof(POHeader), "Status", typeof(string), true, false, false);
         public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(POHeader), "StoreName", typeof(string), true, false, false);
@@ -48,10 +48,10 @@ namespace Model
         public virtual DateTime CancelDate { get { return (DateTime)(GetColumnValue(CancelDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(CancelDateEntityColumn, value); } }
         public virtual string CityStateZip { get { return (string)GetColumnValue(CityStateZipEntityColumn); } set { SetColumnValue(CityStateZipEntityColumn, value); } }
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public virtual long ConfirmationNum { get { return (long)(GetColumnValue(ConfirmationNumEntityColumn) ?? 0L); } set { SetColumnValue(ConfirmationNumEntityColumn, value); } }
+        public virtual string ConfirmationNum { get { return (string)GetColumnValue(ConfirmationNumEntityColumn); } set { SetColumnValue(ConfirmationNumEntityColumn, value); } }
         public virtual long? EmployeeId { get { return (long?)GetColumnValue(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public virtual string Fob { get { return (string)GetColumnValue(FobEntityColumn); } set { SetColumnValue(FobEntityColumn, value); } }
-        public virtual string Freight { get { return (string)GetColumnValue(FreightEntityColumn); } set { SetColumnValue(FreightEntityColumn, value); } }
+        public virtual decimal? Freight { get { return (decimal?)GetColumnValue(FreightEntityColumn); } set { SetColumnValue(FreightEntityColumn, value); } }
         public virtual bool Inactive { get { return (bool)(GetColumnValue(InactiveEntityColumn) ?? false); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public virtual decimal ItemCost { get { return (decimal)(GetColumnValue(ItemCostEntityColumn) ?? 0m); } set { SetColumnValue(ItemCostEntityColumn, value); } }
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
@@ -64,7 +64,7 @@ namespace Model
         public virtual decimal QtyDuePerc { get { return (decimal)(GetColumnValue(QtyDuePercEntityColumn) ?? 0m); } set { SetColumnValue(QtyDuePercEntityColumn, value); } }
         public virtual string SOFromText { get { return (string)GetColumnValue(SOFromTextEntityColumn); } set { SetColumnValue(SOFromTextEntityColumn, value); } }
         public virtual long? SOId { get { return (long?)GetColumnValue(SOIdEntityColumn); } set { SetColumnValue(SOIdEntityColumn, value); } }
-        public virtual long SONum { get { return (long)(GetColumnValue(SONumEntityColumn) ?? 0L); } set { SetColumnValue(SONumEntityColumn, value); } }
+        public virtual string SONum { get { return (string)GetColumnValue(SONumEntityColumn); } set { SetColumnValue(SONumEntityColumn, value); } }
         public virtual string StationName { get { return (string)GetColumnValue(StationNameEntityColumn); } set { SetColumnValue(StationNameEntityColumn, value); } }
         public virtual string Status { get { return (string)GetColumnValue(StatusEntityColumn); } set { SetColumnValue(StatusEntityColumn, value); } }
         public virtual string StoreName { get { return (string)GetColumnValue(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }
@@ -85,6 +85,7 @@ namespace Model
         public virtual Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_POHeader); } }
         public virtual ReadOnlyEntityList<PODetail> PODetails { get { return GetChildren<PODetail>(EntityRelations.POHeader_PODetail); } }
         public virtual ReadOnlyEntityList<ReceivingHeader> ReceivingHeaders { get { return GetChildren<ReceivingHeader>(EntityRelations.POHeader_ReceivingHeader); } }
+        public virtual POHeader POHeader { get { return GetParent<POHeader>(EntityRelations.POHeader_POHeader); } }
     }
 
     public partial class POHeader : POHeaderDataRow

@@ -10,7 +10,7 @@ namespace Model
         public static readonly EntityColumn AuthAmountEntityColumn = new EntityColumn(typeof(ReceiptGiftCard), "AuthAmount", typeof(decimal), false, false, false);
         public static readonly EntityColumn AuthorizationCodeEntityColumn = new EntityColumn(typeof(ReceiptGiftCard), "AuthorizationCode", typeof(string), true, false, false);
         public static readonly EntityColumn BalanceEntityColumn = new EntityColumn(typeof(ReceiptGiftCard), "Balance", typeof(decimal), false, false, false);
-        public static readonly EntityColumn InvoiceNumEntityColumn = new EntityColumn(typeof(ReceiptGiftCard), "InvoiceNum", typeof(long), false, false, false);
+        public static readonly EntityColumn InvoiceNumEntityColumn = new EntityColumn(typeof(ReceiptGiftCard), "InvoiceNum", typeof(string), true, false, false);
         public static readonly EntityColumn MaskedCardNumEntityColumn = new EntityColumn(typeof(ReceiptGiftCard), "MaskedCardNum", typeof(string), true, false, false);
         public static readonly EntityColumn ReceiptDetailIdEntityColumn = new EntityColumn(typeof(ReceiptGiftCard), "ReceiptDetailId", typeof(long), true, false, false);
         public static readonly EntityColumn ReceiptTenderIdEntityColumn = new EntityColumn(typeof(ReceiptGiftCard), "ReceiptTenderId", typeof(long), true, false, false);
@@ -21,7 +21,7 @@ namespace Model
         public virtual decimal AuthAmount { get { return (decimal)(GetColumnValue(AuthAmountEntityColumn) ?? 0m); } set { SetColumnValue(AuthAmountEntityColumn, value); } }
         public virtual string AuthorizationCode { get { return (string)GetColumnValue(AuthorizationCodeEntityColumn); } set { SetColumnValue(AuthorizationCodeEntityColumn, value); } }
         public virtual decimal Balance { get { return (decimal)(GetColumnValue(BalanceEntityColumn) ?? 0m); } set { SetColumnValue(BalanceEntityColumn, value); } }
-        public virtual long InvoiceNum { get { return (long)(GetColumnValue(InvoiceNumEntityColumn) ?? 0L); } set { SetColumnValue(InvoiceNumEntityColumn, value); } }
+        public virtual string InvoiceNum { get { return (string)GetColumnValue(InvoiceNumEntityColumn); } set { SetColumnValue(InvoiceNumEntityColumn, value); } }
         public virtual string MaskedCardNum { get { return (string)GetColumnValue(MaskedCardNumEntityColumn); } set { SetColumnValue(MaskedCardNumEntityColumn, value); } }
         public virtual long? ReceiptDetailId { get { return (long?)GetColumnValue(ReceiptDetailIdEntityColumn); } set { SetColumnValue(ReceiptDetailIdEntityColumn, value); } }
         public virtual long? ReceiptTenderId { get { return (long?)GetColumnValue(ReceiptTenderIdEntityColumn); } set { SetColumnValue(ReceiptTenderIdEntityColumn, value); } }

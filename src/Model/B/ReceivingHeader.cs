@@ -9,10 +9,10 @@ namespace Model
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ReceivingHeader), "Id", typeof(long), false, true, true);
         public static readonly EntityColumn Address1EntityColumn = new EntityColumn(typeof(ReceivingHeader), "Address1", typeof(string), true, false, false);
         public static readonly EntityColumn Address2EntityColumn = new EntityColumn(typeof(ReceivingHeader), "Address2", typeof(string), true, false, false);
-        public static readonly EntityColumn ConfirmationNumEntityColumn = new EntityColumn(typeof(ReceivingHeader), "ConfirmationNum", typeof(long), false, false, false);
+        public static readonly EntityColumn ConfirmationNumEntityColumn = new EntityColumn(typeof(ReceivingHeader), "ConfirmationNum", typeof(string), true, false, false);
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(ReceivingHeader), "EmployeeId", typeof(long), true, false, false);
         public static readonly EntityColumn FOBEntityColumn = new EntityColumn(typeof(ReceivingHeader), "FOB", typeof(string), true, false, false);
-        public static readonly EntityColumn InvoiceNumEntityColumn = new EntityColumn(typeof(ReceivingHeader), "InvoiceNum", typeof(long), false, false, false);
+        public static readonly EntityColumn InvoiceNumEntityColumn = new EntityColumn(typeof(ReceivingHeader), "InvoiceNum", typeof(string), true, false, false);
         public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(ReceivingHeader), "LocationId", typeof(string), true, false, false);
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(ReceivingHeader), "ModifyDate", typeof(DateTime), false, false, false);
         public static readonly EntityColumn POIdEntityColumn = new EntityColumn(typeof(ReceivingHeader), "POId", typeof(long), true, false, false);
@@ -37,10 +37,10 @@ namespace Model
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual string Address1 { get { return (string)GetColumnValue(Address1EntityColumn); } set { SetColumnValue(Address1EntityColumn, value); } }
         public virtual string Address2 { get { return (string)GetColumnValue(Address2EntityColumn); } set { SetColumnValue(Address2EntityColumn, value); } }
-        public virtual long ConfirmationNum { get { return (long)(GetColumnValue(ConfirmationNumEntityColumn) ?? 0L); } set { SetColumnValue(ConfirmationNumEntityColumn, value); } }
+        public virtual string ConfirmationNum { get { return (string)GetColumnValue(ConfirmationNumEntityColumn); } set { SetColumnValue(ConfirmationNumEntityColumn, value); } }
         public virtual long? EmployeeId { get { return (long?)GetColumnValue(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public virtual string FOB { get { return (string)GetColumnValue(FOBEntityColumn); } set { SetColumnValue(FOBEntityColumn, value); } }
-        public virtual long InvoiceNum { get { return (long)(GetColumnValue(InvoiceNumEntityColumn) ?? 0L); } set { SetColumnValue(InvoiceNumEntityColumn, value); } }
+        public virtual string InvoiceNum { get { return (string)GetColumnValue(InvoiceNumEntityColumn); } set { SetColumnValue(InvoiceNumEntityColumn, value); } }
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual long? POId { get { return (long?)GetColumnValue(POIdEntityColumn); } set { SetColumnValue(POIdEntityColumn, value); } }

@@ -20,7 +20,7 @@ namespace Model
         public static readonly EntityColumn CreditCardTotalEntityColumn = new EntityColumn(typeof(Zout), "CreditCardTotal", typeof(decimal), false, false, false);
         public static readonly EntityColumn CreditOtherCountEntityColumn = new EntityColumn(typeof(Zout), "CreditOtherCount", typeof(long), false, false, false);
         public static readonly EntityColumn CreditOtherTotalEntityColumn = new EntityColumn(typeof(Zout), "CreditOtherTotal", typeof(decimal), false, false, false);
-        public static readonly EntityColumn CustomTenderEntityColumn = new EntityColumn(typeof(Zout), "CustomTender", typeof(string), true, false, false);
+        public static readonly EntityColumn CustomTenderEntityColumn = new EntityColumn(typeof(Zout), "CustomTender", typeof(decimal), true, false, false);
         public static readonly EntityColumn DiscoverCountEntityColumn = new EntityColumn(typeof(Zout), "DiscoverCount", typeof(long), false, false, false);
         public static readonly EntityColumn DiscoverTotalEntityColumn = new EntityColumn(typeof(Zout), "DiscoverTotal", typeof(decimal), false, false, false);
         public static readonly EntityColumn DrawerCarryOverAmountEntityColumn = new EntityColumn(typeof(Zout), "DrawerCarryOverAmount", typeof(decimal), false, false, false);
@@ -51,11 +51,11 @@ namespace Model
         public static readonly EntityColumn TaxTotalEntityColumn = new EntityColumn(typeof(Zout), "TaxTotal", typeof(decimal), false, false, false);
         public static readonly EntityColumn TenCentCountEntityColumn = new EntityColumn(typeof(Zout), "TenCentCount", typeof(decimal), false, false, false);
         public static readonly EntityColumn TenDollarCountEntityColumn = new EntityColumn(typeof(Zout), "TenDollarCount", typeof(decimal), false, false, false);
-        public static readonly EntityColumn TillAdjustEntityColumn = new EntityColumn(typeof(Zout), "TillAdjust", typeof(string), true, false, false);
+        public static readonly EntityColumn TillAdjustEntityColumn = new EntityColumn(typeof(Zout), "TillAdjust", typeof(decimal), true, false, false);
         public static readonly EntityColumn TimeStampEntityColumn = new EntityColumn(typeof(Zout), "TimeStamp", typeof(DateTime), false, false, false);
         public static readonly EntityColumn TwentyDollarCountEntityColumn = new EntityColumn(typeof(Zout), "TwentyDollarCount", typeof(decimal), false, false, false);
         public static readonly EntityColumn TwentyFiveCentCountEntityColumn = new EntityColumn(typeof(Zout), "TwentyFiveCentCount", typeof(decimal), false, false, false);
-        public static readonly EntityColumn UnitsSoldEntityColumn = new EntityColumn(typeof(Zout), "UnitsSold", typeof(string), true, false, false);
+        public static readonly EntityColumn UnitsSoldEntityColumn = new EntityColumn(typeof(Zout), "UnitsSold", typeof(decimal), true, false, false);
         public static readonly EntityColumn VisaCountEntityColumn = new EntityColumn(typeof(Zout), "VisaCount", typeof(long), false, false, false);
         public static readonly EntityColumn VisaTotalEntityColumn = new EntityColumn(typeof(Zout), "VisaTotal", typeof(decimal), false, false, false);
         public static readonly EntityColumn VoidCountEntityColumn = new EntityColumn(typeof(Zout), "VoidCount", typeof(long), false, false, false);
@@ -79,7 +79,7 @@ namespace Model
         public virtual decimal CreditCardTotal { get { return (decimal)(GetColumnValue(CreditCardTotalEntityColumn) ?? 0m); } set { SetColumnValue(CreditCardTotalEntityColumn, value); } }
         public virtual long CreditOtherCount { get { return (long)(GetColumnValue(CreditOtherCountEntityColumn) ?? 0L); } set { SetColumnValue(CreditOtherCountEntityColumn, value); } }
         public virtual decimal CreditOtherTotal { get { return (decimal)(GetColumnValue(CreditOtherTotalEntityColumn) ?? 0m); } set { SetColumnValue(CreditOtherTotalEntityColumn, value); } }
-        public virtual string CustomTender { get { return (string)GetColumnValue(CustomTenderEntityColumn); } set { SetColumnValue(CustomTenderEntityColumn, value); } }
+        public virtual decimal? CustomTender { get { return (decimal?)GetColumnValue(CustomTenderEntityColumn); } set { SetColumnValue(CustomTenderEntityColumn, value); } }
         public virtual long DiscoverCount { get { return (long)(GetColumnValue(DiscoverCountEntityColumn) ?? 0L); } set { SetColumnValue(DiscoverCountEntityColumn, value); } }
         public virtual decimal DiscoverTotal { get { return (decimal)(GetColumnValue(DiscoverTotalEntityColumn) ?? 0m); } set { SetColumnValue(DiscoverTotalEntityColumn, value); } }
         public virtual decimal DrawerCarryOverAmount { get { return (decimal)(GetColumnValue(DrawerCarryOverAmountEntityColumn) ?? 0m); } set { SetColumnValue(DrawerCarryOverAmountEntityColumn, value); } }
@@ -110,11 +110,11 @@ namespace Model
         public virtual decimal TaxTotal { get { return (decimal)(GetColumnValue(TaxTotalEntityColumn) ?? 0m); } set { SetColumnValue(TaxTotalEntityColumn, value); } }
         public virtual decimal TenCentCount { get { return (decimal)(GetColumnValue(TenCentCountEntityColumn) ?? 0m); } set { SetColumnValue(TenCentCountEntityColumn, value); } }
         public virtual decimal TenDollarCount { get { return (decimal)(GetColumnValue(TenDollarCountEntityColumn) ?? 0m); } set { SetColumnValue(TenDollarCountEntityColumn, value); } }
-        public virtual string TillAdjust { get { return (string)GetColumnValue(TillAdjustEntityColumn); } set { SetColumnValue(TillAdjustEntityColumn, value); } }
+        public virtual decimal? TillAdjust { get { return (decimal?)GetColumnValue(TillAdjustEntityColumn); } set { SetColumnValue(TillAdjustEntityColumn, value); } }
         public virtual DateTime TimeStamp { get { return (DateTime)(GetColumnValue(TimeStampEntityColumn) ?? default(DateTime)); } set { SetColumnValue(TimeStampEntityColumn, value); } }
         public virtual decimal TwentyDollarCount { get { return (decimal)(GetColumnValue(TwentyDollarCountEntityColumn) ?? 0m); } set { SetColumnValue(TwentyDollarCountEntityColumn, value); } }
         public virtual decimal TwentyFiveCentCount { get { return (decimal)(GetColumnValue(TwentyFiveCentCountEntityColumn) ?? 0m); } set { SetColumnValue(TwentyFiveCentCountEntityColumn, value); } }
-        public virtual string UnitsSold { get { return (string)GetColumnValue(UnitsSoldEntityColumn); } set { SetColumnValue(UnitsSoldEntityColumn, value); } }
+        public virtual decimal? UnitsSold { get { return (decimal?)GetColumnValue(UnitsSoldEntityColumn); } set { SetColumnValue(UnitsSoldEntityColumn, value); } }
         public virtual long VisaCount { get { return (long)(GetColumnValue(VisaCountEntityColumn) ?? 0L); } set { SetColumnValue(VisaCountEntityColumn, value); } }
         public virtual decimal VisaTotal { get { return (decimal)(GetColumnValue(VisaTotalEntityColumn) ?? 0m); } set { SetColumnValue(VisaTotalEntityColumn, value); } }
         public virtual long VoidCount { get { return (long)(GetColumnValue(VoidCountEntityColumn) ?? 0L); } set { SetColumnValue(VoidCountEntityColumn, value); } }

@@ -1,0 +1,1146 @@
+-- Tables of the Model entities Inventory..Zout (MariaDB); joined into StoreMasterPOS.sql
+
+CREATE TABLE IF NOT EXISTS `Inventory` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `AllowSales` TINYINT(1) NULL,
+  `AllowSalesOrder` TINYINT(1) NULL,
+  `AllowServiceOrder` TINYINT(1) NULL,
+  `AllowTransfer` TINYINT(1) NULL,
+  `Attribute` VARCHAR(255) NULL,
+  `Attribute2` VARCHAR(255) NULL,
+  `AvgCost` DECIMAL(19,4) NULL,
+  `CategoryCode` VARCHAR(255) NULL,
+  `CategoryName` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `Cost` DECIMAL(19,4) NULL,
+  `DefaultReturnType` VARCHAR(255) NULL,
+  `DepartmentCode` BIGINT NULL,
+  `DepartmentName` VARCHAR(255) NULL,
+  `Description` TEXT NULL,
+  `Description2` VARCHAR(255) NULL,
+  `Description3` VARCHAR(255) NULL,
+  `Description4` VARCHAR(255) NULL,
+  `EnforceSN` TINYINT(1) NULL,
+  `ExtendedSku` VARCHAR(255) NULL,
+  `ImageUrl` TEXT NULL,
+  `Inactive` TINYINT(1) NULL,
+  `InvStatusName` VARCHAR(255) NULL,
+  `IsARPayment` TINYINT(1) NULL,
+  `IsFlashItem` TINYINT(1) NULL,
+  `IsFoodItem` TINYINT(1) NULL,
+  `IsLottoPayout` TINYINT(1) NULL,
+  `IsNonInventory` TINYINT(1) NULL,
+  `IsPackage` TINYINT(1) NULL,
+  `IsStyleMainItem` TINYINT(1) NULL,
+  `IsTaxable` TINYINT(1) NULL,
+  `IsUOMSubItem` TINYINT(1) NULL,
+  `ItemNum` BIGINT NULL,
+  `LastCost` DECIMAL(19,4) NULL,
+  `LocationOHQty` DECIMAL(19,4) NULL,
+  `MinPrice` INT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Msrp` DECIMAL(19,4) NULL,
+  `NonReturnable` TINYINT(1) NULL,
+  `Notes` TEXT NULL,
+  `NotesInternal` TEXT NULL,
+  `OnHand_other` INT NULL,
+  `OrdQty` INT NULL,
+  `Price` INT NULL,
+  `PriceLevel1` DECIMAL(19,4) NULL,
+  `PriceLevel2` DECIMAL(19,4) NULL,
+  `PriceLevel3` DECIMAL(19,4) NULL,
+  `PriceLevel4` DECIMAL(19,4) NULL,
+  `PriceLevel5` DECIMAL(19,4) NULL,
+  `PromoEligibleAfter` DATETIME(3) NULL,
+  `SellByWeight` TINYINT(1) NULL,
+  `Size` VARCHAR(255) NULL,
+  `Sku` VARCHAR(255) NULL,
+  `StorePriceTemp` DECIMAL(19,4) NULL,
+  `StyleParentItemNum` BIGINT NULL,
+  `SubCategoryId` BIGINT NULL,
+  `TempQty` DECIMAL(19,4) NULL,
+  `Udf1` VARCHAR(255) NULL,
+  `Udf2` VARCHAR(255) NULL,
+  `Udf3` VARCHAR(255) NULL,
+  `Udf4` VARCHAR(255) NULL,
+  `Udf5` VARCHAR(255) NULL,
+  `UOMParentItemNum` BIGINT NULL,
+  `UOMQtyMultiplyer` INT NULL,
+  `UseUnitOfMeasure` TINYINT(1) NULL,
+  `UseUOMPrompt` TINYINT(1) NULL,
+  `VendorCode` VARCHAR(255) NULL,
+  `VendorCompany` VARCHAR(255) NULL,
+  `VendorItemNum` VARCHAR(255) NULL,
+  `EmpSpiffAmt` DECIMAL(19,4) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `InvStoreQuantity` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `ComTransferQty` BIGINT NULL,
+  `DefectiveQty` INT NULL,
+  `DemoQty` BIGINT NULL,
+  `Inactive` TINYINT(1) NULL,
+  `InvGroupId` BIGINT NULL,
+  `ItemLoc1` VARCHAR(255) NULL,
+  `ItemLoc2` VARCHAR(255) NULL,
+  `ItemLoc3` VARCHAR(255) NULL,
+  `ItemLoc4` VARCHAR(255) NULL,
+  `ItemLoc5` VARCHAR(255) NULL,
+  `ItemLoc6` VARCHAR(255) NULL,
+  `ItemNum` BIGINT NULL,
+  `LastRcvd` DATETIME(3) NULL,
+  `LastRcvdQty` BIGINT NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `LocationOHQty` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `OnOrderQty` BIGINT NULL,
+  `RsvdQty` DECIMAL(19,4) NULL,
+  `StorePrice` INT NULL,
+  `TempQty` INT NULL,
+  PRIMARY KEY (`Id`),
+  UNIQUE KEY `IX_InvStoreQuantity` (`CompanyCode`, `ItemNum`, `InvGroupId`)
+);
+
+CREATE TABLE IF NOT EXISTS `InvVend` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `InvWebField` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `Loyalty` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Description01` VARCHAR(255) NULL,
+  `Description02` VARCHAR(255) NULL,
+  `Description03` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `LoyaltyRule` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `PODetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Cost` DECIMAL(19,4) NULL,
+  `ExtCost` DECIMAL(19,4) NULL,
+  `FlashItemNum` VARCHAR(255) NULL,
+  `InvGroupId` BIGINT NULL,
+  `ItemNum` BIGINT NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Notes` TEXT NULL,
+  `POId` BIGINT NULL,
+  `PONum` BIGINT NULL,
+  `printLabel` TINYINT(1) NULL,
+  `printPickTicket` TINYINT(1) NULL,
+  `QtyDue` INT NULL,
+  `QtyFullfiled` DECIMAL(19,4) NULL,
+  `QtyReceiveTemp` DECIMAL(19,4) NULL,
+  `Quantity` BIGINT NULL,
+  `RsvdQty` DECIMAL(19,4) NULL,
+  `TempQty` DECIMAL(19,4) NULL,
+  `VendorItemNum` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `POHeader` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Address1` VARCHAR(255) NULL,
+  `Address2` VARCHAR(255) NULL,
+  `CancelDate` DATETIME(3) NULL,
+  `CityStateZip` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `ConfirmationNum` VARCHAR(255) NULL,
+  `EmployeeId` BIGINT NULL,
+  `Fob` VARCHAR(255) NULL,
+  `Freight` DECIMAL(19,4) NULL,
+  `Inactive` TINYINT(1) NULL,
+  `ItemCost` DECIMAL(19,4) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `OrderDateTime` DATETIME(3) NULL,
+  `PoMessage` TEXT NULL,
+  `PONum` BIGINT NULL,
+  `PoNumFull` VARCHAR(255) NULL,
+  `QtyDue` DECIMAL(19,4) NULL,
+  `QtyDuePerc` DECIMAL(19,4) NULL,
+  `SOFromText` VARCHAR(255) NULL,
+  `SOId` BIGINT NULL,
+  `SONum` VARCHAR(255) NULL,
+  `StationName` VARCHAR(255) NULL,
+  `Status` VARCHAR(255) NULL,
+  `StoreName` VARCHAR(255) NULL,
+  `Terms` VARCHAR(255) NULL,
+  `Total` DECIMAL(19,4) NULL,
+  `VendorAddress1` VARCHAR(255) NULL,
+  `VendorAddress2` VARCHAR(255) NULL,
+  `VendorBillingTerms` VARCHAR(255) NULL,
+  `VendorCode` VARCHAR(255) NULL,
+  `VendorName` VARCHAR(255) NULL,
+  `VendorPhone` VARCHAR(255) NULL,
+  `AddressId` BIGINT NULL,
+  `CombinedPOId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `PackagesGroup` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `GroupName` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `PackagesItem` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `ItemNum` BIGINT NULL,
+  `PackagesGroupId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReceiptCharge` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `AcqRefData` VARCHAR(255) NULL,
+  `AID` VARCHAR(255) NULL,
+  `Amount` DECIMAL(19,4) NULL,
+  `AppLabel` VARCHAR(255) NULL,
+  `ApprovalCode` VARCHAR(255) NULL,
+  `ARC` VARCHAR(255) NULL,
+  `CardHolderName` VARCHAR(255) NULL,
+  `CardLast4` VARCHAR(255) NULL,
+  `CardType` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `CVM` VARCHAR(255) NULL,
+  `Date` VARCHAR(255) NULL,
+  `EntryMethod` VARCHAR(255) NULL,
+  `GCTenderId` BIGINT NULL,
+  `IAD` VARCHAR(255) NULL,
+  `InvoiceNumber` VARCHAR(255) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `MaskedCardNumber` VARCHAR(255) NULL,
+  `MerchantId` VARCHAR(255) NULL,
+  `ProcessData` TEXT NULL,
+  `ServiceTenderId` BIGINT NULL,
+  `SOPaymentId` BIGINT NULL,
+  `StoreName` VARCHAR(255) NULL,
+  `TenderID` BIGINT NULL,
+  `TerminalId` VARCHAR(255) NULL,
+  `TextResponse` VARCHAR(255) NULL,
+  `Time` VARCHAR(255) NULL,
+  `TimeStamp` DATETIME(3) NULL,
+  `TimeStampUTC` DATETIME(3) NULL,
+  `Token` VARCHAR(255) NULL,
+  `TransNum` VARCHAR(255) NULL,
+  `TSI` VARCHAR(255) NULL,
+  `TVR` VARCHAR(255) NULL,
+  `Voided` TINYINT(1) NULL,
+  `WkstName` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReceiptDetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Attribute` VARCHAR(255) NULL,
+  `Barcode` VARCHAR(255) NULL,
+  `CategoryCode` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `Cost` DECIMAL(19,4) NULL,
+  `DepartmentName` VARCHAR(255) NULL,
+  `Description` TEXT NULL,
+  `Description2` VARCHAR(255) NULL,
+  `Description3` VARCHAR(255) NULL,
+  `Description4` VARCHAR(255) NULL,
+  `DiscAmount` DECIMAL(19,4) NULL,
+  `DiscPerc` DECIMAL(19,4) NULL,
+  `EmployeeId` BIGINT NULL,
+  `ExtPrice` DECIMAL(19,4) NULL,
+  `ExtPriceAdj` DECIMAL(19,4) NULL,
+  `InvGroupId` BIGINT NULL,
+  `IsARPayment` TINYINT(1) NULL,
+  `IsGCActivation` TINYINT(1) NULL,
+  `isLottoPayout` TINYINT(1) NULL,
+  `IsSplit` TINYINT(1) NULL,
+  `ItemNum` BIGINT NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Notes` TEXT NULL,
+  `OrigPrice` DECIMAL(19,4) NULL,
+  `Price` DECIMAL(19,4) NULL,
+  `PriceAdj` DECIMAL(19,4) NULL,
+  `QtyComboMarked` DECIMAL(19,4) NULL,
+  `QtySaleMarked` DECIMAL(19,4) NULL,
+  `QtyTemp` BIGINT NULL,
+  `Quantity` DECIMAL(19,4) NULL,
+  `ReceiptNum` BIGINT NULL,
+  `ReceiptType` BIGINT NULL,
+  `ReturnDetailId` BIGINT NULL,
+  `ReturnQty` DECIMAL(19,4) NULL,
+  `ReturnType` VARCHAR(255) NULL,
+  `SaleDate` DATETIME(3) NULL,
+  `Size` VARCHAR(255) NULL,
+  `Tax` DECIMAL(19,4) NULL,
+  `TaxRateItems` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReceiptGiftCard` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `AuthAmount` DECIMAL(19,4) NULL,
+  `AuthorizationCode` VARCHAR(255) NULL,
+  `Balance` DECIMAL(19,4) NULL,
+  `InvoiceNum` VARCHAR(255) NULL,
+  `MaskedCardNum` VARCHAR(255) NULL,
+  `ReceiptDetailId` BIGINT NULL,
+  `ReceiptTenderId` BIGINT NULL,
+  `TransId` VARCHAR(255) NULL,
+  `TransTime` DATETIME(3) NULL,
+  `Voided` TINYINT(1) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReceiptHeader` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Address1` VARCHAR(255) NULL,
+  `CashierUserName` VARCHAR(255) NULL,
+  `ChangeDue` DECIMAL(19,4) NULL,
+  `CityStateZip` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `CreatedBy` BIGINT NULL,
+  `CustomerCode` BIGINT NULL,
+  `CustomerName` VARCHAR(255) NULL,
+  `EstimateHeaderId` BIGINT NULL,
+  `EstimateNum_Wkst` VARCHAR(255) NULL,
+  `getNextReceiptNum` BIGINT NULL,
+  `HasBeenHeld` TINYINT(1) NULL,
+  `InvGroupId` BIGINT NULL,
+  `IsTaxInclusive` TINYINT(1) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `LoyaltyId` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Notes1` TEXT NULL,
+  `Notes2` TEXT NULL,
+  `Notes3` TEXT NULL,
+  `Notes4` TEXT NULL,
+  `NotesLong` TEXT NULL,
+  `OrigRecId` BIGINT NULL,
+  `OrigSoId` BIGINT NULL,
+  `ReceiptDateTime` DATETIME(3) NULL,
+  `ReceiptDiscAmt` DECIMAL(19,4) NULL,
+  `ReceiptDiscLine` INT NULL,
+  `ReceiptNum` BIGINT NULL,
+  `ReceiptNumFull` VARCHAR(255) NULL,
+  `ReceiptType` BIGINT NULL,
+  `SaleCouponId` BIGINT NULL,
+  `SaleCouponName` VARCHAR(255) NULL,
+  `StoreName` VARCHAR(255) NULL,
+  `SubTotal` DECIMAL(19,4) NULL,
+  `SubTotalAdj` DECIMAL(19,4) NULL,
+  `Tax` DECIMAL(19,4) NULL,
+  `TaxGroupId` BIGINT NULL,
+  `TenderAmount` DECIMAL(19,4) NULL,
+  `Total` DECIMAL(19,4) NULL,
+  `TotalDiscounts` DECIMAL(19,4) NULL,
+  `TotalItemCount` INT NULL,
+  `TotalRecQty` DECIMAL(19,4) NULL,
+  `VoidBy` BIGINT NULL,
+  `VoidReason` VARCHAR(255) NULL,
+  `VoidTime` DATETIME(3) NULL,
+  `WkstName` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReceiptPackItem` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `ItemNum` BIGINT NULL,
+  `Quantity` BIGINT NULL,
+  `ReceiptDetailId` BIGINT NULL,
+  `PackagesGroupId` BIGINT NULL,
+  `InvGroupId` BIGINT NULL,
+  `CompanyCode` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReceiptStaff` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CommissionEarned` INT NULL,
+  `CommMultiplyer` DECIMAL(19,4) NULL,
+  `EmployeeId` BIGINT NULL,
+  `EmpSpiffAmt` DECIMAL(19,4) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ReceiptNum` BIGINT NULL,
+  `Username` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReceiptTender` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Amount` DECIMAL(19,4) NULL,
+  `CheckNumber` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `DateTime` DATETIME(3) NULL,
+  `EmployeeId` BIGINT NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `OfflineCardType` VARCHAR(255) NULL,
+  `Reason` VARCHAR(255) NULL,
+  `ReceiptNum` BIGINT NULL,
+  `TenderId` BIGINT NULL,
+  `TenderType` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReceivingDetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Cost` DECIMAL(19,4) NULL,
+  `ExtCost` DECIMAL(19,4) NULL,
+  `FlashItemNum` VARCHAR(255) NULL,
+  `InvGroupId` BIGINT NULL,
+  `ItemNum` BIGINT NULL,
+  `Notes` TEXT NULL,
+  `OldAvgCost` DECIMAL(19,4) NULL,
+  `OldLastCost` DECIMAL(19,4) NULL,
+  `OrigCost` DECIMAL(19,4) NULL,
+  `printLabel` TINYINT(1) NULL,
+  `printPickTicket` TINYINT(1) NULL,
+  `Quantity` INT NULL,
+  `ReceivingNum` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReceivingHeader` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Address1` VARCHAR(255) NULL,
+  `Address2` VARCHAR(255) NULL,
+  `ConfirmationNum` VARCHAR(255) NULL,
+  `EmployeeId` BIGINT NULL,
+  `FOB` VARCHAR(255) NULL,
+  `InvoiceNum` VARCHAR(255) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `POId` BIGINT NULL,
+  `POLocationId` VARCHAR(255) NULL,
+  `PoMessage` TEXT NULL,
+  `PONum` BIGINT NULL,
+  `QtyDue` DECIMAL(19,4) NULL,
+  `QtyDuePerc` DECIMAL(19,4) NULL,
+  `ReceiveDateTime` DATETIME(3) NULL,
+  `ReceivingNum` BIGINT NULL,
+  `ReceivingNumFull` VARCHAR(255) NULL,
+  `StoreName` VARCHAR(255) NULL,
+  `TotalCost` DECIMAL(19,4) NULL,
+  `TotalFreight` DECIMAL(19,4) NULL,
+  `VendorAddress1` VARCHAR(255) NULL,
+  `VendorAddress2` VARCHAR(255) NULL,
+  `VendorBillingTerms` VARCHAR(255) NULL,
+  `VendorCode` VARCHAR(255) NULL,
+  `VendorName` VARCHAR(255) NULL,
+  `VendorPhone` VARCHAR(255) NULL,
+  `WkstName` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `RequestStockDetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `RequestHeaderId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `RequestStockHeader` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `IsCancelled` TINYINT(1) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `RequestNum` BIGINT NULL,
+  `StoreName` VARCHAR(255) NULL,
+  `WkstName` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ReturnType` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `Role` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `Description` TEXT NULL,
+  `MaxDiscPerc` DECIMAL(19,4) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Name` VARCHAR(255) NULL,
+  `PriorityLevel` INT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `RoleRights` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `AssignId` BIGINT NULL,
+  `Authorized` TINYINT(1) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `RoleId` BIGINT NULL,
+  `RightId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SODetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Category` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `Cost` DECIMAL(19,4) NULL,
+  `CreateDate` DATETIME(3) NULL,
+  `DepartmentName` VARCHAR(255) NULL,
+  `Description` TEXT NULL,
+  `DiscAmt` DECIMAL(19,4) NULL,
+  `DiscPerc` DECIMAL(19,4) NULL,
+  `EmployeeId` BIGINT NULL,
+  `ExtPrice` DECIMAL(19,4) NULL,
+  `FlashDescription` VARCHAR(255) NULL,
+  `FlashItemNum` VARCHAR(255) NULL,
+  `InvGroupId` BIGINT NULL,
+  `ItemNum` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Notes` TEXT NULL,
+  `OrderCompleteDate` DATETIME(3) NULL,
+  `OrigExtPrice` DECIMAL(19,4) NULL,
+  `OrigPrice` DECIMAL(19,4) NULL,
+  `Price` DECIMAL(19,4) NULL,
+  `QtyDeliverable` BIGINT NULL,
+  `QtyDelivered` BIGINT NULL,
+  `QtyDue` BIGINT NULL,
+  `QtyReceived` BIGINT NULL,
+  `QtyReturned` BIGINT NULL,
+  `Quantity` BIGINT NULL,
+  `ReturnQty` DECIMAL(19,4) NULL,
+  `SaleCouponId` BIGINT NULL,
+  `Sku` VARCHAR(255) NULL,
+  `SOId` BIGINT NULL,
+  `TaxRateItems` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SOHeader` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `BillToAddressId` BIGINT NULL,
+  `CashierId` BIGINT NULL,
+  `CashierUsername` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `CreateDate` DATETIME(3) NULL,
+  `CustNotes` TEXT NULL,
+  `CustomerAddress1` VARCHAR(255) NULL,
+  `CustomerAddress2` VARCHAR(255) NULL,
+  `CustomerCityStateZip` VARCHAR(255) NULL,
+  `CustomerCode` BIGINT NULL,
+  `CustomerName` VARCHAR(255) NULL,
+  `CustTerms` VARCHAR(255) NULL,
+  `DropShip` TINYINT(1) NULL,
+  `EmployeeId` BIGINT NULL,
+  `EmployeeUsername` VARCHAR(255) NULL,
+  `EstimateHeaderId` BIGINT NULL,
+  `FillThroughPO` TINYINT(1) NULL,
+  `inStock` TINYINT(1) NULL,
+  `InvGroupId` BIGINT NULL,
+  `InvGroupName` VARCHAR(255) NULL,
+  `isFilled` TINYINT(1) NULL,
+  `IsInvoice` TINYINT(1) NULL,
+  `IsTaxInclusive` TINYINT(1) NULL,
+  `IsVoided` TINYINT(1) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Notes1` TEXT NULL,
+  `Notes2` TEXT NULL,
+  `Notes3` TEXT NULL,
+  `Notes4` TEXT NULL,
+  `NotesLong` TEXT NULL,
+  `OrderComplete` TINYINT(1) NULL,
+  `OrderCompleteDate` DATETIME(3) NULL,
+  `OrderDate` DATETIME(3) NULL,
+  `OrderDueDate` DATETIME(3) NULL,
+  `pullInStock` TINYINT(1) NULL,
+  `ReceiptDiscAmt` DECIMAL(19,4) NULL,
+  `RequestFill` TINYINT(1) NULL,
+  `SaleCouponId` BIGINT NULL,
+  `SaleCouponName` VARCHAR(255) NULL,
+  `ShipStationRefId` VARCHAR(255) NULL,
+  `ShipStationTrackingNum` VARCHAR(255) NULL,
+  `ShipStationUrl` TEXT NULL,
+  `ShipToAddressId` BIGINT NULL,
+  `ShipToCustomer` TINYINT(1) NULL,
+  `SoDiscAmt` INT NULL,
+  `SONum` BIGINT NULL,
+  `SoNumFull` VARCHAR(255) NULL,
+  `StoreName` VARCHAR(255) NULL,
+  `SubTotal` DECIMAL(19,4) NULL,
+  `SubTotalAdj` DECIMAL(19,4) NULL,
+  `Tax` DECIMAL(19,4) NULL,
+  `TaxGroupId` BIGINT NULL,
+  `Total` DECIMAL(19,4) NULL,
+  `TotalDeposits` DECIMAL(19,4) NULL,
+  `UseReserved` TINYINT(1) NULL,
+  `VendorId` BIGINT NULL,
+  `WkstName` VARCHAR(255) NULL,
+  `Workstation` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SOPayment` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Amount` DECIMAL(19,4) NULL,
+  `CompanyCode` BIGINT NULL,
+  `CreateDate` DATETIME(3) NULL,
+  `IsVoided` TINYINT(1) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `OfflineCardType` VARCHAR(255) NULL,
+  `PaymentDate` DATETIME(3) NULL,
+  `SOId` BIGINT NULL,
+  `StoreName` VARCHAR(255) NULL,
+  `TenderId` BIGINT NULL,
+  `TenderType` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SaleCouponFilter` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CouponComboId` BIGINT NULL,
+  `CouponId` BIGINT NULL,
+  `FilterDescription` VARCHAR(255) NULL,
+  `FilterField` VARCHAR(255) NULL,
+  `Inactive` TINYINT(1) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SaleCouponHeader` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `AllowFriday` TINYINT(1) NULL,
+  `AllowMonday` TINYINT(1) NULL,
+  `AllowPrice` TINYINT(1) NULL,
+  `AllowPrice1` TINYINT(1) NULL,
+  `AllowPrice2` TINYINT(1) NULL,
+  `AllowPrice3` TINYINT(1) NULL,
+  `AllowPrice4` TINYINT(1) NULL,
+  `AllowPrice5` TINYINT(1) NULL,
+  `AllowSaturday` TINYINT(1) NULL,
+  `AllowSunday` TINYINT(1) NULL,
+  `AllowThursday` TINYINT(1) NULL,
+  `AllowTuesday` TINYINT(1) NULL,
+  `AllowWednesday` TINYINT(1) NULL,
+  `AlwaysValid` TINYINT(1) NULL,
+  `Amount` DECIMAL(19,4) NULL,
+  `Barcode` VARCHAR(255) NULL,
+  `ComboDiscApplyBase` VARCHAR(255) NULL,
+  `ComboDiscQty` BIGINT NULL,
+  `CompanyCode` BIGINT NULL,
+  `DisplayName` VARCHAR(255) NULL,
+  `EndDate` DATETIME(3) NULL,
+  `InvGroupId` BIGINT NULL,
+  `IsAutoApply` TINYINT(1) NULL,
+  `IsEnabled` TINYINT(1) NULL,
+  `IsMixAndMatch` TINYINT(1) NULL,
+  `IsPerc` TINYINT(1) NULL,
+  `IsWholeReceipt` TINYINT(1) NULL,
+  `ItemLimit` VARCHAR(255) NULL,
+  `MaxApplyCount` BIGINT NULL,
+  `MinAmt` DECIMAL(19,4) NULL,
+  `MinQty` INT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `StartDate` DATETIME(3) NULL,
+  `TempQtyFilters` INT NULL,
+  `TempQtyItems` INT NULL,
+  `UseValidation` TINYINT(1) NULL,
+  `ValidationCode` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SaleCouponItems` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SaleCouponStore` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Active` TINYINT(1) NULL,
+  `InvGroupId` BIGINT NULL,
+  `CouponId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SecurityRights` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `ModifyDate` DATETIME(3) NULL,
+  `RightsId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ServiceCharge` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `ApprovalCode` VARCHAR(255) NULL,
+  `CardHolderName` VARCHAR(255) NULL,
+  `CardType` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `InvGroupId` BIGINT NULL,
+  `MaskedCardNumber` VARCHAR(255) NULL,
+  `ServiceTenderId` BIGINT NULL,
+  `TimeStamp` DATETIME(3) NULL,
+  `TransNum` VARCHAR(255) NULL,
+  `Voided` TINYINT(1) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ServiceDetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Barcode` VARCHAR(255) NULL,
+  `Comments` TEXT NULL,
+  `CompanyCode` BIGINT NULL,
+  `Cost` DECIMAL(19,4) NULL,
+  `Description` TEXT NULL,
+  `DiscPerc` DECIMAL(19,4) NULL,
+  `ExtPrice` DECIMAL(19,4) NULL,
+  `FlashItemNum` VARCHAR(255) NULL,
+  `InvGroupId_ServiceHeader` BIGINT NULL,
+  `ItemNum` BIGINT NULL,
+  `Price` DECIMAL(19,4) NULL,
+  `PriceOriginal` DECIMAL(19,4) NULL,
+  `Quantity` DECIMAL(19,4) NULL,
+  `SaleCouponId` BIGINT NULL,
+  `ServiceHeaderId` BIGINT NULL,
+  `ServiceIntakeId` BIGINT NULL,
+  `TaxRateItems` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ServiceHeader` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Address1` VARCHAR(255) NULL,
+  `CityStateZip` VARCHAR(255) NULL,
+  `Comments` TEXT NULL,
+  `CompanyCode` BIGINT NULL,
+  `CompleteDate` DATETIME(3) NULL,
+  `CustomerCode` BIGINT NULL,
+  `EmployeeId` BIGINT NULL,
+  `EmployeeUserName` VARCHAR(255) NULL,
+  `EstCompleteDate` DATETIME(3) NULL,
+  `EstimateHeaderId` BIGINT NULL,
+  `InvGroupId` BIGINT NULL,
+  `IsComplete` TINYINT(1) NULL,
+  `IsPoGenerated` TINYINT(1) NULL,
+  `IsTaxInclusive` TINYINT(1) NULL,
+  `IsVoided` TINYINT(1) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `PriorityLevel` INT NULL,
+  `ReceiptDiscAmt` DECIMAL(19,4) NULL,
+  `SaleCouponId` BIGINT NULL,
+  `ServiceNum` BIGINT NULL,
+  `ServiceNum_Wkst` VARCHAR(255) NULL,
+  `ServiceObjectId` BIGINT NULL,
+  `StartDate` DATETIME(3) NULL,
+  `Status` VARCHAR(255) NULL,
+  `StatusModifyDate` DATETIME(3) NULL,
+  `StoreName` VARCHAR(255) NULL,
+  `SubTotalActual` DECIMAL(19,4) NULL,
+  `SubTotalEstimate` DECIMAL(19,4) NULL,
+  `TaxActual` DECIMAL(19,4) NULL,
+  `TaxEstimate` DECIMAL(19,4) NULL,
+  `TaxGroupId` BIGINT NULL,
+  `TechnicianCode` BIGINT NULL,
+  `TotalActual` DECIMAL(19,4) NULL,
+  `TotalEstimate` DECIMAL(19,4) NULL,
+  `WkstName` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ServiceIntake` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `ServiceHeaderId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ServiceItem` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Comments` TEXT NULL,
+  `CompanyCode` BIGINT NULL,
+  `Description` TEXT NULL,
+  `LaborCost` INT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `PriceEstimate` INT NULL,
+  `ServiceNum` VARCHAR(255) NULL,
+  `TempHours` DECIMAL(19,4) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ServiceObject` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Comments` TEXT NULL,
+  `CompanyCode` BIGINT NULL,
+  `CustomerCode` BIGINT NULL,
+  `CustomerLast_FirstName` VARCHAR(255) NULL,
+  `ItemDescriptor1` VARCHAR(255) NULL,
+  `ItemDescriptor2` VARCHAR(255) NULL,
+  `ItemDescriptor3` VARCHAR(255) NULL,
+  `ItemDescriptor4` VARCHAR(255) NULL,
+  `ItemDescriptor5` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ServiceTender` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Amount` DECIMAL(19,4) NULL,
+  `CompanyCode` BIGINT NULL,
+  `EmployeeId` BIGINT NULL,
+  `IsVoided` TINYINT(1) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `OfflineCardType` VARCHAR(255) NULL,
+  `ServiceHeaderId` BIGINT NULL,
+  `TenderId` BIGINT NULL,
+  `TenderType` VARCHAR(255) NULL,
+  `TimeStamp` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ServiceWork` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Comments` TEXT NULL,
+  `CompanyCode` BIGINT NULL,
+  `DateCompleted` DATETIME(3) NULL,
+  `DateEstComplete` DATETIME(3) NULL,
+  `DateRequested` DATETIME(3) NULL,
+  `Description` TEXT NULL,
+  `ExtPrice` DECIMAL(19,4) NULL,
+  `ExtPriceEstimate` DECIMAL(19,4) NULL,
+  `HoursActual` DECIMAL(19,4) NULL,
+  `HoursEstimate` DECIMAL(19,4) NULL,
+  `IsCompleted` TINYINT(1) NULL,
+  `IsRequested` TINYINT(1) NULL,
+  `LaborCost` DECIMAL(19,4) NULL,
+  `LaborCostExt` DECIMAL(19,4) NULL,
+  `PriceActual` DECIMAL(19,4) NULL,
+  `PriceEstimate` DECIMAL(19,4) NULL,
+  `ServiceHeaderId` BIGINT NULL,
+  `ServiceIntakeId` BIGINT NULL,
+  `ServiceItemId` BIGINT NULL,
+  `ServiceNum` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SpeedMenu` (
+  `SpeedMenuId` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`SpeedMenuId`)
+);
+
+CREATE TABLE IF NOT EXISTS `SpeedPage` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `SpeedMenuId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SpeedPageItem` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `SpeedPageId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `SubCategory` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `Description` TEXT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TaxCategory` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CategoryCode` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `IsLuxury` TINYINT(1) NULL,
+  `IsTaxable` TINYINT(1) NULL,
+  `TaxGroupId` BIGINT NULL,
+  `UseExemption` TINYINT(1) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TaxDepartment` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `DepartmentCode` BIGINT NULL,
+  `IsLuxury` TINYINT(1) NULL,
+  `IsTaxable` TINYINT(1) NULL,
+  `TaxGroupId` BIGINT NULL,
+  `UseExemption` TINYINT(1) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TaxGroupItems` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `ExemptBelow` INT NULL,
+  `IsLuxury` TINYINT(1) NULL,
+  `Label` VARCHAR(255) NULL,
+  `PrintSeparate` TINYINT(1) NULL,
+  `Rate` INT NULL,
+  `TaxCatgItems` VARCHAR(255) NULL,
+  `TaxDeptItems` VARCHAR(255) NULL,
+  `TaxGroupId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TaxGroups` (
+  `TaxGroupId` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `FoodTaxRate` DECIMAL(19,4) NULL,
+  `IsPerItem` TINYINT(1) NULL,
+  `IsTaxInclusive` TINYINT(1) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `RestockingFee` DECIMAL(19,4) NULL,
+  PRIMARY KEY (`TaxGroupId`)
+);
+
+CREATE TABLE IF NOT EXISTS `TaxesDetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TenderType` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Accepted` TINYINT(1) NULL,
+  `addedPoint` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `TenderType` VARCHAR(255) NULL,
+  `UseCheckNumber` TINYINT(1) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `Tenders` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `addedPoint` VARCHAR(255) NULL,
+  `Tender` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TimeClock` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Alert` TINYINT(1) NULL,
+  `CheckIn` DATETIME(3) NULL,
+  `CheckOut` DATETIME(3) NULL,
+  `CompanyCode` BIGINT NULL,
+  `EmployeeId` BIGINT NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TransferDefectDetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `TransferDefectHeaderId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TransferDefectHeader` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TransferDetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `Cost` DECIMAL(19,4) NULL,
+  `ItemNum` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `OrigQuantity` BIGINT NULL,
+  `printLabel` TINYINT(1) NULL,
+  `Quantity` BIGINT NULL,
+  `RsvdQty` DECIMAL(19,4) NULL,
+  `TransferId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `TransferHeader` (
+  `TransferId` BIGINT NOT NULL AUTO_INCREMENT,
+  `Comment` TEXT NULL,
+  `CompanyCode` BIGINT NULL,
+  `CreateDate` DATETIME(3) NULL,
+  `CreatedBy` VARCHAR(255) NULL,
+  `CurrentStatus` VARCHAR(255) NULL,
+  `EmployeeId` BIGINT NULL,
+  `Freight` DECIMAL(19,4) NULL,
+  `InvGroupIdDest` BIGINT NULL,
+  `InvGroupIdSource` BIGINT NULL,
+  `IsCanceled` TINYINT(1) NULL,
+  `IsDefectiveShipment` TINYINT(1) NULL,
+  `IsPOHold` TINYINT(1) NULL,
+  `IsReceived` TINYINT(1) NULL,
+  `IsShipped` TINYINT(1) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Notes` TEXT NULL,
+  `PoHeaderId` BIGINT NULL,
+  `ReceiveTimeStamp` DATETIME(3) NULL,
+  `ReceiveUser` BIGINT NULL,
+  `ShipStationRefId` VARCHAR(255) NULL,
+  `ShipStationTrackingNum` VARCHAR(255) NULL,
+  `ShipStationUrl` TEXT NULL,
+  `ShipTimeStamp` DATETIME(3) NULL,
+  `ShipUser` BIGINT NULL,
+  `SOId` BIGINT NULL,
+  `StoreNameDest` VARCHAR(255) NULL,
+  `StoreNameSource` VARCHAR(255) NULL,
+  `TotalCost` DECIMAL(19,4) NULL,
+  `TransferDateTime` DATETIME(3) NULL,
+  `TransferNum` VARCHAR(255) NULL,
+  `WebOrderId` BIGINT NULL,
+  PRIMARY KEY (`TransferId`)
+);
+
+CREATE TABLE IF NOT EXISTS `Vendor` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `Address1` VARCHAR(255) NULL,
+  `Address2` VARCHAR(255) NULL,
+  `Company` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `Contact` VARCHAR(255) NULL,
+  `Inactive` TINYINT(1) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Phone` VARCHAR(255) NULL,
+  `VendorAbvName` VARCHAR(255) NULL,
+  `VendorCode` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `WebOrderDetail` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `WebOrderHeaderId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `WebOrderHeader` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `CustomerCode` BIGINT NULL,
+  `InvGroupId` BIGINT NULL,
+  `IsAssigned` TINYINT(1) NULL,
+  `IsShipped` TINYINT(1) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `OrderDate` DATETIME(3) NULL,
+  `OrderGUID` VARCHAR(255) NULL,
+  `ShippedVia` VARCHAR(255) NULL,
+  `OrderNumber` VARCHAR(255) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `WkstDailyTotal` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `DayStart` DATETIME(3) NULL,
+  `InvGroupId` BIGINT NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `WkstMothlyTotal` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `WkstWeeklyTotal` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `InvGroupId` BIGINT NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `ZipCodes` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `Zout` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `AmexCount` BIGINT NULL,
+  `AmexTotal` DECIMAL(19,4) NULL,
+  `ArChargeTotal` DECIMAL(19,4) NULL,
+  `AvgPricePerUnit` DECIMAL(19,4) NULL,
+  `AvgUnitsSold` DECIMAL(19,4) NULL,
+  `CashDiscrepency` DECIMAL(19,4) NULL,
+  `CashDrop` DECIMAL(19,4) NULL,
+  `CashTotal` DECIMAL(19,4) NULL,
+  `CheckTotal` DECIMAL(19,4) NULL,
+  `CompanyCode` BIGINT NULL,
+  `CreditCardTotal` DECIMAL(19,4) NULL,
+  `CreditOtherCount` BIGINT NULL,
+  `CreditOtherTotal` DECIMAL(19,4) NULL,
+  `CustomTender` DECIMAL(19,4) NULL,
+  `DiscoverCount` BIGINT NULL,
+  `DiscoverTotal` DECIMAL(19,4) NULL,
+  `DrawerCarryOverAmount` DECIMAL(19,4) NULL,
+  `DrawerOpenAmount` DECIMAL(19,4) NULL,
+  `FiftyDollarCount` DECIMAL(19,4) NULL,
+  `FiveCentCount` DECIMAL(19,4) NULL,
+  `FiveDollarCount` DECIMAL(19,4) NULL,
+  `GiftCardTotal` DECIMAL(19,4) NULL,
+  `InvValue` DECIMAL(19,4) NULL,
+  `LocationId` VARCHAR(255) NULL,
+  `MasterCount` BIGINT NULL,
+  `MasterTotal` DECIMAL(19,4) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `NetTotal` DECIMAL(19,4) NULL,
+  `OneCentCount` DECIMAL(19,4) NULL,
+  `OneDollarCount` DECIMAL(19,4) NULL,
+  `OneHundredDollarCount` DECIMAL(19,4) NULL,
+  `OtherDenomCount` DECIMAL(19,4) NULL,
+  `PaidIn` DECIMAL(19,4) NULL,
+  `PaidOut` DECIMAL(19,4) NULL,
+  `ReceiptCount` BIGINT NULL,
+  `ReceiptsTotal` DECIMAL(19,4) NULL,
+  `ReturnCount` BIGINT NULL,
+  `ReturnTotal` DECIMAL(19,4) NULL,
+  `StartTime` DATETIME(3) NULL,
+  `StoreCredit` DECIMAL(19,4) NULL,
+  `StoreName` VARCHAR(255) NULL,
+  `TaxTotal` DECIMAL(19,4) NULL,
+  `TenCentCount` DECIMAL(19,4) NULL,
+  `TenDollarCount` DECIMAL(19,4) NULL,
+  `TillAdjust` DECIMAL(19,4) NULL,
+  `TimeStamp` DATETIME(3) NULL,
+  `TwentyDollarCount` DECIMAL(19,4) NULL,
+  `TwentyFiveCentCount` DECIMAL(19,4) NULL,
+  `UnitsSold` DECIMAL(19,4) NULL,
+  `VisaCount` BIGINT NULL,
+  `VisaTotal` DECIMAL(19,4) NULL,
+  `VoidCount` BIGINT NULL,
+  `VoidSubTotal` DECIMAL(19,4) NULL,
+  `VoidTax` DECIMAL(19,4) NULL,
+  `VoidTotal` DECIMAL(19,4) NULL,
+  `WkstName` VARCHAR(255) NULL,
+  `InvGroupId` BIGINT NULL,
+  `EmployeeId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
+
+CREATE TABLE IF NOT EXISTS `WebOrderShipping` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `WebOrderHeaderId` BIGINT NULL,
+  PRIMARY KEY (`Id`)
+);
