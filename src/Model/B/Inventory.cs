@@ -42,15 +42,15 @@ namespace Model
         public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(Inventory), "ItemNum", typeof(long), false, false, false);
         public static readonly EntityColumn LastCostEntityColumn = new EntityColumn(typeof(Inventory), "LastCost", typeof(decimal), false, false, false);
         public static readonly EntityColumn LocationOHQtyEntityColumn = new EntityColumn(typeof(Inventory), "LocationOHQty", typeof(decimal), false, false, false);
-        public static readonly EntityColumn MinPriceEntityColumn = new EntityColumn(typeof(Inventory), "MinPrice", typeof(int), true, false, false);
+        public static readonly EntityColumn MinPriceEntityColumn = new EntityColumn(typeof(Inventory), "MinPrice", typeof(decimal), true, false, false);
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(Inventory), "ModifyDate", typeof(DateTime), false, false, false);
         public static readonly EntityColumn MsrpEntityColumn = new EntityColumn(typeof(Inventory), "Msrp", typeof(decimal), true, false, false);
         public static readonly EntityColumn NonReturnableEntityColumn = new EntityColumn(typeof(Inventory), "NonReturnable", typeof(bool), false, false, false);
         public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(Inventory), "Notes", typeof(string), true, false, false);
         public static readonly EntityColumn NotesInternalEntityColumn = new EntityColumn(typeof(Inventory), "NotesInternal", typeof(string), true, false, false);
-        public static readonly EntityColumn OnHand_otherEntityColumn = new EntityColumn(typeof(Inventory), "OnHand_other", typeof(int), true, false, false);
-        public static readonly EntityColumn OrdQtyEntityColumn = new EntityColumn(typeof(Inventory), "OrdQty", typeof(int), true, false, false);
-        public static readonly EntityColumn PriceEntityColumn = new EntityColumn(typeof(Inventory), "Price", typeof(int), true, false, false);
+        public static readonly EntityColumn OnHand_otherEntityColumn = new EntityColumn(typeof(Inventory), "OnHand_other", typeof(long), true, false, false);
+        public static readonly EntityColumn OrdQtyEntityColumn = new EntityColumn(typeof(Inventory), "OrdQty", typeof(decimal), true, false, false);
+        public static readonly EntityColumn PriceEntityColumn = new EntityColumn(typeof(Inventory), "Price", typeof(decimal), true, false, false);
         public static readonly EntityColumn PriceLevel1EntityColumn = new EntityColumn(typeof(Inventory), "PriceLevel1", typeof(decimal), true, false, false);
         public static readonly EntityColumn PriceLevel2EntityColumn = new EntityColumn(typeof(Inventory), "PriceLevel2", typeof(decimal), true, false, false);
         public static readonly EntityColumn PriceLevel3EntityColumn = new EntityColumn(typeof(Inventory), "PriceLevel3", typeof(decimal), true, false, false);
@@ -70,7 +70,7 @@ namespace Model
         public static readonly EntityColumn Udf4EntityColumn = new EntityColumn(typeof(Inventory), "Udf4", typeof(string), true, false, false);
         public static readonly EntityColumn Udf5EntityColumn = new EntityColumn(typeof(Inventory), "Udf5", typeof(string), true, false, false);
         public static readonly EntityColumn UOMParentItemNumEntityColumn = new EntityColumn(typeof(Inventory), "UOMParentItemNum", typeof(long), true, false, false);
-        public static readonly EntityColumn UOMQtyMultiplyerEntityColumn = new EntityColumn(typeof(Inventory), "UOMQtyMultiplyer", typeof(int), true, false, false);
+        public static readonly EntityColumn UOMQtyMultiplyerEntityColumn = new EntityColumn(typeof(Inventory), "UOMQtyMultiplyer", typeof(decimal), true, false, false);
         public static readonly EntityColumn UseUnitOfMeasureEntityColumn = new EntityColumn(typeof(Inventory), "UseUnitOfMeasure", typeof(bool), false, false, false);
         public static readonly EntityColumn UseUOMPromptEntityColumn = new EntityColumn(typeof(Inventory), "UseUOMPrompt", typeof(bool), false, false, false);
         public static readonly EntityColumn VendorCodeEntityColumn = new EntityColumn(typeof(Inventory), "VendorCode", typeof(string), true, false, false);
@@ -113,15 +113,15 @@ namespace Model
         public virtual long ItemNum { get { return (long)(GetColumnValue(ItemNumEntityColumn) ?? 0L); } set { SetColumnValue(ItemNumEntityColumn, value); } }
         public virtual decimal LastCost { get { return (decimal)(GetColumnValue(LastCostEntityColumn) ?? 0m); } set { SetColumnValue(LastCostEntityColumn, value); } }
         public virtual decimal LocationOHQty { get { return (decimal)(GetColumnValue(LocationOHQtyEntityColumn) ?? 0m); } set { SetColumnValue(LocationOHQtyEntityColumn, value); } }
-        public virtual int? MinPrice { get { return (int?)GetColumnValue(MinPriceEntityColumn); } set { SetColumnValue(MinPriceEntityColumn, value); } }
+        public virtual decimal? MinPrice { get { return (decimal?)GetColumnValue(MinPriceEntityColumn); } set { SetColumnValue(MinPriceEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual decimal? Msrp { get { return (decimal?)GetColumnValue(MsrpEntityColumn); } set { SetColumnValue(MsrpEntityColumn, value); } }
         public virtual bool NonReturnable { get { return (bool)(GetColumnValue(NonReturnableEntityColumn) ?? false); } set { SetColumnValue(NonReturnableEntityColumn, value); } }
         public virtual string Notes { get { return (string)GetColumnValue(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
         public virtual string NotesInternal { get { return (string)GetColumnValue(NotesInternalEntityColumn); } set { SetColumnValue(NotesInternalEntityColumn, value); } }
-        public virtual int? OnHand_other { get { return (int?)GetColumnValue(OnHand_otherEntityColumn); } set { SetColumnValue(OnHand_otherEntityColumn, value); } }
-        public virtual int? OrdQty { get { return (int?)GetColumnValue(OrdQtyEntityColumn); } set { SetColumnValue(OrdQtyEntityColumn, value); } }
-        public virtual int? Price { get { return (int?)GetColumnValue(PriceEntityColumn); } set { SetColumnValue(PriceEntityColumn, value); } }
+        public virtual long? OnHand_other { get { return (long?)GetColumnValue(OnHand_otherEntityColumn); } set { SetColumnValue(OnHand_otherEntityColumn, value); } }
+        public virtual decimal? OrdQty { get { return (decimal?)GetColumnValue(OrdQtyEntityColumn); } set { SetColumnValue(OrdQtyEntityColumn, value); } }
+        public virtual decimal? Price { get { return (decimal?)GetColumnValue(PriceEntityColumn); } set { SetColumnValue(PriceEntityColumn, value); } }
         public virtual decimal? PriceLevel1 { get { return (decimal?)GetColumnValue(PriceLevel1EntityColumn); } set { SetColumnValue(PriceLevel1EntityColumn, value); } }
         public virtual decimal? PriceLevel2 { get { return (decimal?)GetColumnValue(PriceLevel2EntityColumn); } set { SetColumnValue(PriceLevel2EntityColumn, value); } }
         public virtual decimal? PriceLevel3 { get { return (decimal?)GetColumnValue(PriceLevel3EntityColumn); } set { SetColumnValue(PriceLevel3EntityColumn, value); } }
@@ -141,7 +141,7 @@ namespace Model
         public virtual string Udf4 { get { return (string)GetColumnValue(Udf4EntityColumn); } set { SetColumnValue(Udf4EntityColumn, value); } }
         public virtual string Udf5 { get { return (string)GetColumnValue(Udf5EntityColumn); } set { SetColumnValue(Udf5EntityColumn, value); } }
         public virtual long? UOMParentItemNum { get { return (long?)GetColumnValue(UOMParentItemNumEntityColumn); } set { SetColumnValue(UOMParentItemNumEntityColumn, value); } }
-        public virtual int? UOMQtyMultiplyer { get { return (int?)GetColumnValue(UOMQtyMultiplyerEntityColumn); } set { SetColumnValue(UOMQtyMultiplyerEntityColumn, value); } }
+        public virtual decimal? UOMQtyMultiplyer { get { return (decimal?)GetColumnValue(UOMQtyMultiplyerEntityColumn); } set { SetColumnValue(UOMQtyMultiplyerEntityColumn, value); } }
         public virtual bool UseUnitOfMeasure { get { return (bool)(GetColumnValue(UseUnitOfMeasureEntityColumn) ?? false); } set { SetColumnValue(UseUnitOfMeasureEntityColumn, value); } }
         public virtual bool UseUOMPrompt { get { return (bool)(GetColumnValue(UseUOMPromptEntityColumn) ?? false); } set { SetColumnValue(UseUOMPromptEntityColumn, value); } }
         public virtual string VendorCode { get { return (string)GetColumnValue(VendorCodeEntityColumn); } set { SetColumnValue(VendorCodeEntityColumn, value); } }

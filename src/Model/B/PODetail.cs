@@ -19,7 +19,7 @@ namespace Model
         public static readonly EntityColumn PONumEntityColumn = new EntityColumn(typeof(PODetail), "PONum", typeof(long), true, false, false);
         public static readonly EntityColumn printLabelEntityColumn = new EntityColumn(typeof(PODetail), "printLabel", typeof(bool), false, false, false);
         public static readonly EntityColumn printPickTicketEntityColumn = new EntityColumn(typeof(PODetail), "printPickTicket", typeof(bool), false, false, false);
-        public static readonly EntityColumn QtyDueEntityColumn = new EntityColumn(typeof(PODetail), "QtyDue", typeof(int), false, false, false);
+        public static readonly EntityColumn QtyDueEntityColumn = new EntityColumn(typeof(PODetail), "QtyDue", typeof(decimal), true, false, false);
         public static readonly EntityColumn QtyFullfiledEntityColumn = new EntityColumn(typeof(PODetail), "QtyFullfiled", typeof(decimal), true, false, false);
         public static readonly EntityColumn QtyReceiveTempEntityColumn = new EntityColumn(typeof(PODetail), "QtyReceiveTemp", typeof(decimal), false, false, false);
         public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(PODetail), "Quantity", typeof(long), false, false, false);
@@ -39,7 +39,7 @@ namespace Model
         public virtual long? PONum { get { return (long?)GetColumnValue(PONumEntityColumn); } set { SetColumnValue(PONumEntityColumn, value); } }
         public virtual bool printLabel { get { return (bool)(GetColumnValue(printLabelEntityColumn) ?? false); } set { SetColumnValue(printLabelEntityColumn, value); } }
         public virtual bool printPickTicket { get { return (bool)(GetColumnValue(printPickTicketEntityColumn) ?? false); } set { SetColumnValue(printPickTicketEntityColumn, value); } }
-        public virtual int QtyDue { get { return (int)(GetColumnValue(QtyDueEntityColumn) ?? 0); } set { SetColumnValue(QtyDueEntityColumn, value); } }
+        public virtual decimal? QtyDue { get { return (decimal?)GetColumnValue(QtyDueEntityColumn); } set { SetColumnValue(QtyDueEntityColumn, value); } }
         public virtual decimal? QtyFullfiled { get { return (decimal?)GetColumnValue(QtyFullfiledEntityColumn); } set { SetColumnValue(QtyFullfiledEntityColumn, value); } }
         public virtual decimal QtyReceiveTemp { get { return (decimal)(GetColumnValue(QtyReceiveTempEntityColumn) ?? 0m); } set { SetColumnValue(QtyReceiveTempEntityColumn, value); } }
         public virtual long Quantity { get { return (long)(GetColumnValue(QuantityEntityColumn) ?? 0L); } set { SetColumnValue(QuantityEntityColumn, value); } }

@@ -17,7 +17,6 @@ namespace Model
         public static readonly EntityColumn CustomerNameEntityColumn = new EntityColumn(typeof(ReceiptHeader), "CustomerName", typeof(string), true, false, false);
         public static readonly EntityColumn EstimateHeaderIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "EstimateHeaderId", typeof(long), true, false, false);
         public static readonly EntityColumn EstimateNum_WkstEntityColumn = new EntityColumn(typeof(ReceiptHeader), "EstimateNum_Wkst", typeof(string), true, false, false);
-        public static readonly EntityColumn getNextReceiptNumEntityColumn = new EntityColumn(typeof(ReceiptHeader), "getNextReceiptNum", typeof(long), false, false, false);
         public static readonly EntityColumn HasBeenHeldEntityColumn = new EntityColumn(typeof(ReceiptHeader), "HasBeenHeld", typeof(bool), false, false, false);
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "InvGroupId", typeof(long), false, false, false);
         public static readonly EntityColumn IsTaxInclusiveEntityColumn = new EntityColumn(typeof(ReceiptHeader), "IsTaxInclusive", typeof(bool), true, false, false);
@@ -47,7 +46,7 @@ namespace Model
         public static readonly EntityColumn TenderAmountEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TenderAmount", typeof(decimal), false, false, false);
         public static readonly EntityColumn TotalEntityColumn = new EntityColumn(typeof(ReceiptHeader), "Total", typeof(decimal), false, false, false);
         public static readonly EntityColumn TotalDiscountsEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalDiscounts", typeof(decimal), false, false, false);
-        public static readonly EntityColumn TotalItemCountEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalItemCount", typeof(int), false, false, false);
+        public static readonly EntityColumn TotalItemCountEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalItemCount", typeof(decimal), true, false, false);
         public static readonly EntityColumn TotalRecQtyEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalRecQty", typeof(decimal), false, false, false);
         public static readonly EntityColumn VoidByEntityColumn = new EntityColumn(typeof(ReceiptHeader), "VoidBy", typeof(long), true, false, false);
         public static readonly EntityColumn VoidReasonEntityColumn = new EntityColumn(typeof(ReceiptHeader), "VoidReason", typeof(string), true, false, false);
@@ -64,7 +63,6 @@ namespace Model
         public virtual string CustomerName { get { return (string)GetColumnValue(CustomerNameEntityColumn); } set { SetColumnValue(CustomerNameEntityColumn, value); } }
         public virtual long? EstimateHeaderId { get { return (long?)GetColumnValue(EstimateHeaderIdEntityColumn); } set { SetColumnValue(EstimateHeaderIdEntityColumn, value); } }
         public virtual string EstimateNum_Wkst { get { return (string)GetColumnValue(EstimateNum_WkstEntityColumn); } set { SetColumnValue(EstimateNum_WkstEntityColumn, value); } }
-        public virtual long getNextReceiptNum { get { return (long)(GetColumnValue(getNextReceiptNumEntityColumn) ?? 0L); } set { SetColumnValue(getNextReceiptNumEntityColumn, value); } }
         public virtual bool HasBeenHeld { get { return (bool)(GetColumnValue(HasBeenHeldEntityColumn) ?? false); } set { SetColumnValue(HasBeenHeldEntityColumn, value); } }
         public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual bool? IsTaxInclusive { get { return (bool?)GetColumnValue(IsTaxInclusiveEntityColumn); } set { SetColumnValue(IsTaxInclusiveEntityColumn, value); } }
@@ -94,7 +92,7 @@ namespace Model
         public virtual decimal TenderAmount { get { return (decimal)(GetColumnValue(TenderAmountEntityColumn) ?? 0m); } set { SetColumnValue(TenderAmountEntityColumn, value); } }
         public virtual decimal Total { get { return (decimal)(GetColumnValue(TotalEntityColumn) ?? 0m); } set { SetColumnValue(TotalEntityColumn, value); } }
         public virtual decimal TotalDiscounts { get { return (decimal)(GetColumnValue(TotalDiscountsEntityColumn) ?? 0m); } set { SetColumnValue(TotalDiscountsEntityColumn, value); } }
-        public virtual int TotalItemCount { get { return (int)(GetColumnValue(TotalItemCountEntityColumn) ?? 0); } set { SetColumnValue(TotalItemCountEntityColumn, value); } }
+        public virtual decimal? TotalItemCount { get { return (decimal?)GetColumnValue(TotalItemCountEntityColumn); } set { SetColumnValue(TotalItemCountEntityColumn, value); } }
         public virtual decimal TotalRecQty { get { return (decimal)(GetColumnValue(TotalRecQtyEntityColumn) ?? 0m); } set { SetColumnValue(TotalRecQtyEntityColumn, value); } }
         public virtual long? VoidBy { get { return (long?)GetColumnValue(VoidByEntityColumn); } set { SetColumnValue(VoidByEntityColumn, value); } }
         public virtual string VoidReason { get { return (string)GetColumnValue(VoidReasonEntityColumn); } set { SetColumnValue(VoidReasonEntityColumn, value); } }

@@ -7,7 +7,7 @@ namespace Model
     {
         protected ReceiptStaffDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ReceiptStaff), "Id", typeof(long), false, true, true);
-        public static readonly EntityColumn CommissionEarnedEntityColumn = new EntityColumn(typeof(ReceiptStaff), "CommissionEarned", typeof(int), true, false, false);
+        public static readonly EntityColumn CommissionEarnedEntityColumn = new EntityColumn(typeof(ReceiptStaff), "CommissionEarned", typeof(decimal), true, false, false);
         public static readonly EntityColumn CommMultiplyerEntityColumn = new EntityColumn(typeof(ReceiptStaff), "CommMultiplyer", typeof(decimal), true, false, false);
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(ReceiptStaff), "EmployeeId", typeof(long), true, false, false);
         public static readonly EntityColumn EmpSpiffAmtEntityColumn = new EntityColumn(typeof(ReceiptStaff), "EmpSpiffAmt", typeof(decimal), false, false, false);
@@ -16,7 +16,7 @@ namespace Model
         public static readonly EntityColumn UsernameEntityColumn = new EntityColumn(typeof(ReceiptStaff), "Username", typeof(string), true, false, false);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(ReceiptStaff), "CompanyCode", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
-        public virtual int? CommissionEarned { get { return (int?)GetColumnValue(CommissionEarnedEntityColumn); } set { SetColumnValue(CommissionEarnedEntityColumn, value); } }
+        public virtual decimal? CommissionEarned { get { return (decimal?)GetColumnValue(CommissionEarnedEntityColumn); } set { SetColumnValue(CommissionEarnedEntityColumn, value); } }
         public virtual decimal? CommMultiplyer { get { return (decimal?)GetColumnValue(CommMultiplyerEntityColumn); } set { SetColumnValue(CommMultiplyerEntityColumn, value); } }
         public virtual long? EmployeeId { get { return (long?)GetColumnValue(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public virtual decimal EmpSpiffAmt { get { return (decimal)(GetColumnValue(EmpSpiffAmtEntityColumn) ?? 0m); } set { SetColumnValue(EmpSpiffAmtEntityColumn, value); } }

@@ -18,7 +18,7 @@ namespace Model
         public static readonly EntityColumn OrigCostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "OrigCost", typeof(decimal), false, false, false);
         public static readonly EntityColumn printLabelEntityColumn = new EntityColumn(typeof(ReceivingDetail), "printLabel", typeof(bool), false, false, false);
         public static readonly EntityColumn printPickTicketEntityColumn = new EntityColumn(typeof(ReceivingDetail), "printPickTicket", typeof(bool), false, false, false);
-        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Quantity", typeof(int), true, false, false);
+        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Quantity", typeof(decimal), true, false, false);
         public static readonly EntityColumn ReceivingNumEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ReceivingNum", typeof(long), false, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual decimal Cost { get { return (decimal)(GetColumnValue(CostEntityColumn) ?? 0m); } set { SetColumnValue(CostEntityColumn, value); } }
@@ -32,7 +32,7 @@ namespace Model
         public virtual decimal OrigCost { get { return (decimal)(GetColumnValue(OrigCostEntityColumn) ?? 0m); } set { SetColumnValue(OrigCostEntityColumn, value); } }
         public virtual bool printLabel { get { return (bool)(GetColumnValue(printLabelEntityColumn) ?? false); } set { SetColumnValue(printLabelEntityColumn, value); } }
         public virtual bool printPickTicket { get { return (bool)(GetColumnValue(printPickTicketEntityColumn) ?? false); } set { SetColumnValue(printPickTicketEntityColumn, value); } }
-        public virtual int? Quantity { get { return (int?)GetColumnValue(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
+        public virtual decimal? Quantity { get { return (decimal?)GetColumnValue(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public virtual long ReceivingNum { get { return (long)(GetColumnValue(ReceivingNumEntityColumn) ?? 0L); } set { SetColumnValue(ReceivingNumEntityColumn, value); } }
         public virtual ReceivingHeader ReceivingHeader { get { return GetParent<ReceivingHeader>(EntityRelations.ReceivingHeader_ReceivingDetail); } }
         public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_ReceivingDetail); } }

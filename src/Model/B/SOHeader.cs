@@ -52,7 +52,7 @@ namespace Model
         public static readonly EntityColumn ShipStationUrlEntityColumn = new EntityColumn(typeof(SOHeader), "ShipStationUrl", typeof(string), true, false, false);
         public static readonly EntityColumn ShipToAddressIdEntityColumn = new EntityColumn(typeof(SOHeader), "ShipToAddressId", typeof(long), true, false, false);
         public static readonly EntityColumn ShipToCustomerEntityColumn = new EntityColumn(typeof(SOHeader), "ShipToCustomer", typeof(bool), true, false, false);
-        public static readonly EntityColumn SoDiscAmtEntityColumn = new EntityColumn(typeof(SOHeader), "SoDiscAmt", typeof(int), false, false, false);
+        public static readonly EntityColumn SoDiscAmtEntityColumn = new EntityColumn(typeof(SOHeader), "SoDiscAmt", typeof(decimal), false, false, false);
         public static readonly EntityColumn SONumEntityColumn = new EntityColumn(typeof(SOHeader), "SONum", typeof(long), true, false, false);
         public static readonly EntityColumn SoNumFullEntityColumn = new EntityColumn(typeof(SOHeader), "SoNumFull", typeof(string), true, false, false);
         public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(SOHeader), "StoreName", typeof(string), true, false, false);
@@ -112,7 +112,7 @@ namespace Model
         public virtual string ShipStationUrl { get { return (string)GetColumnValue(ShipStationUrlEntityColumn); } set { SetColumnValue(ShipStationUrlEntityColumn, value); } }
         public virtual long? ShipToAddressId { get { return (long?)GetColumnValue(ShipToAddressIdEntityColumn); } set { SetColumnValue(ShipToAddressIdEntityColumn, value); } }
         public virtual bool? ShipToCustomer { get { return (bool?)GetColumnValue(ShipToCustomerEntityColumn); } set { SetColumnValue(ShipToCustomerEntityColumn, value); } }
-        public virtual int SoDiscAmt { get { return (int)(GetColumnValue(SoDiscAmtEntityColumn) ?? 0); } set { SetColumnValue(SoDiscAmtEntityColumn, value); } }
+        public virtual decimal SoDiscAmt { get { return (decimal)(GetColumnValue(SoDiscAmtEntityColumn) ?? 0m); } set { SetColumnValue(SoDiscAmtEntityColumn, value); } }
         public virtual long? SONum { get { return (long?)GetColumnValue(SONumEntityColumn); } set { SetColumnValue(SONumEntityColumn, value); } }
         public virtual string SoNumFull { get { return (string)GetColumnValue(SoNumFullEntityColumn); } set { SetColumnValue(SoNumFullEntityColumn, value); } }
         public virtual string StoreName { get { return (string)GetColumnValue(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }

@@ -17,6 +17,7 @@ namespace Model
         public static readonly EntityColumn OrderGUIDEntityColumn = new EntityColumn(typeof(WebOrderHeader), "OrderGUID", typeof(string), true, false, false);
         public static readonly EntityColumn ShippedViaEntityColumn = new EntityColumn(typeof(WebOrderHeader), "ShippedVia", typeof(string), true, false, false);
         public static readonly EntityColumn OrderNumberEntityColumn = new EntityColumn(typeof(WebOrderHeader), "OrderNumber", typeof(string), true, false, false);
+        public static readonly EntityColumn StartDateEntityColumn = new EntityColumn(typeof(WebOrderHeader), "StartDate", typeof(DateTime), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual long CustomerCode { get { return (long)(GetColumnValue(CustomerCodeEntityColumn) ?? 0L); } set { SetColumnValue(CustomerCodeEntityColumn, value); } }
@@ -28,6 +29,7 @@ namespace Model
         public virtual string OrderGUID { get { return (string)GetColumnValue(OrderGUIDEntityColumn); } set { SetColumnValue(OrderGUIDEntityColumn, value); } }
         public virtual string ShippedVia { get { return (string)GetColumnValue(ShippedViaEntityColumn); } set { SetColumnValue(ShippedViaEntityColumn, value); } }
         public virtual string OrderNumber { get { return (string)GetColumnValue(OrderNumberEntityColumn); } set { SetColumnValue(OrderNumberEntityColumn, value); } }
+        public virtual DateTime? StartDate { get { return (DateTime?)GetColumnValue(StartDateEntityColumn); } set { SetColumnValue(StartDateEntityColumn, value); } }
         public virtual ReadOnlyEntityList<WebOrderDetail> WebOrderDetails { get { return GetChildren<WebOrderDetail>(EntityRelations.WebOrderHeader_WebOrderDetail); } }
         public virtual ReadOnlyEntityList<WebOrderShipping> WebOrderShippings { get { return GetChildren<WebOrderShipping>(EntityRelations.WebOrderHeader_WebOrderShipping); } }
     }
