@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using IdeaBlade.Persistence;
 
 namespace Model
@@ -14,6 +15,17 @@ namespace Model
     // SQL run by the server methods of the entities, on the database of the given manager, with parameters for values
     internal static class ModelSql
     {
+        // the connection string of the manager's data source key: the key itself, else default_<key>, else default
+        private static string ConnectionString(PersistenceManager pm)
+        {
+            var keys = IdeaBladeConfig.Instance.RdbKeys;
+            string key = pm.DataSourceExtension ?? "default";
+            var k = keys.FirstOrDefault(x => string.Equals(x.Name, key, StringComparison.OrdinalIgnoreCase))
+                ?? keys.FirstOrDefault(x => string.Equals(x.Name, "default_" + key, StringComparison.OrdinalIgnoreCase))
+                ?? keys.First(x => x.Name == "default");
+            return k.Connection;
+        }
+
         private static SqlServer.Client.SqlCommand Command(SqlServer.Client.SqlConnection conn, string sql, object[] nameValues)
         {
             var cmd = new SqlServer.Client.SqlCommand(sql, conn);
@@ -24,7 +36,7 @@ namespace Model
 
         public static int Execute(PersistenceManager pm, string sql, params object[] nameValues)
         {
-            using (var conn = new SqlServer.Client.SqlConnection(pm.GetConnectionString()))
+            using (var conn = new SqlServer.Client.SqlConnection(ConnectionString(pm)))
             {
                 conn.Open();
                 return Command(conn, sql, nameValues).ExecuteNonQuery();
@@ -33,7 +45,7 @@ namespace Model
 
         public static object Scalar(PersistenceManager pm, string sql, params object[] nameValues)
         {
-            using (var conn = new SqlServer.Client.SqlConnection(pm.GetConnectionString()))
+            using (var conn = new SqlServer.Client.SqlConnection(ConnectionString(pm)))
             {
                 conn.Open();
                 var v = Command(conn, sql, nameValues).ExecuteScalar();
@@ -43,7 +55,7 @@ namespace Model
 
         public static int Procedure(PersistenceManager pm, string name, IEnumerable<System.Data.SqlClient.SqlParameter> parameters)
         {
-            using (var conn = new SqlServer.Client.SqlConnection(pm.GetConnectionString()))
+            using (var conn = new SqlServer.Client.SqlConnection(ConnectionString(pm)))
             {
                 conn.Open();
                 var cmd = new SqlServer.Client.SqlCommand(name, conn);
