@@ -488,7 +488,7 @@ CREATE TABLE IF NOT EXISTS `RoleRights` (
   `Authorized` TINYINT(1) NULL,
   `ModifyDate` DATETIME(3) NULL,
   `RoleId` BIGINT NULL,
-  `RightId` BIGINT NULL,
+  `RightsId` BIGINT NULL,
   PRIMARY KEY (`Id`)
 );
 
@@ -613,6 +613,7 @@ CREATE TABLE IF NOT EXISTS `SaleCouponFilter` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,
   `CouponComboId` BIGINT NULL,
   `CouponId` BIGINT NULL,
+  `ExcludeFilter` TINYINT(1) NULL,
   `FilterDescription` VARCHAR(255) NULL,
   `FilterField` VARCHAR(255) NULL,
   `Inactive` TINYINT(1) NULL,
