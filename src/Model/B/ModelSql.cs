@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using IdeaBlade.Persistence;
+using IdeaBlade.Util;
 
 namespace Model
 {

@@ -22,7 +22,7 @@ namespace Model
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(ReceiptDetail), "EmployeeId", typeof(long), true, false, false);
         public static readonly EntityColumn ExtPriceEntityColumn = new EntityColumn(typeof(ReceiptDetail), "ExtPrice", typeof(decimal), true, false, false);
         public static readonly EntityColumn ExtPriceAdjEntityColumn = new EntityColumn(typeof(ReceiptDetail), "ExtPriceAdj", typeof(decimal), false, false, false);
-        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceiptDetail), "InvGroupId", typeof(long), false, false, false);
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceiptDetail), "InvGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn IsARPaymentEntityColumn = new EntityColumn(typeof(ReceiptDetail), "IsARPayment", typeof(bool), false, false, false);
         public static readonly EntityColumn IsGCActivationEntityColumn = new EntityColumn(typeof(ReceiptDetail), "IsGCActivation", typeof(bool), true, false, false);
         public static readonly EntityColumn isLottoPayoutEntityColumn = new EntityColumn(typeof(ReceiptDetail), "isLottoPayout", typeof(bool), false, false, false);
@@ -63,7 +63,7 @@ namespace Model
         public virtual long? EmployeeId { get { return (long?)GetColumnValue(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public virtual decimal? ExtPrice { get { return (decimal?)GetColumnValue(ExtPriceEntityColumn); } set { SetColumnValue(ExtPriceEntityColumn, value); } }
         public virtual decimal ExtPriceAdj { get { return (decimal)(GetColumnValue(ExtPriceAdjEntityColumn) ?? 0m); } set { SetColumnValue(ExtPriceAdjEntityColumn, value); } }
-        public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public virtual long? InvGroupId { get { return (long?)GetColumnValue(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual bool IsARPayment { get { return (bool)(GetColumnValue(IsARPaymentEntityColumn) ?? false); } set { SetColumnValue(IsARPaymentEntityColumn, value); } }
         public virtual bool? IsGCActivation { get { return (bool?)GetColumnValue(IsGCActivationEntityColumn); } set { SetColumnValue(IsGCActivationEntityColumn, value); } }
         public virtual bool isLottoPayout { get { return (bool)(GetColumnValue(isLottoPayoutEntityColumn) ?? false); } set { SetColumnValue(isLottoPayoutEntityColumn, value); } }

@@ -17,7 +17,7 @@ namespace Model
         public static readonly EntityColumn PaymentDateEntityColumn = new EntityColumn(typeof(SOPayment), "PaymentDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn SOIdEntityColumn = new EntityColumn(typeof(SOPayment), "SOId", typeof(long), true, false, false);
         public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(SOPayment), "StoreName", typeof(string), true, false, false);
-        public static readonly EntityColumn TenderIdEntityColumn = new EntityColumn(typeof(SOPayment), "TenderId", typeof(long), false, false, false);
+        public static readonly EntityColumn TenderIdEntityColumn = new EntityColumn(typeof(SOPayment), "TenderId", typeof(long), true, false, false);
         public static readonly EntityColumn TenderTypeEntityColumn = new EntityColumn(typeof(SOPayment), "TenderType", typeof(string), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual decimal? Amount { get { return (decimal?)GetColumnValue(AmountEntityColumn); } set { SetColumnValue(AmountEntityColumn, value); } }
@@ -30,7 +30,7 @@ namespace Model
         public virtual DateTime? PaymentDate { get { return (DateTime?)GetColumnValue(PaymentDateEntityColumn); } set { SetColumnValue(PaymentDateEntityColumn, value); } }
         public virtual long? SOId { get { return (long?)GetColumnValue(SOIdEntityColumn); } set { SetColumnValue(SOIdEntityColumn, value); } }
         public virtual string StoreName { get { return (string)GetColumnValue(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }
-        public virtual long TenderId { get { return (long)(GetColumnValue(TenderIdEntityColumn) ?? 0L); } set { SetColumnValue(TenderIdEntityColumn, value); } }
+        public virtual long? TenderId { get { return (long?)GetColumnValue(TenderIdEntityColumn); } set { SetColumnValue(TenderIdEntityColumn, value); } }
         public virtual string TenderType { get { return (string)GetColumnValue(TenderTypeEntityColumn); } set { SetColumnValue(TenderTypeEntityColumn, value); } }
         public virtual ReadOnlyEntityList<ReceiptCharge> ReceiptCharges { get { return GetChildren<ReceiptCharge>(EntityRelations.SOPayment_ReceiptCharge); } }
         public virtual SOHeader SOHeader { get { return GetParent<SOHeader>(EntityRelations.SOHeader_SOPayment); } }

@@ -14,7 +14,7 @@ namespace Model
         public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(ServiceTender), "LocationId", typeof(string), true, false, false);
         public static readonly EntityColumn OfflineCardTypeEntityColumn = new EntityColumn(typeof(ServiceTender), "OfflineCardType", typeof(string), true, false, false);
         public static readonly EntityColumn ServiceHeaderIdEntityColumn = new EntityColumn(typeof(ServiceTender), "ServiceHeaderId", typeof(long), false, false, false);
-        public static readonly EntityColumn TenderIdEntityColumn = new EntityColumn(typeof(ServiceTender), "TenderId", typeof(long), false, false, false);
+        public static readonly EntityColumn TenderIdEntityColumn = new EntityColumn(typeof(ServiceTender), "TenderId", typeof(long), true, false, false);
         public static readonly EntityColumn TenderTypeEntityColumn = new EntityColumn(typeof(ServiceTender), "TenderType", typeof(string), true, false, false);
         public static readonly EntityColumn TimeStampEntityColumn = new EntityColumn(typeof(ServiceTender), "TimeStamp", typeof(DateTime), false, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
@@ -25,7 +25,7 @@ namespace Model
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
         public virtual string OfflineCardType { get { return (string)GetColumnValue(OfflineCardTypeEntityColumn); } set { SetColumnValue(OfflineCardTypeEntityColumn, value); } }
         public virtual long ServiceHeaderId { get { return (long)(GetColumnValue(ServiceHeaderIdEntityColumn) ?? 0L); } set { SetColumnValue(ServiceHeaderIdEntityColumn, value); } }
-        public virtual long TenderId { get { return (long)(GetColumnValue(TenderIdEntityColumn) ?? 0L); } set { SetColumnValue(TenderIdEntityColumn, value); } }
+        public virtual long? TenderId { get { return (long?)GetColumnValue(TenderIdEntityColumn); } set { SetColumnValue(TenderIdEntityColumn, value); } }
         public virtual string TenderType { get { return (string)GetColumnValue(TenderTypeEntityColumn); } set { SetColumnValue(TenderTypeEntityColumn, value); } }
         public virtual DateTime TimeStamp { get { return (DateTime)(GetColumnValue(TimeStampEntityColumn) ?? default(DateTime)); } set { SetColumnValue(TimeStampEntityColumn, value); } }
         public virtual ReadOnlyEntityList<ReceiptCharge> ReceiptCharges { get { return GetChildren<ReceiptCharge>(EntityRelations.ServiceTender_ReceiptCharge); } }

@@ -138,8 +138,8 @@ namespace Model
             e.InvGroupId = invGroupId;
             e.LocationId = locationId;
             e.EmployeeId = employeeId;
-            e.StartTime = startTime;
-            e.TimeStamp = timeStamp;
+            e.StartTime = startTime ?? DateTime.Now;
+            e.TimeStamp = timeStamp ?? DateTime.Now;
             e.ModifyDate = DateTime.Now;
             e.AddToManager();
             return e;
