@@ -452,6 +452,8 @@ CREATE TABLE IF NOT EXISTS `ReceivingHeader` (
 CREATE TABLE IF NOT EXISTS `RequestStockDetail` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,
   `RequestHeaderId` BIGINT NULL,
+  `ItemNum` BIGINT NULL,
+  `Quantity` DECIMAL(19,4) NULL,
   PRIMARY KEY (`Id`)
 );
 

@@ -61,6 +61,8 @@ namespace Model
         public static readonly EntityRelation WebOrderHeader_WebOrderDetail = new EntityRelation("WebOrderHeader_WebOrderDetail", new[] { WebOrderHeaderDataRow.IdEntityColumn }, new[] { WebOrderDetailDataRow.WebOrderHeaderIdEntityColumn });
         public static readonly EntityRelation WebOrderHeader_WebOrderShipping = new EntityRelation("WebOrderHeader_WebOrderShipping", new[] { WebOrderHeaderDataRow.IdEntityColumn }, new[] { WebOrderShippingDataRow.WebOrderHeaderIdEntityColumn });
         public static readonly EntityRelation POHeader_POHeader = new EntityRelation("POHeader_POHeader", new[] { POHeaderDataRow.IdEntityColumn }, new[] { POHeaderDataRow.CombinedPOIdEntityColumn });
+        public static readonly EntityRelation Inventory_PackagesItem = new EntityRelation("Inventory_PackagesItem", new[] { InventoryDataRow.ItemNumEntityColumn }, new[] { PackagesItemDataRow.ItemNumEntityColumn });
+        public static readonly EntityRelation Inventory_RequestStockDetail = new EntityRelation("Inventory_RequestStockDetail", new[] { InventoryDataRow.ItemNumEntityColumn }, new[] { RequestStockDetailDataRow.ItemNumEntityColumn });
         // parents of the other Model half (Customer, Employee, ...) with children of this half
         public static readonly EntityRelation Customer_ReceiptHeader = new EntityRelation("Customer_ReceiptHeader", new[] { CustomerDataRow.CustomerCodeEntityColumn }, new[] { ReceiptHeaderDataRow.CustomerCodeEntityColumn });
         public static readonly EntityRelation Employee_ReceiptHeader = new EntityRelation("Employee_ReceiptHeader", new[] { EmployeeDataRow.EmployeeIdEntityColumn }, new[] { ReceiptHeaderDataRow.CreatedByEntityColumn });
@@ -99,5 +101,6 @@ namespace Model
         public static readonly EntityRelation Employee_TimeClock = new EntityRelation("Employee_TimeClock", new[] { EmployeeDataRow.EmployeeIdEntityColumn }, new[] { TimeClockDataRow.EmployeeIdEntityColumn });
         public static readonly EntityRelation InvGroup_TransferHeader_1 = new EntityRelation("InvGroup_TransferHeader_1", new[] { InvGroupDataRow.InvGroupIdEntityColumn }, new[] { TransferHeaderDataRow.InvGroupIdDestEntityColumn });
         public static readonly EntityRelation CompanyLocation_Zout = new EntityRelation("CompanyLocation_Zout", new[] { CompanyLocationDataRow.LocationIdEntityColumn }, new[] { ZoutDataRow.LocationIdEntityColumn });
+        public static readonly EntityRelation Employee_ServiceHeader_1 = new EntityRelation("Employee_ServiceHeader_1", new[] { EmployeeDataRow.EmployeeIdEntityColumn }, new[] { ServiceHeaderDataRow.TechnicianCodeEntityColumn });
     }
 }

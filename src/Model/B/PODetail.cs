@@ -53,5 +53,10 @@ namespace Model
     public partial class PODetail : PODetailDataRow
     {
         public PODetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public string ItemNumber { get { return Inventory.Sku; } }
+        public string Description { get { return Inventory.Description; } }
+        public string Description2 { get { return Inventory.Description2; } }
+        public string Attribute { get { return Inventory.Attribute; } }
+        public string Size { get { return Inventory.Size; } }
     }
 }

@@ -12,10 +12,16 @@ namespace Model
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual long ItemNum { get { return (long)(GetColumnValue(ItemNumEntityColumn) ?? 0L); } set { SetColumnValue(ItemNumEntityColumn, value); } }
         public virtual long? PackagesGroupId { get { return (long?)GetColumnValue(PackagesGroupIdEntityColumn); } set { SetColumnValue(PackagesGroupIdEntityColumn, value); } }
+        public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_PackagesItem); } }
     }
 
     public partial class PackagesItem : PackagesItemDataRow
     {
         public PackagesItem(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public string ItemNumber { get { return Inventory.Sku; } }
+        public string Description { get { return Inventory.Description; } }
+        public string Description2 { get { return Inventory.Description2; } }
+        public string Attribute { get { return Inventory.Attribute; } }
+        public string Size { get { return Inventory.Size; } }
     }
 }

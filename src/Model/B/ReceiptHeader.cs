@@ -132,5 +132,8 @@ namespace Model
         {
             return ModelSql.NextDocNum(pm, "SELECT MAX(ReceiptNum) FROM ReceiptHeader WHERE CompanyCode = @CompanyCode AND LocationId = @LocationId", args);
         }
+
+        public string RecNumFull { get { return ReceiptNumFull; } }
+        public int HeldAge { get { return ReceiptDateTime.HasValue ? (DateTime.Now - ReceiptDateTime.Value).Days : 0; } }
     }
 }

@@ -160,5 +160,8 @@ namespace Model
         {
             return ModelSql.NextDocNum(pm, "SELECT MAX(SONum) FROM SOHeader WHERE CompanyCode = @CompanyCode AND LocationId = @LocationId", args);
         }
+
+        public decimal TotalDue { get { return (Total ?? 0) - TotalDeposits; } }
+        public string CustomerPhone { get { return Customer.Phone; } }
     }
 }

@@ -90,5 +90,6 @@ namespace Model
     public partial class SaleCouponHeader : SaleCouponHeaderDataRow
     {
         public SaleCouponHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public bool UseFilters { get { return SaleCouponFilters.Count > 0; } }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using IdeaBlade.Persistence;
+using System.Linq;
 
 namespace Model
 {
@@ -109,5 +110,18 @@ namespace Model
             e.AddToManager();
             return e;
         }
+
+        public string CustomerLast_FirstName { get { return Customer.Last_FirstName; } }
+        public string ItemDescriptor1 { get { return ServiceObject.ItemDescriptor1; } }
+        public string ItemDescriptor2 { get { return ServiceObject.ItemDescriptor2; } }
+        public string ItemDescriptor3 { get { return ServiceObject.ItemDescriptor3; } }
+        public string ItemDescriptor4 { get { return ServiceObject.ItemDescriptor4; } }
+        public string ItemDescriptor5 { get { return ServiceObject.ItemDescriptor5; } }
+        public decimal SubTotalActualAdj { get { return (SubTotalActual ?? 0) - (ReceiptDiscAmt ?? 0); } }
+        public int DaysIn { get { return StartDate.HasValue ? (DateTime.Now.Date - StartDate.Value.Date).Days : 0; } }
+        public bool ServicesComplete { get { return ServiceWorks.All(w => w.IsCompleted == true); } }
+        public decimal TotalPayments { get { return ServiceTenders.Where(t => !t.IsVoided).Sum(t => t.Amount); } }
+        public decimal TotalDue { get { return (TotalActual ?? 0) - TotalPayments; } }
+        public string TechnicianUsername { get { return GetParent<Employee>(EntityRelations.Employee_ServiceHeader_1).UserName; } }
     }
 }
