@@ -1,7 +1,7 @@
 -- Tables of the Model entities Inventory..Zout (MariaDB); joined into StoreMasterPOS.sql
 
 CREATE TABLE IF NOT EXISTS `Inventory` (
-  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `ItemNum` BIGINT NOT NULL AUTO_INCREMENT,
   `AllowSales` TINYINT(1) NULL,
   `AllowSalesOrder` TINYINT(1) NULL,
   `AllowServiceOrder` TINYINT(1) NULL,
@@ -34,7 +34,6 @@ CREATE TABLE IF NOT EXISTS `Inventory` (
   `IsStyleMainItem` TINYINT(1) NULL,
   `IsTaxable` TINYINT(1) NULL,
   `IsUOMSubItem` TINYINT(1) NULL,
-  `ItemNum` BIGINT NULL,
   `LastCost` DECIMAL(19,4) NULL,
   `LocationOHQty` DECIMAL(19,4) NULL,
   `MinPrice` DECIMAL(19,4) NULL,
@@ -72,7 +71,7 @@ CREATE TABLE IF NOT EXISTS `Inventory` (
   `VendorCompany` VARCHAR(255) NULL,
   `VendorItemNum` VARCHAR(255) NULL,
   `EmpSpiffAmt` DECIMAL(19,4) NULL,
-  PRIMARY KEY (`Id`)
+  PRIMARY KEY (`ItemNum`)
 );
 
 CREATE TABLE IF NOT EXISTS `InvStoreQuantity` (
@@ -678,10 +677,9 @@ CREATE TABLE IF NOT EXISTS `SaleCouponStore` (
 );
 
 CREATE TABLE IF NOT EXISTS `SecurityRights` (
-  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `RightsId` BIGINT NOT NULL AUTO_INCREMENT,
   `ModifyDate` DATETIME(3) NULL,
-  `RightsId` BIGINT NULL,
-  PRIMARY KEY (`Id`)
+  PRIMARY KEY (`RightsId`)
 );
 
 CREATE TABLE IF NOT EXISTS `ServiceCharge` (

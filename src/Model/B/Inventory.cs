@@ -6,7 +6,7 @@ namespace Model
     public abstract partial class InventoryDataRow : Entity
     {
         protected InventoryDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
-        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(Inventory), "Id", typeof(long), false, true, true);
+        public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(Inventory), "ItemNum", typeof(long), false, true, true);
         public static readonly EntityColumn AllowSalesEntityColumn = new EntityColumn(typeof(Inventory), "AllowSales", typeof(bool), false, false, false);
         public static readonly EntityColumn AllowSalesOrderEntityColumn = new EntityColumn(typeof(Inventory), "AllowSalesOrder", typeof(bool), false, false, false);
         public static readonly EntityColumn AllowServiceOrderEntityColumn = new EntityColumn(typeof(Inventory), "AllowServiceOrder", typeof(bool), false, false, false);
@@ -39,7 +39,6 @@ namespace Model
         public static readonly EntityColumn IsStyleMainItemEntityColumn = new EntityColumn(typeof(Inventory), "IsStyleMainItem", typeof(bool), false, false, false);
         public static readonly EntityColumn IsTaxableEntityColumn = new EntityColumn(typeof(Inventory), "IsTaxable", typeof(bool), false, false, false);
         public static readonly EntityColumn IsUOMSubItemEntityColumn = new EntityColumn(typeof(Inventory), "IsUOMSubItem", typeof(bool), false, false, false);
-        public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(Inventory), "ItemNum", typeof(long), false, false, false);
         public static readonly EntityColumn LastCostEntityColumn = new EntityColumn(typeof(Inventory), "LastCost", typeof(decimal), false, false, false);
         public static readonly EntityColumn LocationOHQtyEntityColumn = new EntityColumn(typeof(Inventory), "LocationOHQty", typeof(decimal), false, false, false);
         public static readonly EntityColumn MinPriceEntityColumn = new EntityColumn(typeof(Inventory), "MinPrice", typeof(decimal), true, false, false);
@@ -77,7 +76,7 @@ namespace Model
         public static readonly EntityColumn VendorCompanyEntityColumn = new EntityColumn(typeof(Inventory), "VendorCompany", typeof(string), true, false, false);
         public static readonly EntityColumn VendorItemNumEntityColumn = new EntityColumn(typeof(Inventory), "VendorItemNum", typeof(string), true, false, false);
         public static readonly EntityColumn EmpSpiffAmtEntityColumn = new EntityColumn(typeof(Inventory), "EmpSpiffAmt", typeof(decimal), true, false, false);
-        public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
+        public virtual long ItemNum { get { return (long)(GetColumnValue(ItemNumEntityColumn) ?? 0L); } set { SetColumnValue(ItemNumEntityColumn, value); } }
         public virtual bool AllowSales { get { return (bool)(GetColumnValue(AllowSalesEntityColumn) ?? false); } set { SetColumnValue(AllowSalesEntityColumn, value); } }
         public virtual bool AllowSalesOrder { get { return (bool)(GetColumnValue(AllowSalesOrderEntityColumn) ?? false); } set { SetColumnValue(AllowSalesOrderEntityColumn, value); } }
         public virtual bool AllowServiceOrder { get { return (bool)(GetColumnValue(AllowServiceOrderEntityColumn) ?? false); } set { SetColumnValue(AllowServiceOrderEntityColumn, value); } }
@@ -110,7 +109,6 @@ namespace Model
         public virtual bool IsStyleMainItem { get { return (bool)(GetColumnValue(IsStyleMainItemEntityColumn) ?? false); } set { SetColumnValue(IsStyleMainItemEntityColumn, value); } }
         public virtual bool IsTaxable { get { return (bool)(GetColumnValue(IsTaxableEntityColumn) ?? false); } set { SetColumnValue(IsTaxableEntityColumn, value); } }
         public virtual bool IsUOMSubItem { get { return (bool)(GetColumnValue(IsUOMSubItemEntityColumn) ?? false); } set { SetColumnValue(IsUOMSubItemEntityColumn, value); } }
-        public virtual long ItemNum { get { return (long)(GetColumnValue(ItemNumEntityColumn) ?? 0L); } set { SetColumnValue(ItemNumEntityColumn, value); } }
         public virtual decimal LastCost { get { return (decimal)(GetColumnValue(LastCostEntityColumn) ?? 0m); } set { SetColumnValue(LastCostEntityColumn, value); } }
         public virtual decimal LocationOHQty { get { return (decimal)(GetColumnValue(LocationOHQtyEntityColumn) ?? 0m); } set { SetColumnValue(LocationOHQtyEntityColumn, value); } }
         public virtual decimal? MinPrice { get { return (decimal?)GetColumnValue(MinPriceEntityColumn); } set { SetColumnValue(MinPriceEntityColumn, value); } }
