@@ -114,4 +114,9 @@ namespace Model
             return "Updated " + count;
         }
     }
+
+    public static class InvStoreQuantityDT
+    {
+        public static Type GetMapping() { return typeof(InvStoreQuantity); }
+    }
 }

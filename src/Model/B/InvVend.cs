@@ -18,4 +18,9 @@ namespace Model
     {
         public InvVend(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class InvVendDT
+    {
+        public static Type GetMapping() { return typeof(InvVend); }
+    }
 }

@@ -18,4 +18,9 @@ namespace Model
     {
         public InvWebField(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class InvWebFieldDT
+    {
+        public static Type GetMapping() { return typeof(InvWebField); }
+    }
 }

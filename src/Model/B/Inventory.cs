@@ -159,4 +159,9 @@ namespace Model
         public Inventory(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public bool isNullEntity() { return IsNullEntity; }
     }
+
+    public static class InventoryDT
+    {
+        public static Type GetMapping() { return typeof(Inventory); }
+    }
 }

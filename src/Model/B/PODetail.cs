@@ -59,4 +59,9 @@ namespace Model
         public string Attribute { get { return Inventory.Attribute; } }
         public string Size { get { return Inventory.Size; } }
     }
+
+    public static class PODetailDT
+    {
+        public static Type GetMapping() { return typeof(PODetail); }
+    }
 }

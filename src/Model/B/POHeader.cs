@@ -92,4 +92,9 @@ namespace Model
     {
         public POHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class POHeaderDT
+    {
+        public static Type GetMapping() { return typeof(POHeader); }
+    }
 }

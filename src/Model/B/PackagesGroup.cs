@@ -21,4 +21,9 @@ namespace Model
     {
         public PackagesGroup(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class PackagesGroupDT
+    {
+        public static Type GetMapping() { return typeof(PackagesGroup); }
+    }
 }

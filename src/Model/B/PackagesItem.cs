@@ -24,4 +24,9 @@ namespace Model
         public string Attribute { get { return Inventory.Attribute; } }
         public string Size { get { return Inventory.Size; } }
     }
+
+    public static class PackagesItemDT
+    {
+        public static Type GetMapping() { return typeof(PackagesItem); }
+    }
 }

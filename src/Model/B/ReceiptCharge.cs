@@ -112,4 +112,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class ReceiptChargeDT
+    {
+        public static Type GetMapping() { return typeof(ReceiptCharge); }
+    }
 }

@@ -113,4 +113,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class ReceiptDetailDT
+    {
+        public static Type GetMapping() { return typeof(ReceiptDetail); }
+    }
 }

@@ -136,4 +136,9 @@ namespace Model
         public string RecNumFull { get { return ReceiptNumFull; } }
         public int HeldAge { get { return ReceiptDateTime.HasValue ? (DateTime.Now - ReceiptDateTime.Value).Days : 0; } }
     }
+
+    public static class ReceiptHeaderDT
+    {
+        public static Type GetMapping() { return typeof(ReceiptHeader); }
+    }
 }

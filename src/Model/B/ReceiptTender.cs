@@ -53,4 +53,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class ReceiptTenderDT
+    {
+        public static Type GetMapping() { return typeof(ReceiptTender); }
+    }
 }

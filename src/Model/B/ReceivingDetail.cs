@@ -42,4 +42,9 @@ namespace Model
     {
         public ReceivingDetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class ReceivingDetailDT
+    {
+        public static Type GetMapping() { return typeof(ReceivingDetail); }
+    }
 }

@@ -73,4 +73,9 @@ namespace Model
     {
         public ReceivingHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class ReceivingHeaderDT
+    {
+        public static Type GetMapping() { return typeof(ReceivingHeader); }
+    }
 }

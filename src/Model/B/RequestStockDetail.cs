@@ -27,4 +27,9 @@ namespace Model
         public string Attribute { get { return Inventory.Attribute; } }
         public string Size { get { return Inventory.Size; } }
     }
+
+    public static class RequestStockDetailDT
+    {
+        public static Type GetMapping() { return typeof(RequestStockDetail); }
+    }
 }

@@ -27,4 +27,9 @@ namespace Model
     {
         public RequestStockHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class RequestStockHeaderDT
+    {
+        public static Type GetMapping() { return typeof(RequestStockHeader); }
+    }
 }

@@ -26,4 +26,9 @@ namespace Model
     {
         public Role(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class RoleDT
+    {
+        public static Type GetMapping() { return typeof(Role); }
+    }
 }

@@ -34,4 +34,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class RoleRightsDT
+    {
+        public static Type GetMapping() { return typeof(RoleRights); }
+    }
 }

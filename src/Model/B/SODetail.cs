@@ -92,4 +92,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class SODetailDT
+    {
+        public static Type GetMapping() { return typeof(SODetail); }
+    }
 }

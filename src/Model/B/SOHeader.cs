@@ -164,4 +164,9 @@ namespace Model
         public decimal TotalDue { get { return (Total ?? 0) - TotalDeposits; } }
         public string CustomerPhone { get { return Customer.Phone; } }
     }
+
+    public static class SOHeaderDT
+    {
+        public static Type GetMapping() { return typeof(SOHeader); }
+    }
 }

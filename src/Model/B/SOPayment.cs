@@ -57,4 +57,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class SOPaymentDT
+    {
+        public static Type GetMapping() { return typeof(SOPayment); }
+    }
 }

@@ -26,4 +26,9 @@ namespace Model
     {
         public SaleCouponFilter(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class SaleCouponFilterDT
+    {
+        public static Type GetMapping() { return typeof(SaleCouponFilter); }
+    }
 }

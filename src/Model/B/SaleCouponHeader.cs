@@ -92,4 +92,9 @@ namespace Model
         public SaleCouponHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public bool UseFilters { get { return SaleCouponFilters.Count > 0; } }
     }
+
+    public static class SaleCouponHeaderDT
+    {
+        public static Type GetMapping() { return typeof(SaleCouponHeader); }
+    }
 }

@@ -20,4 +20,9 @@ namespace Model
     {
         public SaleCouponStore(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class SaleCouponStoreDT
+    {
+        public static Type GetMapping() { return typeof(SaleCouponStore); }
+    }
 }

@@ -16,4 +16,9 @@ namespace Model
     {
         public SecurityRights(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class SecurityRightsDT
+    {
+        public static Type GetMapping() { return typeof(SecurityRights); }
+    }
 }

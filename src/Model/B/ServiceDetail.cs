@@ -60,4 +60,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class ServiceDetailDT
+    {
+        public static Type GetMapping() { return typeof(ServiceDetail); }
+    }
 }

@@ -124,4 +124,9 @@ namespace Model
         public decimal TotalDue { get { return (TotalActual ?? 0) - TotalPayments; } }
         public string TechnicianUsername { get { return GetParent<Employee>(EntityRelations.Employee_ServiceHeader_1).UserName; } }
     }
+
+    public static class ServiceHeaderDT
+    {
+        public static Type GetMapping() { return typeof(ServiceHeader); }
+    }
 }

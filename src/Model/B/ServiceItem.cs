@@ -31,4 +31,9 @@ namespace Model
     {
         public ServiceItem(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class ServiceItemDT
+    {
+        public static Type GetMapping() { return typeof(ServiceItem); }
+    }
 }

@@ -51,4 +51,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class ServiceObjectDT
+    {
+        public static Type GetMapping() { return typeof(ServiceObject); }
+    }
 }

@@ -52,4 +52,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class ServiceTenderDT
+    {
+        public static Type GetMapping() { return typeof(ServiceTender); }
+    }
 }

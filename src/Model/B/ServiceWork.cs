@@ -64,4 +64,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class ServiceWorkDT
+    {
+        public static Type GetMapping() { return typeof(ServiceWork); }
+    }
 }

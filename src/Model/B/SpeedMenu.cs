@@ -18,4 +18,9 @@ namespace Model
     {
         public SpeedMenu(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class SpeedMenuDT
+    {
+        public static Type GetMapping() { return typeof(SpeedMenu); }
+    }
 }

@@ -21,4 +21,9 @@ namespace Model
     {
         public SpeedPage(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class SpeedPageDT
+    {
+        public static Type GetMapping() { return typeof(SpeedPage); }
+    }
 }

@@ -16,4 +16,9 @@ namespace Model
     {
         public SpeedPageItem(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class SpeedPageItemDT
+    {
+        public static Type GetMapping() { return typeof(SpeedPageItem); }
+    }
 }

@@ -20,4 +20,9 @@ namespace Model
     {
         public SubCategory(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class SubCategoryDT
+    {
+        public static Type GetMapping() { return typeof(SubCategory); }
+    }
 }

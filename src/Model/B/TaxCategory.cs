@@ -26,4 +26,9 @@ namespace Model
     {
         public TaxCategory(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class TaxCategoryDT
+    {
+        public static Type GetMapping() { return typeof(TaxCategory); }
+    }
 }

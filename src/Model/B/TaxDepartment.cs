@@ -26,4 +26,9 @@ namespace Model
     {
         public TaxDepartment(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class TaxDepartmentDT
+    {
+        public static Type GetMapping() { return typeof(TaxDepartment); }
+    }
 }

@@ -30,4 +30,9 @@ namespace Model
     {
         public TaxGroupItems(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class TaxGroupItemsDT
+    {
+        public static Type GetMapping() { return typeof(TaxGroupItems); }
+    }
 }

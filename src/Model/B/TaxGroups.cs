@@ -29,4 +29,9 @@ namespace Model
     {
         public TaxGroups(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class TaxGroupsDT
+    {
+        public static Type GetMapping() { return typeof(TaxGroups); }
+    }
 }

@@ -26,4 +26,9 @@ namespace Model
     {
         public TenderType(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class TenderTypeDT
+    {
+        public static Type GetMapping() { return typeof(TenderType); }
+    }
 }

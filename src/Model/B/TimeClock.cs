@@ -38,4 +38,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class TimeClockDT
+    {
+        public static Type GetMapping() { return typeof(TimeClock); }
+    }
 }

@@ -16,4 +16,9 @@ namespace Model
     {
         public TransferDefectDetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class TransferDefectDetailDT
+    {
+        public static Type GetMapping() { return typeof(TransferDefectDetail); }
+    }
 }

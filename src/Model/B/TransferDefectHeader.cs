@@ -19,4 +19,9 @@ namespace Model
     {
         public TransferDefectHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class TransferDefectHeaderDT
+    {
+        public static Type GetMapping() { return typeof(TransferDefectHeader); }
+    }
 }

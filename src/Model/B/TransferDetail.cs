@@ -45,4 +45,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class TransferDetailDT
+    {
+        public static Type GetMapping() { return typeof(TransferDetail); }
+    }
 }

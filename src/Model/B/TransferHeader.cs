@@ -101,4 +101,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class TransferHeaderDT
+    {
+        public static Type GetMapping() { return typeof(TransferHeader); }
+    }
 }

@@ -34,4 +34,9 @@ namespace Model
     {
         public Vendor(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class VendorDT
+    {
+        public static Type GetMapping() { return typeof(Vendor); }
+    }
 }

@@ -18,4 +18,9 @@ namespace Model
     {
         public WebOrderDetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class WebOrderDetailDT
+    {
+        public static Type GetMapping() { return typeof(WebOrderDetail); }
+    }
 }

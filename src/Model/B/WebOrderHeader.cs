@@ -38,4 +38,9 @@ namespace Model
     {
         public WebOrderHeader(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class WebOrderHeaderDT
+    {
+        public static Type GetMapping() { return typeof(WebOrderHeader); }
+    }
 }

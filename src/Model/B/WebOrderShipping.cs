@@ -18,4 +18,9 @@ namespace Model
     {
         public WebOrderShipping(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class WebOrderShippingDT
+    {
+        public static Type GetMapping() { return typeof(WebOrderShipping); }
+    }
 }

@@ -24,4 +24,9 @@ namespace Model
     {
         public WkstDailyTotal(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class WkstDailyTotalDT
+    {
+        public static Type GetMapping() { return typeof(WkstDailyTotal); }
+    }
 }

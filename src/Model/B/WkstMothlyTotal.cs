@@ -18,4 +18,9 @@ namespace Model
     {
         public WkstMothlyTotal(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class WkstMothlyTotalDT
+    {
+        public static Type GetMapping() { return typeof(WkstMothlyTotal); }
+    }
 }

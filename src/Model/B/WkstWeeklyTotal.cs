@@ -22,4 +22,9 @@ namespace Model
     {
         public WkstWeeklyTotal(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class WkstWeeklyTotalDT
+    {
+        public static Type GetMapping() { return typeof(WkstWeeklyTotal); }
+    }
 }

@@ -145,4 +145,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class ZoutDT
+    {
+        public static Type GetMapping() { return typeof(Zout); }
+    }
 }
