@@ -12,20 +12,20 @@ namespace Model
         public static readonly EntityColumn ComTransferQtyEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ComTransferQty", typeof(long), true, false, false);
         public static readonly EntityColumn DefectiveQtyEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "DefectiveQty", typeof(long), true, false, false);
         public static readonly EntityColumn DemoQtyEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "DemoQty", typeof(long), true, false, false);
-        public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "Inactive", typeof(bool), false, false, false);
-        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "InvGroupId", typeof(long), false, false, false);
+        public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "Inactive", typeof(bool), true, false, false);
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "InvGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn ItemLoc1EntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ItemLoc1", typeof(string), true, false, false);
         public static readonly EntityColumn ItemLoc2EntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ItemLoc2", typeof(string), true, false, false);
         public static readonly EntityColumn ItemLoc3EntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ItemLoc3", typeof(string), true, false, false);
         public static readonly EntityColumn ItemLoc4EntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ItemLoc4", typeof(string), true, false, false);
         public static readonly EntityColumn ItemLoc5EntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ItemLoc5", typeof(string), true, false, false);
         public static readonly EntityColumn ItemLoc6EntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ItemLoc6", typeof(string), true, false, false);
-        public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ItemNum", typeof(long), false, false, false);
+        public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ItemNum", typeof(long), true, false, false);
         public static readonly EntityColumn LastRcvdEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "LastRcvd", typeof(DateTime), true, false, false);
         public static readonly EntityColumn LastRcvdQtyEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "LastRcvdQty", typeof(long), true, false, false);
         public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "LocationId", typeof(string), true, false, false);
         public static readonly EntityColumn LocationOHQtyEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "LocationOHQty", typeof(long), true, false, false);
-        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ModifyDate", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "ModifyDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn OnOrderQtyEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "OnOrderQty", typeof(long), true, false, false);
         public static readonly EntityColumn RsvdQtyEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "RsvdQty", typeof(decimal), true, false, false);
         public static readonly EntityColumn StorePriceEntityColumn = new EntityColumn(typeof(InvStoreQuantity), "StorePrice", typeof(decimal), true, false, false);
@@ -35,20 +35,20 @@ namespace Model
         public virtual long? ComTransferQty { get { return (long?)GetColumnValue(ComTransferQtyEntityColumn); } set { SetColumnValue(ComTransferQtyEntityColumn, value); } }
         public virtual long? DefectiveQty { get { return (long?)GetColumnValue(DefectiveQtyEntityColumn); } set { SetColumnValue(DefectiveQtyEntityColumn, value); } }
         public virtual long? DemoQty { get { return (long?)GetColumnValue(DemoQtyEntityColumn); } set { SetColumnValue(DemoQtyEntityColumn, value); } }
-        public virtual bool Inactive { get { return (bool)(GetColumnValue(InactiveEntityColumn) ?? false); } set { SetColumnValue(InactiveEntityColumn, value); } }
-        public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public virtual bool? Inactive { get { return (bool?)GetColumnValue(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
+        public virtual long? InvGroupId { get { return (long?)GetColumnValue(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual string ItemLoc1 { get { return (string)GetColumnValue(ItemLoc1EntityColumn); } set { SetColumnValue(ItemLoc1EntityColumn, value); } }
         public virtual string ItemLoc2 { get { return (string)GetColumnValue(ItemLoc2EntityColumn); } set { SetColumnValue(ItemLoc2EntityColumn, value); } }
         public virtual string ItemLoc3 { get { return (string)GetColumnValue(ItemLoc3EntityColumn); } set { SetColumnValue(ItemLoc3EntityColumn, value); } }
         public virtual string ItemLoc4 { get { return (string)GetColumnValue(ItemLoc4EntityColumn); } set { SetColumnValue(ItemLoc4EntityColumn, value); } }
         public virtual string ItemLoc5 { get { return (string)GetColumnValue(ItemLoc5EntityColumn); } set { SetColumnValue(ItemLoc5EntityColumn, value); } }
         public virtual string ItemLoc6 { get { return (string)GetColumnValue(ItemLoc6EntityColumn); } set { SetColumnValue(ItemLoc6EntityColumn, value); } }
-        public virtual long ItemNum { get { return (long)(GetColumnValue(ItemNumEntityColumn) ?? 0L); } set { SetColumnValue(ItemNumEntityColumn, value); } }
+        public virtual long? ItemNum { get { return (long?)GetColumnValue(ItemNumEntityColumn); } set { SetColumnValue(ItemNumEntityColumn, value); } }
         public virtual DateTime? LastRcvd { get { return (DateTime?)GetColumnValue(LastRcvdEntityColumn); } set { SetColumnValue(LastRcvdEntityColumn, value); } }
         public virtual long? LastRcvdQty { get { return (long?)GetColumnValue(LastRcvdQtyEntityColumn); } set { SetColumnValue(LastRcvdQtyEntityColumn, value); } }
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
         public virtual long? LocationOHQty { get { return (long?)GetColumnValue(LocationOHQtyEntityColumn); } set { SetColumnValue(LocationOHQtyEntityColumn, value); } }
-        public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual DateTime? ModifyDate { get { return (DateTime?)GetColumnValue(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual long? OnOrderQty { get { return (long?)GetColumnValue(OnOrderQtyEntityColumn); } set { SetColumnValue(OnOrderQtyEntityColumn, value); } }
         public virtual decimal? RsvdQty { get { return (decimal?)GetColumnValue(RsvdQtyEntityColumn); } set { SetColumnValue(RsvdQtyEntityColumn, value); } }
         public virtual decimal? StorePrice { get { return (decimal?)GetColumnValue(StorePriceEntityColumn); } set { SetColumnValue(StorePriceEntityColumn, value); } }

@@ -34,13 +34,13 @@ namespace Model
         public static readonly EntityColumn TerminalIdEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TerminalId", typeof(string), true, false, false);
         public static readonly EntityColumn TextResponseEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TextResponse", typeof(string), true, false, false);
         public static readonly EntityColumn TimeEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Time", typeof(string), true, false, false);
-        public static readonly EntityColumn TimeStampEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TimeStamp", typeof(DateTime), false, false, false);
-        public static readonly EntityColumn TimeStampUTCEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TimeStampUTC", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn TimeStampEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TimeStamp", typeof(DateTime), true, false, false);
+        public static readonly EntityColumn TimeStampUTCEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TimeStampUTC", typeof(DateTime), true, false, false);
         public static readonly EntityColumn TokenEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Token", typeof(string), true, false, false);
         public static readonly EntityColumn TransNumEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TransNum", typeof(string), true, false, false);
         public static readonly EntityColumn TSIEntityColumn = new EntityColumn(typeof(ReceiptCharge), "TSI", typeof(string), true, false, false);
         public static readonly EntityColumn TVREntityColumn = new EntityColumn(typeof(ReceiptCharge), "TVR", typeof(string), true, false, false);
-        public static readonly EntityColumn VoidedEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Voided", typeof(bool), false, false, false);
+        public static readonly EntityColumn VoidedEntityColumn = new EntityColumn(typeof(ReceiptCharge), "Voided", typeof(bool), true, false, false);
         public static readonly EntityColumn WkstNameEntityColumn = new EntityColumn(typeof(ReceiptCharge), "WkstName", typeof(string), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual string AcqRefData { get { return (string)GetColumnValue(AcqRefDataEntityColumn); } set { SetColumnValue(AcqRefDataEntityColumn, value); } }
@@ -70,13 +70,13 @@ namespace Model
         public virtual string TerminalId { get { return (string)GetColumnValue(TerminalIdEntityColumn); } set { SetColumnValue(TerminalIdEntityColumn, value); } }
         public virtual string TextResponse { get { return (string)GetColumnValue(TextResponseEntityColumn); } set { SetColumnValue(TextResponseEntityColumn, value); } }
         public virtual string Time { get { return (string)GetColumnValue(TimeEntityColumn); } set { SetColumnValue(TimeEntityColumn, value); } }
-        public virtual DateTime TimeStamp { get { return (DateTime)(GetColumnValue(TimeStampEntityColumn) ?? default(DateTime)); } set { SetColumnValue(TimeStampEntityColumn, value); } }
-        public virtual DateTime TimeStampUTC { get { return (DateTime)(GetColumnValue(TimeStampUTCEntityColumn) ?? default(DateTime)); } set { SetColumnValue(TimeStampUTCEntityColumn, value); } }
+        public virtual DateTime? TimeStamp { get { return (DateTime?)GetColumnValue(TimeStampEntityColumn); } set { SetColumnValue(TimeStampEntityColumn, value); } }
+        public virtual DateTime? TimeStampUTC { get { return (DateTime?)GetColumnValue(TimeStampUTCEntityColumn); } set { SetColumnValue(TimeStampUTCEntityColumn, value); } }
         public virtual string Token { get { return (string)GetColumnValue(TokenEntityColumn); } set { SetColumnValue(TokenEntityColumn, value); } }
         public virtual string TransNum { get { return (string)GetColumnValue(TransNumEntityColumn); } set { SetColumnValue(TransNumEntityColumn, value); } }
         public virtual string TSI { get { return (string)GetColumnValue(TSIEntityColumn); } set { SetColumnValue(TSIEntityColumn, value); } }
         public virtual string TVR { get { return (string)GetColumnValue(TVREntityColumn); } set { SetColumnValue(TVREntityColumn, value); } }
-        public virtual bool Voided { get { return (bool)(GetColumnValue(VoidedEntityColumn) ?? false); } set { SetColumnValue(VoidedEntityColumn, value); } }
+        public virtual bool? Voided { get { return (bool?)GetColumnValue(VoidedEntityColumn); } set { SetColumnValue(VoidedEntityColumn, value); } }
         public virtual string WkstName { get { return (string)GetColumnValue(WkstNameEntityColumn); } set { SetColumnValue(WkstNameEntityColumn, value); } }
         public virtual ReceiptTender ReceiptTender { get { return GetParent<ReceiptTender>(EntityRelations.ReceiptTender_ReceiptCharge); } }
         public virtual SOPayment SOPayment { get { return GetParent<SOPayment>(EntityRelations.SOPayment_ReceiptCharge); } }

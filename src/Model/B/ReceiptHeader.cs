@@ -17,12 +17,12 @@ namespace Model
         public static readonly EntityColumn CustomerNameEntityColumn = new EntityColumn(typeof(ReceiptHeader), "CustomerName", typeof(string), true, false, false);
         public static readonly EntityColumn EstimateHeaderIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "EstimateHeaderId", typeof(long), true, false, false);
         public static readonly EntityColumn EstimateNum_WkstEntityColumn = new EntityColumn(typeof(ReceiptHeader), "EstimateNum_Wkst", typeof(string), true, false, false);
-        public static readonly EntityColumn HasBeenHeldEntityColumn = new EntityColumn(typeof(ReceiptHeader), "HasBeenHeld", typeof(bool), false, false, false);
-        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "InvGroupId", typeof(long), false, false, false);
+        public static readonly EntityColumn HasBeenHeldEntityColumn = new EntityColumn(typeof(ReceiptHeader), "HasBeenHeld", typeof(bool), true, false, false);
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "InvGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn IsTaxInclusiveEntityColumn = new EntityColumn(typeof(ReceiptHeader), "IsTaxInclusive", typeof(bool), true, false, false);
         public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "LocationId", typeof(string), true, false, false);
         public static readonly EntityColumn LoyaltyIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "LoyaltyId", typeof(long), true, false, false);
-        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(ReceiptHeader), "ModifyDate", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(ReceiptHeader), "ModifyDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn Notes1EntityColumn = new EntityColumn(typeof(ReceiptHeader), "Notes1", typeof(string), true, false, false);
         public static readonly EntityColumn Notes2EntityColumn = new EntityColumn(typeof(ReceiptHeader), "Notes2", typeof(string), true, false, false);
         public static readonly EntityColumn Notes3EntityColumn = new EntityColumn(typeof(ReceiptHeader), "Notes3", typeof(string), true, false, false);
@@ -39,18 +39,18 @@ namespace Model
         public static readonly EntityColumn SaleCouponIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SaleCouponId", typeof(long), true, false, false);
         public static readonly EntityColumn SaleCouponNameEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SaleCouponName", typeof(string), true, false, false);
         public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(ReceiptHeader), "StoreName", typeof(string), true, false, false);
-        public static readonly EntityColumn SubTotalEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SubTotal", typeof(decimal), false, false, false);
+        public static readonly EntityColumn SubTotalEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SubTotal", typeof(decimal), true, false, false);
         public static readonly EntityColumn SubTotalAdjEntityColumn = new EntityColumn(typeof(ReceiptHeader), "SubTotalAdj", typeof(decimal), false, false, false);
         public static readonly EntityColumn TaxEntityColumn = new EntityColumn(typeof(ReceiptHeader), "Tax", typeof(decimal), true, false, false);
-        public static readonly EntityColumn TaxGroupIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TaxGroupId", typeof(long), false, false, false);
-        public static readonly EntityColumn TenderAmountEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TenderAmount", typeof(decimal), false, false, false);
+        public static readonly EntityColumn TaxGroupIdEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TaxGroupId", typeof(long), true, false, false);
+        public static readonly EntityColumn TenderAmountEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TenderAmount", typeof(decimal), true, false, false);
         public static readonly EntityColumn TotalEntityColumn = new EntityColumn(typeof(ReceiptHeader), "Total", typeof(decimal), false, false, false);
         public static readonly EntityColumn TotalDiscountsEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalDiscounts", typeof(decimal), false, false, false);
         public static readonly EntityColumn TotalItemCountEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalItemCount", typeof(decimal), true, false, false);
-        public static readonly EntityColumn TotalRecQtyEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalRecQty", typeof(decimal), false, false, false);
+        public static readonly EntityColumn TotalRecQtyEntityColumn = new EntityColumn(typeof(ReceiptHeader), "TotalRecQty", typeof(decimal), true, false, false);
         public static readonly EntityColumn VoidByEntityColumn = new EntityColumn(typeof(ReceiptHeader), "VoidBy", typeof(long), true, false, false);
         public static readonly EntityColumn VoidReasonEntityColumn = new EntityColumn(typeof(ReceiptHeader), "VoidReason", typeof(string), true, false, false);
-        public static readonly EntityColumn VoidTimeEntityColumn = new EntityColumn(typeof(ReceiptHeader), "VoidTime", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn VoidTimeEntityColumn = new EntityColumn(typeof(ReceiptHeader), "VoidTime", typeof(DateTime), true, false, false);
         public static readonly EntityColumn WkstNameEntityColumn = new EntityColumn(typeof(ReceiptHeader), "WkstName", typeof(string), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual string Address1 { get { return (string)GetColumnValue(Address1EntityColumn); } set { SetColumnValue(Address1EntityColumn, value); } }
@@ -63,12 +63,12 @@ namespace Model
         public virtual string CustomerName { get { return (string)GetColumnValue(CustomerNameEntityColumn); } set { SetColumnValue(CustomerNameEntityColumn, value); } }
         public virtual long? EstimateHeaderId { get { return (long?)GetColumnValue(EstimateHeaderIdEntityColumn); } set { SetColumnValue(EstimateHeaderIdEntityColumn, value); } }
         public virtual string EstimateNum_Wkst { get { return (string)GetColumnValue(EstimateNum_WkstEntityColumn); } set { SetColumnValue(EstimateNum_WkstEntityColumn, value); } }
-        public virtual bool HasBeenHeld { get { return (bool)(GetColumnValue(HasBeenHeldEntityColumn) ?? false); } set { SetColumnValue(HasBeenHeldEntityColumn, value); } }
-        public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public virtual bool? HasBeenHeld { get { return (bool?)GetColumnValue(HasBeenHeldEntityColumn); } set { SetColumnValue(HasBeenHeldEntityColumn, value); } }
+        public virtual long? InvGroupId { get { return (long?)GetColumnValue(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual bool? IsTaxInclusive { get { return (bool?)GetColumnValue(IsTaxInclusiveEntityColumn); } set { SetColumnValue(IsTaxInclusiveEntityColumn, value); } }
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
         public virtual long? LoyaltyId { get { return (long?)GetColumnValue(LoyaltyIdEntityColumn); } set { SetColumnValue(LoyaltyIdEntityColumn, value); } }
-        public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual DateTime? ModifyDate { get { return (DateTime?)GetColumnValue(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual string Notes1 { get { return (string)GetColumnValue(Notes1EntityColumn); } set { SetColumnValue(Notes1EntityColumn, value); } }
         public virtual string Notes2 { get { return (string)GetColumnValue(Notes2EntityColumn); } set { SetColumnValue(Notes2EntityColumn, value); } }
         public virtual string Notes3 { get { return (string)GetColumnValue(Notes3EntityColumn); } set { SetColumnValue(Notes3EntityColumn, value); } }
@@ -85,18 +85,18 @@ namespace Model
         public virtual long? SaleCouponId { get { return (long?)GetColumnValue(SaleCouponIdEntityColumn); } set { SetColumnValue(SaleCouponIdEntityColumn, value); } }
         public virtual string SaleCouponName { get { return (string)GetColumnValue(SaleCouponNameEntityColumn); } set { SetColumnValue(SaleCouponNameEntityColumn, value); } }
         public virtual string StoreName { get { return (string)GetColumnValue(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }
-        public virtual decimal SubTotal { get { return (decimal)(GetColumnValue(SubTotalEntityColumn) ?? 0m); } set { SetColumnValue(SubTotalEntityColumn, value); } }
+        public virtual decimal? SubTotal { get { return (decimal?)GetColumnValue(SubTotalEntityColumn); } set { SetColumnValue(SubTotalEntityColumn, value); } }
         public virtual decimal SubTotalAdj { get { return (decimal)(GetColumnValue(SubTotalAdjEntityColumn) ?? 0m); } set { SetColumnValue(SubTotalAdjEntityColumn, value); } }
         public virtual decimal? Tax { get { return (decimal?)GetColumnValue(TaxEntityColumn); } set { SetColumnValue(TaxEntityColumn, value); } }
-        public virtual long TaxGroupId { get { return (long)(GetColumnValue(TaxGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }
-        public virtual decimal TenderAmount { get { return (decimal)(GetColumnValue(TenderAmountEntityColumn) ?? 0m); } set { SetColumnValue(TenderAmountEntityColumn, value); } }
+        public virtual long? TaxGroupId { get { return (long?)GetColumnValue(TaxGroupIdEntityColumn); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }
+        public virtual decimal? TenderAmount { get { return (decimal?)GetColumnValue(TenderAmountEntityColumn); } set { SetColumnValue(TenderAmountEntityColumn, value); } }
         public virtual decimal Total { get { return (decimal)(GetColumnValue(TotalEntityColumn) ?? 0m); } set { SetColumnValue(TotalEntityColumn, value); } }
         public virtual decimal TotalDiscounts { get { return (decimal)(GetColumnValue(TotalDiscountsEntityColumn) ?? 0m); } set { SetColumnValue(TotalDiscountsEntityColumn, value); } }
         public virtual decimal? TotalItemCount { get { return (decimal?)GetColumnValue(TotalItemCountEntityColumn); } set { SetColumnValue(TotalItemCountEntityColumn, value); } }
-        public virtual decimal TotalRecQty { get { return (decimal)(GetColumnValue(TotalRecQtyEntityColumn) ?? 0m); } set { SetColumnValue(TotalRecQtyEntityColumn, value); } }
+        public virtual decimal? TotalRecQty { get { return (decimal?)GetColumnValue(TotalRecQtyEntityColumn); } set { SetColumnValue(TotalRecQtyEntityColumn, value); } }
         public virtual long? VoidBy { get { return (long?)GetColumnValue(VoidByEntityColumn); } set { SetColumnValue(VoidByEntityColumn, value); } }
         public virtual string VoidReason { get { return (string)GetColumnValue(VoidReasonEntityColumn); } set { SetColumnValue(VoidReasonEntityColumn, value); } }
-        public virtual DateTime VoidTime { get { return (DateTime)(GetColumnValue(VoidTimeEntityColumn) ?? default(DateTime)); } set { SetColumnValue(VoidTimeEntityColumn, value); } }
+        public virtual DateTime? VoidTime { get { return (DateTime?)GetColumnValue(VoidTimeEntityColumn); } set { SetColumnValue(VoidTimeEntityColumn, value); } }
         public virtual string WkstName { get { return (string)GetColumnValue(WkstNameEntityColumn); } set { SetColumnValue(WkstNameEntityColumn, value); } }
         public virtual Customer Customer { get { return GetParent<Customer>(EntityRelations.Customer_ReceiptHeader); } }
         public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_ReceiptHeader); } set { CreatedBy = value == null ? null : (long?)value.EmployeeId; } }

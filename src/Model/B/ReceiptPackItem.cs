@@ -8,14 +8,14 @@ namespace Model
         protected ReceiptPackItemDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ReceiptPackItem), "Id", typeof(long), false, true, true);
         public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(ReceiptPackItem), "ItemNum", typeof(long), true, false, false);
-        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(ReceiptPackItem), "Quantity", typeof(long), false, false, false);
+        public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(ReceiptPackItem), "Quantity", typeof(long), true, false, false);
         public static readonly EntityColumn ReceiptDetailIdEntityColumn = new EntityColumn(typeof(ReceiptPackItem), "ReceiptDetailId", typeof(long), true, false, false);
         public static readonly EntityColumn PackagesGroupIdEntityColumn = new EntityColumn(typeof(ReceiptPackItem), "PackagesGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceiptPackItem), "InvGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(ReceiptPackItem), "CompanyCode", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual long? ItemNum { get { return (long?)GetColumnValue(ItemNumEntityColumn); } set { SetColumnValue(ItemNumEntityColumn, value); } }
-        public virtual long Quantity { get { return (long)(GetColumnValue(QuantityEntityColumn) ?? 0L); } set { SetColumnValue(QuantityEntityColumn, value); } }
+        public virtual long? Quantity { get { return (long?)GetColumnValue(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public virtual long? ReceiptDetailId { get { return (long?)GetColumnValue(ReceiptDetailIdEntityColumn); } set { SetColumnValue(ReceiptDetailIdEntityColumn, value); } }
         public virtual long? PackagesGroupId { get { return (long?)GetColumnValue(PackagesGroupIdEntityColumn); } set { SetColumnValue(PackagesGroupIdEntityColumn, value); } }
         public virtual long? InvGroupId { get { return (long?)GetColumnValue(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }

@@ -7,33 +7,33 @@ namespace Model
     {
         protected ReceivingDetailDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Id", typeof(long), false, true, true);
-        public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Cost", typeof(decimal), false, false, false);
-        public static readonly EntityColumn ExtCostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ExtCost", typeof(decimal), false, false, false);
+        public static readonly EntityColumn CostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Cost", typeof(decimal), true, false, false);
+        public static readonly EntityColumn ExtCostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ExtCost", typeof(decimal), true, false, false);
         public static readonly EntityColumn FlashItemNumEntityColumn = new EntityColumn(typeof(ReceivingDetail), "FlashItemNum", typeof(string), true, false, false);
-        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceivingDetail), "InvGroupId", typeof(long), false, false, false);
-        public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ItemNum", typeof(long), false, false, false);
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ReceivingDetail), "InvGroupId", typeof(long), true, false, false);
+        public static readonly EntityColumn ItemNumEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ItemNum", typeof(long), true, false, false);
         public static readonly EntityColumn NotesEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Notes", typeof(string), true, false, false);
-        public static readonly EntityColumn OldAvgCostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "OldAvgCost", typeof(decimal), false, false, false);
-        public static readonly EntityColumn OldLastCostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "OldLastCost", typeof(decimal), false, false, false);
-        public static readonly EntityColumn OrigCostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "OrigCost", typeof(decimal), false, false, false);
+        public static readonly EntityColumn OldAvgCostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "OldAvgCost", typeof(decimal), true, false, false);
+        public static readonly EntityColumn OldLastCostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "OldLastCost", typeof(decimal), true, false, false);
+        public static readonly EntityColumn OrigCostEntityColumn = new EntityColumn(typeof(ReceivingDetail), "OrigCost", typeof(decimal), true, false, false);
         public static readonly EntityColumn printLabelEntityColumn = new EntityColumn(typeof(ReceivingDetail), "printLabel", typeof(bool), false, false, false);
         public static readonly EntityColumn printPickTicketEntityColumn = new EntityColumn(typeof(ReceivingDetail), "printPickTicket", typeof(bool), false, false, false);
         public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Quantity", typeof(decimal), true, false, false);
-        public static readonly EntityColumn ReceivingNumEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ReceivingNum", typeof(long), false, false, false);
+        public static readonly EntityColumn ReceivingNumEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ReceivingNum", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
-        public virtual decimal Cost { get { return (decimal)(GetColumnValue(CostEntityColumn) ?? 0m); } set { SetColumnValue(CostEntityColumn, value); } }
-        public virtual decimal ExtCost { get { return (decimal)(GetColumnValue(ExtCostEntityColumn) ?? 0m); } set { SetColumnValue(ExtCostEntityColumn, value); } }
+        public virtual decimal? Cost { get { return (decimal?)GetColumnValue(CostEntityColumn); } set { SetColumnValue(CostEntityColumn, value); } }
+        public virtual decimal? ExtCost { get { return (decimal?)GetColumnValue(ExtCostEntityColumn); } set { SetColumnValue(ExtCostEntityColumn, value); } }
         public virtual string FlashItemNum { get { return (string)GetColumnValue(FlashItemNumEntityColumn); } set { SetColumnValue(FlashItemNumEntityColumn, value); } }
-        public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
-        public virtual long ItemNum { get { return (long)(GetColumnValue(ItemNumEntityColumn) ?? 0L); } set { SetColumnValue(ItemNumEntityColumn, value); } }
+        public virtual long? InvGroupId { get { return (long?)GetColumnValue(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public virtual long? ItemNum { get { return (long?)GetColumnValue(ItemNumEntityColumn); } set { SetColumnValue(ItemNumEntityColumn, value); } }
         public virtual string Notes { get { return (string)GetColumnValue(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
-        public virtual decimal OldAvgCost { get { return (decimal)(GetColumnValue(OldAvgCostEntityColumn) ?? 0m); } set { SetColumnValue(OldAvgCostEntityColumn, value); } }
-        public virtual decimal OldLastCost { get { return (decimal)(GetColumnValue(OldLastCostEntityColumn) ?? 0m); } set { SetColumnValue(OldLastCostEntityColumn, value); } }
-        public virtual decimal OrigCost { get { return (decimal)(GetColumnValue(OrigCostEntityColumn) ?? 0m); } set { SetColumnValue(OrigCostEntityColumn, value); } }
+        public virtual decimal? OldAvgCost { get { return (decimal?)GetColumnValue(OldAvgCostEntityColumn); } set { SetColumnValue(OldAvgCostEntityColumn, value); } }
+        public virtual decimal? OldLastCost { get { return (decimal?)GetColumnValue(OldLastCostEntityColumn); } set { SetColumnValue(OldLastCostEntityColumn, value); } }
+        public virtual decimal? OrigCost { get { return (decimal?)GetColumnValue(OrigCostEntityColumn); } set { SetColumnValue(OrigCostEntityColumn, value); } }
         public virtual bool printLabel { get { return (bool)(GetColumnValue(printLabelEntityColumn) ?? false); } set { SetColumnValue(printLabelEntityColumn, value); } }
         public virtual bool printPickTicket { get { return (bool)(GetColumnValue(printPickTicketEntityColumn) ?? false); } set { SetColumnValue(printPickTicketEntityColumn, value); } }
         public virtual decimal? Quantity { get { return (decimal?)GetColumnValue(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
-        public virtual long ReceivingNum { get { return (long)(GetColumnValue(ReceivingNumEntityColumn) ?? 0L); } set { SetColumnValue(ReceivingNumEntityColumn, value); } }
+        public virtual long? ReceivingNum { get { return (long?)GetColumnValue(ReceivingNumEntityColumn); } set { SetColumnValue(ReceivingNumEntityColumn, value); } }
         public virtual ReceivingHeader ReceivingHeader { get { return GetParent<ReceivingHeader>(EntityRelations.ReceivingHeader_ReceivingDetail); } }
         public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_ReceivingDetail); } }
     }

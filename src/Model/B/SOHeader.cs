@@ -11,7 +11,7 @@ namespace Model
         public static readonly EntityColumn CashierIdEntityColumn = new EntityColumn(typeof(SOHeader), "CashierId", typeof(long), true, false, false);
         public static readonly EntityColumn CashierUsernameEntityColumn = new EntityColumn(typeof(SOHeader), "CashierUsername", typeof(string), true, false, false);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(SOHeader), "CompanyCode", typeof(long), true, false, false);
-        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(SOHeader), "CreateDate", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(SOHeader), "CreateDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn CustNotesEntityColumn = new EntityColumn(typeof(SOHeader), "CustNotes", typeof(string), true, false, false);
         public static readonly EntityColumn CustomerAddress1EntityColumn = new EntityColumn(typeof(SOHeader), "CustomerAddress1", typeof(string), true, false, false);
         public static readonly EntityColumn CustomerAddress2EntityColumn = new EntityColumn(typeof(SOHeader), "CustomerAddress2", typeof(string), true, false, false);
@@ -24,21 +24,21 @@ namespace Model
         public static readonly EntityColumn EmployeeUsernameEntityColumn = new EntityColumn(typeof(SOHeader), "EmployeeUsername", typeof(string), true, false, false);
         public static readonly EntityColumn EstimateHeaderIdEntityColumn = new EntityColumn(typeof(SOHeader), "EstimateHeaderId", typeof(long), true, false, false);
         public static readonly EntityColumn FillThroughPOEntityColumn = new EntityColumn(typeof(SOHeader), "FillThroughPO", typeof(bool), true, false, false);
-        public static readonly EntityColumn inStockEntityColumn = new EntityColumn(typeof(SOHeader), "inStock", typeof(bool), false, false, false);
+        public static readonly EntityColumn inStockEntityColumn = new EntityColumn(typeof(SOHeader), "inStock", typeof(bool), true, false, false);
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(SOHeader), "InvGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn InvGroupNameEntityColumn = new EntityColumn(typeof(SOHeader), "InvGroupName", typeof(string), true, false, false);
-        public static readonly EntityColumn isFilledEntityColumn = new EntityColumn(typeof(SOHeader), "isFilled", typeof(bool), false, false, false);
-        public static readonly EntityColumn IsInvoiceEntityColumn = new EntityColumn(typeof(SOHeader), "IsInvoice", typeof(bool), false, false, false);
+        public static readonly EntityColumn isFilledEntityColumn = new EntityColumn(typeof(SOHeader), "isFilled", typeof(bool), true, false, false);
+        public static readonly EntityColumn IsInvoiceEntityColumn = new EntityColumn(typeof(SOHeader), "IsInvoice", typeof(bool), true, false, false);
         public static readonly EntityColumn IsTaxInclusiveEntityColumn = new EntityColumn(typeof(SOHeader), "IsTaxInclusive", typeof(bool), true, false, false);
         public static readonly EntityColumn IsVoidedEntityColumn = new EntityColumn(typeof(SOHeader), "IsVoided", typeof(bool), true, false, false);
         public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(SOHeader), "LocationId", typeof(string), true, false, false);
-        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(SOHeader), "ModifyDate", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(SOHeader), "ModifyDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn Notes1EntityColumn = new EntityColumn(typeof(SOHeader), "Notes1", typeof(string), true, false, false);
         public static readonly EntityColumn Notes2EntityColumn = new EntityColumn(typeof(SOHeader), "Notes2", typeof(string), true, false, false);
         public static readonly EntityColumn Notes3EntityColumn = new EntityColumn(typeof(SOHeader), "Notes3", typeof(string), true, false, false);
         public static readonly EntityColumn Notes4EntityColumn = new EntityColumn(typeof(SOHeader), "Notes4", typeof(string), true, false, false);
         public static readonly EntityColumn NotesLongEntityColumn = new EntityColumn(typeof(SOHeader), "NotesLong", typeof(string), true, false, false);
-        public static readonly EntityColumn OrderCompleteEntityColumn = new EntityColumn(typeof(SOHeader), "OrderComplete", typeof(bool), false, false, false);
+        public static readonly EntityColumn OrderCompleteEntityColumn = new EntityColumn(typeof(SOHeader), "OrderComplete", typeof(bool), true, false, false);
         public static readonly EntityColumn OrderCompleteDateEntityColumn = new EntityColumn(typeof(SOHeader), "OrderCompleteDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn OrderDateEntityColumn = new EntityColumn(typeof(SOHeader), "OrderDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn OrderDueDateEntityColumn = new EntityColumn(typeof(SOHeader), "OrderDueDate", typeof(DateTime), true, false, false);
@@ -56,7 +56,7 @@ namespace Model
         public static readonly EntityColumn SONumEntityColumn = new EntityColumn(typeof(SOHeader), "SONum", typeof(long), true, false, false);
         public static readonly EntityColumn SoNumFullEntityColumn = new EntityColumn(typeof(SOHeader), "SoNumFull", typeof(string), true, false, false);
         public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(SOHeader), "StoreName", typeof(string), true, false, false);
-        public static readonly EntityColumn SubTotalEntityColumn = new EntityColumn(typeof(SOHeader), "SubTotal", typeof(decimal), false, false, false);
+        public static readonly EntityColumn SubTotalEntityColumn = new EntityColumn(typeof(SOHeader), "SubTotal", typeof(decimal), true, false, false);
         public static readonly EntityColumn SubTotalAdjEntityColumn = new EntityColumn(typeof(SOHeader), "SubTotalAdj", typeof(decimal), false, false, false);
         public static readonly EntityColumn TaxEntityColumn = new EntityColumn(typeof(SOHeader), "Tax", typeof(decimal), true, false, false);
         public static readonly EntityColumn TaxGroupIdEntityColumn = new EntityColumn(typeof(SOHeader), "TaxGroupId", typeof(long), true, false, false);
@@ -71,7 +71,7 @@ namespace Model
         public virtual long? CashierId { get { return (long?)GetColumnValue(CashierIdEntityColumn); } set { SetColumnValue(CashierIdEntityColumn, value); } }
         public virtual string CashierUsername { get { return (string)GetColumnValue(CashierUsernameEntityColumn); } set { SetColumnValue(CashierUsernameEntityColumn, value); } }
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public virtual DateTime CreateDate { get { return (DateTime)(GetColumnValue(CreateDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(CreateDateEntityColumn, value); } }
+        public virtual DateTime? CreateDate { get { return (DateTime?)GetColumnValue(CreateDateEntityColumn); } set { SetColumnValue(CreateDateEntityColumn, value); } }
         public virtual string CustNotes { get { return (string)GetColumnValue(CustNotesEntityColumn); } set { SetColumnValue(CustNotesEntityColumn, value); } }
         public virtual string CustomerAddress1 { get { return (string)GetColumnValue(CustomerAddress1EntityColumn); } set { SetColumnValue(CustomerAddress1EntityColumn, value); } }
         public virtual string CustomerAddress2 { get { return (string)GetColumnValue(CustomerAddress2EntityColumn); } set { SetColumnValue(CustomerAddress2EntityColumn, value); } }
@@ -84,21 +84,21 @@ namespace Model
         public virtual string EmployeeUsername { get { return (string)GetColumnValue(EmployeeUsernameEntityColumn); } set { SetColumnValue(EmployeeUsernameEntityColumn, value); } }
         public virtual long? EstimateHeaderId { get { return (long?)GetColumnValue(EstimateHeaderIdEntityColumn); } set { SetColumnValue(EstimateHeaderIdEntityColumn, value); } }
         public virtual bool? FillThroughPO { get { return (bool?)GetColumnValue(FillThroughPOEntityColumn); } set { SetColumnValue(FillThroughPOEntityColumn, value); } }
-        public virtual bool inStock { get { return (bool)(GetColumnValue(inStockEntityColumn) ?? false); } set { SetColumnValue(inStockEntityColumn, value); } }
+        public virtual bool? inStock { get { return (bool?)GetColumnValue(inStockEntityColumn); } set { SetColumnValue(inStockEntityColumn, value); } }
         public virtual long? InvGroupId { get { return (long?)GetColumnValue(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual string InvGroupName { get { return (string)GetColumnValue(InvGroupNameEntityColumn); } set { SetColumnValue(InvGroupNameEntityColumn, value); } }
-        public virtual bool isFilled { get { return (bool)(GetColumnValue(isFilledEntityColumn) ?? false); } set { SetColumnValue(isFilledEntityColumn, value); } }
-        public virtual bool IsInvoice { get { return (bool)(GetColumnValue(IsInvoiceEntityColumn) ?? false); } set { SetColumnValue(IsInvoiceEntityColumn, value); } }
+        public virtual bool? isFilled { get { return (bool?)GetColumnValue(isFilledEntityColumn); } set { SetColumnValue(isFilledEntityColumn, value); } }
+        public virtual bool? IsInvoice { get { return (bool?)GetColumnValue(IsInvoiceEntityColumn); } set { SetColumnValue(IsInvoiceEntityColumn, value); } }
         public virtual bool? IsTaxInclusive { get { return (bool?)GetColumnValue(IsTaxInclusiveEntityColumn); } set { SetColumnValue(IsTaxInclusiveEntityColumn, value); } }
         public virtual bool? IsVoided { get { return (bool?)GetColumnValue(IsVoidedEntityColumn); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
-        public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual DateTime? ModifyDate { get { return (DateTime?)GetColumnValue(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual string Notes1 { get { return (string)GetColumnValue(Notes1EntityColumn); } set { SetColumnValue(Notes1EntityColumn, value); } }
         public virtual string Notes2 { get { return (string)GetColumnValue(Notes2EntityColumn); } set { SetColumnValue(Notes2EntityColumn, value); } }
         public virtual string Notes3 { get { return (string)GetColumnValue(Notes3EntityColumn); } set { SetColumnValue(Notes3EntityColumn, value); } }
         public virtual string Notes4 { get { return (string)GetColumnValue(Notes4EntityColumn); } set { SetColumnValue(Notes4EntityColumn, value); } }
         public virtual string NotesLong { get { return (string)GetColumnValue(NotesLongEntityColumn); } set { SetColumnValue(NotesLongEntityColumn, value); } }
-        public virtual bool OrderComplete { get { return (bool)(GetColumnValue(OrderCompleteEntityColumn) ?? false); } set { SetColumnValue(OrderCompleteEntityColumn, value); } }
+        public virtual bool? OrderComplete { get { return (bool?)GetColumnValue(OrderCompleteEntityColumn); } set { SetColumnValue(OrderCompleteEntityColumn, value); } }
         public virtual DateTime? OrderCompleteDate { get { return (DateTime?)GetColumnValue(OrderCompleteDateEntityColumn); } set { SetColumnValue(OrderCompleteDateEntityColumn, value); } }
         public virtual DateTime? OrderDate { get { return (DateTime?)GetColumnValue(OrderDateEntityColumn); } set { SetColumnValue(OrderDateEntityColumn, value); } }
         public virtual DateTime? OrderDueDate { get { return (DateTime?)GetColumnValue(OrderDueDateEntityColumn); } set { SetColumnValue(OrderDueDateEntityColumn, value); } }
@@ -116,7 +116,7 @@ namespace Model
         public virtual long? SONum { get { return (long?)GetColumnValue(SONumEntityColumn); } set { SetColumnValue(SONumEntityColumn, value); } }
         public virtual string SoNumFull { get { return (string)GetColumnValue(SoNumFullEntityColumn); } set { SetColumnValue(SoNumFullEntityColumn, value); } }
         public virtual string StoreName { get { return (string)GetColumnValue(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }
-        public virtual decimal SubTotal { get { return (decimal)(GetColumnValue(SubTotalEntityColumn) ?? 0m); } set { SetColumnValue(SubTotalEntityColumn, value); } }
+        public virtual decimal? SubTotal { get { return (decimal?)GetColumnValue(SubTotalEntityColumn); } set { SetColumnValue(SubTotalEntityColumn, value); } }
         public virtual decimal SubTotalAdj { get { return (decimal)(GetColumnValue(SubTotalAdjEntityColumn) ?? 0m); } set { SetColumnValue(SubTotalAdjEntityColumn, value); } }
         public virtual decimal? Tax { get { return (decimal?)GetColumnValue(TaxEntityColumn); } set { SetColumnValue(TaxEntityColumn, value); } }
         public virtual long? TaxGroupId { get { return (long?)GetColumnValue(TaxGroupIdEntityColumn); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }

@@ -9,10 +9,10 @@ namespace Model
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(SOPayment), "Id", typeof(long), false, true, true);
         public static readonly EntityColumn AmountEntityColumn = new EntityColumn(typeof(SOPayment), "Amount", typeof(decimal), true, false, false);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(SOPayment), "CompanyCode", typeof(long), true, false, false);
-        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(SOPayment), "CreateDate", typeof(DateTime), false, false, false);
-        public static readonly EntityColumn IsVoidedEntityColumn = new EntityColumn(typeof(SOPayment), "IsVoided", typeof(bool), false, false, false);
+        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(SOPayment), "CreateDate", typeof(DateTime), true, false, false);
+        public static readonly EntityColumn IsVoidedEntityColumn = new EntityColumn(typeof(SOPayment), "IsVoided", typeof(bool), true, false, false);
         public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(SOPayment), "LocationId", typeof(string), true, false, false);
-        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(SOPayment), "ModifyDate", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(SOPayment), "ModifyDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn OfflineCardTypeEntityColumn = new EntityColumn(typeof(SOPayment), "OfflineCardType", typeof(string), true, false, false);
         public static readonly EntityColumn PaymentDateEntityColumn = new EntityColumn(typeof(SOPayment), "PaymentDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn SOIdEntityColumn = new EntityColumn(typeof(SOPayment), "SOId", typeof(long), true, false, false);
@@ -22,10 +22,10 @@ namespace Model
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual decimal? Amount { get { return (decimal?)GetColumnValue(AmountEntityColumn); } set { SetColumnValue(AmountEntityColumn, value); } }
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
-        public virtual DateTime CreateDate { get { return (DateTime)(GetColumnValue(CreateDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(CreateDateEntityColumn, value); } }
-        public virtual bool IsVoided { get { return (bool)(GetColumnValue(IsVoidedEntityColumn) ?? false); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
+        public virtual DateTime? CreateDate { get { return (DateTime?)GetColumnValue(CreateDateEntityColumn); } set { SetColumnValue(CreateDateEntityColumn, value); } }
+        public virtual bool? IsVoided { get { return (bool?)GetColumnValue(IsVoidedEntityColumn); } set { SetColumnValue(IsVoidedEntityColumn, value); } }
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
-        public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual DateTime? ModifyDate { get { return (DateTime?)GetColumnValue(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual string OfflineCardType { get { return (string)GetColumnValue(OfflineCardTypeEntityColumn); } set { SetColumnValue(OfflineCardTypeEntityColumn, value); } }
         public virtual DateTime? PaymentDate { get { return (DateTime?)GetColumnValue(PaymentDateEntityColumn); } set { SetColumnValue(PaymentDateEntityColumn, value); } }
         public virtual long? SOId { get { return (long?)GetColumnValue(SOIdEntityColumn); } set { SetColumnValue(SOIdEntityColumn, value); } }

@@ -7,12 +7,12 @@ namespace Model
     {
         protected SaleCouponStoreDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(SaleCouponStore), "Id", typeof(long), false, true, true);
-        public static readonly EntityColumn ActiveEntityColumn = new EntityColumn(typeof(SaleCouponStore), "Active", typeof(bool), false, false, false);
-        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(SaleCouponStore), "InvGroupId", typeof(long), false, false, false);
+        public static readonly EntityColumn ActiveEntityColumn = new EntityColumn(typeof(SaleCouponStore), "Active", typeof(bool), true, false, false);
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(SaleCouponStore), "InvGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn CouponIdEntityColumn = new EntityColumn(typeof(SaleCouponStore), "CouponId", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
-        public virtual bool Active { get { return (bool)(GetColumnValue(ActiveEntityColumn) ?? false); } set { SetColumnValue(ActiveEntityColumn, value); } }
-        public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public virtual bool? Active { get { return (bool?)GetColumnValue(ActiveEntityColumn); } set { SetColumnValue(ActiveEntityColumn, value); } }
+        public virtual long? InvGroupId { get { return (long?)GetColumnValue(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual long? CouponId { get { return (long?)GetColumnValue(CouponIdEntityColumn); } set { SetColumnValue(CouponIdEntityColumn, value); } }
     }
 

@@ -14,7 +14,7 @@ namespace Model
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ServiceCharge), "InvGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn MaskedCardNumberEntityColumn = new EntityColumn(typeof(ServiceCharge), "MaskedCardNumber", typeof(string), true, false, false);
         public static readonly EntityColumn ServiceTenderIdEntityColumn = new EntityColumn(typeof(ServiceCharge), "ServiceTenderId", typeof(long), true, false, false);
-        public static readonly EntityColumn TimeStampEntityColumn = new EntityColumn(typeof(ServiceCharge), "TimeStamp", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn TimeStampEntityColumn = new EntityColumn(typeof(ServiceCharge), "TimeStamp", typeof(DateTime), true, false, false);
         public static readonly EntityColumn TransNumEntityColumn = new EntityColumn(typeof(ServiceCharge), "TransNum", typeof(string), true, false, false);
         public static readonly EntityColumn VoidedEntityColumn = new EntityColumn(typeof(ServiceCharge), "Voided", typeof(bool), false, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
@@ -25,7 +25,7 @@ namespace Model
         public virtual long? InvGroupId { get { return (long?)GetColumnValue(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual string MaskedCardNumber { get { return (string)GetColumnValue(MaskedCardNumberEntityColumn); } set { SetColumnValue(MaskedCardNumberEntityColumn, value); } }
         public virtual long? ServiceTenderId { get { return (long?)GetColumnValue(ServiceTenderIdEntityColumn); } set { SetColumnValue(ServiceTenderIdEntityColumn, value); } }
-        public virtual DateTime TimeStamp { get { return (DateTime)(GetColumnValue(TimeStampEntityColumn) ?? default(DateTime)); } set { SetColumnValue(TimeStampEntityColumn, value); } }
+        public virtual DateTime? TimeStamp { get { return (DateTime?)GetColumnValue(TimeStampEntityColumn); } set { SetColumnValue(TimeStampEntityColumn, value); } }
         public virtual string TransNum { get { return (string)GetColumnValue(TransNumEntityColumn); } set { SetColumnValue(TransNumEntityColumn, value); } }
         public virtual bool Voided { get { return (bool)(GetColumnValue(VoidedEntityColumn) ?? false); } set { SetColumnValue(VoidedEntityColumn, value); } }
         public virtual ServiceTender ServiceTender { get { return GetParent<ServiceTender>(EntityRelations.ServiceTender_ServiceCharge); } }

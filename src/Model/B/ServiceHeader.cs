@@ -18,7 +18,7 @@ namespace Model
         public static readonly EntityColumn EmployeeUserNameEntityColumn = new EntityColumn(typeof(ServiceHeader), "EmployeeUserName", typeof(string), true, false, false);
         public static readonly EntityColumn EstCompleteDateEntityColumn = new EntityColumn(typeof(ServiceHeader), "EstCompleteDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn EstimateHeaderIdEntityColumn = new EntityColumn(typeof(ServiceHeader), "EstimateHeaderId", typeof(long), true, false, false);
-        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ServiceHeader), "InvGroupId", typeof(long), false, false, false);
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(ServiceHeader), "InvGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn IsCompleteEntityColumn = new EntityColumn(typeof(ServiceHeader), "IsComplete", typeof(bool), true, false, false);
         public static readonly EntityColumn IsPoGeneratedEntityColumn = new EntityColumn(typeof(ServiceHeader), "IsPoGenerated", typeof(bool), true, false, false);
         public static readonly EntityColumn IsTaxInclusiveEntityColumn = new EntityColumn(typeof(ServiceHeader), "IsTaxInclusive", typeof(bool), true, false, false);
@@ -36,13 +36,13 @@ namespace Model
         public static readonly EntityColumn StatusModifyDateEntityColumn = new EntityColumn(typeof(ServiceHeader), "StatusModifyDate", typeof(DateTime), true, false, false);
         public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(ServiceHeader), "StoreName", typeof(string), true, false, false);
         public static readonly EntityColumn SubTotalActualEntityColumn = new EntityColumn(typeof(ServiceHeader), "SubTotalActual", typeof(decimal), true, false, false);
-        public static readonly EntityColumn SubTotalEstimateEntityColumn = new EntityColumn(typeof(ServiceHeader), "SubTotalEstimate", typeof(decimal), false, false, false);
-        public static readonly EntityColumn TaxActualEntityColumn = new EntityColumn(typeof(ServiceHeader), "TaxActual", typeof(decimal), false, false, false);
-        public static readonly EntityColumn TaxEstimateEntityColumn = new EntityColumn(typeof(ServiceHeader), "TaxEstimate", typeof(decimal), false, false, false);
+        public static readonly EntityColumn SubTotalEstimateEntityColumn = new EntityColumn(typeof(ServiceHeader), "SubTotalEstimate", typeof(decimal), true, false, false);
+        public static readonly EntityColumn TaxActualEntityColumn = new EntityColumn(typeof(ServiceHeader), "TaxActual", typeof(decimal), true, false, false);
+        public static readonly EntityColumn TaxEstimateEntityColumn = new EntityColumn(typeof(ServiceHeader), "TaxEstimate", typeof(decimal), true, false, false);
         public static readonly EntityColumn TaxGroupIdEntityColumn = new EntityColumn(typeof(ServiceHeader), "TaxGroupId", typeof(long), true, false, false);
         public static readonly EntityColumn TechnicianCodeEntityColumn = new EntityColumn(typeof(ServiceHeader), "TechnicianCode", typeof(long), true, false, false);
         public static readonly EntityColumn TotalActualEntityColumn = new EntityColumn(typeof(ServiceHeader), "TotalActual", typeof(decimal), true, false, false);
-        public static readonly EntityColumn TotalEstimateEntityColumn = new EntityColumn(typeof(ServiceHeader), "TotalEstimate", typeof(decimal), false, false, false);
+        public static readonly EntityColumn TotalEstimateEntityColumn = new EntityColumn(typeof(ServiceHeader), "TotalEstimate", typeof(decimal), true, false, false);
         public static readonly EntityColumn WkstNameEntityColumn = new EntityColumn(typeof(ServiceHeader), "WkstName", typeof(string), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual string Address1 { get { return (string)GetColumnValue(Address1EntityColumn); } set { SetColumnValue(Address1EntityColumn, value); } }
@@ -55,7 +55,7 @@ namespace Model
         public virtual string EmployeeUserName { get { return (string)GetColumnValue(EmployeeUserNameEntityColumn); } set { SetColumnValue(EmployeeUserNameEntityColumn, value); } }
         public virtual DateTime? EstCompleteDate { get { return (DateTime?)GetColumnValue(EstCompleteDateEntityColumn); } set { SetColumnValue(EstCompleteDateEntityColumn, value); } }
         public virtual long? EstimateHeaderId { get { return (long?)GetColumnValue(EstimateHeaderIdEntityColumn); } set { SetColumnValue(EstimateHeaderIdEntityColumn, value); } }
-        public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public virtual long? InvGroupId { get { return (long?)GetColumnValue(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual bool? IsComplete { get { return (bool?)GetColumnValue(IsCompleteEntityColumn); } set { SetColumnValue(IsCompleteEntityColumn, value); } }
         public virtual bool? IsPoGenerated { get { return (bool?)GetColumnValue(IsPoGeneratedEntityColumn); } set { SetColumnValue(IsPoGeneratedEntityColumn, value); } }
         public virtual bool? IsTaxInclusive { get { return (bool?)GetColumnValue(IsTaxInclusiveEntityColumn); } set { SetColumnValue(IsTaxInclusiveEntityColumn, value); } }
@@ -73,13 +73,13 @@ namespace Model
         public virtual DateTime? StatusModifyDate { get { return (DateTime?)GetColumnValue(StatusModifyDateEntityColumn); } set { SetColumnValue(StatusModifyDateEntityColumn, value); } }
         public virtual string StoreName { get { return (string)GetColumnValue(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }
         public virtual decimal? SubTotalActual { get { return (decimal?)GetColumnValue(SubTotalActualEntityColumn); } set { SetColumnValue(SubTotalActualEntityColumn, value); } }
-        public virtual decimal SubTotalEstimate { get { return (decimal)(GetColumnValue(SubTotalEstimateEntityColumn) ?? 0m); } set { SetColumnValue(SubTotalEstimateEntityColumn, value); } }
-        public virtual decimal TaxActual { get { return (decimal)(GetColumnValue(TaxActualEntityColumn) ?? 0m); } set { SetColumnValue(TaxActualEntityColumn, value); } }
-        public virtual decimal TaxEstimate { get { return (decimal)(GetColumnValue(TaxEstimateEntityColumn) ?? 0m); } set { SetColumnValue(TaxEstimateEntityColumn, value); } }
+        public virtual decimal? SubTotalEstimate { get { return (decimal?)GetColumnValue(SubTotalEstimateEntityColumn); } set { SetColumnValue(SubTotalEstimateEntityColumn, value); } }
+        public virtual decimal? TaxActual { get { return (decimal?)GetColumnValue(TaxActualEntityColumn); } set { SetColumnValue(TaxActualEntityColumn, value); } }
+        public virtual decimal? TaxEstimate { get { return (decimal?)GetColumnValue(TaxEstimateEntityColumn); } set { SetColumnValue(TaxEstimateEntityColumn, value); } }
         public virtual long? TaxGroupId { get { return (long?)GetColumnValue(TaxGroupIdEntityColumn); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }
         public virtual long? TechnicianCode { get { return (long?)GetColumnValue(TechnicianCodeEntityColumn); } set { SetColumnValue(TechnicianCodeEntityColumn, value); } }
         public virtual decimal? TotalActual { get { return (decimal?)GetColumnValue(TotalActualEntityColumn); } set { SetColumnValue(TotalActualEntityColumn, value); } }
-        public virtual decimal TotalEstimate { get { return (decimal)(GetColumnValue(TotalEstimateEntityColumn) ?? 0m); } set { SetColumnValue(TotalEstimateEntityColumn, value); } }
+        public virtual decimal? TotalEstimate { get { return (decimal?)GetColumnValue(TotalEstimateEntityColumn); } set { SetColumnValue(TotalEstimateEntityColumn, value); } }
         public virtual string WkstName { get { return (string)GetColumnValue(WkstNameEntityColumn); } set { SetColumnValue(WkstNameEntityColumn, value); } }
         public virtual Customer Customer { get { return GetParent<Customer>(EntityRelations.Customer_ServiceHeader); } }
         public virtual Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_ServiceHeader); } }
@@ -120,7 +120,7 @@ namespace Model
         public decimal SubTotalActualAdj { get { return (SubTotalActual ?? 0) - (ReceiptDiscAmt ?? 0); } }
         public int DaysIn { get { return StartDate.HasValue ? (DateTime.Now.Date - StartDate.Value.Date).Days : 0; } }
         public bool ServicesComplete { get { return ServiceWorks.All(w => w.IsCompleted == true); } }
-        public decimal TotalPayments { get { return ServiceTenders.Where(t => !t.IsVoided).Sum(t => t.Amount); } }
+        public decimal TotalPayments { get { return ServiceTenders.Where(t => t.IsVoided != true).Sum(t => t.Amount ?? 0); } }
         public decimal TotalDue { get { return (TotalActual ?? 0) - TotalPayments; } }
         public string TechnicianUsername { get { return GetParent<Employee>(EntityRelations.Employee_ServiceHeader_1).UserName; } }
     }

@@ -16,7 +16,7 @@ namespace Model
         public static readonly EntityColumn ItemDescriptor3EntityColumn = new EntityColumn(typeof(ServiceObject), "ItemDescriptor3", typeof(string), true, false, false);
         public static readonly EntityColumn ItemDescriptor4EntityColumn = new EntityColumn(typeof(ServiceObject), "ItemDescriptor4", typeof(string), true, false, false);
         public static readonly EntityColumn ItemDescriptor5EntityColumn = new EntityColumn(typeof(ServiceObject), "ItemDescriptor5", typeof(string), true, false, false);
-        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(ServiceObject), "ModifyDate", typeof(DateTime), false, false, false);
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(ServiceObject), "ModifyDate", typeof(DateTime), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual string Comments { get { return (string)GetColumnValue(CommentsEntityColumn); } set { SetColumnValue(CommentsEntityColumn, value); } }
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
@@ -27,7 +27,7 @@ namespace Model
         public virtual string ItemDescriptor3 { get { return (string)GetColumnValue(ItemDescriptor3EntityColumn); } set { SetColumnValue(ItemDescriptor3EntityColumn, value); } }
         public virtual string ItemDescriptor4 { get { return (string)GetColumnValue(ItemDescriptor4EntityColumn); } set { SetColumnValue(ItemDescriptor4EntityColumn, value); } }
         public virtual string ItemDescriptor5 { get { return (string)GetColumnValue(ItemDescriptor5EntityColumn); } set { SetColumnValue(ItemDescriptor5EntityColumn, value); } }
-        public virtual DateTime ModifyDate { get { return (DateTime)(GetColumnValue(ModifyDateEntityColumn) ?? default(DateTime)); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual DateTime? ModifyDate { get { return (DateTime?)GetColumnValue(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_ServiceObject); } }
         public virtual Customer Customer { get { return GetParent<Customer>(EntityRelations.Customer_ServiceObject); } }
     }
