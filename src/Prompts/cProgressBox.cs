@@ -5,7 +5,6 @@
  * them.
  */
 using System;
-using tGlobalCommonCode;
 using FrontEndV1_4.Helper_Classes;
 
 namespace FrontEndV1_4.Prompts

@@ -5,7 +5,6 @@
  */
 using System;
 using System.Windows.Forms;
-using tGlobalCommonCode;
 using FrontEndV1_4.Helper_Classes;
 
 namespace FrontEndV1_4.Prompts
