@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FrontEndV1_4.ControlClassLibrary;
 
 
 namespace FrontEndV1_4.Helper_Classes

@@ -4,7 +4,6 @@ namespace FrontEndV1_4.Helper_Classes
     using System.Collections.Generic;
     using System.Linq;
 
-    using cDebug = FrontEndV1_4.ControlClassLibrary.cDebug;
 
     public class cTempSOHeader : cDocHeaderBase
     {
