@@ -16,7 +16,7 @@ using IdeaBlade.Util;
 using Model;
 using System.Reflection;
 using System.IO;
-using System.Data.SqlClient;
+using SqlServer.Client;
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
 using System.Runtime.Remoting.Contexts;

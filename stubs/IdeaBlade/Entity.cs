@@ -8,14 +8,15 @@ using System.Reflection.Emit;
 
 namespace IdeaBlade.Persistence
 {
-    public abstract class Entity : DataRow
+    public abstract class Entity : DataRow, System.ComponentModel.INotifyPropertyChanged
     {
         internal bool isNull;
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected Entity(DataRowBuilder rowBuilder) : base(rowBuilder) { }
 
         protected object GetColumnValue(EntityColumn column)
         {
-            var v = this[column.ColumnName];
+            var v = RowState == DataRowState.Deleted ? this[column.ColumnName, DataRowVersion.Original] : this[column.ColumnName];
             return v == DBNull.Value ? null : v;
         }
 
@@ -24,7 +25,9 @@ namespace IdeaBlade.Persistence
             if (isNull) return;
             var c = Table.Columns[column.ColumnName];
             var nv = value == null ? DBNull.Value : Meta.Convert(value, c.DataType);
-            if (!Equals(this[c], nv)) this[c] = nv;
+            if (Equals(this[c], nv)) return;
+            this[c] = nv;
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(column.ColumnName));
         }
 
         public PersistenceManager PersistenceManager { get { return (Table as EntityTable)?.Manager; } }
@@ -51,7 +54,7 @@ namespace IdeaBlade.Persistence
             var t = Table;
             if (RowState == DataRowState.Added) { t.Rows.Remove(this); return; }
             AcceptChanges();
-            t.Rows.Remove(this);
+            if (RowState != DataRowState.Detached) t.Rows.Remove(this);
         }
 
         protected T GetParent<T>(EntityRelation relation) where T : Entity
@@ -127,7 +130,7 @@ namespace IdeaBlade.Persistence
         public bool IsPrimaryKeyColumn { get { return IsPrimaryKey; } }
         public bool IsAutoIdentity { get; private set; }
 
-        public static EntityColumn[] GetEntityColumns(Type entityType) { return Meta.Columns(entityType).ToArray(); }
+        public static System.Collections.ObjectModel.ReadOnlyCollection<EntityColumn> GetEntityColumns(Type entityType) { return Meta.Columns(entityType).AsReadOnly(); }
         public override string ToString() { return ColumnName; }
     }
 
@@ -187,7 +190,7 @@ namespace IdeaBlade.Persistence
             if (pk.Length > 0) PrimaryKey = pk;
         }
         protected override Type GetRowType() { return EntityType; }
-        protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return (DataRow)Activator.CreateInstance(EntityType, builder); }
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return (DataRow)Activator.CreateInstance(EntityType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { builder }, null); }
     }
 
     // entity types, columns and relations found by reflection, and value helpers
@@ -230,7 +233,8 @@ namespace IdeaBlade.Persistence
                 foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
                     if (f.FieldType == typeof(EntityRelation) && f.GetValue(null) != null) list.Add((EntityRelation)f.GetValue(null));
             }
-            return relations = list;
+            if (list.Count > 0) relations = list;
+            return list;
         }
 
         internal static object Convert(object v, Type t)

@@ -112,20 +112,24 @@ namespace IdeaBlade.Persistence
             ServiceOption = other.ServiceOption;
             DefaultSaveOptions = other.DefaultSaveOptions.Clone();
             IsConnected = other.IsConnected;
+            IsLoggedIn = other.IsLoggedIn;
         }
 
         public static PersistenceManager DefaultManager { get { return defaultManager ?? (defaultManager = new PersistenceManager(false)); } }
         public string DataSourceExtension { get; private set; }
         public PersistenceServiceOption ServiceOption { get; private set; }
         public bool IsConnected { get; private set; }
+        public bool IsLoggedIn { get; private set; }
         public SaveOptions DefaultSaveOptions { get; set; }
         public bool EnforceConstraints { get { return cache.EnforceConstraints; } set { cache.EnforceConstraints = value; } }
         public event EventHandler<GetEntitiesCompletedEventArgs> GetEntitiesCompleted;
 
         #region connection
+        public string GetConnectionString() { return IdeaBladeConfig.Instance.ConnectionFor(DataSourceExtension); }
+
         internal DbConnection Open()
         {
-            var c = new SqlServer.Client.SqlConnection(IdeaBladeConfig.Instance.ConnectionFor(DataSourceExtension));
+            var c = new SqlServer.Client.SqlConnection(GetConnectionString());
             try { c.Open(); }
             catch (Exception ex) { c.Dispose(); throw new PersistenceServerException(ex.Message, PersistenceOperation.Connect, ex); }
             return c;
@@ -134,7 +138,7 @@ namespace IdeaBlade.Persistence
         public bool Connect()
         {
             using (Open()) { }
-            IsConnected = true;
+            IsConnected = IsLoggedIn = true;
             return true;
         }
 
@@ -309,13 +313,14 @@ namespace IdeaBlade.Persistence
                 var eq = paged != null ? paged.Query : (EntityQuery)query;
                 var type = eq.EntityType;
                 var t = Table(type);
-                if (paged != null && fetch == FetchStrategy.CacheOnly)
+                var cacheOnly = fetch == FetchStrategy.CacheOnly || (!IsConnected && fetch != FetchStrategy.DataSourceOnly);
+                if (paged != null && cacheOnly)
                 {
                     var page = eq.Order(CachedRows(type).Where(r => eq.Matches(r, this))).Skip(paged.Offset).Take(paged.PageSize).ToList();
                     paged.IsLastPage = page.Count < paged.PageSize;
                     return page;
                 }
-                if (fetch == FetchStrategy.CacheOnly || (!IsConnected && fetch != FetchStrategy.DataSourceOnly && paged == null))
+                if (cacheOnly)
                     return eq.Order(CachedRows(type).Where(r => eq.Matches(r, this))).ToList();
                 CheckConnected(PersistenceOperation.Fetch);
                 var ctx = new SqlCtx();
@@ -702,7 +707,7 @@ namespace IdeaBlade.Persistence
                 if (!IsConnected)
                     throw new PersistenceManagerSaveException(new SaveResult { Exception = new PersistenceServerException("Save failed - This PersistenceManager is not currently connected - Reconnect before attempting to save", PersistenceOperation.Save) });
                 var all = (entities == null ? GetEntities(DataRowState.Added | DataRowState.Modified | DataRowState.Deleted) : entities.Cast<Entity>())
-                    .Where(e => e != null && !e.IsNullEntity && (e.RowState == DataRowState.Added || e.RowState == DataRowState.Modified || e.RowState == DataRowState.Deleted))
+                    .Where(e => e != null && !e.IsNullEntity).Select(Own).Where(e => (e.RowState == DataRowState.Added || e.RowState == DataRowState.Modified || e.RowState == DataRowState.Deleted))
                     .Distinct().ToList();
                 if (all.Count == 0) return new SaveResult { Ok = true, SaveOperation = SaveOperation.None };
                 var order = options.PersistenceOrder != null ? options.PersistenceOrder.ToList() : new List<Type>();
@@ -738,12 +743,33 @@ namespace IdeaBlade.Persistence
                     }
                 }
                 foreach (var e in saved) { tempIds.Remove(e); e.AcceptChanges(); }
+                // what is saved stays saved: checkpoints take the saved rows as they are now
+                var savedSet = new HashSet<Entity>(saved);
+                foreach (var cp in checkpoints)
+                {
+                    foreach (var list in cp.Values) list.RemoveAll(sn => savedSet.Contains(sn.Row));
+                    foreach (var e in saved.Where(x => x.RowState != DataRowState.Detached))
+                    {
+                        var t = (EntityTable)e.Table;
+                        if (!cp.ContainsKey(t)) cp[t] = new List<Snap>();
+                        cp[t].Add(new Snap { Row = e, State = DataRowState.Unchanged, Orig = e.ItemArray, Cur = e.ItemArray });
+                    }
+                }
                 return new SaveResult
                 {
                     Ok = errors.Count == 0, SaveOperation = saved.Count > 0 ? SaveOperation.Normal : SaveOperation.None,
                     EntitiesWithErrors = errors.Count > 0 ? errors : null, SavedEntities = new EntityList<Entity>(saved), Exception = first
                 };
             }
+        }
+
+        // an entity of another manager is saved through this manager's copy of it (as ImportEntities made it)
+        Entity Own(Entity e)
+        {
+            var t = e.Table as EntityTable;
+            if (t == null || t.Manager == this || t.PrimaryKey.Length == 0 || e.RowState == DataRowState.Detached) return e;
+            var mine = Table(e.GetType());
+            return FindRow(mine, Values(e, mine, e.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current), DeletedRowsIfAny(mine)) ?? e;
         }
 
         // parents before children, from the Model's relations
