@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using DevExpress.XtraEditors;
+using System.Windows.Forms;
 using FrontEndV1_4.Settings;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
@@ -172,7 +172,7 @@ namespace FrontEndV1_4
             sb.AppendLine("Workstation " + LocationId + ": " + (hasWkst ? "found" : "MISSING"));
             if (hasWkst && currentWkst.InvGroupId != currentInvGroupId) sb.AppendLine("Workstation belongs to store " + currentWkst.InvGroupId + ", not " + currentInvGroupId);
             if (HasCompany && aCurrentCompany.CompanyCode != CompanyCode) sb.AppendLine("Company record has code " + aCurrentCompany.CompanyCode);
-            XtraMessageBox.Show(sb.ToString(), "Verify Database");
+            MessageBox.Show(sb.ToString(), "Verify Database");
         }
     }
 }

@@ -79,7 +79,7 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
 
             IdeaBlade.Persistence.Rdb.RdbQuery query = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(SaleCouponHeader));
 
-            query.AddClause("InvGroupId", EntityQueryOp.EQ, Helper_Classes.cCompany.currentInvGroupId);
+            query.AddClause("InvGroupId", EntityQueryOp.EQ, cCompany.currentInvGroupId);
             
             query.AddClause("isAutoApply", EntityQueryOp.EQ, false);
             query.AddClause("StartDate", EntityQueryOp.LE, DateTime.Today);
@@ -93,7 +93,7 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
 
             IdeaBlade.Persistence.Rdb.RdbQuery query2 = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(SaleCouponHeader));
 
-            query2.AddClause("InvGroupId", EntityQueryOp.EQ, Helper_Classes.cCompany.currentInvGroupId);
+            query2.AddClause("InvGroupId", EntityQueryOp.EQ, cCompany.currentInvGroupId);
             query2.AddClause("isAutoApply", EntityQueryOp.EQ, false);
             query2.AddClause("AlwaysValid", EntityQueryOp.EQ, true);
             query2.AddClause("IsEnabled", EntityQueryOp.EQ, true);
@@ -109,7 +109,7 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
             IdeaBlade.Persistence.Rdb.RdbQuery query3 = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(SaleCouponHeader));
 
             IdeaBlade.Persistence.Rdb.RdbSubquery query4 = query3.AddSubquery(EntityRelations.SaleCouponHeader_SaleCouponStore);
-            query4.AddClause(SaleCouponStoreDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, Helper_Classes.cCompany.currentInvGroupId);
+            query4.AddClause(SaleCouponStoreDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, cCompany.currentInvGroupId);
             query4.AddClause(SaleCouponStoreDataRow.ActiveEntityColumn, EntityQueryOp.EQ, true);
 
             query3.AddClause(SaleCouponHeaderDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, (object[])null);
@@ -122,7 +122,7 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
             IdeaBlade.Persistence.Rdb.RdbQuery query5 = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(SaleCouponHeader));
 
             IdeaBlade.Persistence.Rdb.RdbSubquery query6 = query5.AddSubquery(EntityRelations.SaleCouponHeader_SaleCouponStore);
-            query6.AddClause(SaleCouponStoreDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, Helper_Classes.cCompany.currentInvGroupId);
+            query6.AddClause(SaleCouponStoreDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, cCompany.currentInvGroupId);
             query6.AddClause(SaleCouponStoreDataRow.ActiveEntityColumn, EntityQueryOp.EQ, true);
 
             query5.AddClause(SaleCouponHeaderDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, (object[])null);
@@ -190,10 +190,10 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
                 findCoupon = findCoupon.Trim();
 
                 EntityList<SaleCouponHeader> saleCouponList = new EntityList<SaleCouponHeader>();
-                saleCouponList.ReplaceRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon(findCoupon, Helper_Classes.cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
-                saleCouponList.AddRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon2(findCoupon, Helper_Classes.cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
-                saleCouponList.AddRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon3(findCoupon, Helper_Classes.cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
-                saleCouponList.AddRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon4(findCoupon, Helper_Classes.cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
+                saleCouponList.ReplaceRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
+                saleCouponList.AddRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon2(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
+                saleCouponList.AddRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon3(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
+                saleCouponList.AddRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon4(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
 
                 if (saleCouponList.Count == 1)
                 {
