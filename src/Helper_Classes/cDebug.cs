@@ -8,6 +8,8 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using FrontEndV1_4.Technician;
+using IdeaBlade.Persistence;
+using System.Linq;
 
 namespace FrontEndV1_4.Helper_Classes
 {
@@ -233,6 +235,19 @@ namespace FrontEndV1_4.Helper_Classes
         public static void journal_Transfer(object pHeader) { Journal(DumpAll("Transfer", pHeader, null)); }
         public static void journal_QtyAudit(object pPersMgr, object pAudit) { Journal(DumpAll("Quantity audit", pAudit, null)); }
         public static void journal_SOPayment(object pPersMgr, object pPayment) { Journal(DumpAll("Sales order payment", pPayment, null)); }
+
+        // The save order of entity types a manager uses, and how many changed entities of each type it holds.
+        public static void LogPersistenceOrder(PersistenceManager pPersMgr)
+        {
+            if (pPersMgr == null) return;
+            StringBuilder sb = new StringBuilder("Persistence order:");
+            IEnumerable order = pPersMgr.DefaultSaveOptions == null ? null : pPersMgr.DefaultSaveOptions.PersistenceOrder;
+            if (order != null) foreach (Type t in order) sb.Append(" ").Append(t.Name);
+            sb.Append(Environment.NewLine).Append("Changed:");
+            foreach (var g in pPersMgr.GetEntities(DataRowState.Added | DataRowState.Modified | DataRowState.Deleted).GroupBy(e => e.GetType().Name))
+                sb.Append(" ").Append(g.Key).Append("=").Append(g.Count());
+            Journal(sb.ToString());
+        }
 
         // Type and primary key of an entity that failed to save.
         public static void LogEntityTypeAndPrimaryKey(object pEntity)
