@@ -11,7 +11,7 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
-using static FrontEndV1_4.Common.ModelInfo;
+using FrontEndV1_4.Common.ModelInfo;
 
 namespace FrontEndV1_4
 {
