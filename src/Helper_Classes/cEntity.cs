@@ -3,7 +3,7 @@ using IdeaBlade.Persistence;
 
 namespace FrontEndV1_4.Helper_Classes
 {
-    public static class cEntity
+    public static partial class cEntity
     {
         // Every added, modified or deleted entity in a manager's cache (what a save would send).
         public static EntityList<Entity> GetChangedEntities(PersistenceManager pPersMgr)
