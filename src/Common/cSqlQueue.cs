@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using FrontEndV1_4.Helper_Classes;
-using IdeaBlade.Util;
 
 namespace FrontEndV1_4.Common
 {
@@ -74,18 +73,6 @@ namespace FrontEndV1_4.Common
             finally { lock (sync) running = false; }
         }
 
-        private static void Execute(string pSql)
-        {
-            string connection = IdeaBladeConfig.Instance.RdbKeys.First(k => k.Name == "default").Connection;
-            using (SqlServer.Client.SqlConnection c = new SqlServer.Client.SqlConnection(connection))
-            {
-                c.Open();
-                using (var cmd = c.CreateCommand())
-                {
-                    cmd.CommandText = pSql;
-                    cmd.ExecuteNonQuery();
-                }
-            }
-        }
+        private static void Execute(string pSql) { cSqlConnection.Execute("default", pSql); }
     }
 }
