@@ -1,0 +1,23 @@
+using System;
+using IdeaBlade.Persistence;
+
+namespace Model
+{
+    public abstract partial class CategoriesDataRow : Entity
+    {
+        protected CategoriesDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static readonly EntityColumn CategoryCodeEntityColumn = new EntityColumn(typeof(Categories), "CategoryCode", typeof(long), false, true, true);
+        public static readonly EntityColumn CategoryNameEntityColumn = new EntityColumn(typeof(Categories), "CategoryName", typeof(string), true, false, false);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Categories), "CompanyCode", typeof(long), true, false, false);
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(Categories), "ModifyDate", typeof(DateTime), true, false, false);
+        public virtual long CategoryCode { get { return (long)(GetColumnValue(CategoryCodeEntityColumn) ?? 0L); } set { SetColumnValue(CategoryCodeEntityColumn, value); } }
+        public virtual string CategoryName { get { return (string)GetColumnValue(CategoryNameEntityColumn); } set { SetColumnValue(CategoryNameEntityColumn, value); } }
+        public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public virtual DateTime? ModifyDate { get { return (DateTime?)GetColumnValue(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+    }
+
+    public partial class Categories : CategoriesDataRow
+    {
+        public Categories(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using IdeaBlade.Persistence;
+
+namespace Model
+{
+    public abstract partial class InvGroupDataRow : Entity
+    {
+        protected InvGroupDataRow(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(InvGroup), "InvGroupId", typeof(long), false, true, true);
+        public static readonly EntityColumn Address1EntityColumn = new EntityColumn(typeof(InvGroup), "Address1", typeof(string), true, false, false);
+        public static readonly EntityColumn AddressIdEntityColumn = new EntityColumn(typeof(InvGroup), "AddressId", typeof(long), true, false, false);
+        public static readonly EntityColumn CanReceiveDefectiveTransfersEntityColumn = new EntityColumn(typeof(InvGroup), "CanReceiveDefectiveTransfers", typeof(bool), true, false, false);
+        public static readonly EntityColumn CityStateZipEntityColumn = new EntityColumn(typeof(InvGroup), "CityStateZip", typeof(string), true, false, false);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(InvGroup), "CompanyCode", typeof(long), true, false, false);
+        public static readonly EntityColumn DisallowStoreCreditEntityColumn = new EntityColumn(typeof(InvGroup), "DisallowStoreCredit", typeof(bool), true, false, false);
+        public static readonly EntityColumn DisplayNameEntityColumn = new EntityColumn(typeof(InvGroup), "DisplayName", typeof(string), true, false, false);
+        public static readonly EntityColumn IsWarehouseEntityColumn = new EntityColumn(typeof(InvGroup), "IsWarehouse", typeof(bool), true, false, false);
+        public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(InvGroup), "ModifyDate", typeof(DateTime), true, false, false);
+        public static readonly EntityColumn PhoneEntityColumn = new EntityColumn(typeof(InvGroup), "Phone", typeof(string), true, false, false);
+        public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public virtual string Address1 { get { return (string)GetColumnValue(Address1EntityColumn); } set { SetColumnValue(Address1EntityColumn, value); } }
+        public virtual long? AddressId { get { return (long?)GetColumnValue(AddressIdEntityColumn); } set { SetColumnValue(AddressIdEntityColumn, value); } }
+        public virtual bool? CanReceiveDefectiveTransfers { get { return (bool?)GetColumnValue(CanReceiveDefectiveTransfersEntityColumn); } set { SetColumnValue(CanReceiveDefectiveTransfersEntityColumn, value); } }
+        public virtual string CityStateZip { get { return (string)GetColumnValue(CityStateZipEntityColumn); } set { SetColumnValue(CityStateZipEntityColumn, value); } }
+        public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public virtual bool? DisallowStoreCredit { get { return (bool?)GetColumnValue(DisallowStoreCreditEntityColumn); } set { SetColumnValue(DisallowStoreCreditEntityColumn, value); } }
+        public virtual string DisplayName { get { return (string)GetColumnValue(DisplayNameEntityColumn); } set { SetColumnValue(DisplayNameEntityColumn, value); } }
+        public virtual bool? IsWarehouse { get { return (bool?)GetColumnValue(IsWarehouseEntityColumn); } set { SetColumnValue(IsWarehouseEntityColumn, value); } }
+        public virtual DateTime? ModifyDate { get { return (DateTime?)GetColumnValue(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual string Phone { get { return (string)GetColumnValue(PhoneEntityColumn); } set { SetColumnValue(PhoneEntityColumn, value); } }
+        public virtual Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_InvGroup); } }
+        public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_InvGroup); } }
+        public virtual ReadOnlyEntityList<CompanyLocation> CompanyLocations { get { return GetChildren<CompanyLocation>(EntityRelations.InvGroup_CompanyLocation); } }
+        public virtual ReadOnlyEntityList<EmployeeAssignStore> EmployeeAssignStores { get { return GetChildren<EmployeeAssignStore>(EntityRelations.InvGroup_EmployeeAssignStore); } }
+    }
+
+    public partial class InvGroup : InvGroupDataRow
+    {
+        public InvGroup(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+    }
+}
