@@ -52,5 +52,23 @@ namespace Model
     public partial class AccountAudit : AccountAuditDataRow
     {
         public AccountAudit(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static AccountAudit Create(PersistenceManager pm, long? companyCode, long? customerCode, string customerFullName, long? invGroupId, string storeName, string locationId, string storeNum, long? employeeId, string username, string programName)
+        {
+            var e = pm.CreateEntity<AccountAudit>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.CustomerCode = customerCode;
+            e.CustomerFullName = customerFullName;
+            e.InvGroupId = invGroupId;
+            e.StoreName = storeName;
+            e.LocationId = locationId;
+            e.StoreNum = storeNum;
+            e.EmployeeId = employeeId;
+            e.Username = username;
+            e.ProgramName = programName;
+            e.TimeStamp = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
     }
 }

@@ -27,10 +27,12 @@ namespace Model
         public virtual string Zip { get { return (string)GetColumnValue(ZipEntityColumn); } set { SetColumnValue(ZipEntityColumn, value); } }
         public virtual long? ZipId { get { return (long?)GetColumnValue(ZipIdEntityColumn); } set { SetColumnValue(ZipIdEntityColumn, value); } }
         public virtual ZipCodes ZipCodes { get { return GetParent<ZipCodes>(EntityRelations.ZipCodes_Addresses); } }
+        public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_Addresses); } }
     }
 
     public partial class Addresses : AddressesDataRow
     {
         public Addresses(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public string CityStateZip { get { return (City + ", " + State + " " + Zip).Trim(' ', ','); } }
     }
 }

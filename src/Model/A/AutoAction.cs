@@ -37,5 +37,16 @@ namespace Model
     public partial class AutoAction : AutoActionDataRow
     {
         public AutoAction(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static AutoAction Create(PersistenceManager pm, long? companyCode, string locationId, int programName)
+        {
+            var e = pm.CreateEntity<AutoAction>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.LocationId = locationId;
+            e.ProgramName = programName;
+            e.Active = true;
+            e.AddToManager();
+            return e;
+        }
     }
 }

@@ -23,5 +23,17 @@ namespace Model
     public partial class AutoActionAudit : AutoActionAuditDataRow
     {
         public AutoActionAudit(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static AutoActionAudit Create(PersistenceManager pm, long actionId, long? companyCode, string description, string result, DateTime timeStamp)
+        {
+            var e = pm.CreateEntity<AutoActionAudit>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.ActionId = actionId;
+            e.CompanyCode = companyCode;
+            e.Description = description;
+            e.Result = result;
+            e.TimeStamp = timeStamp;
+            e.AddToManager();
+            return e;
+        }
     }
 }

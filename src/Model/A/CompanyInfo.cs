@@ -1,5 +1,8 @@
 using System;
+using System.Data;
+using System.Security.Principal;
 using IdeaBlade.Persistence;
+using SqlServer.Client;
 
 namespace Model
 {
@@ -43,5 +46,16 @@ namespace Model
     public partial class CompanyInfo : CompanyInfoDataRow
     {
         public CompanyInfo(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        // server method: args { procedure name } -> the first value of its first result row
+        public static object ExecuteStoredProcedureWithReturn_NoParameters(IPrincipal principal, PersistenceManager pm, params object[] args)
+        {
+            using (var conn = new SqlConnection(pm.GetConnectionString()))
+            {
+                conn.Open();
+                var cmd = new SqlCommand((string)args[0], conn) { CommandType = CommandType.StoredProcedure };
+                var v = cmd.ExecuteScalar();
+                return v == DBNull.Value ? null : v;
+            }
+        }
     }
 }

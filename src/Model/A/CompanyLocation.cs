@@ -45,6 +45,7 @@ namespace Model
         public virtual string ValidationKey { get { return (string)GetColumnValue(ValidationKeyEntityColumn); } set { SetColumnValue(ValidationKeyEntityColumn, value); } }
         public virtual string ValidationKeyHO { get { return (string)GetColumnValue(ValidationKeyHOEntityColumn); } set { SetColumnValue(ValidationKeyHOEntityColumn, value); } }
         public virtual InvGroup InvGroup { get { return GetParent<InvGroup>(EntityRelations.InvGroup_CompanyLocation); } }
+        public virtual Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_CompanyLocation); } }
     }
 
     public partial class CompanyLocation : CompanyLocationDataRow

@@ -13,7 +13,6 @@ namespace Model
         public static readonly EntityColumn AllowOnAccountEntityColumn = new EntityColumn(typeof(Customer), "AllowOnAccount", typeof(bool), true, false, false);
         public static readonly EntityColumn BillingTermsEntityColumn = new EntityColumn(typeof(Customer), "BillingTerms", typeof(string), true, false, false);
         public static readonly EntityColumn CityEntityColumn = new EntityColumn(typeof(Customer), "City", typeof(string), true, false, false);
-        public static readonly EntityColumn CityStateZipEntityColumn = new EntityColumn(typeof(Customer), "CityStateZip", typeof(string), true, false, false);
         public static readonly EntityColumn CompanyEntityColumn = new EntityColumn(typeof(Customer), "Company", typeof(string), true, false, false);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Customer), "CompanyCode", typeof(long), true, false, false);
         public static readonly EntityColumn CountryEntityColumn = new EntityColumn(typeof(Customer), "Country", typeof(string), true, false, false);
@@ -27,14 +26,12 @@ namespace Model
         public static readonly EntityColumn ExtIdEntityColumn = new EntityColumn(typeof(Customer), "ExtId", typeof(string), true, false, false);
         public static readonly EntityColumn FaxEntityColumn = new EntityColumn(typeof(Customer), "Fax", typeof(string), true, false, false);
         public static readonly EntityColumn FirstNameEntityColumn = new EntityColumn(typeof(Customer), "FirstName", typeof(string), true, false, false);
-        public static readonly EntityColumn FullNameEntityColumn = new EntityColumn(typeof(Customer), "FullName", typeof(string), true, false, false);
         public static readonly EntityColumn GlobalDiscPercEntityColumn = new EntityColumn(typeof(Customer), "GlobalDiscPerc", typeof(decimal), true, false, false);
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(Customer), "Inactive", typeof(bool), true, false, false);
         public static readonly EntityColumn InvGroupIdLastEntityColumn = new EntityColumn(typeof(Customer), "InvGroupIdLast", typeof(long), true, false, false);
         public static readonly EntityColumn IsCatgDiscEntityColumn = new EntityColumn(typeof(Customer), "IsCatgDisc", typeof(bool), true, false, false);
         public static readonly EntityColumn IsGlobalDiscEntityColumn = new EntityColumn(typeof(Customer), "IsGlobalDisc", typeof(bool), true, false, false);
         public static readonly EntityColumn IsTaxExemptEntityColumn = new EntityColumn(typeof(Customer), "IsTaxExempt", typeof(bool), true, false, false);
-        public static readonly EntityColumn Last_FirstNameEntityColumn = new EntityColumn(typeof(Customer), "Last_FirstName", typeof(string), true, false, false);
         public static readonly EntityColumn LastNameEntityColumn = new EntityColumn(typeof(Customer), "LastName", typeof(string), true, false, false);
         public static readonly EntityColumn MobileEntityColumn = new EntityColumn(typeof(Customer), "Mobile", typeof(string), true, false, false);
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(Customer), "ModifyDate", typeof(DateTime), true, false, false);
@@ -76,7 +73,6 @@ namespace Model
         public virtual bool? AllowOnAccount { get { return (bool?)GetColumnValue(AllowOnAccountEntityColumn); } set { SetColumnValue(AllowOnAccountEntityColumn, value); } }
         public virtual string BillingTerms { get { return (string)GetColumnValue(BillingTermsEntityColumn); } set { SetColumnValue(BillingTermsEntityColumn, value); } }
         public virtual string City { get { return (string)GetColumnValue(CityEntityColumn); } set { SetColumnValue(CityEntityColumn, value); } }
-        public virtual string CityStateZip { get { return (string)GetColumnValue(CityStateZipEntityColumn); } set { SetColumnValue(CityStateZipEntityColumn, value); } }
         public virtual string Company { get { return (string)GetColumnValue(CompanyEntityColumn); } set { SetColumnValue(CompanyEntityColumn, value); } }
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual string Country { get { return (string)GetColumnValue(CountryEntityColumn); } set { SetColumnValue(CountryEntityColumn, value); } }
@@ -90,14 +86,12 @@ namespace Model
         public virtual string ExtId { get { return (string)GetColumnValue(ExtIdEntityColumn); } set { SetColumnValue(ExtIdEntityColumn, value); } }
         public virtual string Fax { get { return (string)GetColumnValue(FaxEntityColumn); } set { SetColumnValue(FaxEntityColumn, value); } }
         public virtual string FirstName { get { return (string)GetColumnValue(FirstNameEntityColumn); } set { SetColumnValue(FirstNameEntityColumn, value); } }
-        public virtual string FullName { get { return (string)GetColumnValue(FullNameEntityColumn); } set { SetColumnValue(FullNameEntityColumn, value); } }
         public virtual decimal? GlobalDiscPerc { get { return (decimal?)GetColumnValue(GlobalDiscPercEntityColumn); } set { SetColumnValue(GlobalDiscPercEntityColumn, value); } }
         public virtual bool? Inactive { get { return (bool?)GetColumnValue(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public virtual long? InvGroupIdLast { get { return (long?)GetColumnValue(InvGroupIdLastEntityColumn); } set { SetColumnValue(InvGroupIdLastEntityColumn, value); } }
         public virtual bool? IsCatgDisc { get { return (bool?)GetColumnValue(IsCatgDiscEntityColumn); } set { SetColumnValue(IsCatgDiscEntityColumn, value); } }
         public virtual bool? IsGlobalDisc { get { return (bool?)GetColumnValue(IsGlobalDiscEntityColumn); } set { SetColumnValue(IsGlobalDiscEntityColumn, value); } }
         public virtual bool? IsTaxExempt { get { return (bool?)GetColumnValue(IsTaxExemptEntityColumn); } set { SetColumnValue(IsTaxExemptEntityColumn, value); } }
-        public virtual string Last_FirstName { get { return (string)GetColumnValue(Last_FirstNameEntityColumn); } set { SetColumnValue(Last_FirstNameEntityColumn, value); } }
         public virtual string LastName { get { return (string)GetColumnValue(LastNameEntityColumn); } set { SetColumnValue(LastNameEntityColumn, value); } }
         public virtual string Mobile { get { return (string)GetColumnValue(MobileEntityColumn); } set { SetColumnValue(MobileEntityColumn, value); } }
         public virtual DateTime? ModifyDate { get { return (DateTime?)GetColumnValue(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
@@ -139,5 +133,12 @@ namespace Model
     public partial class Customer : CustomerDataRow
     {
         public Customer(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public string FullName { get { return ((FirstName ?? "") + " " + (LastName ?? "")).Trim(); } }
+        public string Last_FirstName { get { return string.IsNullOrEmpty(FirstName) ? (LastName ?? "") : (LastName ?? "") + ", " + FirstName; } }
+        public string CityStateZip { get { return (City + ", " + State + " " + Zip).Trim(' ', ','); } }
+        public bool? usePriceLevel { get { return UsePriceLevel; } }
+        public int? custPriceLevel { get { return CustPriceLevel; } }
+        public decimal? globalDiscPerc { get { return GlobalDiscPerc; } }
+        public decimal? onAccountBalance { get { return OnAccountBalance; } set { OnAccountBalance = value; } }
     }
 }

@@ -19,5 +19,6 @@ namespace Model
     public partial class Departments : DepartmentsDataRow
     {
         public Departments(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public bool isSelected { get; set; }
     }
 }

@@ -29,5 +29,29 @@ namespace Model
     public partial class DocComment : DocCommentDataRow
     {
         public DocComment(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static DocComment Create_So(PersistenceManager pm, long? companyCode, long soHeaderId, long? employeeId, DateTime timeStamp)
+        {
+            var e = Create(pm, companyCode, employeeId, timeStamp);
+            e.SoHeaderId = soHeaderId;
+            return e;
+        }
+
+        public static DocComment Create_Service(PersistenceManager pm, long? companyCode, long serviceHeaderId, long? employeeId, DateTime timeStamp)
+        {
+            var e = Create(pm, companyCode, employeeId, timeStamp);
+            e.ServiceHeaderId = serviceHeaderId;
+            return e;
+        }
+
+        private static DocComment Create(PersistenceManager pm, long? companyCode, long? employeeId, DateTime timeStamp)
+        {
+            var e = pm.CreateEntity<DocComment>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.EmployeeId = employeeId;
+            e.TimeStamp = timeStamp;
+            e.AddToManager();
+            return e;
+        }
     }
 }

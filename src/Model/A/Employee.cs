@@ -45,5 +45,6 @@ namespace Model
     public partial class Employee : EmployeeDataRow
     {
         public Employee(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public bool isNullEntity() { return IsNullEntity; }
     }
 }

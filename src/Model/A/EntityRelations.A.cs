@@ -48,5 +48,7 @@ namespace Model
         public static readonly EntityRelation ReceivingDetail_InvSN = new EntityRelation("ReceivingDetail_InvSN", new[] { ReceivingDetailDataRow.IdEntityColumn }, new[] { InvSNDataRow.ReceiveDetailIdEntityColumn });
         public static readonly EntityRelation ServiceObject_InvSN = new EntityRelation("ServiceObject_InvSN", new[] { ServiceObjectDataRow.IdEntityColumn }, new[] { InvSNDataRow.ServiceObjectIdEntityColumn });
         public static readonly EntityRelation TransferDetail_InvSN = new EntityRelation("TransferDetail_InvSN", new[] { TransferDetailDataRow.IdEntityColumn }, new[] { InvSNDataRow.TransferDetailIdEntityColumn });
+        public static readonly EntityRelation CompanyInfo_Addresses = new EntityRelation("CompanyInfo_Addresses", new[] { CompanyInfoDataRow.CompanyCodeEntityColumn }, new[] { AddressesDataRow.CompanyCodeEntityColumn });
+        public static readonly EntityRelation Addresses_CompanyLocation = new EntityRelation("Addresses_CompanyLocation", new[] { AddressesDataRow.AddressIdEntityColumn }, new[] { CompanyLocationDataRow.AddressIdEntityColumn });
     }
 }

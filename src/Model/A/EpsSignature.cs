@@ -33,5 +33,19 @@ namespace Model
     public partial class EpsSignature : EpsSignatureDataRow
     {
         public EpsSignature(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static EpsSignature Create(PersistenceManager pm, long? companyCode, long? invGroupId, string signatureData, int x, int y, long? receiptChargeId, DateTime timeStamp)
+        {
+            var e = pm.CreateEntity<EpsSignature>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.CompanyCode = companyCode;
+            e.InvGroupId = invGroupId;
+            e.SignatureData = signatureData;
+            e.X = x;
+            e.Y = y;
+            e.ReceiptChargeId = receiptChargeId;
+            e.TimeStamp = timeStamp;
+            e.AddToManager();
+            return e;
+        }
     }
 }

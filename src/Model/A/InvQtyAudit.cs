@@ -43,5 +43,19 @@ namespace Model
     public partial class InvQtyAudit : InvQtyAuditDataRow
     {
         public InvQtyAudit(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public static InvQtyAudit Create(PersistenceManager pm, long invStoreQtyId, long qtyOld, long qtyChange, long? companyCode, long employeeId)
+        {
+            var e = pm.CreateEntity<InvQtyAudit>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.InvStoreQtyId = invStoreQtyId;
+            e.QtyOld = qtyOld;
+            e.QtyChange = qtyChange;
+            e.QtyNew = qtyOld + qtyChange;
+            e.CompanyCode = companyCode;
+            e.EmployeeId = employeeId;
+            e.TimeStamp = DateTime.Now;
+            e.AddToManager();
+            return e;
+        }
     }
 }
