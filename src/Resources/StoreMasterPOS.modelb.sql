@@ -413,6 +413,7 @@ CREATE TABLE IF NOT EXISTS `ReceivingDetail` (
   `printPickTicket` TINYINT(1) NULL,
   `Quantity` DECIMAL(19,4) NULL,
   `ReceivingNum` BIGINT NULL,
+  `ReceiveDateTime` DATETIME(3) NULL,
   PRIMARY KEY (`Id`)
 );
 

@@ -20,6 +20,7 @@ namespace Model
         public static readonly EntityColumn printPickTicketEntityColumn = new EntityColumn(typeof(ReceivingDetail), "printPickTicket", typeof(bool), false, false, false);
         public static readonly EntityColumn QuantityEntityColumn = new EntityColumn(typeof(ReceivingDetail), "Quantity", typeof(decimal), true, false, false);
         public static readonly EntityColumn ReceivingNumEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ReceivingNum", typeof(long), true, false, false);
+        public static readonly EntityColumn ReceiveDateTimeEntityColumn = new EntityColumn(typeof(ReceivingDetail), "ReceiveDateTime", typeof(DateTime), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual decimal? Cost { get { return (decimal?)GetColumnValue(CostEntityColumn); } set { SetColumnValue(CostEntityColumn, value); } }
         public virtual decimal? ExtCost { get { return (decimal?)GetColumnValue(ExtCostEntityColumn); } set { SetColumnValue(ExtCostEntityColumn, value); } }
@@ -34,6 +35,7 @@ namespace Model
         public virtual bool printPickTicket { get { return (bool)(GetColumnValue(printPickTicketEntityColumn) ?? false); } set { SetColumnValue(printPickTicketEntityColumn, value); } }
         public virtual decimal? Quantity { get { return (decimal?)GetColumnValue(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public virtual long? ReceivingNum { get { return (long?)GetColumnValue(ReceivingNumEntityColumn); } set { SetColumnValue(ReceivingNumEntityColumn, value); } }
+        public virtual DateTime? ReceiveDateTime { get { return (DateTime?)GetColumnValue(ReceiveDateTimeEntityColumn); } set { SetColumnValue(ReceiveDateTimeEntityColumn, value); } }
         public virtual ReceivingHeader ReceivingHeader { get { return GetParent<ReceivingHeader>(EntityRelations.ReceivingHeader_ReceivingDetail); } }
         public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_ReceivingDetail); } }
     }
