@@ -125,9 +125,11 @@ namespace IdeaBlade.Persistence
         public event EventHandler<GetEntitiesCompletedEventArgs> GetEntitiesCompleted;
 
         #region connection
+        public string GetConnectionString() { return IdeaBladeConfig.Instance.ConnectionFor(DataSourceExtension); }
+
         internal DbConnection Open()
         {
-            var c = new SqlServer.Client.SqlConnection(IdeaBladeConfig.Instance.ConnectionFor(DataSourceExtension));
+            var c = new SqlServer.Client.SqlConnection(GetConnectionString());
             try { c.Open(); }
             catch (Exception ex) { c.Dispose(); throw new PersistenceServerException(ex.Message, PersistenceOperation.Connect, ex); }
             return c;
@@ -441,6 +443,7 @@ namespace IdeaBlade.Persistence
         Dictionary<string, Entity> DeletedRows(EntityTable t)
         {
             var d = new Dictionary<string, Entity>();
+            if (!t.MayHaveDeleted) return d;
             foreach (Entity r in t.Select(null, null, DataViewRowState.Deleted))
                 d[string.Join("|", t.PrimaryKey.Select(c => Meta.Key(r[c, DataRowVersion.Original])))] = r;
             return d;
@@ -741,6 +744,18 @@ namespace IdeaBlade.Persistence
                     }
                 }
                 foreach (var e in saved) { tempIds.Remove(e); e.AcceptChanges(); }
+                // what is saved stays saved: checkpoints take the saved rows as they are now
+                var savedSet = new HashSet<Entity>(saved);
+                foreach (var cp in checkpoints)
+                {
+                    foreach (var list in cp.Values) list.RemoveAll(sn => savedSet.Contains(sn.Row));
+                    foreach (var e in saved.Where(x => x.RowState != DataRowState.Detached))
+                    {
+                        var t = (EntityTable)e.Table;
+                        if (!cp.ContainsKey(t)) cp[t] = new List<Snap>();
+                        cp[t].Add(new Snap { Row = e, State = DataRowState.Unchanged, Orig = e.ItemArray, Cur = e.ItemArray });
+                    }
+                }
                 return new SaveResult
                 {
                     Ok = errors.Count == 0, SaveOperation = saved.Count > 0 ? SaveOperation.Normal : SaveOperation.None,
