@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using IdeaBlade.Persistence;
-using IdeaBlade.Util;
 
 namespace Model
 {
@@ -16,17 +14,6 @@ namespace Model
     // SQL run by the server methods of the entities, on the database of the given manager, with parameters for values
     internal static class ModelSql
     {
-        // the connection string of the manager's data source key: the key itself, else default_<key>, else default
-        private static string ConnectionString(PersistenceManager pm)
-        {
-            var keys = IdeaBladeConfig.Instance.RdbKeys;
-            string key = pm.DataSourceExtension ?? "default";
-            var k = keys.FirstOrDefault(x => string.Equals(x.Name, key, StringComparison.OrdinalIgnoreCase))
-                ?? keys.FirstOrDefault(x => string.Equals(x.Name, "default_" + key, StringComparison.OrdinalIgnoreCase))
-                ?? keys.First(x => x.Name == "default");
-            return k.Connection;
-        }
-
         private static SqlServer.Client.SqlCommand Command(SqlServer.Client.SqlConnection conn, string sql, object[] nameValues)
         {
             var cmd = new SqlServer.Client.SqlCommand(sql, conn);
@@ -37,7 +24,7 @@ namespace Model
 
         public static int Execute(PersistenceManager pm, string sql, params object[] nameValues)
         {
-            using (var conn = new SqlServer.Client.SqlConnection(ConnectionString(pm)))
+            using (var conn = new SqlServer.Client.SqlConnection(pm.GetConnectionString()))
             {
                 conn.Open();
                 return Command(conn, sql, nameValues).ExecuteNonQuery();
@@ -46,7 +33,7 @@ namespace Model
 
         public static object Scalar(PersistenceManager pm, string sql, params object[] nameValues)
         {
-            using (var conn = new SqlServer.Client.SqlConnection(ConnectionString(pm)))
+            using (var conn = new SqlServer.Client.SqlConnection(pm.GetConnectionString()))
             {
                 conn.Open();
                 var v = Command(conn, sql, nameValues).ExecuteScalar();
@@ -56,7 +43,7 @@ namespace Model
 
         public static int Procedure(PersistenceManager pm, string name, IEnumerable<System.Data.SqlClient.SqlParameter> parameters)
         {
-            using (var conn = new SqlServer.Client.SqlConnection(ConnectionString(pm)))
+            using (var conn = new SqlServer.Client.SqlConnection(pm.GetConnectionString()))
             {
                 conn.Open();
                 var cmd = new SqlServer.Client.SqlCommand(name, conn);
