@@ -63,9 +63,6 @@ namespace Model
         public static readonly EntityRelation POHeader_POHeader = new EntityRelation("POHeader_POHeader", new[] { POHeaderDataRow.IdEntityColumn }, new[] { POHeaderDataRow.CombinedPOIdEntityColumn });
         public static readonly EntityRelation Inventory_PackagesItem = new EntityRelation("Inventory_PackagesItem", new[] { InventoryDataRow.ItemNumEntityColumn }, new[] { PackagesItemDataRow.ItemNumEntityColumn });
         public static readonly EntityRelation Inventory_RequestStockDetail = new EntityRelation("Inventory_RequestStockDetail", new[] { InventoryDataRow.ItemNumEntityColumn }, new[] { RequestStockDetailDataRow.ItemNumEntityColumn });
-        public static readonly EntityRelation ReceiptDetail_InvSN = new EntityRelation("ReceiptDetail_InvSN", new[] { ReceiptDetailDataRow.IdEntityColumn }, new[] { InvSNDataRow.ReceiptDetailIdEntityColumn });
-        public static readonly EntityRelation ReceivingDetail_InvSN = new EntityRelation("ReceivingDetail_InvSN", new[] { ReceivingDetailDataRow.IdEntityColumn }, new[] { InvSNDataRow.ReceiveDetailIdEntityColumn });
         public static readonly EntityRelation SaleCouponHeader_SaleCouponItems = new EntityRelation("SaleCouponHeader_SaleCouponItems", new[] { SaleCouponHeaderDataRow.IdEntityColumn }, new[] { SaleCouponItemsDataRow.CouponIdEntityColumn });
-        public static readonly EntityRelation Role_EmployeeRole = new EntityRelation("Role_EmployeeRole", new[] { RoleDataRow.IdEntityColumn }, new[] { EmployeeRoleDataRow.RoleIdEntityColumn });
     }
 }
