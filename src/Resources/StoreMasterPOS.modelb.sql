@@ -1147,3 +1147,150 @@ CREATE TABLE IF NOT EXISTS `WebOrderShipping` (
   `WebOrderHeaderId` BIGINT NULL,
   PRIMARY KEY (`Id`)
 );
+
+-- ModifyDate follows every insert and change of a row (the local copy and the cache merge read it); one trigger a batch
+GO
+CREATE TRIGGER IF NOT EXISTS `Inventory_ModifyDate_ins` BEFORE INSERT ON `Inventory` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `Inventory_ModifyDate_upd` BEFORE UPDATE ON `Inventory` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `InvStoreQuantity_ModifyDate_ins` BEFORE INSERT ON `InvStoreQuantity` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `InvStoreQuantity_ModifyDate_upd` BEFORE UPDATE ON `InvStoreQuantity` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `InvVend_ModifyDate_ins` BEFORE INSERT ON `InvVend` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `InvVend_ModifyDate_upd` BEFORE UPDATE ON `InvVend` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `InvWebField_ModifyDate_ins` BEFORE INSERT ON `InvWebField` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `InvWebField_ModifyDate_upd` BEFORE UPDATE ON `InvWebField` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `PODetail_ModifyDate_ins` BEFORE INSERT ON `PODetail` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `PODetail_ModifyDate_upd` BEFORE UPDATE ON `PODetail` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `POHeader_ModifyDate_ins` BEFORE INSERT ON `POHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `POHeader_ModifyDate_upd` BEFORE UPDATE ON `POHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `PackagesGroup_ModifyDate_ins` BEFORE INSERT ON `PackagesGroup` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `PackagesGroup_ModifyDate_upd` BEFORE UPDATE ON `PackagesGroup` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptDetail_ModifyDate_ins` BEFORE INSERT ON `ReceiptDetail` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptDetail_ModifyDate_upd` BEFORE UPDATE ON `ReceiptDetail` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptHeader_ModifyDate_ins` BEFORE INSERT ON `ReceiptHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptHeader_ModifyDate_upd` BEFORE UPDATE ON `ReceiptHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceivingHeader_ModifyDate_ins` BEFORE INSERT ON `ReceivingHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceivingHeader_ModifyDate_upd` BEFORE UPDATE ON `ReceivingHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `RequestStockHeader_ModifyDate_ins` BEFORE INSERT ON `RequestStockHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `RequestStockHeader_ModifyDate_upd` BEFORE UPDATE ON `RequestStockHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `Role_ModifyDate_ins` BEFORE INSERT ON `Role` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `Role_ModifyDate_upd` BEFORE UPDATE ON `Role` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `RoleRights_ModifyDate_ins` BEFORE INSERT ON `RoleRights` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `RoleRights_ModifyDate_upd` BEFORE UPDATE ON `RoleRights` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `SODetail_ModifyDate_ins` BEFORE INSERT ON `SODetail` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `SODetail_ModifyDate_upd` BEFORE UPDATE ON `SODetail` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `SOHeader_ModifyDate_ins` BEFORE INSERT ON `SOHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `SOHeader_ModifyDate_upd` BEFORE UPDATE ON `SOHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `SOPayment_ModifyDate_ins` BEFORE INSERT ON `SOPayment` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `SOPayment_ModifyDate_upd` BEFORE UPDATE ON `SOPayment` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `SaleCouponHeader_ModifyDate_ins` BEFORE INSERT ON `SaleCouponHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `SaleCouponHeader_ModifyDate_upd` BEFORE UPDATE ON `SaleCouponHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `SecurityRights_ModifyDate_ins` BEFORE INSERT ON `SecurityRights` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `SecurityRights_ModifyDate_upd` BEFORE UPDATE ON `SecurityRights` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceHeader_ModifyDate_ins` BEFORE INSERT ON `ServiceHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceHeader_ModifyDate_upd` BEFORE UPDATE ON `ServiceHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceItem_ModifyDate_ins` BEFORE INSERT ON `ServiceItem` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceItem_ModifyDate_upd` BEFORE UPDATE ON `ServiceItem` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceObject_ModifyDate_ins` BEFORE INSERT ON `ServiceObject` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceObject_ModifyDate_upd` BEFORE UPDATE ON `ServiceObject` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `SpeedMenu_ModifyDate_ins` BEFORE INSERT ON `SpeedMenu` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `SpeedMenu_ModifyDate_upd` BEFORE UPDATE ON `SpeedMenu` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `SpeedPage_ModifyDate_ins` BEFORE INSERT ON `SpeedPage` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `SpeedPage_ModifyDate_upd` BEFORE UPDATE ON `SpeedPage` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `SubCategory_ModifyDate_ins` BEFORE INSERT ON `SubCategory` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `SubCategory_ModifyDate_upd` BEFORE UPDATE ON `SubCategory` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `TaxGroups_ModifyDate_ins` BEFORE INSERT ON `TaxGroups` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `TaxGroups_ModifyDate_upd` BEFORE UPDATE ON `TaxGroups` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `TenderType_ModifyDate_ins` BEFORE INSERT ON `TenderType` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `TenderType_ModifyDate_upd` BEFORE UPDATE ON `TenderType` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `TimeClock_ModifyDate_ins` BEFORE INSERT ON `TimeClock` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `TimeClock_ModifyDate_upd` BEFORE UPDATE ON `TimeClock` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `TransferDefectHeader_ModifyDate_ins` BEFORE INSERT ON `TransferDefectHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `TransferDefectHeader_ModifyDate_upd` BEFORE UPDATE ON `TransferDefectHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `TransferDetail_ModifyDate_ins` BEFORE INSERT ON `TransferDetail` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `TransferDetail_ModifyDate_upd` BEFORE UPDATE ON `TransferDetail` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `TransferHeader_ModifyDate_ins` BEFORE INSERT ON `TransferHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `TransferHeader_ModifyDate_upd` BEFORE UPDATE ON `TransferHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `Vendor_ModifyDate_ins` BEFORE INSERT ON `Vendor` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `Vendor_ModifyDate_upd` BEFORE UPDATE ON `Vendor` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `WebOrderHeader_ModifyDate_ins` BEFORE INSERT ON `WebOrderHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `WebOrderHeader_ModifyDate_upd` BEFORE UPDATE ON `WebOrderHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `WkstDailyTotal_ModifyDate_ins` BEFORE INSERT ON `WkstDailyTotal` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `WkstDailyTotal_ModifyDate_upd` BEFORE UPDATE ON `WkstDailyTotal` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `WkstMothlyTotal_ModifyDate_ins` BEFORE INSERT ON `WkstMothlyTotal` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `WkstMothlyTotal_ModifyDate_upd` BEFORE UPDATE ON `WkstMothlyTotal` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `WkstWeeklyTotal_ModifyDate_ins` BEFORE INSERT ON `WkstWeeklyTotal` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `WkstWeeklyTotal_ModifyDate_upd` BEFORE UPDATE ON `WkstWeeklyTotal` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
+CREATE TRIGGER IF NOT EXISTS `Zout_ModifyDate_ins` BEFORE INSERT ON `Zout` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
+GO
+CREATE TRIGGER IF NOT EXISTS `Zout_ModifyDate_upd` BEFORE UPDATE ON `Zout` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
+GO
