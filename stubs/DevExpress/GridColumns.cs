@@ -138,6 +138,8 @@ namespace DevExpress.XtraGrid.Columns
         internal bool Fits(Func<string, object> field, object cell)
         {
             if (IsEmpty) return true;
+            if (Type == ColumnFilterType.AutoFilter)
+                return cell is string || Value is string ? Convert.ToString(cell).StartsWith(Convert.ToString(Value), StringComparison.CurrentCultureIgnoreCase) : XtraEditors.BaseEdit.Same(cell, Value);
             var m = System.Text.RegularExpressions.Regex.Match(FilterString ?? "", @"^\s*\[([^\]]+)\]\s*(=|<>|!=|<=|>=|<|>)\s*(.+?)\s*$");
             if (!m.Success) return Value == null || XtraEditors.BaseEdit.Same(cell, Value) || string.Equals(Convert.ToString(cell), Convert.ToString(Value), StringComparison.CurrentCultureIgnoreCase);
             object v = field(m.Groups[1].Value), lit = m.Groups[3].Value;

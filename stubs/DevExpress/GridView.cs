@@ -24,7 +24,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowHorizontalLines { get => hlines; set { hlines = value; changed?.Invoke(); } }
         public bool ShowVerticalLines { get => vlines; set { vlines = value; changed?.Invoke(); } }
         public bool ShowFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
+        bool filterRow;
+        public bool ShowAutoFilterRow { get => filterRow; set { filterRow = value; changed?.Invoke(); } }
         public bool ShowFilterPanel { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
@@ -95,6 +96,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView() { OptionsView.changed = LayoutChanged; OptionsSelection.changed = LayoutChanged; }
         public GridView(GridControl g) : this() { GridControl = g; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        internal override bool HasFilterRow => OptionsView.ShowAutoFilterRow;
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
@@ -176,8 +178,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = GridControl; if (g == null) return hit;
             var t = g.HitTest(p.X, p.Y);
             if (t.ColumnIndex >= 0 && t.ColumnIndex < g.Columns.Count) hit.Column = g.Columns[t.ColumnIndex].Tag as GridColumn;
-            if (t.Type == DataGridViewHitTestType.Cell) { hit.RowHandle = t.RowIndex; hit.HitTest = GridHitTest.RowCell; }
-            else if (t.Type == DataGridViewHitTestType.RowHeader) { hit.RowHandle = t.RowIndex; hit.HitTest = GridHitTest.RowIndicator; }
+            if (t.Type == DataGridViewHitTestType.Cell) { hit.RowHandle = ToHandle(t.RowIndex); hit.HitTest = GridHitTest.RowCell; }
+            else if (t.Type == DataGridViewHitTestType.RowHeader) { hit.RowHandle = ToHandle(t.RowIndex); hit.HitTest = GridHitTest.RowIndicator; }
             else if (t.Type == DataGridViewHitTestType.ColumnHeader) hit.HitTest = GridHitTest.Column;
             else hit.HitTest = GridHitTest.EmptyRow;
             return hit;
@@ -192,7 +194,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetMasterRowExpanded(int h, bool expanded) { }
         public void ExpandMasterRow(int h) { }
         public void CollapseMasterRow(int h) { }
-        public void MakeRowVisible(int h) { if (IsValidRowHandle(h) && GridControl != null && h < GridControl.RowCount) try { GridControl.FirstDisplayedScrollingRowIndex = h; } catch (InvalidOperationException) { } }
+        public void MakeRowVisible(int h) { if (IsValidRowHandle(h) && GridControl != null && ToRow(h) < GridControl.RowCount) try { GridControl.FirstDisplayedScrollingRowIndex = ToRow(h); } catch (InvalidOperationException) { } }
     }
 
     public class RowClickEventArgs : MouseEventArgs

@@ -68,6 +68,11 @@ namespace DevExpress.XtraGrid.Views.Base
             SortInfo = new GridColumnSortInfoCollection { view = this };
         }
         public GridColumnCollection Columns { get; }
+        internal virtual bool HasFilterRow => false;
+        internal int Top => HasFilterRow ? 1 : 0;
+        internal int ToHandle(int row) => row < Top ? GridControl.AutoFilterRowHandle : row - Top;
+        internal int ToRow(int h) => h == GridControl.AutoFilterRowHandle ? 0 : h + Top;
+        bool RowShown(int h) => GridControl != null && (IsValidRowHandle(h) || h == GridControl.AutoFilterRowHandle && Top > 0) && ToRow(h) < GridControl.RowCount;
         public GridColumnSortInfoCollection SortInfo { get; }
         public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
@@ -173,7 +178,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     }
                     else dc = new DataGridViewTextBoxColumn();
                     dc.Tag = c; dc.Name = c.Name ?? c.FieldName; dc.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : "";
-                    dc.Width = Math.Max(c.Width, 5); dc.ReadOnly = !ColumnEditable(c); dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    dc.Width = Math.Max(c.Width, 5); dc.ReadOnly = false; dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                     dc.Resizable = c.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
                     if (c.AppearanceCell.Font != null) dc.DefaultCellStyle.Font = c.AppearanceCell.Font;
                     if (!c.AppearanceCell.ForeColor.IsEmpty) dc.DefaultCellStyle.ForeColor = c.AppearanceCell.ForeColor;
@@ -182,7 +187,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.Columns.Add(dc);
                 }
                 ApplyView(g);
-                if (g.Columns.Count > 0) g.RowCount = rows.Count;
+                if (g.Columns.Count > 0) { g.RowCount = rows.Count + Top; if (Top > 0) g.Rows[0].Frozen = true; }
                 ShowFocus();
             }
             finally { g.building = was; }
@@ -203,13 +208,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 for (int i = 0; i < source.Count; i++)
                 {
                     var r = source[i];
-                    if (!Columns.All(col => col.FilterInfo.Fits(f => RepositoryItemLookUpEditBase.Field(r, f), Value(r, col)))) continue;
+                    bool fits = Columns.All(col => col.FilterInfo.Fits(f => RepositoryItemLookUpEditBase.Field(r, f), Value(r, col)));
                     if (CustomRowFilter != null)
                     {
-                        var e = new RowFilterEventArgs(i);
+                        var e = new RowFilterEventArgs(i) { Visible = fits };
                         CustomRowFilter(this, e);
-                        if (e.Handled && !e.Visible) continue;
+                        if (e.Handled) fits = e.Visible;
                     }
+                    if (!fits) continue;
                     list.Add(r);
                 }
                 var sorts = SortInfo.Where(s => s.SortOrder != ColumnSortOrder.None).ToList();
@@ -229,10 +235,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 int nf = keep == null ? (rows.Count > 0 && focused != GridControl.InvalidRowHandle ? Math.Min(Math.Max(focused, 0), rows.Count - 1) : (rows.Count > 0 ? 0 : GridControl.InvalidRowHandle)) : rows.IndexOf(keep);
                 if (nf < 0 && rows.Count > 0) nf = 0;
                 if (rows.Count == 0) nf = GridControl.InvalidRowHandle;
+                if (focused == GridControl.AutoFilterRowHandle && Top > 0) nf = focused;
                 if (Active)
                 {
                     var g = GridControl; bool was = g.building; g.building = true;
-                    try { if (g.RowCount != rows.Count && g.Columns.Count > 0) g.RowCount = rows.Count; } finally { g.building = was; }
+                    try { if (g.RowCount != rows.Count + Top && g.Columns.Count > 0) { g.RowCount = rows.Count + Top; if (Top > 0) g.Rows[0].Frozen = true; } } finally { g.building = was; }
                     g.Invalidate();
                 }
                 SetFocus(nf, focusedColumn, true);
@@ -285,8 +292,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetDataSourceRowIndex(int h) => IsValidRowHandle(h) ? source.IndexOf(rows[h]) : -1;
         public int GetRowHandle(int dataSourceIndex) => dataSourceIndex >= 0 && dataSourceIndex < source.Count ? rows.IndexOf(source[dataSourceIndex]) : GridControl.InvalidRowHandle;
         public int LocateByValue(string field, object value) { var c = Col(field); for (int h = 0; h < rows.Count; h++) if (BaseEdit.Same(Value(rows[h], c), value)) return h; return GridControl.InvalidRowHandle; }
-        public object GetRowCellValue(int h, GridColumn c) => IsValidRowHandle(h) ? Value(rows[h], c) : null;
-        public object GetRowCellValue(int h, string field) => IsValidRowHandle(h) ? (Col(field) is GridColumn c ? Value(rows[h], c) : RepositoryItemLookUpEditBase.Field(rows[h], field)) : null;
+        public object GetRowCellValue(int h, GridColumn c) => h == GridControl.AutoFilterRowHandle ? c?.FilterInfo.Value : IsValidRowHandle(h) ? Value(rows[h], c) : null;
+        public object GetRowCellValue(int h, string field) => h == GridControl.AutoFilterRowHandle ? Col(field)?.FilterInfo.Value : IsValidRowHandle(h) ? (Col(field) is GridColumn c ? Value(rows[h], c) : RepositoryItemLookUpEditBase.Field(rows[h], field)) : null;
         public object GetListSourceRowCellValue(int listIndex, GridColumn c) => listIndex >= 0 && listIndex < source.Count ? Value(source[listIndex], c) : null;
         public object GetListSourceRowCellValue(int listIndex, string field) => listIndex >= 0 && listIndex < source.Count ? RepositoryItemLookUpEditBase.Field(source[listIndex], field) : null;
         public object GetFocusedRowCellValue(GridColumn c) => GetRowCellValue(focused, c);
@@ -305,12 +312,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetFocusedRowCellDisplayText(string field) => GetRowCellDisplayText(focused, field);
         public void SetRowCellValue(int h, GridColumn c, object v)
         {
+            if (h == GridControl.AutoFilterRowHandle && c != null)
+            {
+                c.FilterInfo = v == null || v is DBNull || v as string == "" ? null : new ColumnFilterInfo(ColumnFilterType.AutoFilter, v, null, Convert.ToString(v));
+                RefreshRow(h);
+                return;
+            }
             if (!IsValidRowHandle(h) || c == null) return;
             var old = Value(rows[h], c);
             refreshing = true;
             try { Store(rows[h], c, v); } finally { refreshing = false; }
             if (!BaseEdit.Same(old, v)) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(h, c, v));
-            GridControl?.InvalidateRow(h);
+            if (RowShown(h)) GridControl.InvalidateRow(ToRow(h));
         }
         public void SetRowCellValue(int h, string field, object v) => SetRowCellValue(h, Col(field), v);
         public void SetFocusedRowCellValue(GridColumn c, object v) => SetRowCellValue(focused, c, v);
@@ -320,7 +333,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsEditing => GridControl?.IsCurrentCellInEditMode ?? false;
         internal bool BeginEdit(int h, GridColumn c)
         {
-            if (c == null || !ColumnEditable(c)) return false;
+            if (c == null || (h == GridControl.AutoFilterRowHandle ? !c.OptionsFilter.AllowAutoFilter : !ColumnEditable(c))) return false;
             var e = new CancelEventArgs();
             ShowingEditor?.Invoke(this, e);
             return !e.Cancel;
@@ -334,6 +347,7 @@ namespace DevExpress.XtraGrid.Views.Base
             ValidatingEditor?.Invoke(this, ve);
             if (!ve.Valid) { if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText); return; }
             v = ve.Value;
+            if (h == GridControl.AutoFilterRowHandle) { SetRowCellValue(h, c, v); return; }
             if (c.ColumnEdit != null)
             {
                 var ce = new ChangingEventArgs(GetRowCellValue(h, c), v);
@@ -354,10 +368,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public void CloseEditor() { if (GridControl?.IsCurrentCellInEditMode == true) GridControl.EndEdit(); }
         public bool PostEditor() { var g = GridControl; if (g != null && g.IsCurrentCellInEditMode) { g.CommitEdit(DataGridViewDataErrorContexts.Commit); return g.EndEdit(); } return true; }
         public bool UpdateCurrentRow() => PostEditor();
-        public void RefreshRow(int h) { if (IsValidRowHandle(h)) GridControl?.InvalidateRow(h); }
+        public void RefreshRow(int h) { if (RowShown(h)) GridControl.InvalidateRow(ToRow(h)); }
         public override int FocusedRowHandle { get => focused; set => SetFocus(value, focusedColumn, false); }
         public GridColumn FocusedColumn { get => focusedColumn; set => SetFocus(focused, value, false); }
-        public int TopRowIndex { get => GridControl?.FirstDisplayedScrollingRowIndex ?? 0; set { if (GridControl != null && IsValidRowHandle(value)) GridControl.FirstDisplayedScrollingRowIndex = value; } }
+        public int TopRowIndex { get => Math.Max(0, (GridControl?.FirstDisplayedScrollingRowIndex ?? 0) - Top); set { if (RowShown(value)) GridControl.FirstDisplayedScrollingRowIndex = ToRow(value); } }
         internal void SetFocus(int h, GridColumn c, bool quiet)
         {
             if (h != GridControl.InvalidRowHandle && h != GridControl.NewItemRowHandle && h != GridControl.AutoFilterRowHandle)
@@ -373,19 +387,20 @@ namespace DevExpress.XtraGrid.Views.Base
             if (prev != h) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, h));
             if (prevCol != c) FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prevCol, c));
         }
-        void ShowFocus()
+        internal void ShowFocus()
         {
             var g = GridControl;
             if (!Active || g.Columns.Count == 0) return;
             bool was = g.building; g.building = true;
             try
             {
-                if (IsValidRowHandle(focused) && focused < g.RowCount)
+                if (RowShown(focused))
                 {
+                    int r = ToRow(focused);
                     int ci = 0;
                     for (int i = 0; i < g.Columns.Count; i++) if (g.Columns[i].Tag == focusedColumn) ci = i;
-                    if (g.CurrentCell == null || g.CurrentCell.RowIndex != focused || g.CurrentCell.ColumnIndex != ci) g.CurrentCell = g.Rows[focused].Cells[ci];
-                    if (!g.MultiSelect) { g.ClearSelection(); g.Rows[focused].Selected = true; }
+                    if (g.CurrentCell == null || g.CurrentCell.RowIndex != r || g.CurrentCell.ColumnIndex != ci) g.CurrentCell = g.Rows[r].Cells[ci];
+                    if (!g.MultiSelect && r >= Top) { g.ClearSelection(); g.Rows[r].Selected = true; }
                 }
             }
             catch (InvalidOperationException) { }
@@ -396,15 +411,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveNext() { if (focused + 1 < rows.Count) FocusedRowHandle = focused + 1; }
         public void MovePrev() { if (focused > 0) FocusedRowHandle = focused - 1; }
         public void MoveBy(int n) => FocusedRowHandle = focused + n;
-        public void SelectRow(int h) { if (IsValidRowHandle(h) && GridControl != null && h < GridControl.RowCount) GridControl.Rows[h].Selected = true; }
-        public void UnselectRow(int h) { if (IsValidRowHandle(h) && GridControl != null && h < GridControl.RowCount) GridControl.Rows[h].Selected = false; }
+        public void SelectRow(int h) { if (IsValidRowHandle(h) && RowShown(h)) GridControl.Rows[ToRow(h)].Selected = true; }
+        public void UnselectRow(int h) { if (IsValidRowHandle(h) && RowShown(h)) GridControl.Rows[ToRow(h)].Selected = false; }
         public void ClearSelection() => GridControl?.ClearSelection();
         public void SelectAll() => GridControl?.SelectAll();
-        public bool IsRowSelected(int h) => IsValidRowHandle(h) && GridControl != null && h < GridControl.RowCount && GridControl.Rows[h].Selected;
+        public bool IsRowSelected(int h) => IsValidRowHandle(h) && RowShown(h) && GridControl.Rows[ToRow(h)].Selected;
         public int[] GetSelectedRows()
         {
             var g = GridControl;
-            var sel = g == null ? new int[0] : g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
+            var sel = g == null ? new int[0] : g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index - Top).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
             return sel.Length == 0 && IsValidRowHandle(focused) ? new[] { focused } : sel;
         }
         public int SelectedRowsCount => GetSelectedRows().Length;
