@@ -47,25 +47,16 @@ namespace DevExpress.XtraEditors
             get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default;
             set => base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
         }
-        public ContentImageOptions ContentImageOptions { get; } = new ContentImageOptions();
     }
 
     public class GroupControl : GroupBox, ISupportInitialize
     {
-        public GroupControl() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); AppearanceCaption = new AppearanceObject(() => AppearanceCaption.ApplyTo(this)); }
+        public GroupControl() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; }
-        public AppearanceObject AppearanceCaption { get; }
-        public bool ShowCaption { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
-    }
-
-    public class ContentImageOptions
-    {
-        public Image Image { get; set; }
-        public ImageAlignToText Alignment { get; set; }
     }
 
     public class LabelControl : Label
@@ -73,16 +64,8 @@ namespace DevExpress.XtraEditors
         LabelAutoSizeMode mode = LabelAutoSizeMode.Default;
         public LabelControl() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); AutoSize = true; }
         public AppearanceObject Appearance { get; }
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool AllowHtmlString { get; set; }
-        public LabelLineOrientation LineOrientation { get; set; }
-        public LabelLineStyle LineStyle { get; set; }
-        public bool LineVisible { get; set; }
-        public ImageAlignToText ImageAlignToText { get; set; }
-        public LabelImageOptions ImageOptions { get; } = new LabelImageOptions();
         public event HyperlinkClickEventHandler HyperlinkClick;
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -99,9 +82,6 @@ namespace DevExpress.XtraEditors
             }
         }
     }
-    public enum LabelLineOrientation { Default, Horizontal, Vertical }
-    public enum LabelLineStyle { Default, Solid, Dash }
-    public class LabelImageOptions { public Image Image { get; set; } public ImageAlignToText Alignment { get; set; } }
 
     public class SimpleButtonImageOptions
     {
@@ -132,7 +112,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearancePressed { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public SimpleButtonImageOptions ImageOptions { get; }
-        public BorderStyles ButtonStyle { get; set; }
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
         public new Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
@@ -154,7 +133,6 @@ namespace DevExpress.XtraEditors
     {
         bool isChecked;
         public int GroupIndex { get; set; } = -1;
-        public bool AllowAllUnchecked { get; set; }
         public event EventHandler CheckedChanged;
         public bool Checked
         {
@@ -172,14 +150,13 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnClick(EventArgs e)
         {
-            if (GroupIndex < 0 || !Checked || AllowAllUnchecked) Checked = !Checked;
+            if (GroupIndex < 0 || !Checked) Checked = !Checked;
             base.OnClick(e);
         }
     }
 
     public static class XtraMessageBox
     {
-        public static bool AllowHtmlText { get; set; }
         public static DialogResult Show(string text) => MessageBox.Show(text);
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
         public static DialogResult Show(string text, string caption, MessageBoxButtons b) => MessageBox.Show(text, caption, b);
@@ -200,8 +177,6 @@ namespace DevExpress.XtraEditors
         protected override Repository.RepositoryItem CreateProperties() => new Repository.RepositoryItemProgressBar();
         public new Repository.RepositoryItemProgressBar Properties => (Repository.RepositoryItemProgressBar)base.Properties;
         public int Position { get => bar.Value; set { bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, value)); EditValue = bar.Value; } }
-        public void PerformStep() => Position += bar.Step;
-        public void Increment(int n) => Position += n;
     }
 
     public class ListBoxControl : ListBox
@@ -209,8 +184,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         public ListBoxControl() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool HotTrackItems { get; set; }
-        public HorzAlignment HighlightedItemStyle { get; set; }
     }
 }
 

@@ -51,15 +51,8 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties => props;
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler EditValueChanged;
-        public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
-        public bool EnterMoveNextControl { get; set; }
-        public BorderStyles BorderStyle { get; set; }
-        public string ErrorText { get; set; }
         public object MenuManager { get; set; }
-        public Utils.ToolTipController ToolTipController { get; set; }
-        public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public virtual object EditValue { get => value; set => ChangeValue(value, false); }
         protected internal bool ChangeValue(object nv, bool fromUser)
         {
@@ -68,7 +61,6 @@ namespace DevExpress.XtraEditors
             props.RaiseEditValueChanging(this, e);
             EditValueChanging?.Invoke(this, e);
             if (e.Cancel) { ShowValue(); return false; }
-            OldEditValue = value;
             value = e.NewValue;
             if (fromUser) IsModified = true;
             if (!typing) ShowValue();
@@ -100,9 +92,6 @@ namespace DevExpress.XtraEditors
         public new bool Focus() => inner != null && inner.CanFocus ? inner.Focus() : base.Focus();
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); inner?.Focus(); }
         public virtual void SelectAll() { if (inner is TextBoxBase t) t.SelectAll(); else if (inner is ComboBox c && c.DropDownStyle != ComboBoxStyle.DropDownList) c.SelectAll(); }
-        public bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
-        public virtual void Reset() => EditValue = null;
-        public void SendKey(object message, KeyPressEventArgs e) { if (inner is TextBoxBase t && !char.IsControl(e.KeyChar)) t.SelectedText = e.KeyChar.ToString(); }
     }
 
     public class TextEdit : BaseEdit
@@ -143,10 +132,6 @@ namespace DevExpress.XtraEditors
         }
         public int SelectionStart { get => Box?.SelectionStart ?? 0; set { if (Box != null) Box.SelectionStart = value; } }
         public int SelectionLength { get => Box?.SelectionLength ?? 0; set { if (Box != null) Box.SelectionLength = value; } }
-        public string SelectedText { get => Box?.SelectedText ?? ""; set { if (Box != null) Box.SelectedText = value; } }
-        public void Select(int start, int length) => Box?.Select(start, length);
-        public void DeselectAll() => Box?.DeselectAll();
-        public int MaskBoxSelectionStart => SelectionStart;
     }
 
     public class MemoEdit : TextEdit
@@ -159,7 +144,6 @@ namespace DevExpress.XtraEditors
             t.Multiline = true; t.ScrollBars = ScrollBars.Vertical; t.AcceptsReturn = true; t.WordWrap = true;
             return t;
         }
-        public string[] Lines { get => Box.Lines; set => EditValue = string.Join(Environment.NewLine, value ?? new string[0]); }
     }
 
     // A text box with the editor's buttons (other than drop-down arrows) beside it.
@@ -273,7 +257,6 @@ namespace DevExpress.XtraEditors
             get => Properties.Items.IndexOf(EditValue);
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
         }
-        public object SelectedItem { get => SelectedIndex >= 0 ? EditValue : null; set => EditValue = value; }
     }
 
     // Lists the rows of Properties.DataSource (columns from Properties.Columns) in a drop-down window; EditValue is the chosen row's ValueMember.
@@ -310,7 +293,6 @@ namespace DevExpress.XtraEditors
         }
         protected override RepositoryItem CreateProperties() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
-        public event EventHandler ListChanged;
         public override Control PopupWindow => popup;
         public override bool IsPopupOpen => drop != null && drop.Visible;
         void Fill()
@@ -331,7 +313,7 @@ namespace DevExpress.XtraEditors
                 if (ds is IBindingList nb) nb.ListChanged += OnList;
             }
         }
-        void OnList(object s, ListChangedEventArgs e) { Fill(); ShowValue(); ListChanged?.Invoke(this, EventArgs.Empty); }
+        void OnList(object s, ListChangedEventArgs e) { Fill(); ShowValue(); }
         protected override void OnPropertiesChanged() { arrow.Enabled = !Properties.ReadOnly; Fill(); ShowValue(); }
         protected override void ShowValue()
         {
@@ -386,13 +368,11 @@ namespace DevExpress.XtraEditors
         public override void ClosePopup() { if (drop != null && drop.Visible) drop.Close(); }
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
         public object GetColumnValue(string fieldName) { var r = GetSelectedDataRow(); return r == null ? null : RepositoryItemLookUpEditBase.Field(r, fieldName); }
-        public object GetColumnValue(LookUpColumnInfo c) => GetColumnValue(c.FieldName);
         public int ItemIndex
         {
             get { Fill(); var v = EditValue; if (v == null || v is DBNull) return -1; for (int i = 0; i < rows.Count; i++) if (Same(Properties.ValueOf(rows[i]), v)) return i; return -1; }
             set { Fill(); EditValue = value >= 0 && value < rows.Count ? Properties.ValueOf(rows[value]) : null; }
         }
-        public void RefreshEditValue() { Fill(); ShowValue(); }
     }
 
     public class DateEdit : PopupBaseEdit
@@ -445,7 +425,6 @@ namespace DevExpress.XtraEditors
         protected override bool KeepTime => true;
         protected override DateTimePickerFormat Format => DateTimePickerFormat.Time;
         public override string DisplayText => EditValue is DateTime d ? d.ToLongTimeString() : "";
-        public DateTime Time { get => DateTime; set => EditValue = value; }
     }
 
     public class SpinEdit : ButtonEdit
@@ -537,7 +516,6 @@ namespace DevExpress.XtraEditors
         public bool Checked { get => CheckState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
         public override string DisplayText => Properties.Caption;
-        public void Toggle() => Checked = !Checked;
     }
 
     public class PictureEdit : BaseEdit

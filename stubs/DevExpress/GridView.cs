@@ -94,7 +94,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         int rowHeight = -1;
         public GridView() { OptionsView.changed = LayoutChanged; OptionsSelection.changed = LayoutChanged; }
-        public GridView(GridControl g) : this() { GridControl = g; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         internal override bool HasFilterRow => OptionsView.ShowAutoFilterRow;
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -108,12 +107,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override ColumnViewOptionsBehavior OptionsBehaviorBase => OptionsBehavior;
         protected override ColumnViewOptionsCustomization OptionsCustomizationBase => OptionsCustomization;
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public int RowHeight { get => rowHeight; set { rowHeight = value; LayoutChanged(); } }
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int GroupRowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
-        public int GroupCount => 0;
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
@@ -184,16 +180,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             else hit.HitTest = GridHitTest.EmptyRow;
             return hit;
         }
-        public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
         public void BestFitColumns() => GridControl?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
-        public void ShowCustomization() { }
-        public void SetMasterRowExpanded(int h, bool expanded) { }
-        public void ExpandMasterRow(int h) { }
-        public void CollapseMasterRow(int h) { }
         public void MakeRowVisible(int h) { if (IsValidRowHandle(h) && GridControl != null && ToRow(h) < GridControl.RowCount) try { GridControl.FirstDisplayedScrollingRowIndex = ToRow(h); } catch (InvalidOperationException) { } }
     }
 

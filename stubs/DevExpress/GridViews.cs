@@ -28,9 +28,6 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual void OnGridChanged() { }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string ViewCaption { get; set; }
-        public bool IsDetailView => false;
-        public BaseView ParentView => null;
         public event EventHandler Click, DoubleClick;
         public event KeyEventHandler KeyDown, KeyUp;
         public event KeyPressEventHandler KeyPress;
@@ -44,10 +41,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { if (initCount > 0) initCount--; }
         public void BeginUpdate() => initCount++;
         public void EndUpdate() => EndInit();
-        public void BeginDataUpdate() => initCount++;
-        public void EndDataUpdate() => EndInit();
         public virtual void Focus() => grid?.Focus();
-        public bool IsFocusedView => grid?.MainView == this;
         public void Invalidate() => grid?.Invalidate();
         public virtual void LayoutChanged() { }
         public abstract int FocusedRowHandle { get; set; }
@@ -77,7 +71,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public string ActiveFilterString { get; set; } = "";
-        public bool ActiveFilterEnabled { get; set; } = true;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged, CellValueChanging;
@@ -88,7 +81,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor, HiddenEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
-        public event EventHandler DataSourceChanged;
         protected override void OnGridChanged() => OnDataSourceChanged();
         bool Active => GridControl != null && GridControl.MainView == this;
         public object DataSource => GridControl?.DataSource;
@@ -117,7 +109,6 @@ namespace DevExpress.XtraGrid.Views.Base
             Rebuild();
             RefreshData();
             if (rows.Count > 0 && focused < 0) SetFocus(0, focusedColumn, true);
-            DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
         bool refreshing;
         void OnListChanged(object s, ListChangedEventArgs e)
@@ -279,10 +270,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal GridColumn Col(object col) => col as GridColumn ?? Columns.ColumnByFieldName(Convert.ToString(col));
         public int RowCount => rows.Count;
-        public int DataRowCount => rows.Count;
         public bool IsValidRowHandle(int h) => h >= 0 && h < rows.Count;
-        public bool IsDataRow(int h) => IsValidRowHandle(h);
-        public bool IsGroupRow(int h) => false;
         public bool IsNewItemRow(int h) => h == GridControl.NewItemRowHandle;
         public bool IsFilterRow(int h) => h == GridControl.AutoFilterRowHandle;
         public object GetRow(int h) => IsValidRowHandle(h) ? rows[h] : null;
@@ -291,11 +279,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public DataRow GetFocusedDataRow() => GetDataRow(focused);
         public int GetDataSourceRowIndex(int h) => IsValidRowHandle(h) ? source.IndexOf(rows[h]) : -1;
         public int GetRowHandle(int dataSourceIndex) => dataSourceIndex >= 0 && dataSourceIndex < source.Count ? rows.IndexOf(source[dataSourceIndex]) : GridControl.InvalidRowHandle;
-        public int LocateByValue(string field, object value) { var c = Col(field); for (int h = 0; h < rows.Count; h++) if (BaseEdit.Same(Value(rows[h], c), value)) return h; return GridControl.InvalidRowHandle; }
         public object GetRowCellValue(int h, GridColumn c) => h == GridControl.AutoFilterRowHandle ? c?.FilterInfo.Value : IsValidRowHandle(h) ? Value(rows[h], c) : null;
         public object GetRowCellValue(int h, string field) => h == GridControl.AutoFilterRowHandle ? Col(field)?.FilterInfo.Value : IsValidRowHandle(h) ? (Col(field) is GridColumn c ? Value(rows[h], c) : RepositoryItemLookUpEditBase.Field(rows[h], field)) : null;
-        public object GetListSourceRowCellValue(int listIndex, GridColumn c) => listIndex >= 0 && listIndex < source.Count ? Value(source[listIndex], c) : null;
-        public object GetListSourceRowCellValue(int listIndex, string field) => listIndex >= 0 && listIndex < source.Count ? RepositoryItemLookUpEditBase.Field(source[listIndex], field) : null;
         public object GetFocusedRowCellValue(GridColumn c) => GetRowCellValue(focused, c);
         public object GetFocusedRowCellValue(string field) => GetRowCellValue(focused, field);
         public string GetRowCellDisplayText(int h, GridColumn c)
@@ -307,9 +292,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return v == null || v is DBNull ? "" : Convert.ToString(v);
         }
         public string GetRowCellDisplayText(int h, string field) => GetRowCellDisplayText(h, Col(field));
-        public string GetFocusedDisplayText() => GetRowCellDisplayText(focused, focusedColumn);
-        public string GetFocusedRowCellDisplayText(GridColumn c) => GetRowCellDisplayText(focused, c);
-        public string GetFocusedRowCellDisplayText(string field) => GetRowCellDisplayText(focused, field);
         public void SetRowCellValue(int h, GridColumn c, object v)
         {
             if (h == GridControl.AutoFilterRowHandle && c != null)
@@ -327,10 +309,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void SetRowCellValue(int h, string field, object v) => SetRowCellValue(h, Col(field), v);
         public void SetFocusedRowCellValue(GridColumn c, object v) => SetRowCellValue(focused, c, v);
-        public void SetFocusedRowCellValue(string field, object v) => SetRowCellValue(focused, field, v);
         public object EditingValue { get; set; }
         public BaseEdit ActiveEditor => null;
-        public bool IsEditing => GridControl?.IsCurrentCellInEditMode ?? false;
         internal bool BeginEdit(int h, GridColumn c)
         {
             if (c == null || (h == GridControl.AutoFilterRowHandle ? !c.OptionsFilter.AllowAutoFilter : !ColumnEditable(c))) return false;
@@ -364,10 +344,7 @@ namespace DevExpress.XtraGrid.Views.Base
             RowUpdated?.Invoke(this, new RowObjectEventArgs(h, GetRow(h)));
         }
         public void ShowEditor() { var g = GridControl; if (g != null && g.CurrentCell != null && g.IsHandleCreated) g.BeginEdit(true); }
-        public void HideEditor() => GridControl?.CancelEdit();
-        public void CloseEditor() { if (GridControl?.IsCurrentCellInEditMode == true) GridControl.EndEdit(); }
         public bool PostEditor() { var g = GridControl; if (g != null && g.IsCurrentCellInEditMode) { g.CommitEdit(DataGridViewDataErrorContexts.Commit); return g.EndEdit(); } return true; }
-        public bool UpdateCurrentRow() => PostEditor();
         public void RefreshRow(int h) { if (RowShown(h)) GridControl.InvalidateRow(ToRow(h)); }
         public override int FocusedRowHandle { get => focused; set => SetFocus(value, focusedColumn, false); }
         public GridColumn FocusedColumn { get => focusedColumn; set => SetFocus(focused, value, false); }
@@ -406,29 +383,17 @@ namespace DevExpress.XtraGrid.Views.Base
             catch (InvalidOperationException) { }
             finally { g.building = was; }
         }
-        public void MoveFirst() => FocusedRowHandle = 0;
         public void MoveLast() => FocusedRowHandle = rows.Count - 1;
         public void MoveNext() { if (focused + 1 < rows.Count) FocusedRowHandle = focused + 1; }
         public void MovePrev() { if (focused > 0) FocusedRowHandle = focused - 1; }
-        public void MoveBy(int n) => FocusedRowHandle = focused + n;
         public void SelectRow(int h) { if (IsValidRowHandle(h) && RowShown(h)) GridControl.Rows[ToRow(h)].Selected = true; }
-        public void UnselectRow(int h) { if (IsValidRowHandle(h) && RowShown(h)) GridControl.Rows[ToRow(h)].Selected = false; }
-        public void ClearSelection() => GridControl?.ClearSelection();
-        public void SelectAll() => GridControl?.SelectAll();
-        public bool IsRowSelected(int h) => IsValidRowHandle(h) && RowShown(h) && GridControl.Rows[ToRow(h)].Selected;
         public int[] GetSelectedRows()
         {
             var g = GridControl;
             var sel = g == null ? new int[0] : g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index - Top).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
             return sel.Length == 0 && IsValidRowHandle(focused) ? new[] { focused } : sel;
         }
-        public int SelectedRowsCount => GetSelectedRows().Length;
-        public void DeleteRow(int h) { if (IsValidRowHandle(h)) { var r = rows[h]; if (r is DataRowView d) d.Delete(); else source.Remove(r); RefreshData(); } }
-        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(i => i)) { var r = rows[h]; if (r is DataRowView d) d.Delete(); else source.Remove(r); } RefreshData(); }
-        public void ClearSorting() => SortInfo.Clear();
         internal void FilterChanged() { ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
-        public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = null; ActiveFilterString = ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
-        public void ApplyColumnsFilter() { ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
         internal object Summary(SummaryItemType t, string field)
         {
             var c = Col(field);
@@ -485,8 +450,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             EndInit();
         }
-        public void SaveLayoutToXml(string path) { using (var f = File.Create(path)) SaveLayoutToStream(f); }
-        public void RestoreLayoutFromXml(string path) { if (File.Exists(path)) using (var f = File.OpenRead(path)) RestoreLayoutFromStream(f); }
     }
 
     public class ColumnViewOptionsBehavior

@@ -32,12 +32,7 @@ namespace DevExpress.XtraTab
     {
         internal XtraTabControl owner;
         public new void Add(XtraTabPage p) { base.Add(p); owner.SyncPages(); }
-        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
         public void AddRange(XtraTabPage[] pages) { base.AddRange(pages); owner.SyncPages(); }
-        public new bool Remove(XtraTabPage p) { var r = base.Remove(p); owner.SyncPages(); return r; }
-        public new void RemoveAt(int i) { base.RemoveAt(i); owner.SyncPages(); }
-        public new void Insert(int i, XtraTabPage p) { base.Insert(i, p); owner.SyncPages(); }
-        public new void Clear() { base.Clear(); owner.SyncPages(); }
     }
 
     public class XtraTabControl : TabControl, ISupportInitialize
@@ -52,7 +47,6 @@ namespace DevExpress.XtraTab
         public AppearanceObject AppearancePage { get; } = new AppearanceObject();
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
         public DefaultBoolean ShowTabHeader
         {
             get => header;

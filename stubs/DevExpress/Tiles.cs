@@ -28,7 +28,7 @@ namespace DevExpress.XtraEditors
         internal TileItem owner;
         string text; Image image;
         public string Text { get => text; set { text = value; owner?.Changed(); } }
-        public Image Image { get => image; set { image = value; owner?.Changed(); } }
+        public Image Image { get => image ?? ImageOptions.Image; set { image = value; owner?.Changed(); } }
         public TileItemContentAlignment TextAlignment { get; set; }
         public TileItemContentAlignment ImageAlignment { get; set; }
         public TileControlImageToTextAlignment ImageToTextAlignment { get; set; }
@@ -76,21 +76,17 @@ namespace DevExpress.XtraEditors
         public Image Image { get => Elements.Count > 0 ? Elements[0].Image : null; set { if (Elements.Count == 0) Elements.Add(new TileItemElement()); Elements[0].Image = value; } }
         public TileItemContentAlignment ImageAlignment { get; set; }
         public TileControlImageToTextAlignment ImageToTextAlignment { get; set; }
-        public TileItemElementImageOptions ImageOptions { get; } = new TileItemElementImageOptions();
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
         public TileItemSize ItemSize { get => size; set { size = value; Changed(); } }
         public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
         public bool Visible { get => visible; set { visible = value; Changed(); } }
         public bool Checked { get => check; set { check = value; Changed(); } }
-        public TileGroup Group => group;
         public TileControl Control => group?.owner;
         public event TileItemClickEventHandler ItemClick;
-        public event TileItemClickEventHandler ItemPress;
         public void PerformItemClick()
         {
             if (!enabled) return;
             var e = new TileItemEventArgs(this);
-            ItemPress?.Invoke(this, e);
             ItemClick?.Invoke(this, e);
             Control?.RaiseItemClick(e);
         }
@@ -149,11 +145,9 @@ namespace DevExpress.XtraEditors
         public TileGroupCollection Groups { get; }
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceGroupText { get; } = new AppearanceObject();
         public TileDropDownOptions DropDownOptions { get; } = new TileDropDownOptions();
         public int ItemSize { get => itemSize; set { itemSize = value; Arrange(); } }
         public int IndentBetweenItems { get => indent; set { indent = value; Arrange(); } }
-        public int IndentBetweenGroups { get; set; }
         public int MaxId { get; set; }
         public int RowCount { get; set; }
         public int ColumnCount { get; set; }
@@ -164,7 +158,6 @@ namespace DevExpress.XtraEditors
         public TileControlScrollMode ScrollMode { get; set; }
         public HorzAlignment HorizontalContentAlignment { get; set; }
         public VertAlignment VerticalContentAlignment { get; set; }
-        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event TileItemClickEventHandler ItemClick;
         internal void RaiseItemClick(TileItemEventArgs e) => ItemClick?.Invoke(this, e);
         internal void Arrange()

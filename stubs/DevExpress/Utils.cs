@@ -32,7 +32,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -63,8 +62,6 @@ namespace DevExpress.Utils
         public Color BackColor { get => back; set { back = value; Options.UseBackColor = !value.IsEmpty; changed?.Invoke(); } }
         public Color BackColor2 { get => back2; set => back2 = value; }
         public Color BorderColor { get => border; set { border = value; Options.UseBorderColor = true; } }
-        public Image Image { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; }
         internal void ApplyTo(Control c)
@@ -80,13 +77,11 @@ namespace DevExpress.Utils
         }
     }
 
-    public class AppearanceDefault : AppearanceObject { }
 
     public class HyperlinkClickEventArgs : EventArgs
     {
         public string Link { get; set; }
         public string Text { get; set; }
-        public MouseEventArgs MouseArgs { get; set; }
     }
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 
@@ -118,11 +113,6 @@ namespace DevExpress.Utils
         public ToolTipController() { }
         public ToolTipController(IContainer c) { c?.Add(this); }
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
-        public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
-        public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
-        public bool Active { get => tip.Active; set => tip.Active = value; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public void SetToolTip(Control c, string text) => tip.SetToolTip(c, text);
         internal void Watch(Control c)
         {
             c.MouseMove += (s, e) =>
@@ -139,17 +129,12 @@ namespace DevExpress.Utils
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
     public class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "";
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public void SetSkinStyle(string name) => SkinName = name;
-        public UserLookAndFeel ActiveLookAndFeel => UseDefaultLookAndFeel && this != Default ? Default : this;
-        public string ActiveSkinName => ActiveLookAndFeel.SkinName;
     }
     public class DefaultLookAndFeel : Component
     {
@@ -167,8 +152,6 @@ namespace DevExpress.Skins
         public static SkinManager Default { get; } = new SkinManager();
         public System.Collections.Generic.List<SkinContainer> Skins { get; } = new System.Collections.Generic.List<SkinContainer>
         { new SkinContainer("DevExpress Style"), new SkinContainer("Office 2010 Blue"), new SkinContainer("Money Twins"), new SkinContainer("Black") };
-        public static void EnableFormSkins() { }
-        public static void EnableMdiFormSkins() { }
     }
 }
 
