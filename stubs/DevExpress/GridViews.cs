@@ -102,6 +102,7 @@ namespace DevExpress.XtraGrid.Views.Base
             cm = (ds as BindingSource)?.CurrencyManager;
             if (cm != null) cm.PositionChanged += OnPosition;
             source = ds == null ? new object[0] : ListBindingHelper.GetList(ds, GridControl.DataMember) as IList ?? new object[0];
+            props = null;
             if (hooked != null) hooked.ListChanged -= OnListChanged;
             hooked = source as IBindingList;
             if (hooked != null) hooked.ListChanged += OnListChanged;
@@ -167,7 +168,7 @@ namespace DevExpress.XtraGrid.Views.Base
                         foreach (var o in co.Items) cb.Items.Add(o);
                         dc = cb;
                     }
-                    else dc = new DataGridViewTextBoxColumn();
+                    else dc = new DataGridViewTextBoxColumn { ValueType = typeof(string) };
                     dc.Tag = c; dc.Name = c.Name ?? c.FieldName; dc.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : "";
                     dc.Width = Math.Max(c.Width, 5); dc.ReadOnly = false; dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                     dc.Resizable = c.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
@@ -323,6 +324,16 @@ namespace DevExpress.XtraGrid.Views.Base
         // A value typed into a cell: validated, announced as changing, stored, announced as changed.
         internal void EditCell(int h, GridColumn c, object v)
         {
+            var pt = Props.Find(c.FieldName, true)?.PropertyType;
+            pt = pt == null ? null : Nullable.GetUnderlyingType(pt) ?? pt;
+            // Typed text becomes the field's type; numbers may carry currency signs and group separators.
+            if (v is string s && pt != null && pt != typeof(string))
+            {
+                if (s.Trim().Length == 0) v = null;
+                else if ((pt.IsPrimitive || pt == typeof(decimal)) && decimal.TryParse(System.Text.RegularExpressions.Regex.Replace(s, @"[^\d.,()+-]", ""), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out var d))
+                    try { v = Convert.ChangeType(d, pt); } catch (OverflowException) { }
+                else if (pt == typeof(DateTime) && DateTime.TryParse(s, out var dt)) v = dt;
+            }
             var ve = new BaseContainerValidateEditorEventArgs(v);
             ValidatingEditor?.Invoke(this, ve);
             if (!ve.Valid) { if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText); return; }
