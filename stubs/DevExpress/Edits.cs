@@ -294,7 +294,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
         public override Control PopupWindow => popup;
-        public override bool IsPopupOpen => drop != null && drop.Visible;
+        public override bool IsPopupOpen => drop != null && !drop.IsDisposed && drop.Visible;
         void Fill()
         {
             var ds = Properties.DataSource;
@@ -352,7 +352,8 @@ namespace DevExpress.XtraEditors
             RaisePopup();
             drop = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
             drop.Items.Add(new ToolStripControlHost(popup) { Padding = Padding.Empty, Margin = Padding.Empty, AutoSize = false, Size = popup.Size });
-            drop.Closed += (s, e) => RaiseCloseUp();
+            var d = drop;
+            d.Closed += (s, e) => { RaiseCloseUp(); if (IsHandleCreated) BeginInvoke((Action)d.Dispose); else d.Dispose(); };
             drop.Show(this, new Point(0, Height));
             list.Focus();
             if (sel >= 0 && sel < list.Items.Count) list.EnsureVisible(sel);
@@ -365,7 +366,8 @@ namespace DevExpress.XtraEditors
             ClosePopup();
             if (i < rows.Count) ChangeValue(Properties.ValueOf(rows[i]), true);
         }
-        public override void ClosePopup() { if (drop != null && drop.Visible) drop.Close(); }
+        public override void ClosePopup() { if (drop != null && !drop.IsDisposed && drop.Visible) drop.Close(); }
+        protected override void Dispose(bool disposing) { if (disposing && drop != null && !drop.IsDisposed) drop.Dispose(); base.Dispose(disposing); }
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
         public object GetColumnValue(string fieldName) { var r = GetSelectedDataRow(); return r == null ? null : RepositoryItemLookUpEditBase.Field(r, fieldName); }
         public int ItemIndex
