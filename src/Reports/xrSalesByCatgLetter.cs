@@ -15,14 +15,14 @@ namespace FrontEndV1_4.Reports
             this.DisplayName = "Sales By Category";
 
             // Sets header information
-            xCompanyName.Text = Transaction.cCompany.CompanyName;
-            xAddress1Label.Text = Transaction.cWkst.Address1;
-            xCityStateZipLabel.Text = Transaction.cWkst.CityStateZip;
-            xPhoneLabel.Text = Transaction.cWkst.Phone;
+            xCompanyName.Text = cCompany.CompanyName;
+            xAddress1Label.Text = cWkst.Address1;
+            xCityStateZipLabel.Text = cWkst.CityStateZip;
+            xPhoneLabel.Text = cWkst.Phone;
             xTimeStamp.Text = DateTime.Now.ToString();
         }
 
-        public static void PrintReport(Transaction.cSalesByCatgResult result)
+        public static void PrintReport(cSalesByCatgResult result)
         {
             // timestamp and title in new report
             // std report header for all ver
@@ -32,10 +32,10 @@ namespace FrontEndV1_4.Reports
             rpt.PrintingSystem.ShowMarginsWarning = false;
             rpt.PrintingSystem.ShowPrintStatusDialog = false;
 
-            Transaction.cPrinter.PrintReport(rpt);
+            cPrinter.PrintReport(rpt);
         }
 
-        public void SetupDataBindings(Transaction.cSalesByCatgResult result)
+        public void SetupDataBindings(cSalesByCatgResult result)
         {
             this.DataSource = result.reportData;
             xStartDate.Text = result.dateRange.StartDate.ToShortDateString();
