@@ -31,10 +31,22 @@ namespace FrontEndV1_4
         private static DateTime mLastSaveTimeUtc;
         public static void SetLastSaveTimeUtc() { mLastSaveTimeUtc = DateTime.UtcNow; }
 
-        private static bool HasCompany { get { return aCurrentCompany != null && !aCurrentCompany.IsNullEntity; } }
-        private static bool HasStore { get { return currentInvGroup != null && !currentInvGroup.IsNullEntity; } }
+        // A column's value by name (null when the entity or the column is not there): for the company
+        // options whose columns the Model may not map yet.
+        internal static object Field(Entity pEntity, string pColumn)
+        {
+            if (pEntity == null || pEntity.IsNullEntity || pEntity.Table == null || !pEntity.Table.Columns.Contains(pColumn) || pEntity.RowState == System.Data.DataRowState.Deleted) return null;
+            object v = pEntity[pColumn];
+            return v is DBNull ? null : v;
+        }
+        private static string Text(string pColumn) { return HasCompany ? cConvert.ToString(Field(aCurrentCompany, pColumn)) : ""; }
+        private static bool Flag(string pColumn) { return HasCompany && cConvert.ToBool(Field(aCurrentCompany, pColumn)); }
+
         private static string Text(Func<CompanyInfo, string> f) { return HasCompany ? (f(aCurrentCompany) ?? "") : ""; }
         private static bool Flag(Func<CompanyInfo, bool?> f) { return HasCompany && f(aCurrentCompany) == true; }
+
+        private static bool HasCompany { get { return aCurrentCompany != null && !aCurrentCompany.IsNullEntity; } }
+        private static bool HasStore { get { return currentInvGroup != null && !currentInvGroup.IsNullEntity; } }
 
         #region query strategy
         public static bool IsOffline(PersistenceManager pPersMgr) { return pPersMgr == null || !pPersMgr.IsConnected; }
@@ -49,60 +61,60 @@ namespace FrontEndV1_4
         #region company
         public static string CompanyName { get { return HasCompany ? Text(c => c.CompanyName) : (CompanySettings.Default.ProgramName ?? ""); } }
         public static string StoreName { get { return CompanySettings.Default.StoreName ?? ""; } }
-        public static string Motto { get { return Text(c => c.Motto); } }
-        public static string PoRemark { get { return Text(c => c.PoRemark); } }
+        public static string Motto { get { return Text("Motto"); } }
+        public static string PoRemark { get { return Text("PoRemark"); } }
         public static string CurrencySymbol { get { return CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol; } }
-        public static string CommissionType { get { return Text(c => c.CommissionType); } }
-        public static string ServiceStatuses { get { return Text(c => c.ServiceStatuses); } }
+        public static string CommissionType { get { return Text("CommissionType"); } }
+        public static string ServiceStatuses { get { return Text("ServiceStatuses"); } }
 
-        public static string Description2Label { get { return Text(c => c.Description2Label); } }
-        public static string Description3Label { get { return Text(c => c.Description3Label); } }
-        public static string Description4Label { get { return Text(c => c.Description4Label); } }
-        public static string AttributeLabel { get { return Text(c => c.AttributeLabel); } }
-        public static string Attribute2Label { get { return Text(c => c.Attribute2Label); } }
-        public static string ItemLoc1Label { get { return Text(c => c.ItemLoc1Label); } }
-        public static string ItemLoc2Label { get { return Text(c => c.ItemLoc2Label); } }
-        public static string ItemLoc3Label { get { return Text(c => c.ItemLoc3Label); } }
-        public static string ItemLoc4Label { get { return Text(c => c.ItemLoc4Label); } }
-        public static string ItemLoc5Label { get { return Text(c => c.ItemLoc5Label); } }
-        public static string ItemLoc6Label { get { return Text(c => c.ItemLoc6Label); } }
-        public static string ReceiptNotes1Label { get { return Text(c => c.ReceiptNotes1Label); } }
-        public static string ReceiptNotes2Label { get { return Text(c => c.ReceiptNotes2Label); } }
-        public static string ReceiptNotes3Label { get { return Text(c => c.ReceitpNotes3Label); } }
-        public static string ReceiptNotes4Label { get { return Text(c => c.ReceiptNotes4Label); } }
-        public static string ReceiptNotesLongLabel { get { return Text(c => c.ReceiptNotesLongLabel); } }
-        public static string CustUdf1 { get { return Text(c => c.CustUdf1); } }
-        public static string CustUdf2 { get { return Text(c => c.CustUdf2); } }
-        public static string CustUdf3 { get { return Text(c => c.CustUdf3); } }
-        public static string CustUdf4 { get { return Text(c => c.CustUdf4); } }
-        public static string CustUdf5 { get { return Text(c => c.CustUdf5); } }
-        public static string CustUdf6 { get { return Text(c => c.CustUdf6); } }
-        public static string CustUdf7 { get { return Text(c => c.CustUdf7); } }
-        public static string CustUdf8 { get { return Text(c => c.CustUdf8); } }
-        public static string CustTrackDate1 { get { return Text(c => c.CustTrackDate1); } }
-        public static string CustTrackDate2 { get { return Text(c => c.CustTrackDate2); } }
-        public static string CustTrackDate3 { get { return Text(c => c.CustTrackDate3); } }
-        public static string CustTrackDate4 { get { return Text(c => c.CustTrackDate4); } }
-        public static string CustTrackDate5 { get { return Text(c => c.CustTrackDate5); } }
+        public static string Description2Label { get { return Text("Description2Label"); } }
+        public static string Description3Label { get { return Text("Description3Label"); } }
+        public static string Description4Label { get { return Text("Description4Label"); } }
+        public static string AttributeLabel { get { return Text("AttributeLabel"); } }
+        public static string Attribute2Label { get { return Text("Attribute2Label"); } }
+        public static string ItemLoc1Label { get { return Text("ItemLoc1Label"); } }
+        public static string ItemLoc2Label { get { return Text("ItemLoc2Label"); } }
+        public static string ItemLoc3Label { get { return Text("ItemLoc3Label"); } }
+        public static string ItemLoc4Label { get { return Text("ItemLoc4Label"); } }
+        public static string ItemLoc5Label { get { return Text("ItemLoc5Label"); } }
+        public static string ItemLoc6Label { get { return Text("ItemLoc6Label"); } }
+        public static string ReceiptNotes1Label { get { return Text("ReceiptNotes1Label"); } }
+        public static string ReceiptNotes2Label { get { return Text("ReceiptNotes2Label"); } }
+        public static string ReceiptNotes3Label { get { return Text("ReceitpNotes3Label"); } }
+        public static string ReceiptNotes4Label { get { return Text("ReceiptNotes4Label"); } }
+        public static string ReceiptNotesLongLabel { get { return Text("ReceiptNotesLongLabel"); } }
+        public static string CustUdf1 { get { return Text("CustUdf1"); } }
+        public static string CustUdf2 { get { return Text("CustUdf2"); } }
+        public static string CustUdf3 { get { return Text("CustUdf3"); } }
+        public static string CustUdf4 { get { return Text("CustUdf4"); } }
+        public static string CustUdf5 { get { return Text("CustUdf5"); } }
+        public static string CustUdf6 { get { return Text("CustUdf6"); } }
+        public static string CustUdf7 { get { return Text("CustUdf7"); } }
+        public static string CustUdf8 { get { return Text("CustUdf8"); } }
+        public static string CustTrackDate1 { get { return Text("CustTrackDate1"); } }
+        public static string CustTrackDate2 { get { return Text("CustTrackDate2"); } }
+        public static string CustTrackDate3 { get { return Text("CustTrackDate3"); } }
+        public static string CustTrackDate4 { get { return Text("CustTrackDate4"); } }
+        public static string CustTrackDate5 { get { return Text("CustTrackDate5"); } }
 
-        public static bool ShowAttr2 { get { return Flag(c => c.ShowAttr2); } }
+        public static bool ShowAttr2 { get { return Flag("ShowAttr2"); } }
         public static bool EnableSalesOrders { get { return Flag(c => c.EnableSalesOrders); } }
         public static bool EnableServiceOrders { get { return Flag(c => c.EnableServiceOrders); } }
         public static bool EnableEstimates { get { return Flag(c => c.EnableEstimates); } }
-        public static bool EnableSimpleReturns { get { return Flag(c => c.EnableSimpleReturns); } }
-        public static bool CanHandleWebOrders { get { return Flag(c => c.CanHandleWebOrders); } }
-        public static bool UseReserved { get { return Flag(c => c.UseReserved); } }
-        public static bool TaxAfterDiscount() { return Flag(c => c.TaxAfterDiscount); }
+        public static bool EnableSimpleReturns { get { return Flag("EnableSimpleReturns"); } }
+        public static bool CanHandleWebOrders { get { return Flag("CanHandleWebOrders"); } }
+        public static bool UseReserved { get { return Flag("UseReserved"); } }
+        public static bool TaxAfterDiscount() { return Flag("TaxAfterDiscount"); }
 
         // A return tender or store credit is allowed when the company allows it and the store does not forbid it.
-        public static bool AllowCashReturn { get { return Flag(c => c.AllowCashReturn) && !(HasStore && currentInvGroup.DisallowCashReturn == true); } }
-        public static bool AllowCreditReturn { get { return Flag(c => c.AllowCreditReturn) && !(HasStore && currentInvGroup.DisallowCreditReturn == true); } }
-        public static bool AllowStoreCredit { get { return Flag(c => c.AllowStoreCredit) && !(HasStore && currentInvGroup.DisallowStoreCredit == true); } }
+        public static bool AllowCashReturn { get { return Flag("AllowCashReturn") && !cConvert.ToBool(Field(currentInvGroup, "DisallowCashReturn")); } }
+        public static bool AllowCreditReturn { get { return Flag("AllowCreditReturn") && !cConvert.ToBool(Field(currentInvGroup, "DisallowCreditReturn")); } }
+        public static bool AllowStoreCredit { get { return Flag("AllowStoreCredit") && !(HasStore && currentInvGroup.DisallowStoreCredit == true); } }
 
         // Cost written in the company's ten-letter cost code (letter i stands for digit (i+1) mod 10), cents included.
         public static string CostCode(decimal pCost)
         {
-            string key = Text(c => c.CostCodeKey).Trim();
+            string key = Text("CostCodeKey").Trim();
             string digits = Math.Round(Math.Abs(pCost) * 100m).ToString("0", CultureInfo.InvariantCulture);
             if (key.Length < 10) return digits;
             StringBuilder sb = new StringBuilder();
@@ -112,7 +124,7 @@ namespace FrontEndV1_4
         #endregion
 
         #region store and workstation
-        public static long TaxGroupId { get { return HasStore ? (currentInvGroup.TaxGroupId ?? 0L) : 0L; } }
+        public static long TaxGroupId { get { return cConvert.ToInt64(Field(currentInvGroup, "TaxGroupId")); } }
         public static TaxGroups TaxGroup
         {
             get
@@ -123,7 +135,7 @@ namespace FrontEndV1_4
                 return currentInvGroup.PersistenceManager.GetEntity<TaxGroups>(q, QueryStrategy.Normal);
             }
         }
-        public static long? SpeedMenuId { get { return currentWkst == null || currentWkst.IsNullEntity ? null : currentWkst.SpeedMenuId; } }
+        public static long? SpeedMenuId { get { return cConvert.ToInt64Var(Field(currentWkst, "SpeedMenuId")); } }
         public static bool SpeedMenuAssigned { get { return SpeedMenuId.HasValue && SpeedMenuId.Value > 0; } }
         public static CompanyLocation ReturnCurrentWkst() { return currentWkst; }
 
