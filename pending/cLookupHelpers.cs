@@ -13,8 +13,7 @@ namespace FrontEndV1_4.Helper_Classes
         {
             RdbQuery q = new RdbQuery(typeof(Categories));
             q.AddClause(CategoriesDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
-            q.AddClause(CategoriesDataRow.InactiveEntityColumn, EntityQueryOp.NE, true);
-            q.AddOrderBy(CategoriesDataRow.DescriptionEntityColumn);
+            q.AddOrderBy(CategoriesDataRow.CategoryNameEntityColumn);
             return cPersMgr.mPersMgr.GetEntities<Categories>(q, cCompany.defaultQueryStrategy);
         }
 
@@ -23,8 +22,8 @@ namespace FrontEndV1_4.Helper_Classes
         {
             RdbQuery q = new RdbQuery(typeof(Categories));
             q.AddClause(CategoriesDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
-            q.AddClause(CategoriesDataRow.DescriptionEntityColumn, EntityQueryOp.StartsWith, pDescription ?? "");
-            q.AddOrderBy(CategoriesDataRow.DescriptionEntityColumn);
+            q.AddClause(CategoriesDataRow.CategoryNameEntityColumn, EntityQueryOp.StartsWith, pDescription ?? "");
+            q.AddOrderBy(CategoriesDataRow.CategoryNameEntityColumn);
             return cPersMgr.mPersMgr.GetEntity<Categories>(q, pStrategy);
         }
 
@@ -36,7 +35,7 @@ namespace FrontEndV1_4.Helper_Classes
             q.AddClause(CategoriesDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
             q.AddClause(CategoriesDataRow.CategoryCodeEntityColumn, EntityQueryOp.EQ, pTaxCategory.CategoryCode);
             Categories c = cPersMgr.mPersMgr.GetEntity<Categories>(q, QueryStrategy.Normal);
-            return !isNullEntity(c) && c.DepartmentCode.HasValue;
+            return !isNullEntity(c) && cCompany.Field(c, "DepartmentCode") != null;
         }
     }
 
@@ -49,8 +48,7 @@ namespace FrontEndV1_4.Helper_Classes
         {
             RdbQuery q = new RdbQuery(typeof(Departments));
             q.AddClause(DepartmentsDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
-            q.AddClause(DepartmentsDataRow.InactiveEntityColumn, EntityQueryOp.NE, true);
-            q.AddOrderBy(DepartmentsDataRow.DescriptionEntityColumn);
+            q.AddOrderBy(DepartmentsDataRow.DepartmentNameEntityColumn);
             return cPersMgr.mPersMgr.GetEntities<Departments>(q, cCompany.defaultQueryStrategy);
         }
 
@@ -59,7 +57,7 @@ namespace FrontEndV1_4.Helper_Classes
         {
             RdbQuery q = new RdbQuery(typeof(Departments));
             q.AddClause(DepartmentsDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
-            q.AddClause(DepartmentsDataRow.DescriptionEntityColumn, EntityQueryOp.EQ, pDescription ?? "");
+            q.AddClause(DepartmentsDataRow.DepartmentNameEntityColumn, EntityQueryOp.EQ, pDescription ?? "");
             return cPersMgr.mPersMgr.GetEntity<Departments>(q, pStrategy);
         }
     }

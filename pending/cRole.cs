@@ -54,7 +54,7 @@ namespace FrontEndV1_4.Helper_Classes
             q.AddClause(RoleRightsDataRow.RoleIdEntityColumn, EntityQueryOp.In, pRoles.Select(r => (object)r.Id).ToList());
             q.AddClause(RoleRightsDataRow.AuthorizedEntityColumn, EntityQueryOp.EQ, true);
             HashSet<long?> rightIds = new HashSet<long?>(cPersMgr.mPersMgr.GetEntities<RoleRights>(q, QueryStrategy.Normal).Select(rr => rr.RightsId));
-            return cSecRights.All().Where(s => rightIds.Contains(s.RightsId)).Select(s => s.Name).ToList();
+            return cSecRights.All().Where(s => rightIds.Contains(s.RightsId)).Select(cSecRights.NameOf).ToList();
         }
 
         // Loads the signed-in employee's rights, priority level and discount limit (at login).

@@ -13,12 +13,14 @@ namespace FrontEndV1_4.Helper_Classes
         public static List<SecurityRights> All()
         {
             if (mAll == null)
-                mAll = cPersMgr.mPersMgr.GetEntities<SecurityRights>(QueryStrategy.Normal).Where(s => !string.IsNullOrEmpty(s.Name)).OrderBy(s => s.Name).ToList();
+                mAll = cPersMgr.mPersMgr.GetEntities<SecurityRights>(QueryStrategy.Normal).Where(s => NameOf(s) != "").OrderBy(NameOf).ToList();
             return mAll;
         }
         public static void Reload() { mAll = null; }
+        // A right's name ("Program - Category - Right"), from the SecurityRights Name column.
+        public static string NameOf(SecurityRights pRight) { return cConvert.ToString(cCompany.Field(pRight, "Name")); }
 
-        public static List<string> secRightNames { get { return All().Select(s => s.Name).ToList(); } }
+        public static List<string> secRightNames { get { return All().Select(NameOf).ToList(); } }
     }
 
     // One right in the security-group editor's grid.
@@ -31,7 +33,7 @@ namespace FrontEndV1_4.Helper_Classes
 
         public static List<cSecRightItem> BuildList()
         {
-            return cSecRights.All().Select(s => new cSecRightItem { RightId = s.RightsId ?? 0L, Right = s.Name, Category = cSecCategory.CategoryOf(s.Name) }).ToList();
+            return cSecRights.All().Select(s => new cSecRightItem { RightId = s.RightsId, Right = cSecRights.NameOf(s), Category = cSecCategory.CategoryOf(cSecRights.NameOf(s)) }).ToList();
         }
     }
 
@@ -47,7 +49,7 @@ namespace FrontEndV1_4.Helper_Classes
         }
         public static List<cSecCategory> getList()
         {
-            return cSecRights.All().Select(s => CategoryOf(s.Name)).Distinct().OrderBy(n => n).Select(n => new cSecCategory { Name = n }).ToList();
+            return cSecRights.All().Select(s => CategoryOf(cSecRights.NameOf(s))).Distinct().OrderBy(n => n).Select(n => new cSecCategory { Name = n }).ToList();
         }
         public static List<cSecRightItem> FilterList(List<cSecRightItem> pItems, string pCategory)
         {
