@@ -70,8 +70,8 @@ namespace FrontEndV1_4.Helper_Classes
         public static Loyalty getSingle(string pLookupId, QueryStrategy pStrategy)
         {
             RdbQuery q = new RdbQuery(typeof(Loyalty));
-            q.AddClause(LoyaltyDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
-            q.AddClause(LoyaltyDataRow.LookupIdEntityColumn, EntityQueryOp.EQ, pLookupId);
+            q.AddClause("CompanyCode", EntityQueryOp.EQ, cCompany.CompanyCode);
+            q.AddClause("LookupId", EntityQueryOp.EQ, pLookupId);
             return cPersMgr.mPersMgr.GetEntity<Loyalty>(q, pStrategy);
         }
 
@@ -80,8 +80,8 @@ namespace FrontEndV1_4.Helper_Classes
             PersistenceManager pm = cPersMgr.mPersMgr;
             Loyalty l = pm.CreateEntity<Loyalty>();
             pm.GenerateId(l, LoyaltyDataRow.IdEntityColumn);
-            l.CompanyCode = cCompany.CompanyCode;
-            l.LookupId = pLookupId;
+            if (l.Table.Columns.Contains("CompanyCode")) l["CompanyCode"] = cCompany.CompanyCode;
+            if (l.Table.Columns.Contains("LookupId")) l["LookupId"] = pLookupId;
             l.AddToManager();
             return l;
         }

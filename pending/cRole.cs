@@ -64,8 +64,8 @@ namespace FrontEndV1_4.Helper_Classes
             Employee user = cEmployee.currentUser;
             List<Role> roles = cEmployee.isNullEntity(user) ? new List<Role>() : RolesOf(user);
             cEmployee.secRights = RightNames(roles);
-            cEmployee.PriorityLevel = roles.Count == 0 ? 0 : roles.Max(r => r.PriorityLevel);
-            cEmployee.MaxDiscPerc = roles.Count == 0 ? 0m : roles.Max(r => r.MaxDiscPerc);
+            cEmployee.PriorityLevel = roles.Count == 0 ? 0 : roles.Max(r => r.PriorityLevel ?? 0);
+            cEmployee.MaxDiscPerc = roles.Count == 0 ? 0m : roles.Max(r => r.MaxDiscPerc ?? 0m);
         }
 
         // Whether an employee (e.g. a manager authorizing an override) holds a right; a right not in
