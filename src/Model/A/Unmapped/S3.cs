@@ -1,0 +1,5 @@
+namespace Model.S3
+{
+    public class S3Image { }
+    public class S3UploadStatus { }
+}

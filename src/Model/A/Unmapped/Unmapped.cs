@@ -1,0 +1,6 @@
+namespace Model.Unmapped
+{
+    public class CompanyInterestRate { }
+    public class Response { }
+    public class Place { }
+}
