@@ -657,6 +657,15 @@ CREATE TRIGGER IF NOT EXISTS `InvSnAudit_ModifyDate_upd` BEFORE UPDATE ON `InvSn
 GO
 
 -- views and procedures
+-- layaway interest rates of a company (Model.Unmapped.CompanyInterestRate)
+CREATE TABLE IF NOT EXISTS `CompanyInterestRate` (
+  `Id` BIGINT NOT NULL AUTO_INCREMENT,
+  `CompanyCode` BIGINT NULL,
+  `LayawayInterestRate` DECIMAL(19,4) NULL,
+  `CreateDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Id`)
+);
+
 -- Ids handed out by procNextIdGet, one counter a name
 CREATE TABLE IF NOT EXISTS `NextId` (
   `TableName` VARCHAR(100) NOT NULL,

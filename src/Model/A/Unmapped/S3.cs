@@ -1,5 +1,16 @@
 namespace Model.S3
 {
-    public class S3Image { }
-    public class S3UploadStatus { }
+    // an item image stored on S3; Inventory.ImageUrl holds a JSON list of these
+    public class S3Image
+    {
+        public string s3ImageKey { get; set; }
+        public string imagePublicUrl { get; set; }
+    }
+
+    public class S3UploadStatus
+    {
+        public string S3ImageKey { get; set; }
+        public string imagePublicUrl { get; set; }
+        public System.Drawing.Image ThumbNail { get; set; }
+    }
 }
