@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Model;
-using Model.Views;
-using Model.Forms;
 using IdeaBlade.Persistence;
 using DevExpress.XtraReports.UI;
 

@@ -15,7 +15,6 @@ using FrontEndV1_4.Prompts;
 using FrontEndV1_4.SalesForms;
 using FrontEndV1_4.Settings;
 using Model;
-using Model.Helpers;
 using Model.Unmapped.Layaways;
 using IdeaBlade.Persistence.Rdb;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Services;
 using FrontEndV1_4.ToolForms;
 using IdeaBlade.Persistence;
-using Model.BO;
 using Model.Unmapped.Layaways;
 using System;
 using System.Collections.Generic;

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using IdeaBlade.Persistence;
 using IdeaBlade.Util;
 using Model;
-using Model.Views;
 using FrontEndV1_4.Helper_Classes;
 
 #endregion

@@ -13,7 +13,6 @@ using MSEnum;
 using Model;
 using Model.Unmapped.Vouchers;
 using AppHelper;
-using Model.Workshops;
 namespace FrontEndV1_4.Services
 {
     public class GlobalPM

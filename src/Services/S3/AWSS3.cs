@@ -1,7 +1,6 @@
 using Amazon.Runtime;
 using Amazon.S3;
 using Amazon.S3.Model;
-using Model.S3.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
