@@ -31,7 +31,7 @@ namespace Model.Unmapped.Layaways
         public long? CreatedBy { get; set; }
         public string Notes { get; set; }
         public decimal TotalToBeCollected { get; set; }
-        public decimal? TotalTaxesToBeCollected { get; set; }
+        public decimal TotalTaxesToBeCollected { get; set; }
         public bool Completed { get; set; }
         public bool PaidOff { get; set; }
     }
