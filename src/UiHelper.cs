@@ -11,7 +11,6 @@ using System;
 using System.Windows.Forms;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using IdeaBlade.UI.WinForms;
 using IdeaBlade.Util;
 using Model;
 using System.Reflection;
@@ -24,7 +23,6 @@ using System.Runtime.Remoting.Contexts;
 using System.Net.Http.Headers;
 using FrontEndV1_4.Helper_Classes;
 using System.Data;
-using MercuryShield;
 using FrontEndV1_4.Settings;
 
 namespace FrontEndV1_4 {
