@@ -4,6 +4,7 @@ using FrontEndV1_4.Helper_Classes;
 using System;
 using FrontEndV1_4.Prompts;
 using DevExpress.XtraEditors;
+using FrontEndV1_4.ZalvatiaClasses;
 
 
 namespace FrontEndV1_4.EpsClasses

@@ -39,10 +39,10 @@ namespace FrontEndV1_4.EpsClasses
             // a dialog that returned no status, so the caller cannot tell the two cases apart.
             if (cMercurySettings.CheckDataCap == false)
             {
-                cCardResponse mResponse = new cCardResponse();
-                mResponse.CmdStatus = "";
-                mResponse.TransId = "";
-                return mResponse;
+                cCardResponse mEmpty = new cCardResponse();
+                mEmpty.CmdStatus = "";
+                mEmpty.TransId = "";
+                return mEmpty;
             }
 
             // A new Request is built on every call, so no field from an earlier transaction
@@ -177,10 +177,10 @@ namespace FrontEndV1_4.EpsClasses
         {
             if (cMercurySettings.CheckDataCap == false)
             {
-                cCardResponse mResponse = new cCardResponse();
-                mResponse.CmdStatus = "";
-                mResponse.TransId = "";
-                return mResponse;
+                cCardResponse mEmpty = new cCardResponse();
+                mEmpty.CmdStatus = "";
+                mEmpty.TransId = "";
+                return mEmpty;
             }
 
             // The request is sent to CreditServers with the card MerchantID, the same as a sale,
@@ -291,10 +291,10 @@ namespace FrontEndV1_4.EpsClasses
         {
             if (cMercurySettings.CheckDataCap == false)
             {
-                cCardResponse mResponse = new cCardResponse();
-                mResponse.CmdStatus = "";
-                mResponse.TransId = "";
-                return mResponse;
+                cCardResponse mEmpty = new cCardResponse();
+                mEmpty.CmdStatus = "";
+                mEmpty.TransId = "";
+                return mEmpty;
             }
 
             var mRequest = new Request();
@@ -370,10 +370,10 @@ namespace FrontEndV1_4.EpsClasses
         {
             if (cMercurySettings.CheckDataCap == false)
             {
-                cCardResponse mResponse = new cCardResponse();
-                mResponse.CmdStatus = "";
-                mResponse.TransId = "";
-                return mResponse;
+                cCardResponse mEmpty = new cCardResponse();
+                mEmpty.CmdStatus = "";
+                mEmpty.TransId = "";
+                return mEmpty;
             }
 
             var mRequest = new Request();
@@ -443,10 +443,10 @@ namespace FrontEndV1_4.EpsClasses
         {
             if (cMercurySettings.CheckDataCap == false)
             {
-                cCardResponse mResponse = new cCardResponse();
-                mResponse.CmdStatus = "";
-                mResponse.TransId = "";
-                return mResponse;
+                cCardResponse mEmpty = new cCardResponse();
+                mEmpty.CmdStatus = "";
+                mEmpty.TransId = "";
+                return mEmpty;
             }
 
             var mRequest = new Request();

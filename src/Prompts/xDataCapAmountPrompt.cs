@@ -2,7 +2,7 @@ using System;
 
 namespace FrontEndV1_4.Prompts
 {
-public partial class xDataCapAmountPrompt
+public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
 {
     private string mOpenAmount;
     private decimal mAmountDue;

@@ -8,6 +8,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
     using DevExpress.XtraEditors;
     using System.Drawing;
     using FrontEndV1_4.Settings;
+    using FrontEndV1_4.EpsClasses;
 
     public class xAmountsWindow : DevExpress.XtraEditors.XtraForm
     {

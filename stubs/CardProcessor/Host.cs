@@ -14,7 +14,7 @@ namespace CardProcessor
 
     public static class Host
     {
-        class Tran { public string Account, Type; public decimal Amount; public bool Voided; }
+        class Tran { public string Account, Type, AuthCode; public decimal Amount; public bool Voided; }
         static readonly object sync = new object();
         static readonly Dictionary<string, decimal> gift = new Dictionary<string, decimal>();
         static readonly Dictionary<string, decimal> loyalty = new Dictionary<string, decimal>();
@@ -49,7 +49,9 @@ namespace CardProcessor
                 Tran orig = null;
                 if (tranType.Contains("Void"))
                 {
-                    if (string.IsNullOrEmpty(refNo) || !trans.TryGetValue(refNo, out orig) || orig.Voided) return Decline("INVALID REFERENCE NUMBER");
+                    if (string.IsNullOrEmpty(refNo) || !trans.TryGetValue(refNo, out orig))
+                        orig = string.IsNullOrEmpty(authCode) ? null : trans.Values.LastOrDefault(x => x.AuthCode == authCode && !x.Voided && (string.IsNullOrEmpty(account) || x.Account == account));
+                    if (orig == null || orig.Voided) return Decline("INVALID REFERENCE NUMBER");
                     if (string.IsNullOrEmpty(account)) account = orig.Account;
                     if (account != orig.Account) return Decline("ACCOUNT MISMATCH");
                 }
@@ -98,7 +100,7 @@ namespace CardProcessor
                 r.Authorized = amount;
                 r.Token = Guid.NewGuid().ToString("N").Substring(0, 24);
                 tokens[r.Token] = account;
-                trans[r.RefNo] = new Tran { Account = account, Type = tranType, Amount = amount };
+                trans[r.RefNo] = new Tran { Account = account, Type = tranType, Amount = amount, AuthCode = r.AuthCode };
                 r.Text = tranType.Contains("Void") ? "VOIDED" : "APPROVED";
                 return r;
             }

@@ -81,7 +81,9 @@ namespace MercuryShield
             var r = new Response();
             string servers = request.TenderType == TenderTypes.GiftCard ? request.GiftServers : request.CreditServers;
             if (string.IsNullOrWhiteSpace(servers)) { r.CmdStatus = "Error"; r.TextResponse = "No Live Servers Available"; MercuryShieldResponse = r; return; }
-            var res = CardProcessor.Host.Run(request.MerchantID, request.TransactionType.ToString(), request.Account, (decimal)request.AmountData.PurchaseAmount,
+            string tran = request.TransactionType.ToString();
+            if (request.TenderType == TenderTypes.GiftCard && !tran.StartsWith("Gift")) tran = tran == "Void" ? "GiftVoidSale" : "Gift" + tran;
+            var res = CardProcessor.Host.Run(request.MerchantID, tran, request.Account, (decimal)request.AmountData.PurchaseAmount,
                 request.InvoiceNumber, request.ReferenceNumber, request.Token, request.AuthCode);
             r.CmdStatus = res.Status;
             r.TextResponse = res.Text;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MSEnum = MasterSolutionsEnum;
-using IdeaBlade.Collections;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Model;
