@@ -40,3 +40,11 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("127.0.0.1")] public string HostOrIp { get => (string)this["HostOrIp"]; set => this["HostOrIp"] = value; }
     }
 }
+
+namespace FrontEndV1_4.EpsClasses.EConduit
+{
+    public sealed partial class EConduitSettings
+    {
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8091/econduit/services/api.asmx/")] public string ApiUrlBase { get => (string)this["ApiUrlBase"]; set => this["ApiUrlBase"] = value; }
+    }
+}

@@ -33,6 +33,7 @@ namespace CardProcessor
             pan.StartsWith("4") ? "VISA" : pan.StartsWith("5") || pan.StartsWith("2") ? "M/C" : pan.StartsWith("34") || pan.StartsWith("37") ? "AMEX" : pan.StartsWith("6") ? "DCVR" : "OTHER";
         public static string Mask(string pan) => string.IsNullOrEmpty(pan) || pan.Length < 4 ? pan ?? "" : new string('X', pan.Length - 4) + pan.Substring(pan.Length - 4);
         public static string AccountOfToken(string token) { lock (sync) return token != null && tokens.TryGetValue(token, out var a) ? a : null; }
+        public static string AccountOfRef(string refNo) { lock (sync) return refNo != null && trans.TryGetValue(refNo, out var t) ? t.Account : null; }
         public static decimal? GiftBalance(string account) { lock (sync) return gift.TryGetValue(account ?? "", out var b) ? b : (decimal?)null; }
 
         static Result Decline(string text) => new Result { Status = "Declined", Text = text };

@@ -7,7 +7,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
     public class cEConduit
     {
         private static string _address1 => cCompany.currentInvGroup.Address1.Replace(" ", _space);
-        private static readonly string _apiUrlBase = "https://econduitapp.com/services/api.asmx/";
+        private static string _apiUrlBase => EConduitSettings.Default.ApiUrlBase;
         private static string _apiKey => EConduitSettings.Default.ApiKey;
         private static string _apiPassword => EConduitSettings.Default.ApiPassword;
         private static string _businessName
