@@ -12,13 +12,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
-<<<<<<< HEAD
-using DevExpress.XtraEditors.Popup;
-using DevExpress.XtraEditors.Designer.Utils;
-using DevExpress.Data.Filtering;
-=======
-using MSEnum;
->>>>>>> dxui
 using System.Xml.Linq;
 using System.Windows.Forms.VisualStyles;
 using FrontEndV1_4.InvForms;
