@@ -14,7 +14,7 @@ namespace FrontEndV1_4.EpsClasses
     {
         public static Bitmap GetSignatureImage(EpsSignature pSignature)
         {
-            return pSignature == null ? null : FromString(pSignature.SigData);
+            return pSignature == null ? null : FromString(pSignature.SignatureData);
         }
 
         public static Bitmap GetSignatureImage(IEnumerable<EpsSignature> pSignatures)
@@ -22,7 +22,7 @@ namespace FrontEndV1_4.EpsClasses
             if (pSignatures == null) return null;
             List<EpsSignature> rows = pSignatures.OrderBy(s => s.PageId).ToList();
             if (rows.Count == 0) return null;
-            return FromString(string.Concat(rows.Select(s => s.SigData)));
+            return FromString(string.Concat(rows.Select(s => s.SignatureData)));
         }
 
         static Bitmap FromString(string data)
