@@ -8,7 +8,7 @@ namespace FrontEndV1_4.Settings
     {
         public static EpsSettings Default { get; } = (EpsSettings)Synchronized(new EpsSettings());
         [UserScopedSetting, DefaultSettingValue("None")] public string AuthNet_AdditionalField { get => (string)this["AuthNet_AdditionalField"]; set => this["AuthNet_AdditionalField"] = value; }
-        [UserScopedSetting, DefaultSettingValue("")] public string AuthNet_Url { get => (string)this["AuthNet_Url"]; set => this["AuthNet_Url"] = value; }
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8091/authnet/transact.dll")] public string AuthNet_Url { get => (string)this["AuthNet_Url"]; set => this["AuthNet_Url"] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool Credit_OfflineRecordType { get => (bool)this["Credit_OfflineRecordType"]; set => this["Credit_OfflineRecordType"] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool GiftCard_Online { get => (bool)this["GiftCard_Online"]; set => this["GiftCard_Online"] = value; }
         [UserScopedSetting, DefaultSettingValue("None")] public string GiftCard_Processor { get => (string)this["GiftCard_Processor"]; set => this["GiftCard_Processor"] = value; }
