@@ -170,7 +170,7 @@ namespace CardProcessor
                     case "AddValue": r = Host.Run(terminal, pre == "Gift" ? "GiftReload" : "LoyaltyAdd", card, amount); Count(tot, 4, r, amount); break;
                     case "Sale": r = Host.Run(terminal, pre == "Gift" ? "GiftSale" : "LoyaltySubtract", card, amount); Count(tot, 0, r, amount); break;
                     case "CardBalance": r = Host.Run(terminal, pre + "Balance", card, 0); break;
-                    case "Void": r = Host.Run(terminal, pre == "Gift" ? "GiftVoidSale" : "GiftVoidSale", card, 0, "", "", "", arg("authCode")); Count(tot, 6, r, r.Authorized); break;
+                    case "Void": r = Host.Run(terminal, "GiftVoidSale", card, 0, "", "", "", arg("authCode")); Count(tot, 6, r, r.Authorized); break;
                     case "DeactivateCard": r = Host.Run(terminal, "GiftDeactivate", card, 0); Count(tot, 8, r, r.Authorized); break;
                     case "ReplaceCard":
                         r = Host.Run(terminal, "GiftDeactivate", arg("oldCard"), 0);

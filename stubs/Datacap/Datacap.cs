@@ -61,7 +61,7 @@ namespace Datacap
             decimal amount = 0;
             string amt = Get(tran, "Purchase");
             if (amt != "" && !decimal.TryParse(amt, NumberStyles.Number, CultureInfo.InvariantCulture, out amount)) return Reply("Error", "Invalid amount", "004003", null);
-            string account = Get(tran, "AcctNo"), token = Get(tran, "RecordNo"), refNo = Get(tran, "RefNo"), auth = Get(tran, "AuthCode");
+            string account = Get(tran, "AcctNo"), token = Get(tran, "RecordNo") == "RecordNumberRequested" ? "" : Get(tran, "RecordNo"), refNo = Get(tran, "RefNo"), auth = Get(tran, "AuthCode");
             bool isVoid = hostType.Contains("Void");
             string entry = "Keyed";
             if (account == "" && token == "" && !isVoid)
