@@ -19,6 +19,8 @@ namespace FrontEndV1_4
 {
     public class cReceipt
     {
+        public enum DocType : long { SALE = 0, RETURN = 1, ORDER = 101, RESERVATION = 103 }
+
         public static string getAttachFileName()
         {
             string sAsStr = "";

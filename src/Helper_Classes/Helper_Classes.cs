@@ -10,8 +10,9 @@ namespace FrontEndV1_4.Helper_Classes
     };
     public enum eTempHeaderType
     {
-        Receipt = 1,
-        SalesOrder,
+        Receipt = 0,
+        SalesReturn = 1,
+        SalesOrder = 101,
         ServiceOrder,
         LayawayPayment,
         LayawayPaidOff
