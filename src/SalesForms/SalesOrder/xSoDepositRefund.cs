@@ -410,7 +410,7 @@ namespace FrontEndV1_4.SalesForms.SalesOrder
 			{
 				decimal nPrevPaymentAmount = 0;
 				EntityList<ServiceTender> aList = new EntityList<ServiceTender>();
-				aList.ReplaceRange(cServiceTender.getList(bTender.Id));
+				aList.ReplaceRange(cServiceTender.getList(bTender.ServiceHeader));
 				foreach (ServiceTender aPayment in aList)
 					nPrevPaymentAmount += cConvert.ToDecimal(aPayment.Amount);
 				if (nPrevPaymentAmount < 0)
