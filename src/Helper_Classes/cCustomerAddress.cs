@@ -34,7 +34,6 @@ namespace FrontEndV1_4.Helper_Classes
             if (a == null || a.IsNullEntity) return;
             Address1 = a.Address1 ?? ""; Address2 = a.Address2 ?? "";
             City = a.City; State = a.State; Zip = a.Zip;
-            TaxGroupId = a.TaxGroupId;
         }
 
         public long? AddressId { get; set; }
@@ -44,7 +43,7 @@ namespace FrontEndV1_4.Helper_Classes
         public string City { get; set; }
         public string State { get; set; }
         public string Zip { get; set; }
-        public long? TaxGroupId { get; set; }
+        public long? TaxGroupId { get; set; } // the address's own tax group; the Addresses table keeps none, so the store's applies
         public string AddressLabel
         {
             get
