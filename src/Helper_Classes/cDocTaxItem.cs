@@ -4,7 +4,6 @@ using System.Linq;
 
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using IdeaBlade.Linq;
 
 using FrontEndV1_4.Settings;
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Accessibility;
 
 namespace FrontEndV1_4.Prompts
 {

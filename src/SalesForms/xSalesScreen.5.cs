@@ -19,7 +19,6 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Deployment.Application;
 using System.Linq;
 using System.Net.Http;
 using System.Security.Cryptography;

@@ -14,10 +14,8 @@ using FrontEndV1_4.SalesForms.SalesOrder;
 using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Util;
 using FrontEndV1_4.Settings;
-using IdeaBlade.Persistence.Linq.Expressions;
 using FrontEndV1_4.Prompts;
 using DevExpress.XtraReports.UI;
-using IdeaBlade.Persistence.Linq;
 using System.Collections;
 using System.Threading;
 

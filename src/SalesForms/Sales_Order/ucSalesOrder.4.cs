@@ -20,9 +20,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.DataProcessing;
-using DevExpress.XtraGrid.Views.Grid.Handler;
-using DevExpress.XtraBars.Ribbon;
 using System.IO;
 using DevExpress.XtraGrid;
 

@@ -213,7 +213,6 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
         private System.Windows.Forms.ToolStripMenuItem conRemoveItem;
         private System.Windows.Forms.ToolStripMenuItem techAddItem;
         private DevExpress.XtraBars.Navigation.TileBarItem tileAddCustomer;
-        private System.ComponentModel.IContainer components = null;
 
         private void ucSalesOrder_Load(object sender, EventArgs e)
         {
