@@ -97,19 +97,19 @@ namespace FrontEndV1_4.Prompts
                     break;
                 case eTillAdjust.Lottery:
                     type = "Paid Out";
-                    result = xTillAdjustAmt.ShowLottery();
+                    result = SalesForms.TillAdjust.xTillAdjustAmount.ShowLottery();
                     break;
                 case eTillAdjust.PaidIn:
                     type = "Paid In";
-                    result = xTillAdjustAmt.ShowForm();
+                    result = SalesForms.TillAdjust.xTillAdjustAmount.ShowForm();
                     break;
                 case eTillAdjust.PaidOut:
                     type = "Paid Out";
-                    result = xTillAdjustAmt.ShowForm();
+                    result = SalesForms.TillAdjust.xTillAdjustAmount.ShowForm();
                     break;
                 case eTillAdjust.CashDrop:
                     type = "Cash Drop";
-                    result = xTillAdjustAmt.ShowForm();
+                    result = SalesForms.TillAdjust.xTillAdjustAmount.ShowForm();
                     break;
                 default:
                     break;

@@ -56,6 +56,17 @@ namespace FrontEndV1_4.SalesForms.TillAdjust
             return mReturn;
         }
 
+        // a lottery payout: the same prompt, its reason filled in
+        public static cOpenAmountResult ShowLottery()
+        {
+            xTillAdjustAmount frm = new xTillAdjustAmount();
+            frm.Text = "Lottery Payout";
+            frm.memoReason.Text = "Lottery Payout";
+            frm.ShowDialog();
+            frm.Dispose();
+            return mReturn;
+        }
+
         private void clearAmountTB()
         {
             if (mMinusSign == false)
