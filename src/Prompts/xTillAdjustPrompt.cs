@@ -3,7 +3,7 @@
  * receipt tender for an accepted amount. xTillAdjustPrompt stores the clicked tile in a static
  * field and closes, and ShowForm reads that field after the modal dialog ends.
  * cTillAdjust.ShowTillAdjust drives the flow: it maps the choice to a tender type string, asks
- * xTillAdjustAmt for an amount and reason, and turns money leaving the drawer into a negative
+ * xTillAdjustAmount for an amount and reason, and turns money leaving the drawer into a negative
  * amount before creating the record.
  */
 using System;
