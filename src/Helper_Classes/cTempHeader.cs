@@ -615,7 +615,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                     if (aItem.UseUOMPrompt == true)
                     {
-                        Inventory uItem = xUomPrompt.ShowForm(aItem);
+                        Inventory uItem = xUOMSubItemSelectPrompt.ShowForm(cPersMgr.mPersMgr, aItem);
                         if (uItem != null)
                         {
                             mSearchSku = uItem.Sku;
@@ -1260,7 +1260,7 @@ namespace FrontEndV1_4.Helper_Classes
                 )
                 {
                     Valid = false;
-                    cCouponValidationResult Validresult = xCouponValidationPrompt.ShowForm();
+                    cSaleCouponValidationResult Validresult = xSaleCouponValidationPrompt.ShowForm();
                     if (Validresult.IsContinue)
                     {
                         string c1 = Result.ValidationCode?.ToString();
