@@ -614,7 +614,7 @@ namespace FrontEndV1_4.SalesForms
 
                 var result = GlobalPM.RedeemVoucher(wrapper.Voucher, redeemGuid,
                     wrapper.RedeemValue, wrapper.Items, isEmployee ? wrapper.Employee.EmployeeId : wrapper.Customer.CustomerCode,
-                    isEmployee, wrapper.FirstName, wrapper.LastName, "");
+                    isEmployee, wrapper.FirstName, wrapper.LastName, "", null);
 
                 if (result)
                 {
