@@ -63,7 +63,7 @@ namespace FrontEndV1_4.Vouchers
                 RdbQuery q = new RdbQuery(typeof(Employee));
                 q.AddClause(EmployeeDataRow.EmployeeIdEntityColumn, EntityQueryOp.EQ, v.EmployeeId);
                 Employee emp = cPersMgr.GetEntity<Employee>(q, QueryStrategy.Normal);
-                if (!emp.IsNullEntity) { w.Employee = emp; w.IsEmployee = true; w.FirstName = emp.FirstName; w.LastName = emp.LastName; w.PurchaserId = emp.EmployeeId; }
+                if (!emp.IsNullEntity) { w.Employee = emp; w.IsEmployee = true; w.FirstName = emp.FullName; w.LastName = ""; w.PurchaserId = emp.EmployeeId; }
             }
             if (w.Employee == null && v.CustomerCode != null)
             {
