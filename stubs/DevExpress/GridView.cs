@@ -24,7 +24,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowHorizontalLines { get => hlines; set { hlines = value; changed?.Invoke(); } }
         public bool ShowVerticalLines { get => vlines; set { vlines = value; changed?.Invoke(); } }
         public bool ShowFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
+        bool filterRow;
+        public bool ShowAutoFilterRow { get => filterRow; set { filterRow = value; changed?.Invoke(); } }
         public bool ShowFilterPanel { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
@@ -93,8 +94,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         int rowHeight = -1;
         public GridView() { OptionsView.changed = LayoutChanged; OptionsSelection.changed = LayoutChanged; }
-        public GridView(GridControl g) : this() { GridControl = g; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        internal override bool HasFilterRow => OptionsView.ShowAutoFilterRow;
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
@@ -106,12 +107,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override ColumnViewOptionsBehavior OptionsBehaviorBase => OptionsBehavior;
         protected override ColumnViewOptionsCustomization OptionsCustomizationBase => OptionsCustomization;
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public int RowHeight { get => rowHeight; set { rowHeight = value; LayoutChanged(); } }
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int GroupRowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
-        public int GroupCount => 0;
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
@@ -176,23 +174,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = GridControl; if (g == null) return hit;
             var t = g.HitTest(p.X, p.Y);
             if (t.ColumnIndex >= 0 && t.ColumnIndex < g.Columns.Count) hit.Column = g.Columns[t.ColumnIndex].Tag as GridColumn;
-            if (t.Type == DataGridViewHitTestType.Cell) { hit.RowHandle = t.RowIndex; hit.HitTest = GridHitTest.RowCell; }
-            else if (t.Type == DataGridViewHitTestType.RowHeader) { hit.RowHandle = t.RowIndex; hit.HitTest = GridHitTest.RowIndicator; }
+            if (t.Type == DataGridViewHitTestType.Cell) { hit.RowHandle = ToHandle(t.RowIndex); hit.HitTest = GridHitTest.RowCell; }
+            else if (t.Type == DataGridViewHitTestType.RowHeader) { hit.RowHandle = ToHandle(t.RowIndex); hit.HitTest = GridHitTest.RowIndicator; }
             else if (t.Type == DataGridViewHitTestType.ColumnHeader) hit.HitTest = GridHitTest.Column;
             else hit.HitTest = GridHitTest.EmptyRow;
             return hit;
         }
-        public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
         public void BestFitColumns() => GridControl?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
-        public void ShowCustomization() { }
-        public void SetMasterRowExpanded(int h, bool expanded) { }
-        public void ExpandMasterRow(int h) { }
-        public void CollapseMasterRow(int h) { }
-        public void MakeRowVisible(int h) { if (IsValidRowHandle(h) && GridControl != null && h < GridControl.RowCount) try { GridControl.FirstDisplayedScrollingRowIndex = h; } catch (InvalidOperationException) { } }
+        public void MakeRowVisible(int h) { if (IsValidRowHandle(h) && GridControl != null && ToRow(h) < GridControl.RowCount) try { GridControl.FirstDisplayedScrollingRowIndex = ToRow(h); } catch (InvalidOperationException) { } }
     }
 
     public class RowClickEventArgs : MouseEventArgs

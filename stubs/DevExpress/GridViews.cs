@@ -28,9 +28,6 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual void OnGridChanged() { }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string ViewCaption { get; set; }
-        public bool IsDetailView => false;
-        public BaseView ParentView => null;
         public event EventHandler Click, DoubleClick;
         public event KeyEventHandler KeyDown, KeyUp;
         public event KeyPressEventHandler KeyPress;
@@ -44,10 +41,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { if (initCount > 0) initCount--; }
         public void BeginUpdate() => initCount++;
         public void EndUpdate() => EndInit();
-        public void BeginDataUpdate() => initCount++;
-        public void EndDataUpdate() => EndInit();
         public virtual void Focus() => grid?.Focus();
-        public bool IsFocusedView => grid?.MainView == this;
         public void Invalidate() => grid?.Invalidate();
         public virtual void LayoutChanged() { }
         public abstract int FocusedRowHandle { get; set; }
@@ -68,11 +62,15 @@ namespace DevExpress.XtraGrid.Views.Base
             SortInfo = new GridColumnSortInfoCollection { view = this };
         }
         public GridColumnCollection Columns { get; }
+        internal virtual bool HasFilterRow => false;
+        internal int Top => HasFilterRow ? 1 : 0;
+        internal int ToHandle(int row) => row < Top ? GridControl.AutoFilterRowHandle : row - Top;
+        internal int ToRow(int h) => h == GridControl.AutoFilterRowHandle ? 0 : h + Top;
+        bool RowShown(int h) => GridControl != null && (IsValidRowHandle(h) || h == GridControl.AutoFilterRowHandle && Top > 0) && ToRow(h) < GridControl.RowCount;
         public GridColumnSortInfoCollection SortInfo { get; }
         public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public string ActiveFilterString { get; set; } = "";
-        public bool ActiveFilterEnabled { get; set; } = true;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged, CellValueChanging;
@@ -83,23 +81,35 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor, HiddenEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
-        public event EventHandler DataSourceChanged;
         protected override void OnGridChanged() => OnDataSourceChanged();
         bool Active => GridControl != null && GridControl.MainView == this;
         public object DataSource => GridControl?.DataSource;
+        CurrencyManager cm;
+        bool settingPos, pendingSource;
+        void OnPosition(object s, EventArgs e)
+        {
+            if (settingPos || cm == null) return;
+            int i = cm.Position;
+            if (i >= 0 && i < source.Count) { int h = rows.IndexOf(source[i]); if (h >= 0 && h != focused) SetFocus(h, focusedColumn, false); }
+        }
         internal void OnDataSourceChanged()
         {
             if (!Active) return;
+            if (initCount > 0) { pendingSource = true; return; }
+            pendingSource = false;
             var ds = GridControl.DataSource;
+            if (cm != null) cm.PositionChanged -= OnPosition;
+            cm = (ds as BindingSource)?.CurrencyManager;
+            if (cm != null) cm.PositionChanged += OnPosition;
             source = ds == null ? new object[0] : ListBindingHelper.GetList(ds, GridControl.DataMember) as IList ?? new object[0];
+            props = null;
             if (hooked != null) hooked.ListChanged -= OnListChanged;
             hooked = source as IBindingList;
             if (hooked != null) hooked.ListChanged += OnListChanged;
-            if (Columns.Count == 0 && source.Count >= 0) PopulateColumns();
+            if (Columns.Count == 0 && OptionsBehaviorBase.AutoPopulateColumns) PopulateColumns();
             Rebuild();
             RefreshData();
             if (rows.Count > 0 && focused < 0) SetFocus(0, focusedColumn, true);
-            DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
         bool refreshing;
         void OnListChanged(object s, ListChangedEventArgs e)
@@ -115,10 +125,10 @@ namespace DevExpress.XtraGrid.Views.Base
             var ps = ListBindingHelper.GetListItemProperties(source);
             int i = 0;
             foreach (PropertyDescriptor p in ps)
-                if (Columns.ColumnByFieldName(p.Name) == null && !typeof(IList).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(string))
+                if (Columns.ColumnByFieldName(p.Name) == null && (p.PropertyType == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType)))
                 { var c = new GridColumn { FieldName = p.Name, Caption = p.DisplayName }; Columns.Add(c); c.VisibleIndex = i++; }
         }
-        public override void EndInit() { base.EndInit(); if (initCount == 0) { Rebuild(); RefreshData(); } }
+        public override void EndInit() { base.EndInit(); if (initCount == 0) { if (pendingSource) OnDataSourceChanged(); else { Rebuild(); RefreshData(); } } }
         public override void LayoutChanged() { if (initCount == 0) Rebuild(); }
         public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.RawVisibleIndex).ToList();
         internal void ReindexVisible(GridColumn moved)
@@ -158,9 +168,9 @@ namespace DevExpress.XtraGrid.Views.Base
                         foreach (var o in co.Items) cb.Items.Add(o);
                         dc = cb;
                     }
-                    else dc = new DataGridViewTextBoxColumn();
+                    else dc = new DataGridViewTextBoxColumn { ValueType = typeof(string) };
                     dc.Tag = c; dc.Name = c.Name ?? c.FieldName; dc.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : "";
-                    dc.Width = Math.Max(c.Width, 5); dc.ReadOnly = !ColumnEditable(c); dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    dc.Width = Math.Max(c.Width, 5); dc.ReadOnly = false; dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                     dc.Resizable = c.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
                     if (c.AppearanceCell.Font != null) dc.DefaultCellStyle.Font = c.AppearanceCell.Font;
                     if (!c.AppearanceCell.ForeColor.IsEmpty) dc.DefaultCellStyle.ForeColor = c.AppearanceCell.ForeColor;
@@ -169,7 +179,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.Columns.Add(dc);
                 }
                 ApplyView(g);
-                g.RowCount = rows.Count;
+                if (g.Columns.Count > 0) { g.RowCount = rows.Count + Top; if (Top > 0) g.Rows[0].Frozen = true; }
                 ShowFocus();
             }
             finally { g.building = was; }
@@ -190,13 +200,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 for (int i = 0; i < source.Count; i++)
                 {
                     var r = source[i];
-                    if (!Columns.All(col => col.FilterInfo.Fits(f => RepositoryItemLookUpEditBase.Field(r, f), Value(r, col)))) continue;
+                    bool fits = Columns.All(col => col.FilterInfo.Fits(f => RepositoryItemLookUpEditBase.Field(r, f), Value(r, col)));
                     if (CustomRowFilter != null)
                     {
-                        var e = new RowFilterEventArgs(i);
+                        var e = new RowFilterEventArgs(i) { Visible = fits };
                         CustomRowFilter(this, e);
-                        if (e.Handled && !e.Visible) continue;
+                        if (e.Handled) fits = e.Visible;
                     }
+                    if (!fits) continue;
                     list.Add(r);
                 }
                 var sorts = SortInfo.Where(s => s.SortOrder != ColumnSortOrder.None).ToList();
@@ -216,10 +227,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 int nf = keep == null ? (rows.Count > 0 && focused != GridControl.InvalidRowHandle ? Math.Min(Math.Max(focused, 0), rows.Count - 1) : (rows.Count > 0 ? 0 : GridControl.InvalidRowHandle)) : rows.IndexOf(keep);
                 if (nf < 0 && rows.Count > 0) nf = 0;
                 if (rows.Count == 0) nf = GridControl.InvalidRowHandle;
+                if (focused == GridControl.AutoFilterRowHandle && Top > 0) nf = focused;
                 if (Active)
                 {
                     var g = GridControl; bool was = g.building; g.building = true;
-                    try { if (g.RowCount != rows.Count) g.RowCount = rows.Count; } finally { g.building = was; }
+                    try { if (g.RowCount != rows.Count + Top && g.Columns.Count > 0) { g.RowCount = rows.Count + Top; if (Top > 0) g.Rows[0].Frozen = true; } } finally { g.building = was; }
                     g.Invalidate();
                 }
                 SetFocus(nf, focusedColumn, true);
@@ -259,10 +271,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal GridColumn Col(object col) => col as GridColumn ?? Columns.ColumnByFieldName(Convert.ToString(col));
         public int RowCount => rows.Count;
-        public int DataRowCount => rows.Count;
         public bool IsValidRowHandle(int h) => h >= 0 && h < rows.Count;
-        public bool IsDataRow(int h) => IsValidRowHandle(h);
-        public bool IsGroupRow(int h) => false;
         public bool IsNewItemRow(int h) => h == GridControl.NewItemRowHandle;
         public bool IsFilterRow(int h) => h == GridControl.AutoFilterRowHandle;
         public object GetRow(int h) => IsValidRowHandle(h) ? rows[h] : null;
@@ -271,11 +280,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public DataRow GetFocusedDataRow() => GetDataRow(focused);
         public int GetDataSourceRowIndex(int h) => IsValidRowHandle(h) ? source.IndexOf(rows[h]) : -1;
         public int GetRowHandle(int dataSourceIndex) => dataSourceIndex >= 0 && dataSourceIndex < source.Count ? rows.IndexOf(source[dataSourceIndex]) : GridControl.InvalidRowHandle;
-        public int LocateByValue(string field, object value) { var c = Col(field); for (int h = 0; h < rows.Count; h++) if (BaseEdit.Same(Value(rows[h], c), value)) return h; return GridControl.InvalidRowHandle; }
-        public object GetRowCellValue(int h, GridColumn c) => IsValidRowHandle(h) ? Value(rows[h], c) : null;
-        public object GetRowCellValue(int h, string field) => IsValidRowHandle(h) ? (Col(field) is GridColumn c ? Value(rows[h], c) : RepositoryItemLookUpEditBase.Field(rows[h], field)) : null;
-        public object GetListSourceRowCellValue(int listIndex, GridColumn c) => listIndex >= 0 && listIndex < source.Count ? Value(source[listIndex], c) : null;
-        public object GetListSourceRowCellValue(int listIndex, string field) => listIndex >= 0 && listIndex < source.Count ? RepositoryItemLookUpEditBase.Field(source[listIndex], field) : null;
+        public object GetRowCellValue(int h, GridColumn c) => h == GridControl.AutoFilterRowHandle ? c?.FilterInfo.Value : IsValidRowHandle(h) ? Value(rows[h], c) : null;
+        public object GetRowCellValue(int h, string field) => h == GridControl.AutoFilterRowHandle ? Col(field)?.FilterInfo.Value : IsValidRowHandle(h) ? (Col(field) is GridColumn c ? Value(rows[h], c) : RepositoryItemLookUpEditBase.Field(rows[h], field)) : null;
         public object GetFocusedRowCellValue(GridColumn c) => GetRowCellValue(focused, c);
         public object GetFocusedRowCellValue(string field) => GetRowCellValue(focused, field);
         public string GetRowCellDisplayText(int h, GridColumn c)
@@ -287,27 +293,28 @@ namespace DevExpress.XtraGrid.Views.Base
             return v == null || v is DBNull ? "" : Convert.ToString(v);
         }
         public string GetRowCellDisplayText(int h, string field) => GetRowCellDisplayText(h, Col(field));
-        public string GetFocusedDisplayText() => GetRowCellDisplayText(focused, focusedColumn);
-        public string GetFocusedRowCellDisplayText(GridColumn c) => GetRowCellDisplayText(focused, c);
-        public string GetFocusedRowCellDisplayText(string field) => GetRowCellDisplayText(focused, field);
         public void SetRowCellValue(int h, GridColumn c, object v)
         {
+            if (h == GridControl.AutoFilterRowHandle && c != null)
+            {
+                c.FilterInfo = v == null || v is DBNull || v as string == "" ? null : new ColumnFilterInfo(ColumnFilterType.AutoFilter, v, null, Convert.ToString(v));
+                RefreshRow(h);
+                return;
+            }
             if (!IsValidRowHandle(h) || c == null) return;
             var old = Value(rows[h], c);
             refreshing = true;
             try { Store(rows[h], c, v); } finally { refreshing = false; }
             if (!BaseEdit.Same(old, v)) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(h, c, v));
-            GridControl?.InvalidateRow(h);
+            if (RowShown(h)) GridControl.InvalidateRow(ToRow(h));
         }
         public void SetRowCellValue(int h, string field, object v) => SetRowCellValue(h, Col(field), v);
         public void SetFocusedRowCellValue(GridColumn c, object v) => SetRowCellValue(focused, c, v);
-        public void SetFocusedRowCellValue(string field, object v) => SetRowCellValue(focused, field, v);
         public object EditingValue { get; set; }
         public BaseEdit ActiveEditor => null;
-        public bool IsEditing => GridControl?.IsCurrentCellInEditMode ?? false;
         internal bool BeginEdit(int h, GridColumn c)
         {
-            if (c == null || !ColumnEditable(c)) return false;
+            if (c == null || (h == GridControl.AutoFilterRowHandle ? !c.OptionsFilter.AllowAutoFilter : !ColumnEditable(c))) return false;
             var e = new CancelEventArgs();
             ShowingEditor?.Invoke(this, e);
             return !e.Cancel;
@@ -317,10 +324,21 @@ namespace DevExpress.XtraGrid.Views.Base
         // A value typed into a cell: validated, announced as changing, stored, announced as changed.
         internal void EditCell(int h, GridColumn c, object v)
         {
+            var pt = Props.Find(c.FieldName, true)?.PropertyType;
+            pt = pt == null ? null : Nullable.GetUnderlyingType(pt) ?? pt;
+            // Typed text becomes the field's type; numbers may carry currency signs and group separators.
+            if (v is string s && pt != null && pt != typeof(string))
+            {
+                if (s.Trim().Length == 0) v = null;
+                else if ((pt.IsPrimitive || pt == typeof(decimal)) && decimal.TryParse(System.Text.RegularExpressions.Regex.Replace(s, @"[^\d.,()+-]", ""), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out var d))
+                    try { v = Convert.ChangeType(d, pt); } catch (OverflowException) { }
+                else if (pt == typeof(DateTime) && DateTime.TryParse(s, out var dt)) v = dt;
+            }
             var ve = new BaseContainerValidateEditorEventArgs(v);
             ValidatingEditor?.Invoke(this, ve);
             if (!ve.Valid) { if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText); return; }
             v = ve.Value;
+            if (h == GridControl.AutoFilterRowHandle) { SetRowCellValue(h, c, v); return; }
             if (c.ColumnEdit != null)
             {
                 var ce = new ChangingEventArgs(GetRowCellValue(h, c), v);
@@ -337,14 +355,11 @@ namespace DevExpress.XtraGrid.Views.Base
             RowUpdated?.Invoke(this, new RowObjectEventArgs(h, GetRow(h)));
         }
         public void ShowEditor() { var g = GridControl; if (g != null && g.CurrentCell != null && g.IsHandleCreated) g.BeginEdit(true); }
-        public void HideEditor() => GridControl?.CancelEdit();
-        public void CloseEditor() { if (GridControl?.IsCurrentCellInEditMode == true) GridControl.EndEdit(); }
         public bool PostEditor() { var g = GridControl; if (g != null && g.IsCurrentCellInEditMode) { g.CommitEdit(DataGridViewDataErrorContexts.Commit); return g.EndEdit(); } return true; }
-        public bool UpdateCurrentRow() => PostEditor();
-        public void RefreshRow(int h) { if (IsValidRowHandle(h)) GridControl?.InvalidateRow(h); }
+        public void RefreshRow(int h) { if (RowShown(h)) GridControl.InvalidateRow(ToRow(h)); }
         public override int FocusedRowHandle { get => focused; set => SetFocus(value, focusedColumn, false); }
         public GridColumn FocusedColumn { get => focusedColumn; set => SetFocus(focused, value, false); }
-        public int TopRowIndex { get => GridControl?.FirstDisplayedScrollingRowIndex ?? 0; set { if (GridControl != null && IsValidRowHandle(value)) GridControl.FirstDisplayedScrollingRowIndex = value; } }
+        public int TopRowIndex { get => Math.Max(0, (GridControl?.FirstDisplayedScrollingRowIndex ?? 0) - Top); set { if (RowShown(value)) GridControl.FirstDisplayedScrollingRowIndex = ToRow(value); } }
         internal void SetFocus(int h, GridColumn c, bool quiet)
         {
             if (h != GridControl.InvalidRowHandle && h != GridControl.NewItemRowHandle && h != GridControl.AutoFilterRowHandle)
@@ -352,50 +367,44 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = focused; var prevCol = focusedColumn;
             focused = h; focusedColumn = c;
             ShowFocus();
+            if (cm != null && IsValidRowHandle(h))
+            {
+                int i = source.IndexOf(rows[h]);
+                if (i >= 0 && i < cm.Count && cm.Position != i) { settingPos = true; try { cm.Position = i; } finally { settingPos = false; } }
+            }
             if (prev != h) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, h));
             if (prevCol != c) FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prevCol, c));
         }
-        void ShowFocus()
+        internal void ShowFocus()
         {
             var g = GridControl;
             if (!Active || g.Columns.Count == 0) return;
             bool was = g.building; g.building = true;
             try
             {
-                if (IsValidRowHandle(focused) && focused < g.RowCount)
+                if (RowShown(focused))
                 {
+                    int r = ToRow(focused);
                     int ci = 0;
                     for (int i = 0; i < g.Columns.Count; i++) if (g.Columns[i].Tag == focusedColumn) ci = i;
-                    if (g.CurrentCell == null || g.CurrentCell.RowIndex != focused || g.CurrentCell.ColumnIndex != ci) g.CurrentCell = g.Rows[focused].Cells[ci];
-                    if (!g.MultiSelect) { g.ClearSelection(); g.Rows[focused].Selected = true; }
+                    if (g.CurrentCell == null || g.CurrentCell.RowIndex != r || g.CurrentCell.ColumnIndex != ci) g.CurrentCell = g.Rows[r].Cells[ci];
+                    if (!g.MultiSelect && r >= Top) { g.ClearSelection(); g.Rows[r].Selected = true; }
                 }
             }
             catch (InvalidOperationException) { }
             finally { g.building = was; }
         }
-        public void MoveFirst() => FocusedRowHandle = 0;
         public void MoveLast() => FocusedRowHandle = rows.Count - 1;
         public void MoveNext() { if (focused + 1 < rows.Count) FocusedRowHandle = focused + 1; }
         public void MovePrev() { if (focused > 0) FocusedRowHandle = focused - 1; }
-        public void MoveBy(int n) => FocusedRowHandle = focused + n;
-        public void SelectRow(int h) { if (IsValidRowHandle(h) && GridControl != null && h < GridControl.RowCount) GridControl.Rows[h].Selected = true; }
-        public void UnselectRow(int h) { if (IsValidRowHandle(h) && GridControl != null && h < GridControl.RowCount) GridControl.Rows[h].Selected = false; }
-        public void ClearSelection() => GridControl?.ClearSelection();
-        public void SelectAll() => GridControl?.SelectAll();
-        public bool IsRowSelected(int h) => IsValidRowHandle(h) && GridControl != null && h < GridControl.RowCount && GridControl.Rows[h].Selected;
+        public void SelectRow(int h) { if (IsValidRowHandle(h) && RowShown(h)) GridControl.Rows[ToRow(h)].Selected = true; }
         public int[] GetSelectedRows()
         {
             var g = GridControl;
-            var sel = g == null ? new int[0] : g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
+            var sel = g == null ? new int[0] : g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index - Top).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
             return sel.Length == 0 && IsValidRowHandle(focused) ? new[] { focused } : sel;
         }
-        public int SelectedRowsCount => GetSelectedRows().Length;
-        public void DeleteRow(int h) { if (IsValidRowHandle(h)) { var r = rows[h]; if (r is DataRowView d) d.Delete(); else source.Remove(r); RefreshData(); } }
-        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(i => i)) { var r = rows[h]; if (r is DataRowView d) d.Delete(); else source.Remove(r); } RefreshData(); }
-        public void ClearSorting() => SortInfo.Clear();
         internal void FilterChanged() { ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
-        public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = null; ActiveFilterString = ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
-        public void ApplyColumnsFilter() { ColumnFilterChanged?.Invoke(this, EventArgs.Empty); RefreshData(); }
         internal object Summary(SummaryItemType t, string field)
         {
             var c = Col(field);
@@ -452,8 +461,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             EndInit();
         }
-        public void SaveLayoutToXml(string path) { using (var f = File.Create(path)) SaveLayoutToStream(f); }
-        public void RestoreLayoutFromXml(string path) { if (File.Exists(path)) using (var f = File.OpenRead(path)) RestoreLayoutFromStream(f); }
     }
 
     public class ColumnViewOptionsBehavior

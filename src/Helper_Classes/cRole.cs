@@ -54,7 +54,7 @@ namespace FrontEndV1_4.Helper_Classes
             q.AddClause(RoleRightsDataRow.RoleIdEntityColumn, EntityQueryOp.In, pRoles.Select(r => (object)r.Id).ToList());
             q.AddClause(RoleRightsDataRow.AuthorizedEntityColumn, EntityQueryOp.EQ, true);
             HashSet<long?> rightIds = new HashSet<long?>(cPersMgr.mPersMgr.GetEntities<RoleRights>(q, QueryStrategy.Normal).Select(rr => rr.RightsId));
-            return cSecRights.All().Where(s => rightIds.Contains(s.RightsId)).Select(s => s.Name).ToList();
+            return cSecRights.All().Where(s => rightIds.Contains(s.RightsId)).Select(cSecRights.NameOf).ToList();
         }
 
         // Loads the signed-in employee's rights, priority level and discount limit (at login).
@@ -64,8 +64,8 @@ namespace FrontEndV1_4.Helper_Classes
             Employee user = cEmployee.currentUser;
             List<Role> roles = cEmployee.isNullEntity(user) ? new List<Role>() : RolesOf(user);
             cEmployee.secRights = RightNames(roles);
-            cEmployee.PriorityLevel = roles.Count == 0 ? 0 : roles.Max(r => r.PriorityLevel);
-            cEmployee.MaxDiscPerc = roles.Count == 0 ? 0m : roles.Max(r => r.MaxDiscPerc);
+            cEmployee.PriorityLevel = roles.Count == 0 ? 0 : roles.Max(r => r.PriorityLevel ?? 0);
+            cEmployee.MaxDiscPerc = roles.Count == 0 ? 0m : roles.Max(r => r.MaxDiscPerc ?? 0m);
         }
 
         // Whether an employee (e.g. a manager authorizing an override) holds a right; a right not in
