@@ -92,13 +92,13 @@ namespace FrontEndV1_4.Helper_Classes
         public static decimal GetCost(Inventory pItem)
         {
             if (isNullEntity(pItem)) return 0m;
-            return pItem.AvgCost != 0m ? pItem.AvgCost : pItem.Cost;
+            return (pItem.AvgCost ?? 0m) != 0m ? pItem.AvgCost ?? 0m : pItem.Cost ?? 0m;
         }
 
         public static int GetQuantityOnHand(Inventory pItem, decimal quantity, long? invGroupId)
         {
             if (isNullEntity(pItem)) return 0;
-            if (pItem.IsNonInventory || pItem.IsPackage == true || pItem.IsFlashItem) return (int)Math.Max(quantity, 0m);
+            if (pItem.IsNonInventory == true || pItem.IsPackage == true || pItem.IsFlashItem == true) return (int)Math.Max(quantity, 0m);
             InvStoreQuantity sq = cInvStoreQuantity.getActive(pItem.ItemNum, invGroupId, cCompany.defaultQueryStrategy);
             if (sq == null) return 0;
             decimal oh = sq.LocationOHQty ?? 0;
@@ -110,7 +110,7 @@ namespace FrontEndV1_4.Helper_Classes
         public static bool CheckOnHand(Inventory pItem, decimal quantity, long? invGroupId)
         {
             if (quantity <= 0 || isNullEntity(pItem)) return true;
-            if (pItem.IsNonInventory || pItem.IsPackage == true || pItem.IsFlashItem) return true;
+            if (pItem.IsNonInventory == true || pItem.IsPackage == true || pItem.IsFlashItem == true) return true;
             int onHand = GetQuantityOnHand(pItem, quantity, invGroupId);
             if (onHand >= quantity) return true;
             if (TerminalSettings.Default.SellBelowOnHand && TerminalSettings.Default.AllowSellBelowOnHand)

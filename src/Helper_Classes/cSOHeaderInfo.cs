@@ -22,9 +22,9 @@ namespace FrontEndV1_4.Helper_Classes
             TotalDeposits = Money(header.TotalDeposits);
             TotalDue = Money(header.TotalDue);
             AmountDue = TotalDue;
-            ArCharge = Money(header.SOPayments.Where(p => !p.IsVoided && p.TenderType == "AR Charge").Sum(p => p.Amount ?? 0m));
+            ArCharge = Money(header.SOPayments.Where(p => p.IsVoided != true && p.TenderType == "AR Charge").Sum(p => p.Amount ?? 0m));
             IsVoided = header.IsVoided ?? false;
-            FulfillText = header.OrderComplete ? "Order Complete"
+            FulfillText = header.OrderComplete == true ? "Order Complete"
                 : (header.FillThroughPO ?? false) ? "Fill through purchase order"
                 : (header.RequestFill ?? false) ? "Fill by store transfer" : "Fill from stock";
             CustNotes = header.CustNotes ?? "";
@@ -54,12 +54,12 @@ namespace FrontEndV1_4.Helper_Classes
             OrderDueBy = header.EstCompleteDate.HasValue ? header.EstCompleteDate.Value.ToShortDateString() : "";
             Cashier = header.EmployeeUserName ?? "";
             SubTotal = Money(header.SubTotalActualAdj);
-            Tax = Money(header.TaxActual);
+            Tax = Money(header.TaxActual ?? 0m);
             Total = Money(header.TotalActual ?? 0m);
             TotalDeposits = Money(header.TotalPayments);
             TotalDue = Money(header.TotalDue);
             AmountDue = TotalDue;
-            ArCharge = Money(header.ServiceTenders.Where(p => !p.IsVoided && p.TenderType == "AR Charge").Sum(p => p.Amount));
+            ArCharge = Money(header.ServiceTenders.Where(p => p.IsVoided != true && p.TenderType == "AR Charge").Sum(p => p.Amount ?? 0m));
             IsVoided = header.IsVoided ?? false;
             FulfillText = header.Status ?? "";
             CustNotes = ""; CustTerms = "";

@@ -91,14 +91,14 @@ namespace FrontEndV1_4.Helper_Classes
                     pd.ItemNum = d.ItemNum;
                     pd.Quantity = line.Value;
                     pd.QtyDue = line.Value;
-                    pd.Cost = d.Inventory.Cost;
-                    pd.ExtCost = pd.Cost * line.Value;
+                    pd.Cost = d.Inventory.Cost ?? 0m;
+                    pd.ExtCost = (pd.Cost ?? 0m) * line.Value;
                     pd.VendorItemNum = d.Inventory.VendorItemNum;
                     pd.FlashItemNum = d.FlashItemNum;
                     pd.ModifyDate = DateTime.Now;
                     pd.AddToManager();
                     save.Add(pd);
-                    poTotal += pd.ExtCost;
+                    poTotal += pd.ExtCost ?? 0m;
                     done++;
                 }
                 po.Total = poTotal;

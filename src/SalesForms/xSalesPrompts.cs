@@ -253,7 +253,7 @@ namespace FrontEndV1_4.SalesForms
         {
             var list = AddBody(new ListBox());
             foreach (ServiceTender t in cServiceTender.getList(pHeader))
-                list.Items.Add(string.Format("{0:g}  {1}  {2:C}{3}", t.TimeStamp, t.TenderType, t.Amount, t.IsVoided ? "  (voided)" : ""));
+                list.Items.Add(string.Format("{0:g}  {1}  {2:C}{3}", t.TimeStamp, t.TenderType, t.Amount, t.IsVoided == true ? "  (voided)" : ""));
             list.Items.Add(string.Format("Total paid: {0:C}   Due: {1:C}", pHeader.TotalPayments, pHeader.TotalDue));
             CancelButton = AddButton("Close", (s, e) => Close());
         }
@@ -322,7 +322,7 @@ namespace FrontEndV1_4.SalesForms.SalesOrder
         {
             var list = AddBody(new ListBox());
             foreach (SOPayment p in cSOPayment.getList(pHeader))
-                list.Items.Add(string.Format("{0:g}  {1}  {2:C}{3}", p.PaymentDate, p.TenderType, p.Amount, p.IsVoided ? "  (voided)" : ""));
+                list.Items.Add(string.Format("{0:g}  {1}  {2:C}{3}", p.PaymentDate, p.TenderType, p.Amount, p.IsVoided == true ? "  (voided)" : ""));
             list.Items.Add(string.Format("Total deposits: {0:C}   Due: {1:C}", pHeader.TotalDeposits, pHeader.TotalDue));
             CancelButton = AddButton("Close", (s, e) => Close());
         }
