@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using FrontEndV1_4.EpsClasses.GiftCard;
+using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Settings;
 using IdeaBlade.Persistence;
 using Model;
