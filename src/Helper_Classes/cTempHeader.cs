@@ -614,7 +614,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                     if (aItem.UseUOMPrompt == true)
                     {
-                        Inventory uItem = xUomPrompt.ShowForm(aItem);
+                        Inventory uItem = xUOMSubItemSelectPrompt.ShowForm(cPersMgr.mPersMgr, aItem);
                         if (uItem != null)
                         {
                             mSearchSku = uItem.Sku;
@@ -1259,7 +1259,7 @@ namespace FrontEndV1_4.Helper_Classes
                 )
                 {
                     Valid = false;
-                    cCouponValidationResult Validresult = xCouponValidationPrompt.ShowForm();
+                    cSaleCouponValidationResult Validresult = xSaleCouponValidationPrompt.ShowForm();
                     if (Validresult.IsContinue)
                     {
                         string c1 = Result.ValidationCode?.ToString();

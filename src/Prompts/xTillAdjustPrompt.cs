@@ -3,7 +3,7 @@
  * receipt tender for an accepted amount. xTillAdjustPrompt stores the clicked tile in a static
  * field and closes, and ShowForm reads that field after the modal dialog ends.
  * cTillAdjust.ShowTillAdjust drives the flow: it maps the choice to a tender type string, asks
- * xTillAdjustAmt for an amount and reason, and turns money leaving the drawer into a negative
+ * xTillAdjustAmount for an amount and reason, and turns money leaving the drawer into a negative
  * amount before creating the record.
  */
 using System;
@@ -97,19 +97,19 @@ namespace FrontEndV1_4.Prompts
                     break;
                 case eTillAdjust.Lottery:
                     type = "Paid Out";
-                    result = xTillAdjustAmt.ShowLottery();
+                    result = SalesForms.TillAdjust.xTillAdjustAmount.ShowLottery();
                     break;
                 case eTillAdjust.PaidIn:
                     type = "Paid In";
-                    result = xTillAdjustAmt.ShowForm();
+                    result = SalesForms.TillAdjust.xTillAdjustAmount.ShowForm();
                     break;
                 case eTillAdjust.PaidOut:
                     type = "Paid Out";
-                    result = xTillAdjustAmt.ShowForm();
+                    result = SalesForms.TillAdjust.xTillAdjustAmount.ShowForm();
                     break;
                 case eTillAdjust.CashDrop:
                     type = "Cash Drop";
-                    result = xTillAdjustAmt.ShowForm();
+                    result = SalesForms.TillAdjust.xTillAdjustAmount.ShowForm();
                     break;
                 default:
                     break;
