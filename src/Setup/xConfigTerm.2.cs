@@ -12,7 +12,6 @@ using FrontEndV1_4.Settings;
 using Microsoft.SqlServer.Management.Smo;
 using IdeaBlade.Persistence;
 using Model;
-using DevExpress.XtraGrid.Views.Layout.Events;
 using FrontEndV1_4.SalesForms;
 
 namespace FrontEndV1_4.Setup
