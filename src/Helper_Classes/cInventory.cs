@@ -11,7 +11,7 @@ using Model;
 namespace FrontEndV1_4.Helper_Classes
 {
     // inventory item look-ups, prices and on-hand checks
-    public class cInventory
+    public partial class cInventory
     {
         public static bool isNullEntity(Inventory pItem)
         {
