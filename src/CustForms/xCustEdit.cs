@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Deployment.Application;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;

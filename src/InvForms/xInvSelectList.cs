@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using FrontEndV1_4.Prompts;
+using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Labels;
 
 namespace FrontEndV1_4.InvForms
