@@ -11,6 +11,7 @@ using FrontEndV1_4.Helper_Classes;
 using Model;
 using Model.Unmapped.Vouchers;
 using Model.Workshops;
+using AppHelper;
 namespace FrontEndV1_4.Services
 {
     public class GlobalPM
