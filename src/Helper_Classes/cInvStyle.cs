@@ -1,4 +1,3 @@
-using IdeaBlade.Linq;
 
 using Model;
 
