@@ -15,7 +15,6 @@ using FrontEndV1_4.Helper_Classes;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraPrinting;
-using System.Windows.Threading;
 using DevExpress.XtraGrid.Columns;
 using FrontEndV1_4.Common;
 using FrontEndV1_4.EpsClasses;
