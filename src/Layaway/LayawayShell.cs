@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Services;
 using IdeaBlade.Persistence;
-using Model.BO;
 using Model.Unmapped.Layaways;
 using System;
 using System.Collections.Generic;
