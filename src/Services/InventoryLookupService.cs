@@ -5,8 +5,6 @@ using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Model;
-using ModelsPhase2_2.Properties;
-using ModelsPhase2_2.Security;
 using Model.Unmapped.Lookups;
 namespace FrontEndV1_4.Services
 {
