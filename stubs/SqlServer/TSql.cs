@@ -309,7 +309,11 @@ namespace SqlServer.Client
                 case "CREATE": case "ALTER": case "DROP":
                     string kind = toks.Skip(1).Take(3).FirstOrDefault(x => x.Is(Objects) && !x.Is("OR", "UNIQUE", "CLUSTERED", "NONCLUSTERED"))?.U;
                     if (kind == "DATABASE")
-                        return lead == "ALTER" ? "" : lead + " DATABASE `" + (toks.Count > 2 ? toks[2].T : "") + "`" + (lead == "CREATE" ? " CHARACTER SET utf8mb4" : "");
+                    {
+                        string name = toks.Skip(2).FirstOrDefault(x => !x.Is("IF", "NOT", "EXISTS"))?.T;
+                        return lead == "ALTER" ? "" : lead + " DATABASE " + (toks.Any(x => x.Is("EXISTS")) ? "IF " + (lead == "CREATE" ? "NOT " : "") + "EXISTS " : "")
+                            + "`" + name + "`" + (lead == "CREATE" ? " CHARACTER SET utf8mb4" : "");
+                    }
                     if (kind == "PROC" || kind == "PROCEDURE")
                         return lead == "DROP" ? "DROP PROCEDURE " + Emit(Rewrite(toks.Skip(2).ToList())) : Procedure(toks);
                     if (kind == "VIEW" && lead != "DROP") return View(toks);
@@ -367,9 +371,12 @@ namespace SqlServer.Client
             return "SELECT " + string.Join(", ", exprs) + " INTO " + string.Join(", ", vars) + " " + rest;
         }
 
-        // EXEC proc @a = 1, 2: CALL proc(1, 2); system procedures have no counterpart.
+        // EXEC proc @a = 1, 2: CALL proc(1, 2); other system procedures have no counterpart.
         static string Exec(List<Tok> toks)
         {
+            // EXEC (@sql) and EXEC sp_executesql @sql: dynamic SQL, run as it is.
+            if (toks.Count > 1 && toks[1].T == "(") return "EXECUTE IMMEDIATE " + Emit(Rewrite(toks.Skip(1).ToList()));
+            if (toks.Count > 2 && toks[1].U == "SP_EXECUTESQL") return "EXECUTE IMMEDIATE " + Emit(Rewrite(toks.Skip(2).TakeWhile(x => x.T != ",").ToList()));
             int i = 1;
             if (toks.Count > 2 && toks[1].K == K.Var && toks[2].T == "=") i = 3;
             var name = new List<Tok>();
@@ -449,7 +456,19 @@ namespace SqlServer.Client
                         : x.U == "SCOPE_IDENTITY" ? "LAST_INSERT_ID()" : x.U == "NEWID" ? "UUID()" : null;
                     if (f != null) { o.Add(new Tok(K.Word, f, x.Pre)); i += 2; continue; }
                 }
-                if (x.K == K.Word && call && (x.U == "ISNULL" || x.U == "LEN")) { o.Add(new Tok(K.Word, x.U == "ISNULL" ? "IFNULL" : "CHAR_LENGTH", x.Pre)); continue; }
+                if (x.K == K.Word && call && x.U == "ISNULL") { o.Add(new Tok(K.Word, "IFNULL", x.Pre)); continue; }
+                if (x.K == K.Word && call && x.U == "LEN")
+                {
+                    // LEN leaves trailing spaces out.
+                    int j = i + 1;
+                    for (int d = 0; j < src.Count; j++) { d += src[j].T == "(" ? 1 : src[j].T == ")" ? -1 : 0; if (d == 0) break; }
+                    o.Add(new Tok(K.Word, "CHAR_LENGTH", x.Pre)); o.Add(new Tok(K.Op, "(", "")); o.Add(new Tok(K.Word, "RTRIM", ""));
+                    List<Tok> arg = Rewrite(src.GetRange(i + 1, Math.Min(j, src.Count - 1) - i));
+                    arg[0] = new Tok(K.Op, "(", "");
+                    o.AddRange(arg);
+                    o.Add(new Tok(K.Op, ")", ""));
+                    i = j; continue;
+                }
                 if (x.K == K.Word && call && x.U == "OBJECT_ID" && after?.K == K.Str)
                 {
                     string n = Name(after.T).Replace("'", "''");
@@ -460,7 +479,6 @@ namespace SqlServer.Client
                     continue;
                 }
                 if (x.K == K.Var && (x.U == "@@IDENTITY" || x.U == "@@ROWCOUNT")) { o.Add(new Tok(K.Word, x.U == "@@IDENTITY" ? "LAST_INSERT_ID()" : "ROW_COUNT()", x.Pre)); continue; }
-                if (x.T == "+" && (o.LastOrDefault()?.K == K.Str || next?.K == K.Str)) { o.Add(new Tok(K.Op, "||", x.Pre)); continue; }
                 if (x.Is("TOP") && o.Count > 0 && o[o.Count - 1].Is("SELECT", "DISTINCT", "ALL"))
                 {
                     string n;
@@ -468,6 +486,14 @@ namespace SqlServer.Client
                     else { n = next?.T ?? "1"; i++; }
                     if (i + 1 < src.Count && src[i + 1].Is("PERCENT")) i++;
                     limits.Add((depth, n));
+                    continue;
+                }
+                if (x.Is("OFFSET") && after != null && after.Is("ROW", "ROWS"))
+                {
+                    // OFFSET n ROWS [FETCH NEXT m ROWS ONLY]: LIMIT m OFFSET n.
+                    string fetch = i + 5 < src.Count && src[i + 3].Is("FETCH") ? src[i + 5].T : "18446744073709551615";
+                    o.Add(W("LIMIT " + fetch + " OFFSET " + next.T));
+                    i += fetch.Length < 20 ? 7 : 2;
                     continue;
                 }
                 if (x.K == K.Word && x.U == "CAST" && call)
@@ -493,7 +519,46 @@ namespace SqlServer.Client
                 o.Add(x);
             }
             foreach (var l in limits) { o.Add(W("LIMIT")); o.Add(new Tok(K.Num, l.n)); }
+            Concat(o);
             return o;
+        }
+
+        static readonly string[] Ends = { "SELECT", "FROM", "WHERE", "AND", "OR", "THEN", "ELSE", "WHEN", "END", "AS", "SET", "ON", "IN", "LIKE", "IS", "NOT",
+            "CASE", "BY", "VALUES", "RETURN", "IF", "EXEC", "EXECUTE", "IMMEDIATE", "INTO", "HAVING", "DESC", "ASC" };
+
+        // + between strings: a chain of + that holds a string literal, or a bracketed concatenation, concatenates (|| under PIPES_AS_CONCAT).
+        static void Concat(List<Tok> o)
+        {
+            for (int i = 0; i < o.Count; i++)
+            {
+                if (o[i].T != "+") continue;
+                int a = Edge(o, i, -1), b = Edge(o, i, 1);
+                bool text = false;
+                bool call = false;
+                for (int k = a, d = 0; k <= b; k++)
+                {
+                    if (o[k].T == "(" && d == 0) call = k > 0 && o[k - 1].K == K.Word;
+                    d += o[k].T == "(" ? 1 : o[k].T == ")" ? -1 : 0;
+                    if ((d == 0 && o[k].K == K.Str) || (d == 1 && !call && o[k].T == "||")) text = true;
+                }
+                if (!text) continue;
+                for (int k = a, d = 0; k <= b; k++) { d += o[k].T == "(" ? 1 : o[k].T == ")" ? -1 : 0; if (d == 0 && o[k].T == "+") o[k] = new Tok(K.Op, "||", o[k].Pre); }
+            }
+        }
+
+        // The last token of the expression around o[i] in direction dir, paren groups taken whole.
+        static int Edge(List<Tok> o, int i, int dir)
+        {
+            int k = i, d = 0;
+            for (int j = i + dir; j >= 0 && j < o.Count; j += dir)
+            {
+                Tok x = o[j];
+                if (x.T == (dir > 0 ? "(" : ")")) d++;
+                else if (x.T == (dir > 0 ? ")" : "(")) { if (d == 0) break; d--; }
+                else if (d == 0 && ((x.K == K.Op && x.T != "+" && x.T != "." && x.T != "||") || (x.K == K.Word && Ends.Contains(x.U)))) break;
+                k = j;
+            }
+            return k;
         }
 
         static string CastType(string type)
@@ -532,10 +597,20 @@ namespace SqlServer.Client
                 if (typePos)
                     switch (x.U)
                     {
-                        case "NVARCHAR": case "VARCHAR": m = max ? "LONGTEXT" : "VARCHAR"; break;
+                        case "NVARCHAR": case "VARCHAR":
+                            // Past 450 characters SQL Server cannot index a column either; TEXT keeps MariaDB's row size limit away.
+                            bool wide = next?.T == "(" && i + 2 < toks.Count && int.TryParse(toks[i + 2].T, out int len) && len > 450;
+                            m = max ? "LONGTEXT" : wide ? "TEXT" : "VARCHAR";
+                            if (wide) i += 3;
+                            break;
+                        case "TINYINT": m = next?.T == "(" ? null : "TINYINT UNSIGNED"; break;
+                        case "FLOAT": m = "DOUBLE"; if (next?.T == "(") i += 3; break;
+                        case "REAL": m = "FLOAT"; break;
+                        case "TEXT": m = "LONGTEXT"; break;
                         case "VARBINARY": m = max ? "LONGBLOB" : "VARBINARY"; break;
                         case "NCHAR": m = "CHAR"; break;
                         case "NTEXT": case "XML": m = "LONGTEXT"; break;
+                        case "DATETIMEOFFSET": m = "DATETIME(6)"; if (next?.T == "(") i += 3; break;
                         case "IMAGE": m = "LONGBLOB"; break;
                         case "UNIQUEIDENTIFIER": m = "CHAR(36)"; break;
                         case "DATETIME2": m = "DATETIME(6)"; if (next?.T == "(") i += 3; break;
@@ -557,6 +632,10 @@ namespace SqlServer.Client
         {
             List<Tok> toks = Types(Rewrite(src));
             if (alter && toks.Any(x => x.Is("CHECK", "NOCHECK")) && toks.Any(x => x.Is("CONSTRAINT")) && !toks.Any(x => x.Is("ADD"))) return "";
+            // ADD [CONSTRAINT name] DEFAULT value FOR column: the column's default.
+            int add = toks.FindIndex(x => x.Is("ADD")), def = toks.FindIndex(x => x.Is("DEFAULT")), f = toks.FindIndex(x => x.Is("FOR"));
+            if (alter && add > 0 && f > def && (def == add + 1 || (def == add + 3 && toks[add + 1].Is("CONSTRAINT"))) && f + 1 < toks.Count)
+                return Emit(toks.Take(add).Concat(new[] { W("ALTER COLUMN"), toks[f + 1], W("SET DEFAULT") }).Concat(toks.GetRange(def + 1, f - def - 1)));
             var o = new List<Tok>();
             bool primary = toks.Any(x => x.Is("PRIMARY"));
             for (int i = 0; i < toks.Count; i++)
@@ -573,18 +652,7 @@ namespace SqlServer.Client
                     for (i++; i < toks.Count; i++) { d += toks[i].T == "(" ? 1 : toks[i].T == ")" ? -1 : 0; if (d == 0) break; }
                     continue;
                 }
-                if (x.Is("CONSTRAINT") && i + 2 < toks.Count && toks[i + 2].Is("DEFAULT"))
-                {
-                    int f = toks.FindIndex(i, y => y.Is("FOR"));
-                    if (alter && f > 0 && o.Count > 0 && o[o.Count - 1].Is("ADD"))
-                    {
-                        o.RemoveAt(o.Count - 1);
-                        o.Add(W("ALTER COLUMN")); o.Add(toks[f + 1]); o.Add(W("SET DEFAULT"));
-                        o.AddRange(toks.GetRange(i + 3, f - i - 3));
-                        i = f + 1; continue;
-                    }
-                    i++; continue;
-                }
+                if (x.Is("CONSTRAINT") && i + 2 < toks.Count && toks[i + 2].Is("DEFAULT")) { i++; continue; }
                 if (x.Is("IDENTITY"))
                 {
                     if (next?.T == "(") i = toks.FindIndex(i, y => y.T == ")");
