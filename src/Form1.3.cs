@@ -20,8 +20,6 @@ using Microsoft.SqlServer.Management.Common;
 using Model.Unmapped;
 using Model.Unmapped.Layaways;
 using Model.Unmapped.Vouchers;
-using static FrontEndV1_4.Helper_Classes.cSpeedDemo;
-using static FrontEndV1_4.Services.nLoginService;
 using System.Linq;
 using System.Security.Cryptography;
 
@@ -130,6 +128,7 @@ namespace FrontEndV1_4
 
                     textUsername.Focus();
                 }
+                else { cProgressBox.Close(); this.Close(); return; }
                 #endregion
             }
             catch (Exception ex)

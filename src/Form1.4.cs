@@ -11,7 +11,6 @@ using System.Net.Http;
 using Model;
 using Model.DomainModel;
 using System.Data.SqlClient;
-using System.Deployment.Application;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using IdeaBlade.Persistence;

@@ -12,7 +12,6 @@ using IdeaBlade.Util;
 using FrontEndV1_4.Prompts;
 using FrontEndV1_4.Helper_Classes;
 using Model;
-using System.Deployment.Application;
 using FSettings = FrontEndV1_4.Settings;
 
 namespace FrontEndV1_4
@@ -20,25 +19,8 @@ namespace FrontEndV1_4
     public partial class Form1 : XtraForm
     {
         #region " private vars "
-            public static PersistenceManager mPersMgr;
-            public static PersistenceManager localPersMgr;
-            public static PersistenceManager remotePersMgr;
 
-            private PersistenceManager aPersMgr = null;
 
-            private EntityList<CompanyInfo> vCompanyInfo = null;
-            private EntityList<InvGroup> vInvGroup = null;
-            private EntityList<CompanyLocation> vWkst = null;
-            private EntityList<Addresses> vAddress = null;
-            private EntityList<SecurityRights> vSecRights = null;
-            private EntityList<Tenders> vTenders = null;
-            private EntityList<TenderType> vTenderType = null;
-            private EntityList<Employee> vEmployee = null;
-            private EntityList<DB_Upgrade> vDBUpgrade = null;
-            private byte[] aMemArray;
-            private IdeaBladeConfig config;
-            bool useDataSourceExtension;
-            string datasourceExtension;
             public static bool UseLocalDB;
             public static bool IsLocalDbMounted;
             public static bool HasInternectConnection;
@@ -82,7 +64,7 @@ namespace FrontEndV1_4
 
             bool isValid = false;
 
-            string aValidationExeFileName = "Validation.exe";
+            string aValidationExeFileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Validation.exe");
             Process aValidationObj = new Process();
             aValidationObj.StartInfo.FileName = aValidationExeFileName;
             aValidationObj.StartInfo.UseShellExecute = false;

@@ -11,21 +11,6 @@ namespace FrontEndV1_4 {
 
 		#region Properties
 
-		public static PersistenceManager mPersMgr;
-		public static PersistenceManager localPersMgr;
-		private EntityList<Model.CompanyInfo> mCompanyList;		
-		EntityList<Model.CompanyInfo> vCompanyInfo;
-		EntityList<Model.InvGroup> vInvGroup;
-		EntityList<Model.CompanyLocation> vWkst;
-		EntityList<Model.Addresses> vAddress;
-		EntityList<Model.SecurityRights> vSecRights;
-		EntityList<Model.Tenders> vTenders;
-		EntityList<Model.TenderType> vTenderType;
-		EntityList<Model.DB_Upgrade> vDBUpgrade;
-		string storedProcResult;
-		private long vAddressId;
-		public static bool UseLocalDB;
-		public static bool HasInternectConnection;
 
 		#endregion
 

@@ -641,7 +641,7 @@ namespace FrontEndV1_4
                     Console.WriteLine("Time to live: {0}", reply.Options.Ttl);
                     Console.WriteLine("Don't fragment: {0}", reply.Options.DontFragment);
                     Console.WriteLine("Buffer size: {0}", reply.Buffer.Length);
-                    return reply.RoundtripTime;
+                    return Math.Max(1, reply.RoundtripTime);
                 }
                 else
                 {
