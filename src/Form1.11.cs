@@ -13,7 +13,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Security.Cryptography;
 using System.Web;
-using System.Deployment.Application;
 
 namespace FrontEndV1_4
 {

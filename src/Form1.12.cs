@@ -8,7 +8,6 @@ using Microsoft.SqlServer.Management.Smo;
 using Newtonsoft.Json;
 using System;
 using System.Data.SqlClient;
-using System.Deployment.Application;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO.Ports;

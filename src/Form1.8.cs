@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Linq;
-using System.Deployment.Application;
 
 using DevExpress.XtraEditors;
 using IdeaBlade.Persistence;
