@@ -17,7 +17,15 @@ namespace DevExpress.XtraEditors
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; }
-        public XtraForm() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); }
+        public XtraForm() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); IconOptions = new FormIconOptions(this); }
+        public FormIconOptions IconOptions { get; }
+    }
+
+    public class FormIconOptions
+    {
+        readonly Form form;
+        internal FormIconOptions(Form f) { form = f; }
+        public Icon Icon { get => form.Icon; set { if (value != null) form.Icon = value; } }
     }
 
     public class XtraUserControl : UserControl
@@ -42,7 +50,7 @@ namespace DevExpress.XtraEditors
         public ContentImageOptions ContentImageOptions { get; } = new ContentImageOptions();
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         public GroupControl() { Appearance = new AppearanceObject(() => Appearance.ApplyTo(this)); AppearanceCaption = new AppearanceObject(() => AppearanceCaption.ApplyTo(this)); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -50,6 +58,8 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; }
         public bool ShowCaption { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ContentImageOptions

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress XtraEditors: the value editors, each hosting the nearest Windows Forms control.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -280,7 +281,7 @@ namespace DevExpress.XtraEditors
     {
         IList rows = new object[0];
         object boundList;
-        readonly Button arrow = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", TabStop = false, Margin = Padding.Empty };
+        readonly Button arrow = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false, Margin = Padding.Empty };
         ToolStripDropDown drop;
         Panel popup;
         ListView list;
@@ -289,6 +290,7 @@ namespace DevExpress.XtraEditors
         {
             Controls.Add(arrow);
             arrow.Click += (s, e) => { if (IsPopupOpen) ClosePopup(); else ShowPopup(); };
+            arrow.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, arrow.ClientRectangle, arrow.Enabled ? ButtonState.Normal : ButtonState.Inactive);
             var box = Box;
             box.ReadOnly = true; box.BackColor = SystemColors.Window;
             box.KeyDown += (s, e) =>
@@ -315,6 +317,13 @@ namespace DevExpress.XtraEditors
         {
             var ds = Properties.DataSource;
             rows = Properties.Rows();
+            var sort = Properties.Columns.FirstOrDefault(c => c.SortOrder != Data.ColumnSortOrder.None);
+            if (sort != null)
+            {
+                var l = rows.Cast<object>().OrderBy(r => RepositoryItemLookUpEditBase.Field(r, sort.FieldName) as IComparable, Comparer<IComparable>.Default).ToList();
+                if (sort.SortOrder == Data.ColumnSortOrder.Descending) l.Reverse();
+                rows = l;
+            }
             if (!ReferenceEquals(ds, boundList))
             {
                 if (boundList is IBindingList ob) ob.ListChanged -= OnList;
@@ -465,7 +474,12 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             syncing = true;
-            try { decimal v = Value; Num.Value = Math.Max(Num.Minimum, Math.Min(Num.Maximum, v)); SetControlText(DisplayText); }
+            try
+            {
+                decimal v = Value;
+                if (Properties.IsFloatValue && string.IsNullOrEmpty(Properties.Mask.EditMask)) Num.DecimalPlaces = Math.Min(4, Math.Max(Num.DecimalPlaces, (decimal.GetBits(v)[3] >> 16) & 0xFF));
+                Num.Value = Math.Max(Num.Minimum, Math.Min(Num.Maximum, v)); SetControlText(DisplayText);
+            }
             finally { syncing = false; }
         }
         public decimal Value
