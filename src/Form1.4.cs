@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using Model;
-using Model.DomainModel;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
