@@ -52,6 +52,7 @@ namespace FrontEndV1_4
             this.tabLogin.Controls.Add(this.labelNoDatabaseCreated);
             this.tabLogin.Controls.Add(this.panelControl1);
             this.tabLogin.Name = "tabLogin";
+            this.tabLogin.Size = new System.Drawing.Size(1024, 768);
             this.tabLogin.Text = "Login";
             // panelLogin
             this.panelLogin.Controls.Add(this.labelControl4);
@@ -108,7 +109,7 @@ namespace FrontEndV1_4
             this.buttonCancel.Text = "Cancel";
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // labelStatus
-            this.labelStatus.Location = new System.Drawing.Point(352, 460);
+            this.labelStatus.Location = new System.Drawing.Point(352, 470);
             this.labelStatus.Name = "labelStatus";
             this.labelStatus.Anchor = System.Windows.Forms.AnchorStyles.None;
             // labelConnectionStatus
@@ -133,6 +134,7 @@ namespace FrontEndV1_4
             this.pictureEdit1.Name = "pictureEdit1";
             // tabBlank
             this.tabBlank.Name = "tabBlank";
+            this.tabBlank.Size = new System.Drawing.Size(1024, 768);
             this.tabBlank.Text = "Blank";
             // timers
             this.timerMain.Interval = 100;
