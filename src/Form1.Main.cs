@@ -275,12 +275,12 @@ namespace FrontEndV1_4
                     "asyncToken: " + asyncToken + Environment.NewLine + sqlSingle);
         }
 
-        private void async_cutoff(string table, ref long count)
+        private void async_cutoff(string table, ref long count, string dateColumn = "ModifyDate")
         {
             try
             {
                 string token = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, table, count++, asyncSuffix_cutoff);
-                cDynamicEntity.GetEntitiesAsync_local("async_" + table + "_cutoff", "SELECT MAX(isq.ModifyDate) FROM " + table + " isq ", token);
+                cDynamicEntity.GetEntitiesAsync_local("async_" + table + "_cutoff", "SELECT MAX(isq." + dateColumn + ") FROM " + table + " isq ", token);
             }
             catch (Exception ex) { async_ErrorLog(ex); }
         }
@@ -333,8 +333,8 @@ namespace FrontEndV1_4
             catch (Exception ex) { async_ErrorLog(ex); }
         }
 
-        private void async_AccountAudit_getCutoff() => async_cutoff(async_AccountAudit, ref async_AccountAudit_countCutoff);
-        private void async_AccountAudit_getDelta(DateTime cutoff) => async_delta<AccountAudit>(async_AccountAudit, ref async_AccountAudit_countDelta, AccountAuditDataRow.CompanyCodeEntityColumn, AccountAuditDataRow.ModifyDateEntityColumn, cutoff);
+        private void async_AccountAudit_getCutoff() => async_cutoff(async_AccountAudit, ref async_AccountAudit_countCutoff, "TimeStamp");
+        private void async_AccountAudit_getDelta(DateTime cutoff) => async_delta<AccountAudit>(async_AccountAudit, ref async_AccountAudit_countDelta, AccountAuditDataRow.CompanyCodeEntityColumn, AccountAuditDataRow.TimeStampEntityColumn, cutoff);
         private void async_AccountAudit_update() => async_update(async_AccountAudit, ref async_AccountAudit_countUpdate, async_AccountAudit_sqlList, async_AccountAudit_sqlTemp);
         private void async_AccountAudit_updateSingle() => async_updateSingle(async_AccountAudit, ref async_AccountAudit_countSingle, async_AccountAudit_sqlTemp, ref async_AccountAudit_sqlSingle);
         private void async_Addresses_getCutoff() => async_cutoff(async_Addresses, ref async_Addresses_countCutoff);
@@ -345,8 +345,8 @@ namespace FrontEndV1_4
         private void async_AutoAction_getDelta(DateTime cutoff) => async_delta<AutoAction>(async_AutoAction, ref async_AutoAction_countDelta, AutoActionDataRow.CompanyCodeEntityColumn, AutoActionDataRow.ModifyDateEntityColumn, cutoff);
         private void async_AutoAction_update() => async_update(async_AutoAction, ref async_AutoAction_countUpdate, async_AutoAction_sqlList, async_AutoAction_sqlTemp);
         private void async_AutoAction_updateSingle() => async_updateSingle(async_AutoAction, ref async_AutoAction_countSingle, async_AutoAction_sqlTemp, ref async_AutoAction_sqlSingle);
-        private void async_AutoActionAudit_getCutoff() => async_cutoff(async_AutoActionAudit, ref async_AutoActionAudit_countCutoff);
-        private void async_AutoActionAudit_getDelta(DateTime cutoff) => async_delta<AutoActionAudit>(async_AutoActionAudit, ref async_AutoActionAudit_countDelta, AutoActionAuditDataRow.CompanyCodeEntityColumn, AutoActionAuditDataRow.ModifyDateEntityColumn, cutoff);
+        private void async_AutoActionAudit_getCutoff() => async_cutoff(async_AutoActionAudit, ref async_AutoActionAudit_countCutoff, "TimeStamp");
+        private void async_AutoActionAudit_getDelta(DateTime cutoff) => async_delta<AutoActionAudit>(async_AutoActionAudit, ref async_AutoActionAudit_countDelta, AutoActionAuditDataRow.CompanyCodeEntityColumn, AutoActionAuditDataRow.TimeStampEntityColumn, cutoff);
         #endregion
     }
 }

@@ -18,6 +18,7 @@ using IdeaBlade.Persistence;
 
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Common;
+using ModelInfo = FrontEndV1_4.Common.ModelInfo;
 using Model;
 
 namespace FrontEndV1_4
