@@ -159,6 +159,7 @@ namespace FrontEndV1_4
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
             this.xtraTabControl1.ResumeLayout(false);
             this.tabLogin.ResumeLayout(false);
             this.panelLogin.ResumeLayout(false);

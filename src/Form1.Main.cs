@@ -180,6 +180,12 @@ namespace FrontEndV1_4
             tabMainMenu?.SetNetworkState(good ? ConnectionState.Open : ConnectionState.Closed);
         }
 
+        // The local database fill runs on a thread of its own; it stops before its next table.
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            stopAsyncQueries = true;
+        }
+
         private void timerLogin_Tick(object sender, EventArgs e)
         {
             if (focusUsername && xtraTabControl1.SelectedTabPage == tabLogin)
