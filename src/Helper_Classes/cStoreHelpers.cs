@@ -7,10 +7,9 @@ using Model;
 namespace FrontEndV1_4.Helper_Classes
 {
     // The company record (CompanyInfo).
-    public static class cCompanyInfo
+    public static partial class cCompanyInfo
     {
         public static string CurrencySymbol { get { return cCompany.CurrencySymbol; } }
-        public static EntityList<CompanyInfo> getCurrent() { return getCurrent(cPersMgr.mPersMgr); }
         public static EntityList<CompanyInfo> getCurrent(PersistenceManager pPersMgr)
         {
             RdbQuery q = new RdbQuery(typeof(CompanyInfo));
@@ -19,7 +18,7 @@ namespace FrontEndV1_4.Helper_Classes
         }
     }
 
-    // Workstations (CompanyLocation) and their address lines.
+    // Workstations (CompanyLocation) and their address lines (the Addresses row of AddressId).
     public static class cCompanyAddress
     {
         public static bool isNullEntity(CompanyLocation pItem) { return pItem == null || pItem.IsNullEntity; }
@@ -35,16 +34,26 @@ namespace FrontEndV1_4.Helper_Classes
         // Location ids of the workstations of the current store.
         public static List<string> getStoreLocationIds() { return cCompany.getLocationIds.Cast<string>().ToList(); }
 
-        private static Addresses AddressOf(CompanyLocation pItem) { return isNullEntity(pItem) ? null : pItem.Addresses; }
+        private static Addresses AddressOf(CompanyLocation pItem)
+        {
+            if (isNullEntity(pItem) || !pItem.AddressId.HasValue || pItem.PersistenceManager == null) return null;
+            RdbQuery q = new RdbQuery(typeof(Addresses));
+            q.AddClause(AddressesDataRow.AddressIdEntityColumn, EntityQueryOp.EQ, pItem.AddressId);
+            return pItem.PersistenceManager.GetEntity<Addresses>(q, QueryStrategy.Normal);
+        }
         public static string Address1(CompanyLocation pItem) { Addresses a = AddressOf(pItem); return cAddress.isNullEntity(a) ? "" : (a.Address1 ?? ""); }
         public static string Address2(CompanyLocation pItem) { Addresses a = AddressOf(pItem); return cAddress.isNullEntity(a) ? "" : (a.Address2 ?? ""); }
         public static string CityStateZip(CompanyLocation pItem) { return cAddress.CityStateZip(AddressOf(pItem)); }
         public static string Phone(CompanyLocation pItem) { return isNullEntity(pItem) ? "" : (pItem.Phone ?? ""); }
-        public static string StoreName(CompanyLocation pItem) { return isNullEntity(pItem) || cInvGroup.isNullEntity(pItem.InvGroup) ? "" : (pItem.InvGroup.DisplayName ?? ""); }
+        public static string StoreName(CompanyLocation pItem)
+        {
+            if (isNullEntity(pItem)) return "";
+            return !cInvGroup.isNullEntity(pItem.InvGroup) ? (pItem.InvGroup.DisplayName ?? "") : (pItem.StoreName ?? "");
+        }
     }
 
     // Stores (InvGroup).
-    public static class cInvGroup
+    public static partial class cInvGroup
     {
         public static bool isNullEntity(InvGroup pItem) { return pItem == null || pItem.IsNullEntity; }
 
@@ -54,18 +63,6 @@ namespace FrontEndV1_4.Helper_Classes
             q.AddClause(InvGroupDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, pInvGroupId);
             return pPersMgr.GetEntity<InvGroup>(q, QueryStrategy.Normal);
         }
-
-        // The company's stores, without the inactive ones unless asked for.
-        public static EntityList<InvGroup> getActive(bool pIncludeInactive)
-        {
-            RdbQuery q = new RdbQuery(typeof(InvGroup));
-            q.AddClause(InvGroupDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
-            if (!pIncludeInactive) q.AddClause(InvGroupDataRow.InactiveEntityColumn, EntityQueryOp.NE, true);
-            q.AddOrderBy(InvGroupDataRow.DisplayNameEntityColumn);
-            return cPersMgr.mPersMgr.GetEntities<InvGroup>(q, cCompany.defaultQueryStrategy);
-        }
-        public static List<string> getStoreNameList() { return getActive(false).Select(g => g.DisplayName).ToList(); }
-
         public static InvGroup getStoreByName(PersistenceManager pPersMgr, string pName)
         {
             RdbQuery q = new RdbQuery(typeof(InvGroup));
@@ -90,28 +87,12 @@ namespace FrontEndV1_4.Helper_Classes
         // Whether the current store lists the company's whole item master (not only what it stocks).
         public static bool ShowMasterItemList(PersistenceManager pPersMgr)
         {
-            InvGroup g = getSingle(pPersMgr, cCompany.currentInvGroupId);
-            return !isNullEntity(g) && g.ShowMasterItemList == true;
+            return cConvert.ToBool(cCompany.Field(getSingle(pPersMgr, cCompany.currentInvGroupId), "ShowMasterItemList"));
         }
     }
 
-    // Workstation and store names by location id (auto actions).
-    public static class cCompanyLocation
+    public static partial class cCompanyLocation
     {
-        private static EntityList<CompanyLocation> All()
-        {
-            RdbQuery q = new RdbQuery(typeof(CompanyLocation));
-            q.AddClause(CompanyLocationDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
-            return cPersMgr.mPersMgr.GetEntities<CompanyLocation>(q, QueryStrategy.Normal);
-        }
-        public static Dictionary<string, string> getStoreNameList()
-        {
-            return All().Where(l => l.LocationId != null).GroupBy(l => l.LocationId).ToDictionary(g => g.Key, g => cCompanyAddress.StoreName(g.First()));
-        }
-        public static Dictionary<string, string> getWkstNameList()
-        {
-            return All().Where(l => l.LocationId != null).GroupBy(l => l.LocationId).ToDictionary(g => g.Key, g => g.First().StoreNum ?? g.Key);
-        }
         public static long? InvGroupId(CompanyLocation pItem) { return cCompanyAddress.isNullEntity(pItem) ? null : pItem.InvGroupId; }
     }
 }
