@@ -73,11 +73,13 @@ namespace FrontEndV1_4
             if (recallServiceOrder) { recallServiceOrder = false; if (useSpeedMenu) tabSpeedMenu.RecallSale(2); else tabSalesScreen.RecallSale(2); }
         }
 
-        // Back to the screen a list was opened from.
+        // Back to the screen a list was opened from; a sale in progress stays as it was.
         private void ShowPrevious(string prev)
         {
-            if (prev == "SalesScreen" || !cEmployee.hasRight(rightManagerMenu)) ShowSalesScreen();
-            else ShowManagerMenu();
+            XtraTabPage sales = useSpeedMenu ? (XtraTabPage)tabSpeedMenu : tabSalesScreen;
+            if (prev == "SalesScreen" && sales != null) xtraTabControl1.SelectedTabPage = sales;
+            else if (cEmployee.hasRight(rightManagerMenu)) ShowManagerMenu();
+            else ShowSalesScreen();
         }
 
         // A drawer that must be opened (at day begin or after a Z-out) is counted before selling.
