@@ -49,17 +49,20 @@ namespace FrontEndV1_4
 
         public void ShowSalesScreen()
         {
+            // A new page, a document handed over (estimate, other layout) or an estimate starts a receipt;
+            // otherwise the sale in progress stays.
             XtraTabPage page;
+            bool load = loadFromEstimate || docHeaderTemp != null;
             if (useSpeedMenu)
             {
-                if (tabSpeedMenu == null) xtraTabControl1.TabPages.Add(tabSpeedMenu = new xSpeedMenuTab());
-                if (loadFromEstimate) tabSpeedMenu.loadFromEstimate(); else tabSpeedMenu.LoadData();
+                if (tabSpeedMenu == null) { xtraTabControl1.TabPages.Add(tabSpeedMenu = new xSpeedMenuTab()); load = true; }
+                if (loadFromEstimate) tabSpeedMenu.loadFromEstimate(); else if (load) tabSpeedMenu.LoadData();
                 page = tabSpeedMenu;
             }
             else
             {
-                if (tabSalesScreen == null) xtraTabControl1.TabPages.Add(tabSalesScreen = new xSalesScreenTab());
-                if (loadFromEstimate) tabSalesScreen.loadFromEstimate(); else tabSalesScreen.LoadData(removeUnchanged);
+                if (tabSalesScreen == null) { xtraTabControl1.TabPages.Add(tabSalesScreen = new xSalesScreenTab()); load = true; }
+                if (loadFromEstimate) tabSalesScreen.loadFromEstimate(); else if (load) tabSalesScreen.LoadData(removeUnchanged);
                 page = tabSalesScreen;
             }
             loadFromEstimate = false;
