@@ -10,11 +10,6 @@ using System.Data.Common;
 using FrontEndV1_4.Helper_Classes;
 using Model;
 using Model.Unmapped.Vouchers;
-<<<<<<< HEAD
-using Model.Workshops;
-=======
-using AppHelper;
->>>>>>> modela
 namespace FrontEndV1_4.Services
 {
     public class GlobalPM
