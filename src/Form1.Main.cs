@@ -240,12 +240,14 @@ namespace FrontEndV1_4
         private void asyncTimer08_Tick(object sender, EventArgs e) => async_startSet(7);
         private void asyncTimer09_Tick(object sender, EventArgs e) => async_startSet(8);
 
-        // A set runs its tables one after another; the timer waits while a run is under way.
+        // A set runs its tables one after another; a tick during a run waits, unless the run has
+        // been silent for longer than async00_logSpan (a fetch that never completed).
+        private readonly DateTime?[] asyncSetStarted = new DateTime?[9];
         private void async_startSet(int set)
         {
-            var timer = AsyncTimers()[set];
             if (!async_enable || stopAsyncQueries || mPersMgr == null || !mPersMgr.IsConnected || !IsLocalDbMounted) return;
-            timer.Stop();
+            if (asyncSetStarted[set] != null && DateTime.Now - asyncSetStarted[set].Value < async00_logSpan) return;
+            asyncSetStarted[set] = DateTime.Now;
             async_notRunning = false;
             async_getCutoff(AsyncSets()[set][0]);
         }
@@ -268,9 +270,8 @@ namespace FrontEndV1_4
                 return;
             }
             async_notRunning = true;
-            var timer = AsyncTimers()[set];
-            timer.Interval = Math.Max(1, GetAsyncDelays()[set]) * 1000;
-            timer.Start();
+            asyncSetStarted[set] = null;
+            AsyncTimers()[set].Interval = Math.Max(1, GetAsyncDelays()[set]) * 1000;
         }
 
         private void async_ErrorLog(Exception ex)
