@@ -128,6 +128,7 @@ namespace FrontEndV1_4
 
                     textUsername.Focus();
                 }
+                else { cProgressBox.Close(); this.Close(); return; }
                 #endregion
             }
             catch (Exception ex)
