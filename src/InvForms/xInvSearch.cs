@@ -1,124 +1,81 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using Model;
 using FrontEndV1_4.Helper_Classes;
-using FrontEndV1_4.ViewModel;
+using FrontEndV1_4.Prompts;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using Model;
 
 namespace FrontEndV1_4.InvForms
 {
-    // The newer inventory list (TestSettings.InventoryListV2): the company's items a page at a time
-    // from InventorySearchViewModel, with this store's on-hand and price, searched by SKU or
-    // description. To pick, type a quantity on the rows and press Select (the focused row alone
-    // counts as one); viewInv opens it for looking only.
-    public class xInvSearch : XtraForm
+    // inventory search (the list's second version): sku or description text, the store's on-hand, a quantity to order;
+    // returns the items given a quantity (none when only viewing)
+    public class xInvSearch : xPromptForm
     {
-        // A grid row: the search view's stock and price beside the item's own fields.
+        readonly TextBox textSearch = new TextBox();
+        readonly DataGridView grid = new DataGridView { AutoGenerateColumns = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
+        readonly BindingList<Row> rows = new BindingList<Row>();
+        readonly bool viewInv;
+        readonly long? invGroupId;
+        readonly List<cInvSelect> result = new List<cInvSelect>();
+
         public class Row
         {
-            public Inventory Item;
-            public long ItemNum { get; set; }
-            public string Sku => Item?.Sku;
-            public string Description => Item?.Description;
-            public int QtyOnHand { get; set; }
-            public decimal? Price { get; set; }
+            internal Inventory Item;
+            public string Sku { get; internal set; }
+            public string Description { get; internal set; }
+            public decimal Price { get; internal set; }
+            public int OnHand { get; internal set; }
             public decimal Qty { get; set; }
         }
 
-        private readonly bool mViewOnly;
-        private readonly InventorySearchViewModel mModel = InventorySearchViewModel.GetInstance;
-        private readonly List<Row> mRows = new List<Row>();
-        private Dictionary<long, Inventory> mItems;
-        private List<cInvSelect> mResult = new List<cInvSelect>();
-        private readonly TextEdit textSearch = new TextEdit { Width = 300 };
-        private readonly CheckEdit checkInactive = new CheckEdit { Text = "Inactive items", Width = 120 };
-        private readonly GridControl grid = new GridControl { Dock = DockStyle.Fill };
-        private readonly GridView view = new GridView();
-
-        public xInvSearch(bool viewInv)
+        public xInvSearch(bool pViewInv, long? pInvGroupId) : base("Inventory Search", "Sku or description (Enter searches):", 760, 520)
         {
-            mViewOnly = viewInv;
-            Text = "Inventory";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new System.Drawing.Size(900, 560);
-            grid.MainView = view; grid.ViewCollection.Add(view); view.GridControl = grid;
-            string[] f = { "ItemNum|Item #", "Sku|SKU", "Description|Description", "QtyOnHand|On Hand", "Price|Price", "Qty|Qty" };
-            for (int i = 0; i < f.Length; i++)
+            viewInv = pViewInv;
+            invGroupId = pInvGroupId ?? cCompany.currentInvGroupId;
+            textSearch.Dock = DockStyle.Top;
+            textSearch.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; Search(); } };
+            grid.Dock = DockStyle.Fill;
+            grid.DataSource = rows;
+            grid.DataBindingComplete += (s, e) =>
             {
-                if (viewInv && i == 5) break;
-                var c = new GridColumn { FieldName = f[i].Split('|')[0], Caption = f[i].Split('|')[1], Visible = true, VisibleIndex = i };
-                c.OptionsColumn.AllowEdit = i == 5;
-                view.Columns.Add(c);
-            }
-            var top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36 };
-            var search = new SimpleButton { Text = "Search" };
-            top.Controls.AddRange(new Control[] { new LabelControl { Text = "SKU or description" }, textSearch, search, checkInactive });
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-            var close = new SimpleButton { Text = "Close" };
-            var more = new SimpleButton { Text = "More Items" };
-            var select = new SimpleButton { Text = "Select", Visible = !viewInv };
-            buttons.Controls.AddRange(new Control[] { close, select, more });
-            Controls.Add(grid); Controls.Add(top); Controls.Add(buttons);
-            search.Click += (s, e) => ShowRows();
-            textSearch.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ShowRows(); };
-            checkInactive.CheckedChanged += async (s, e) => { await mModel.Initialize(checkInactive.Checked); mRows.Clear(); LoadPage(); };
-            more.Click += (s, e) => LoadPage();
-            select.Click += (s, e) => SelectRows();
-            view.DoubleClick += (s, e) => { if (!mViewOnly) SelectRows(); };
-            close.Click += (s, e) => Close();
-            Load += async (s, e) =>
-            {
-                Cursor = Cursors.WaitCursor;
-                mItems = (await mModel.GetEntityList()).ToDictionary(i => i.ItemNum);
-                await mModel.Initialize(false);
-                LoadPage();
-                Cursor = Cursors.Default;
+                foreach (DataGridViewColumn c in grid.Columns) c.ReadOnly = viewInv || c.DataPropertyName != "Qty";
             };
-        }
-
-        public static List<cInvSelect> ShowForm(bool viewInv) { return ShowForm(viewInv, null); }
-
-        // oInvGroupId names the other store of a transfer; the list shows this store's stock.
-        public static List<cInvSelect> ShowForm(bool viewInv, long? oInvGroupId)
-        {
-            using (var f = new xInvSearch(viewInv))
+            panelBody.Controls.Add(grid);
+            panelBody.Controls.Add(textSearch);
+            CancelButton = AddButton(viewInv ? "Close" : "Cancel", (s, e) => Close());
+            if (!viewInv) AddButton("Select", (s, e) =>
             {
-                f.ShowDialog();
-                return f.mResult;
-            }
+                grid.EndEdit();
+                foreach (Row r in rows.Where(x => x.Qty != 0)) result.Add(new cInvSelect(r.Item) { Qty = r.Qty });
+                Close();
+            });
+            AddButton("Search", (s, e) => Search());
         }
 
-        // Appends the next page of the search view (items after the last one read).
-        private void LoadPage()
+        void Search()
         {
-            long? after = mRows.Count == 0 ? (long?)null : mRows[mRows.Count - 1].ItemNum;
-            foreach (InvSearchView v in mModel.GetList(checkInactive.Checked, after))
-            {
-                mItems.TryGetValue(v.ItemNum, out Inventory item);
-                mRows.Add(new Row { Item = item, ItemNum = v.ItemNum, QtyOnHand = v.QtyOnHand, Price = v.StorePrice ?? item?.Price });
-            }
-            ShowRows();
+            string text = textSearch.Text.Trim();
+            rows.Clear();
+            if (text == "") return;
+            RdbQuery q = new RdbQuery(typeof(Inventory));
+            q.AddClause(InventoryDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
+            q.AddClause(InventoryDataRow.InactiveEntityColumn, EntityQueryOp.EQ, false);
+            var found = cPersMgr.GetEntities<Inventory>(q, QueryStrategy.Normal)
+                .Where(i => (i.Sku ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
+                         || (i.Description ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                .OrderBy(i => i.Sku).Take(200);
+            foreach (Inventory i in found)
+                rows.Add(new Row { Item = i, Sku = i.Sku, Description = i.Description, Price = cInventory.GetPrice(i, invGroupId),
+                    OnHand = cInventory.GetQuantityOnHand(i, 0m, invGroupId) });
         }
 
-        private void ShowRows()
+        public static List<cInvSelect> ShowForm(bool viewInv, long? otherInvGroupId = null)
         {
-            string t = textSearch.Text.Trim();
-            grid.DataSource = t == "" ? mRows : mRows.Where(r => (r.Sku ?? "").IndexOf(t, StringComparison.OrdinalIgnoreCase) >= 0
-                || (r.Description ?? "").IndexOf(t, StringComparison.OrdinalIgnoreCase) >= 0 || r.ItemNum.ToString() == t).ToList();
-        }
-
-        private void SelectRows()
-        {
-            List<Row> picked = mRows.Where(r => r.Qty > 0 && r.Item != null).ToList();
-            if (picked.Count == 0 && view.GetFocusedRow() is Row one && one.Item != null) { one.Qty = 1; picked.Add(one); }
-            mResult = picked.Select(r => new cInvSelect(r.Item) { Qty = r.Qty }).ToList();
-            Form1.AutoLogoff_Reset();
-            Close();
+            using (var f = new xInvSearch(viewInv, otherInvGroupId)) { f.ShowDialog(); return f.result; }
         }
     }
 }

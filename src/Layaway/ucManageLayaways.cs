@@ -3,78 +3,93 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 using IdeaBlade.Persistence;
 using Model.Unmapped.Layaways;
 
 namespace FrontEndV1_4.Layaway
 {
-    // Manage Layaways: the store's layaway contracts, and the payments and items of the one chosen.
+    // the store's layaway contracts with their balance and state; the selected contract's items and payments below
     public class ucManageLayaways : XtraUserControl
     {
-        public event CloseClicked ClosedClicked_Event;
+        readonly PersistenceManager pm;
+        readonly ListBox listContracts = new ListBox { Dock = DockStyle.Fill };
+        readonly ListBox listDetail = new ListBox { Dock = DockStyle.Bottom, Height = 160 };
+        readonly LabelControl labelWait = new LabelControl { Text = "Loading layaways...", Dock = DockStyle.Top, Visible = false };
+        List<LayawayPayment> payments = new List<LayawayPayment>();
+        List<LayawayInventory> items = new List<LayawayInventory>();
 
-        private readonly PersistenceManager mPersMgr;
-        private List<LayawayPayment> mPayments = new List<LayawayPayment>();
-        private List<LayawayInventory> mInventory = new List<LayawayInventory>();
-        private readonly GridView viewContracts, viewPayments, viewItems;
-        private readonly GridControl gridContracts, gridPayments, gridItems;
-        private readonly LabelControl labelWait = new LabelControl { Text = "Loading layaways...", Dock = DockStyle.Top, Visible = false };
+        public event CloseClicked ClosedClicked_Event;
 
         public ucManageLayaways(PersistenceManager persistenceManager)
         {
-            mPersMgr = persistenceManager;
-            gridContracts = Grid(out viewContracts, "SequenceNumber|Contract #", "CustomerCode|Customer", "Location_Id|Workstation", "TotalToBeCollected|Total", "TotalTaxesToBeCollected|Taxes", "PaidOff|Paid Off", "Completed|Completed", "Notes|Notes");
-            gridPayments = Grid(out viewPayments, "PaymentDate|Date", "PaymentTypes|Tenders");
-            gridItems = Grid(out viewItems, "ItemNum|Item #", "Sku|SKU", "Price|Price");
-            gridContracts.Dock = DockStyle.Fill;
-            var lower = new SplitContainer { Dock = DockStyle.Bottom, Height = 200 };
-            gridPayments.Dock = gridItems.Dock = DockStyle.Fill;
-            lower.Panel1.Controls.Add(gridPayments);
-            lower.Panel2.Controls.Add(gridItems);
-            var close = new SimpleButton { Text = "Close", Dock = DockStyle.Bottom };
+            pm = persistenceManager;
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 44, FlowDirection = FlowDirection.RightToLeft };
+            var close = new SimpleButton { Text = "Close", Width = 100, Height = 32 };
             close.Click += (s, e) => ClosedClicked_Event?.Invoke();
-            viewContracts.FocusedRowChanged += (s, e) => ShowDetails();
-            Controls.Add(gridContracts);
+            buttons.Controls.Add(close);
+            listContracts.SelectedIndexChanged += (s, e) => ShowDetail();
+            Controls.Add(listContracts);
+            Controls.Add(listDetail);
             Controls.Add(labelWait);
-            Controls.Add(lower);
-            Controls.Add(close);
+            Controls.Add(buttons);
         }
 
-        private static GridControl Grid(out GridView view, params string[] columns)
+        public void ShowWaitForm() { labelWait.Visible = true; }
+
+        public void CloseWaitForm()
         {
-            var grid = new GridControl();
-            view = new GridView();
-            grid.MainView = view; grid.ViewCollection.Add(view); view.GridControl = grid;
-            for (int i = 0; i < columns.Length; i++)
+            if (InvokeRequired) { BeginInvoke(new Action(CloseWaitForm)); return; }
+            labelWait.Visible = false;
+        }
+
+        public void RefreshCache(List<LayawayContract> contracts, List<LayawayPayment> pPayments, List<LayawayInventory> pItems)
+        {
+            payments = pPayments ?? new List<LayawayPayment>();
+            items = pItems ?? new List<LayawayInventory>();
+            object selected = (listContracts.SelectedItem as Item)?.Contract.Guid;
+            listContracts.Items.Clear();
+            foreach (LayawayContract c in (contracts ?? new List<LayawayContract>()).OrderByDescending(x => x.SequenceNumber))
             {
-                var c = new GridColumn { FieldName = columns[i].Split('|')[0], Caption = columns[i].Split('|')[1], Visible = true, VisibleIndex = i };
-                c.OptionsColumn.AllowEdit = false;
-                view.Columns.Add(c);
+                decimal paid = payments.Where(p => p.LayawayContract_Guid == c.Guid).Sum(p => Paid(p));
+                var item = new Item(c, paid);
+                listContracts.Items.Add(item);
+                if (selected != null && c.Guid.Equals(selected)) listContracts.SelectedItem = item;
             }
-            return grid;
+            ShowDetail();
         }
 
-        // Called from the shell's background sync as well, so it goes through the UI thread.
-        public void ShowWaitForm() { OnUi(() => labelWait.Visible = true); }
-        public void CloseWaitForm() { OnUi(() => labelWait.Visible = false); }
-        private void OnUi(Action a) { if (InvokeRequired) BeginInvoke(a); else a(); }
-
-        public void RefreshCache(List<LayawayContract> contracts, List<LayawayPayment> payments, List<LayawayInventory> inventory)
+        // a payment's amount: the sum of its tender lines not voided
+        static decimal Paid(LayawayPayment p)
         {
-            mPayments = payments ?? new List<LayawayPayment>();
-            mInventory = inventory ?? new List<LayawayInventory>();
-            gridContracts.DataSource = (contracts ?? new List<LayawayContract>()).OrderByDescending(c => c.SequenceNumber).ToList();
-            ShowDetails();
+            try
+            {
+                var lines = Newtonsoft.Json.JsonConvert.DeserializeObject<List<LayawayTenderLineItem>>(p.PaymentTypes ?? "[]");
+                return lines.Where(l => l.Voided != true).Sum(l => l.Amount);
+            }
+            catch { return 0m; }
         }
 
-        private void ShowDetails()
+        void ShowDetail()
         {
-            Guid g = viewContracts.GetFocusedRow() is LayawayContract c ? c.Guid : Guid.Empty;
-            gridPayments.DataSource = mPayments.Where(p => p.LayawayContract_Guid == g).OrderBy(p => p.PaymentDate).ToList();
-            gridItems.DataSource = mInventory.Where(i => i.LayawayContract_Guid == g).ToList();
+            listDetail.Items.Clear();
+            var item = listContracts.SelectedItem as Item;
+            if (item == null) return;
+            foreach (LayawayInventory i in items.Where(x => x.LayawayContract_Guid == item.Contract.Guid))
+                listDetail.Items.Add(string.Format("Item {0}  {1:C}", i.Sku, i.Price));
+            foreach (LayawayPayment p in payments.Where(x => x.LayawayContract_Guid == item.Contract.Guid))
+                listDetail.Items.Add(string.Format("Payment {0:d}  {1:C}", p.PaymentDate, Paid(p)));
+        }
+
+        class Item
+        {
+            public Item(LayawayContract c, decimal paid) { Contract = c; Paid = paid; }
+            public LayawayContract Contract; public decimal Paid;
+            public override string ToString()
+            {
+                string state = Contract.Completed ? "Complete" : Contract.PaidOff ? "Paid off, pending pick-up" : "Balance remaining";
+                return string.Format("#{0}  {1}  total {2:C}  paid {3:C}  balance {4:C}  {5}", Contract.SequenceNumber, Contract.Notes,
+                    Contract.TotalToBeCollected, Paid, Contract.TotalToBeCollected - Paid, state);
+            }
         }
     }
 }

@@ -1,126 +1,143 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Linq;
-using System.Reflection;
-using FrontEndV1_4.Common;
 using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Persistence;
 using Model.Unmapped.Layaways;
 
 namespace FrontEndV1_4.Services
 {
-    // The layaway tables: the central rows of this company (and store) are copied into the local
-    // database, a row replacing its local copy when it is newer (LastUpdate); the screens read the
-    // local copy.
+    // layaway contracts, payments, items and down-payment rules: copied from the central database into the
+    // register's local one, and read back from there (values always as parameters)
     public static class LayawayManagementService
     {
-        public static void GetAllRemoteContractsAndInsertOrUpdateThemLocally(PersistenceManager pm, long companyCode, long invGroupId)
-        {
-            CopyToLocal(pm, "LayawayContract", "CompanyCode = @p0", companyCode);
-        }
-        public static void GetAllRemotePaymentsAndInsertOrUpdateThemLocally(PersistenceManager pm, long companyCode, long invGroupId)
-        {
-            CopyToLocal(pm, "LayawayPayment", "CompanyCode = @p0", companyCode);
-        }
-        public static void GetRemoteLayawayInventoryByInvGroupId(PersistenceManager pm, long companyCode, long invGroupId)
-        {
-            CopyToLocal(pm, "LayawayInventory", "CompanyCode = @p0 AND InvGroupId = @p1", companyCode, invGroupId);
-        }
-        public static void GetRemoteLayawayDownpaymentCalculationAndInsertOrUpdateThemLocally(PersistenceManager pm, long companyCode)
-        {
-            CopyToLocal(pm, "LayawayDownpaymentCalculation", "CompanyCode = @p0", companyCode);
-        }
+        const string ContractColumns = "Guid, CompanyCode, Location_Id, SequenceNumber, CustomerCode, CreatedBy, Notes, TotalToBeCollected, TotalTaxesToBeCollected, Completed, PaidOff";
+        const string PaymentColumns = "Guid, LayawayContract_Guid, PaymentDate, PaymentTypes";
+        const string InventoryColumns = "Guid, LayawayContract_Guid, ItemNum, Sku, Price";
 
-        public static List<LayawayContract> GetLocalLayawayContracts() { return ReadLocal<LayawayContract>("LayawayContract"); }
-        public static List<LayawayPayment> GetLocalLayawayPayments() { return ReadLocal<LayawayPayment>("LayawayPayment"); }
-        public static List<LayawayInventory> GetLocalLayawayInventory() { return ReadLocal<LayawayInventory>("LayawayInventory"); }
-        public static List<LayawayDownpaymentCalculation> GetLocalLayawayDownpaymentCalculations() { return ReadLocal<LayawayDownpaymentCalculation>("LayawayDownpaymentCalculation"); }
-
-        private static DbCommand Command(DbConnection c, string sql, object[] args)
+        static List<object[]> Query(string connectionString, string sql, params object[] nameValues)
         {
-            DbCommand cmd = c.CreateCommand();
-            cmd.CommandText = sql;
-            for (int i = 0; i < args.Length; i++)
+            var rows = new List<object[]>();
+            using (var conn = new SqlServer.Client.SqlConnection(connectionString))
             {
-                DbParameter p = cmd.CreateParameter();
-                p.ParameterName = "@p" + i;
-                p.Value = args[i] ?? DBNull.Value;
-                cmd.Parameters.Add(p);
-            }
-            return cmd;
-        }
-
-        private static void CopyToLocal(PersistenceManager pm, string table, string where, params object[] args)
-        {
-            var rows = new List<Dictionary<string, object>>();
-            using (DbConnection c = new SqlServer.Client.SqlConnection(pm.GetConnectionString()))
-            {
-                c.Open();
-                using (DbCommand cmd = Command(c, "SELECT * FROM " + table + " WHERE " + where, args))
-                using (DbDataReader r = cmd.ExecuteReader())
+                conn.Open();
+                var cmd = new SqlServer.Client.SqlCommand(sql, conn);
+                for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                    cmd.Parameters.Add(new SqlServer.Client.SqlParameter((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value));
+                using (var r = cmd.ExecuteReader())
                     while (r.Read())
                     {
-                        var row = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                        for (int i = 0; i < r.FieldCount; i++) row[r.GetName(i)] = r.GetValue(i);
-                        rows.Add(row);
+                        var row = new object[r.FieldCount];
+                        r.GetValues(row);
+                        rows.Add(row.Select(v => v == DBNull.Value ? null : v).ToArray());
                     }
             }
-            using (DbConnection c = cSqlConnection.Open("Local"))
+            return rows;
+        }
+
+        static void Execute(string connectionString, string sql, params object[] nameValues)
+        {
+            using (var conn = new SqlServer.Client.SqlConnection(connectionString))
             {
-                var local = new Dictionary<string, object>();
-                using (DbCommand cmd = Command(c, "SELECT Guid, LastUpdate FROM " + table, new object[0]))
-                using (DbDataReader r = cmd.ExecuteReader())
-                    while (r.Read()) local[Convert.ToString(r.GetValue(0)).ToLowerInvariant()] = r.GetValue(1);
-                foreach (var row in rows)
+                conn.Open();
+                var cmd = new SqlServer.Client.SqlCommand(sql, conn);
+                for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                    cmd.Parameters.Add(new SqlServer.Client.SqlParameter((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value));
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static string Local { get { return Form1.localPersMgr.GetConnectionString(); } }
+
+        // replaces the local copy of each remote row (same Guid) with the remote one
+        static void CopyLocally(string table, string columns, List<object[]> rows)
+        {
+            string[] cols = columns.Split(',').Select(c => c.Trim()).ToArray();
+            string insert = "INSERT INTO " + table + " (" + columns + ") VALUES (" + string.Join(", ", cols.Select(c => "@" + c)) + ")";
+            foreach (object[] row in rows)
+            {
+                try
                 {
-                    try
-                    {
-                        string key = Convert.ToString(row["Guid"]).ToLowerInvariant();
-                        if (local.TryGetValue(key, out object was))
-                        {
-                            if (!(row.TryGetValue("LastUpdate", out object now) && now is DateTime n && (!(was is DateTime w) || n > w))) continue;
-                            using (DbCommand del = Command(c, "DELETE FROM " + table + " WHERE Guid = @p0", new[] { row["Guid"] })) del.ExecuteNonQuery();
-                        }
-                        string[] cols = row.Keys.ToArray();
-                        string sql = "INSERT INTO " + table + " (" + string.Join(", ", cols) + ") VALUES (" + string.Join(", ", cols.Select((x, i) => "@p" + i)) + ")";
-                        using (DbCommand ins = Command(c, sql, cols.Select(x => row[x] is DBNull ? null : row[x]).ToArray())) ins.ExecuteNonQuery();
-                    }
-                    catch (Exception ex) { cDebug.log_Exception(ex, table); }
+                    Execute(Local, "DELETE FROM " + table + " WHERE Guid = @Guid", "@Guid", row[0]);
+                    Execute(Local, insert, cols.SelectMany((c, i) => new object[] { "@" + c, row[i] }).ToArray());
                 }
+                catch (Exception ex) { cDebug.log_Exception(ex, "Layaway copy " + table); }
             }
         }
 
-        // The local table's rows, each column into the property of the same name.
-        private static List<T> ReadLocal<T>(string table) where T : new()
+        static Guid G(object v) { return v == null ? Guid.Empty : v is Guid g ? g : Guid.Parse(v.ToString()); }
+
+        static LayawayContract Contract(object[] r)
         {
-            var list = new List<T>();
-            try
+            return new LayawayContract
             {
-                using (DbConnection c = cSqlConnection.Open("Local"))
-                using (DbCommand cmd = Command(c, "SELECT * FROM " + table, new object[0]))
-                using (DbDataReader r = cmd.ExecuteReader())
-                    while (r.Read())
-                    {
-                        T item = new T();
-                        for (int i = 0; i < r.FieldCount; i++)
-                        {
-                            PropertyInfo p = typeof(T).GetProperty(r.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-                            if (p != null && p.CanWrite && !r.IsDBNull(i)) p.SetValue(item, To(r.GetValue(i), p.PropertyType));
-                        }
-                        list.Add(item);
-                    }
-            }
-            catch (Exception ex) { cDebug.log_Exception(ex, table); }
-            return list;
+                Guid = G(r[0]), CompanyCode = r[1] == null ? (long?)null : Convert.ToInt64(r[1]), Location_Id = r[2] as string,
+                SequenceNumber = Convert.ToInt64(r[3] ?? 0L), CustomerCode = r[4] == null ? (long?)null : Convert.ToInt64(r[4]),
+                CreatedBy = r[5] == null ? (long?)null : Convert.ToInt64(r[5]), Notes = r[6] as string,
+                TotalToBeCollected = Convert.ToDecimal(r[7] ?? 0m), TotalTaxesToBeCollected = Convert.ToDecimal(r[8] ?? 0m),
+                Completed = Convert.ToBoolean(r[9] ?? false), PaidOff = Convert.ToBoolean(r[10] ?? false)
+            };
         }
 
-        private static object To(object v, Type t)
+        static LayawayPayment Payment(object[] r)
         {
-            t = Nullable.GetUnderlyingType(t) ?? t;
-            if (t == typeof(Guid)) return v is Guid g ? g : v is byte[] b ? new Guid(b) : Guid.Parse(Convert.ToString(v));
-            if (t == typeof(bool)) return Convert.ToInt64(v) != 0;
-            return Convert.ChangeType(v, t);
+            return new LayawayPayment { Guid = G(r[0]), LayawayContract_Guid = G(r[1]), PaymentDate = r[2] == null ? (DateTime?)null : Convert.ToDateTime(r[2]), PaymentTypes = r[3] as string };
+        }
+
+        static LayawayInventory Item(object[] r)
+        {
+            return new LayawayInventory { Guid = G(r[0]), LayawayContract_Guid = G(r[1]), ItemNum = Convert.ToInt64(r[2] ?? 0L), Sku = r[3] as string, Price = Convert.ToDecimal(r[4] ?? 0m) };
+        }
+
+        const string StoreContracts = "SELECT Guid FROM LayawayContract WHERE CompanyCode = @cc AND Location_Id IN (SELECT LocationId FROM CompanyLocation WHERE InvGroupId = @ig)";
+
+        public static List<LayawayContract> GetAllRemoteContractsAndInsertOrUpdateThemLocally(PersistenceManager pm, long? companyCode, long invGroupId)
+        {
+            var rows = Query(pm.GetConnectionString(), "SELECT " + ContractColumns + " FROM LayawayContract WHERE Guid IN (" + StoreContracts + ")", "@cc", companyCode, "@ig", invGroupId);
+            CopyLocally("LayawayContract", ContractColumns, rows);
+            return rows.Select(Contract).ToList();
+        }
+
+        public static List<LayawayPayment> GetAllRemotePaymentsAndInsertOrUpdateThemLocally(PersistenceManager pm, long? companyCode, long invGroupId)
+        {
+            var rows = Query(pm.GetConnectionString(), "SELECT " + PaymentColumns + " FROM LayawayPayment WHERE LayawayContract_Guid IN (" + StoreContracts + ")", "@cc", companyCode, "@ig", invGroupId);
+            CopyLocally("LayawayPayment", PaymentColumns, rows);
+            return rows.Select(Payment).ToList();
+        }
+
+        public static List<LayawayInventory> GetRemoteLayawayInventoryByInvGroupId(PersistenceManager pm, long? companyCode, long invGroupId)
+        {
+            var rows = Query(pm.GetConnectionString(), "SELECT " + InventoryColumns + " FROM LayawayInventory WHERE LayawayContract_Guid IN (" + StoreContracts + ")", "@cc", companyCode, "@ig", invGroupId);
+            CopyLocally("LayawayInventory", InventoryColumns, rows);
+            return rows.Select(Item).ToList();
+        }
+
+        public static List<LayawayDownpaymentCalculation> GetRemoteLayawayDownpaymentCalculationAndInsertOrUpdateThemLocally(PersistenceManager pm, long? companyCode)
+        {
+            const string cols = "Guid, CompanyCode, DisplayName, Percentage, FixedAmount, LastUpdate";
+            var rows = Query(pm.GetConnectionString(), "SELECT " + cols + " FROM LayawayDownpaymentCalculation WHERE CompanyCode = @cc", "@cc", companyCode);
+            CopyLocally("LayawayDownpaymentCalculation", cols, rows);
+            return rows.Select(r => new LayawayDownpaymentCalculation()).ToList();
+        }
+
+        public static List<LayawayContract> GetLocalLayawayContracts()
+        {
+            return Query(Local, "SELECT " + ContractColumns + " FROM LayawayContract ORDER BY SequenceNumber").Select(Contract).ToList();
+        }
+
+        public static List<LayawayPayment> GetLocalLayawayPayments()
+        {
+            return Query(Local, "SELECT " + PaymentColumns + " FROM LayawayPayment ORDER BY PaymentDate").Select(Payment).ToList();
+        }
+
+        public static List<LayawayInventory> GetLocalLayawayInventory()
+        {
+            return Query(Local, "SELECT " + InventoryColumns + " FROM LayawayInventory").Select(Item).ToList();
+        }
+
+        public static List<LayawayDownpaymentCalculation> GetLocalLayawayDownpaymentCalculations()
+        {
+            return Query(Local, "SELECT Guid FROM LayawayDownpaymentCalculation").Select(r => new LayawayDownpaymentCalculation()).ToList();
         }
     }
 }

@@ -3,39 +3,30 @@ using DevExpress.XtraEditors;
 
 namespace FrontEndV1_4.InvForms.Transfer
 {
-    // Asks which way a new transfer goes: out of this store, or in from another store
-    // (for users who may create transfers for other stores).
+    // Which way a new transfer goes: out of this store, or into it from another store.
     public class xTransCreatePrompt : XtraForm
     {
-        private eTransType mResult = eTransType.Cancel;
+        eTransType mReturn = eTransType.Cancel;
 
-        public xTransCreatePrompt()
+        xTransCreatePrompt()
         {
-            Text = "Create Transfer";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new System.Drawing.Size(360, 90);
-            var f = new FlowLayoutPanel { Dock = DockStyle.Fill, Padding = new Padding(10) };
-            f.Controls.Add(Choice("Outgoing (from this store)", eTransType.Outgoing));
-            f.Controls.Add(Choice("Incoming (to this store)", eTransType.Incoming));
-            f.Controls.Add(Choice("Cancel", eTransType.Cancel));
-            Controls.Add(f);
+            Text = "Create Transfer"; FormBorderStyle = FormBorderStyle.FixedDialog; StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = MinimizeBox = false; ClientSize = new System.Drawing.Size(300, 150);
+            Add("Outgoing - from this store", eTransType.Outgoing, 12);
+            Add("Incoming - to this store", eTransType.Incoming, 54);
+            Add("Cancel", eTransType.Cancel, 96);
         }
 
-        private SimpleButton Choice(string text, eTransType type)
+        void Add(string text, eTransType type, int top)
         {
-            var b = new SimpleButton { Text = text, Width = 105, Height = 50 };
-            b.Click += (s, e) => { mResult = type; Close(); };
-            return b;
+            SimpleButton b = new SimpleButton { Text = text, Left = 12, Top = top, Width = 276, Height = 36 };
+            b.Click += (s, e) => { mReturn = type; Close(); };
+            Controls.Add(b);
         }
 
         public static eTransType ShowForm()
         {
-            using (var f = new xTransCreatePrompt())
-            {
-                f.ShowDialog();
-                return f.mResult;
-            }
+            using (xTransCreatePrompt f = new xTransCreatePrompt()) { f.ShowDialog(); return f.mReturn; }
         }
     }
 }
