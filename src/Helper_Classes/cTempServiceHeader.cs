@@ -2,7 +2,7 @@ namespace FrontEndV1_4.Helper_Classes
 {
     using System;
 
-    using Model; using MSEnums;
+    using Model;
 
     public class cTempServiceHeader
     {
