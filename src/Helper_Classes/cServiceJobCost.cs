@@ -23,8 +23,8 @@ namespace FrontEndV1_4.Helper_Classes
             SetHeader(pWork.ServiceHeader);
             Barcode = pWork.ServiceNum;
             Description = pWork.Description;
-            TotalPrice = pWork.ExtPrice;
-            LaborCost = pWork.LaborCostExt;
+            TotalPrice = pWork.ExtPrice ?? 0m;
+            LaborCost = pWork.LaborCostExt ?? 0m;
             LaborMargin = TotalPrice - LaborCost;
         }
 
