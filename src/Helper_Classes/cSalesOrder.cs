@@ -81,23 +81,4 @@ namespace FrontEndV1_4.Helper_Classes
         public void Preview(PersistenceManager pPersMgr, SOHeader pHeader) { cSalesOrder.PreviewReceipt(pPersMgr, pHeader); }
         public void Email(PersistenceManager pPersMgr, SOHeader pHeader) { cSalesOrder.EmailReceipt(pPersMgr, pHeader); }
     }
-
-    // service order receipts in the layout the printing settings choose (Letter or 40col)
-    public class cServiceOrder
-    {
-        public static void PrintServiceOrder(ServiceHeader pHeader, bool sendEmail) { Print(pHeader, false, sendEmail); }
-        public static void PreviewServiceOrder(ServiceHeader pHeader, bool sendEmail) { Print(pHeader, true, sendEmail); }
-
-        static void Print(ServiceHeader pHeader, bool showPreview, bool sendEmail)
-        {
-            try
-            {
-                if (PrintingSettings.Default.ServiceOrderLayout == "40col")
-                    global::FrontEnd.Reports.xrServiceIntake40col.Print(pHeader, showPreview, sendEmail);
-                else
-                    global::FrontEnd.Reports.xrServiceIntakeLetter.Print(pHeader, showPreview, sendEmail);
-            }
-            catch (Exception e) { cDebug.log_Exception(e, "Service Order Print"); }
-        }
-    }
 }
