@@ -175,41 +175,6 @@ namespace FrontEndV1_4.SalesForms
         }
     }
 
-    // today's receipts of this register, to look at or reprint
-    public class xReviewSales : xPromptForm
-    {
-        readonly ListBox list = new ListBox();
-
-        public xReviewSales() : base("Review Sales", "Today's receipts", 560, 420)
-        {
-            var receipts = cReceiptHeader.getList(DateTime.Today, DateTime.Today.AddDays(1), cCompany.LocationId);
-            foreach (ReceiptHeader h in receipts.OrderByDescending(x => x.ReceiptDateTime))
-                list.Items.Add(new Item(h));
-            AddBody(list);
-            list.DoubleClick += (s, e) => Preview();
-            CancelButton = AddButton("Close", (s, e) => Close());
-            AddButton("Reprint", (s, e) => { if (list.SelectedItem is Item i) cReceipt.PrintReceipt(i.Header, true); });
-            AddButton("View", (s, e) => Preview());
-        }
-
-        void Preview() { if (list.SelectedItem is Item i) cReceipt.PreviewReceipt(i.Header, true); }
-
-        class Item
-        {
-            public Item(ReceiptHeader h) { Header = h; }
-            public ReceiptHeader Header;
-            public override string ToString()
-            {
-                return string.Format("{0}  {1:t}  {2}  {3:C}  {4}", Header.ReceiptNumFull, Header.ReceiptDateTime, Header.CustomerName, Header.Total, cReceiptHeader.getReceiptTypeLabel(Header));
-            }
-        }
-
-        public static void ShowForm()
-        {
-            using (var f = new xReviewSales()) f.ShowDialog();
-        }
-    }
-
     // the customer's service objects (the things brought in for service)
     public class xServiceObjectSearch : xPromptForm
     {
