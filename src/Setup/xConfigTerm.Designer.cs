@@ -248,9 +248,8 @@ namespace FrontEndV1_4.Setup
             mParity_CB.Properties.Items.AddRange(new object[] { "None", "Odd", "Even", "Mark", "Space" });
             mDataBits_CB.Properties.Items.AddRange(new object[] { "7", "8" });
             mStopBits_CB.Properties.Items.AddRange(new object[] { "1", "1.5", "2" });
-            for (int i = 1; i <= 5; i++)
+            foreach (LookUpEdit l in new[] { lookupCustInfoLine1, lookupCustInfoLine2, lookupCustInfoLine3, lookupCustInfoLine4, lookupCustInfoLine5 })
             {
-                var l = (LookUpEdit)GetType().GetField("lookupCustInfoLine" + i, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(this);
                 l.Properties.DataSource = custInfoLineListBS; l.Properties.DisplayMember = "DisplayName"; l.Properties.ValueMember = "SettingName";
             }
             spinAsync01Delay.Properties.MaxValue = 3600;
