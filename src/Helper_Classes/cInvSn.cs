@@ -21,7 +21,7 @@ namespace FrontEndV1_4.Helper_Classes
         }
 
         // one serial number of the item at the store, sold or not; null when there is none
-        public static InvSN getSingle(long itemNum, long invStoreQtyId, string sn)
+        public static InvSN getSingle(long? itemNum, long invStoreQtyId, string sn)
         {
             RdbQuery q = new RdbQuery(typeof(InvSN));
             q.AddClause(InvSNDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);

@@ -13,6 +13,7 @@ using FrontEndV1_4.InvForms;
 using FrontEndV1_4.LoyaltyForms;
 using FrontEndV1_4.Prompts;
 using FrontEndV1_4.SalesForms;
+using FrontEndV1_4.ZalvatiaClasses;
 using FrontEndV1_4.Settings;
 using Model;
 using Model.Unmapped.Layaways;

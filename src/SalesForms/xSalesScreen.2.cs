@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.IO;
 using IdeaBlade.Util;
+using IdeaBlade.Persistence;
 
 namespace FrontEndV1_4.SalesForms
 {

@@ -191,10 +191,10 @@ namespace FrontEndV1_4.SalesForms {
 				this.docHeader.EmployeeId = cEmployee.EmployeeId ?? 0;
 				switch (TerminalSettings.Default.DefaultDocType) {
 					case 101:
-						this.MarkSalesOrder(showMessages: false);
+						this.MarkSalesOrder(showPrompt: false);
 						break;
 					case 102:
-						this.MarkServiceOrder(showMessages: false);
+						this.MarkServiceOrder(showPrompt: false);
 						break;
 				}
 			}

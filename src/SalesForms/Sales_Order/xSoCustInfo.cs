@@ -424,7 +424,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
             this.panelSoCust.BeginInit();
             this.panelSoCust.SuspendLayout();
             this.lookupBilling.Properties.BeginInit();
-            this.mCustAddressBS.BeginInit();
+            ((ISupportInitialize)this.mCustAddressBS).BeginInit();
             this.lookupShipping.Properties.BeginInit();
             this.SuspendLayout();
             this.labelControl1.Location = new Point(3, 5);
@@ -594,7 +594,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
             this.panelSoCust.ResumeLayout(false);
             this.panelSoCust.PerformLayout();
             this.lookupBilling.Properties.EndInit();
-            this.mCustAddressBS.EndInit();
+            ((ISupportInitialize)this.mCustAddressBS).EndInit();
             this.lookupShipping.Properties.EndInit();
             this.ResumeLayout(false);
         }
