@@ -2,9 +2,10 @@ using System;
 using System.Linq;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
+using FrontEndV1_4.Helper_Classes;
 using Model;
 
-namespace FrontEndV1_4.Helper_Classes
+namespace FrontEndV1_4
 {
     // the counts of the drawer's bills and coins, taken at this workstation
     public class cCashDrawerCount
