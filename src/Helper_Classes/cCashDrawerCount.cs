@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using FrontEndV1_4.Helper_Classes;
 using Model;
 
 namespace FrontEndV1_4
