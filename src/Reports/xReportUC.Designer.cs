@@ -531,6 +531,7 @@ namespace FrontEndV1_4.Reports
             this.tileItem1.Id = 41;
             this.tileItem1.ItemSize = DevExpress.XtraEditors.TileItemSize.Wide;
             this.tileItem1.Name = "tileItem1";
+            this.tileItem1.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(this.tileItem1_ItemClick);
             // 
             // tileCustomerSalesNoGroup
             // 

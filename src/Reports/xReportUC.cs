@@ -1582,5 +1582,12 @@ namespace FrontEndV1_4.Reports
             xrCustomerVendor.RunReport_date(cPersMgr.mPersMgr);
         }
         #endregion
+
+        #region Customer Sales by Vendor, custom date range
+        void tileItem1_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
+        {
+            xrCustomerVendor.RunReport(cPersMgr.mPersMgr, Filters.xDateStartEnd.ShowForm(), true);
+        }
+        #endregion
     }
 }
