@@ -11,6 +11,7 @@ namespace FrontEndV1_4.CustForms {
     using Model;
     using AppHelper;
     using FrontEndV1_4.Helper_Classes;
+    using FrontEndV1_4.Helper_Classes.EntityHelpers;
 
     public partial class xCustEdit : DevExpress.XtraEditors.XtraForm {
         private void SaveFields() {
@@ -228,7 +229,7 @@ namespace FrontEndV1_4.CustForms {
 
         private void SetFieldsEnabled(bool status) {
 
-            textCustomerId.Enabled = (status & Helper_Classes.cEmployee.hasRight("FrontEnd - Customer - Edit Customer Id"));
+            textCustomerId.Enabled = (status & cEmployee.hasRight("FrontEnd - Customer - Edit Customer Id"));
 
             textFirstName.Enabled = status;
             textLastName.Enabled = status;

@@ -351,6 +351,9 @@ namespace FrontEndV1_4.CustForms
             textCountry.Text = mAddressSimple.Country;
         }
 
+        // the token the address look-ups run under
+        readonly System.Threading.CancellationTokenSource _cancelQueue = new System.Threading.CancellationTokenSource();
+
         private void lookUpEdit1_AutoSuggest(object sender, LookUpEditAutoSuggestEventArgs e)
         {
             if (string.IsNullOrWhiteSpace(e.Text))
