@@ -10,7 +10,6 @@ using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using Model;
 using System.Data.SqlClient;
-using System.Deployment.Application;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using IdeaBlade.Persistence;
