@@ -71,6 +71,10 @@ namespace FrontEndV1_4
             { return new EntityList<T>(); }
         }
 
+        // the one-argument forms callers use: the strategy that fits the connection (DefaultStrategy)
+        public static EntityList<T> GetEntities<T>(IEntityQuery pEntityQuery) where T : Entity { return GetEntities<T>(pEntityQuery, DefaultStrategy); }
+        public static T GetEntity<T>(IEntityQuery pEntityQuery) where T : Entity { return GetEntity<T>(pEntityQuery, DefaultStrategy); }
+
         public static EntityList<T> GetEntities<T>(IEntityQuery pEntityQuery, QueryStrategy pQueryStrategy) where T : Entity
         {
             string resultStr = "";
