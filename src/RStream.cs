@@ -448,3 +448,9 @@ public partial class RStreamTranResponseAmount {
         }
     }
 }
+
+public partial class RStreamGetPrePaidStripe {
+}
+
+public partial class RStreamPrintData {
+}

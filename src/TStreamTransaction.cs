@@ -505,3 +505,9 @@ public partial class TStreamTransactionItems {
 
     public string Desc { get; set; }
 }
+
+public partial class TStreamTransactionAccount {
+}
+
+public partial class TStreamTransactionDemographicInfo {
+}

@@ -5,12 +5,12 @@ namespace Model
     {
         public const long SALE = 0;
         public const long RETURN = 1;
-        public const long VOID = 2;
-        public const long CANCELLED = 3;
+        public const long CANCELLED = 2;
+        public const long VOID = 3;
         public const long DEFECTIVE = 4;
         public const long HELD = 5;
-        public const long DEMO = 6;
-        public const long LOSTSALE = 7;
+        public const long LOSTSALE = 6;
+        public const long DEMO = 7;
         public const long CancelSale = CANCELLED;
         public const long Held = HELD;
     }
