@@ -135,6 +135,7 @@ CREATE TABLE IF NOT EXISTS `Categories` (
   `CompanyCode` BIGINT NULL,
   `ModifyDate` DATETIME(3) NULL,
   `Description` TEXT NULL,
+  `DepartmentCode` BIGINT NULL,
   PRIMARY KEY (`CategoryCode`)
 );
 
@@ -172,6 +173,48 @@ CREATE TABLE IF NOT EXISTS `CompanyInfo` (
   `PingIpAddress` VARCHAR(255) NULL,
   `StartDayOfWeek` VARCHAR(255) NULL,
   `WebOrderAllowed` TINYINT(1) NULL,
+  `Motto` TEXT NULL,
+  `PoRemark` TEXT NULL,
+  `CommissionType` VARCHAR(50) NULL,
+  `ServiceStatuses` TEXT NULL,
+  `Description2Label` VARCHAR(50) NULL,
+  `Description3Label` VARCHAR(50) NULL,
+  `Description4Label` VARCHAR(50) NULL,
+  `AttributeLabel` VARCHAR(50) NULL,
+  `Attribute2Label` VARCHAR(50) NULL,
+  `ItemLoc1Label` VARCHAR(50) NULL,
+  `ItemLoc2Label` VARCHAR(50) NULL,
+  `ItemLoc3Label` VARCHAR(50) NULL,
+  `ItemLoc4Label` VARCHAR(50) NULL,
+  `ItemLoc5Label` VARCHAR(50) NULL,
+  `ItemLoc6Label` VARCHAR(50) NULL,
+  `ReceiptNotes1Label` VARCHAR(50) NULL,
+  `ReceiptNotes2Label` VARCHAR(50) NULL,
+  `ReceitpNotes3Label` VARCHAR(50) NULL,
+  `ReceiptNotes4Label` VARCHAR(50) NULL,
+  `ReceiptNotesLongLabel` VARCHAR(50) NULL,
+  `CustUdf1` VARCHAR(50) NULL,
+  `CustUdf2` VARCHAR(50) NULL,
+  `CustUdf3` VARCHAR(50) NULL,
+  `CustUdf4` VARCHAR(50) NULL,
+  `CustUdf5` VARCHAR(50) NULL,
+  `CustUdf6` VARCHAR(50) NULL,
+  `CustUdf7` VARCHAR(50) NULL,
+  `CustUdf8` VARCHAR(50) NULL,
+  `CustTrackDate1` VARCHAR(50) NULL,
+  `CustTrackDate2` VARCHAR(50) NULL,
+  `CustTrackDate3` VARCHAR(50) NULL,
+  `CustTrackDate4` VARCHAR(50) NULL,
+  `CustTrackDate5` VARCHAR(50) NULL,
+  `CostCodeKey` VARCHAR(50) NULL,
+  `ShowAttr2` TINYINT(1) NULL,
+  `EnableSimpleReturns` TINYINT(1) NULL,
+  `CanHandleWebOrders` TINYINT(1) NULL,
+  `UseReserved` TINYINT(1) NULL,
+  `TaxAfterDiscount` TINYINT(1) NULL,
+  `AllowCashReturn` TINYINT(1) NULL,
+  `AllowCreditReturn` TINYINT(1) NULL,
+  `AllowStoreCredit` TINYINT(1) NULL,
   PRIMARY KEY (`CompanyCode`)
 );
 
@@ -198,6 +241,9 @@ CREATE TABLE IF NOT EXISTS `CompanyLocation` (
   `TimesActivated` INT NULL,
   `ValidationKey` VARCHAR(255) NULL,
   `ValidationKeyHO` VARCHAR(255) NULL,
+  `SpeedMenuId` BIGINT NULL,
+  `DrawerIsOpen` TINYINT(1) NULL,
+  `DrawerOpenAmount` DECIMAL(19,4) NULL,
   PRIMARY KEY (`LocationId`)
 );
 
@@ -571,6 +617,11 @@ CREATE TABLE IF NOT EXISTS `InvGroup` (
   `Country` VARCHAR(255) NULL,
   `State` VARCHAR(255) NULL,
   `Zip` VARCHAR(255) NULL,
+  `DisallowCashReturn` TINYINT(1) NULL,
+  `DisallowCreditReturn` TINYINT(1) NULL,
+  `ShowMasterItemList` TINYINT(1) NULL,
+  `Inactive` TINYINT(1) NULL,
+  `TaxGroupId` BIGINT NULL,
   PRIMARY KEY (`InvGroupId`)
 );
 
@@ -779,6 +830,8 @@ CREATE TABLE IF NOT EXISTS `Loyalty` (
   `Description01` VARCHAR(255) NULL,
   `Description02` VARCHAR(255) NULL,
   `Description03` VARCHAR(255) NULL,
+  `CompanyCode` BIGINT NULL,
+  `LookupId` VARCHAR(255) NULL,
   PRIMARY KEY (`Id`)
 );
 
@@ -1339,6 +1392,7 @@ CREATE TABLE IF NOT EXISTS `SaleCouponStore` (
 CREATE TABLE IF NOT EXISTS `SecurityRights` (
   `RightsId` BIGINT NOT NULL AUTO_INCREMENT,
   `ModifyDate` DATETIME(3) NULL,
+  `Name` VARCHAR(255) NULL,
   PRIMARY KEY (`RightsId`)
 );
 

@@ -25,6 +25,9 @@ namespace Model
         public static readonly EntityColumn TimesActivatedEntityColumn = new EntityColumn(typeof(CompanyLocation), "TimesActivated", typeof(int), true, false, false);
         public static readonly EntityColumn ValidationKeyEntityColumn = new EntityColumn(typeof(CompanyLocation), "ValidationKey", typeof(string), true, false, false);
         public static readonly EntityColumn ValidationKeyHOEntityColumn = new EntityColumn(typeof(CompanyLocation), "ValidationKeyHO", typeof(string), true, false, false);
+        public static readonly EntityColumn SpeedMenuIdEntityColumn = new EntityColumn(typeof(CompanyLocation), "SpeedMenuId", typeof(long), true, false, false);
+        public static readonly EntityColumn DrawerIsOpenEntityColumn = new EntityColumn(typeof(CompanyLocation), "DrawerIsOpen", typeof(bool), true, false, false);
+        public static readonly EntityColumn DrawerOpenAmountEntityColumn = new EntityColumn(typeof(CompanyLocation), "DrawerOpenAmount", typeof(decimal), true, false, false);
         public virtual string LocationId { get { return (string)GetColumnValue(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
         public virtual DateTime? ActiveFromDate { get { return (DateTime?)GetColumnValue(ActiveFromDateEntityColumn); } set { SetColumnValue(ActiveFromDateEntityColumn, value); } }
         public virtual DateTime? ActiveToDate { get { return (DateTime?)GetColumnValue(ActiveToDateEntityColumn); } set { SetColumnValue(ActiveToDateEntityColumn, value); } }
@@ -44,6 +47,9 @@ namespace Model
         public virtual int? TimesActivated { get { return (int?)GetColumnValue(TimesActivatedEntityColumn); } set { SetColumnValue(TimesActivatedEntityColumn, value); } }
         public virtual string ValidationKey { get { return (string)GetColumnValue(ValidationKeyEntityColumn); } set { SetColumnValue(ValidationKeyEntityColumn, value); } }
         public virtual string ValidationKeyHO { get { return (string)GetColumnValue(ValidationKeyHOEntityColumn); } set { SetColumnValue(ValidationKeyHOEntityColumn, value); } }
+        public virtual long? SpeedMenuId { get { return (long?)GetColumnValue(SpeedMenuIdEntityColumn); } set { SetColumnValue(SpeedMenuIdEntityColumn, value); } }
+        public virtual bool? DrawerIsOpen { get { return (bool?)GetColumnValue(DrawerIsOpenEntityColumn); } set { SetColumnValue(DrawerIsOpenEntityColumn, value); } }
+        public virtual decimal? DrawerOpenAmount { get { return (decimal?)GetColumnValue(DrawerOpenAmountEntityColumn); } set { SetColumnValue(DrawerOpenAmountEntityColumn, value); } }
         public virtual InvGroup InvGroup { get { return GetParent<InvGroup>(EntityRelations.InvGroup_CompanyLocation); } }
         public virtual Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_CompanyLocation); } }
     }

@@ -21,6 +21,11 @@ namespace Model
         public static readonly EntityColumn CountryEntityColumn = new EntityColumn(typeof(InvGroup), "Country", typeof(string), true, false, false);
         public static readonly EntityColumn StateEntityColumn = new EntityColumn(typeof(InvGroup), "State", typeof(string), true, false, false);
         public static readonly EntityColumn ZipEntityColumn = new EntityColumn(typeof(InvGroup), "Zip", typeof(string), true, false, false);
+        public static readonly EntityColumn DisallowCashReturnEntityColumn = new EntityColumn(typeof(InvGroup), "DisallowCashReturn", typeof(bool), true, false, false);
+        public static readonly EntityColumn DisallowCreditReturnEntityColumn = new EntityColumn(typeof(InvGroup), "DisallowCreditReturn", typeof(bool), true, false, false);
+        public static readonly EntityColumn ShowMasterItemListEntityColumn = new EntityColumn(typeof(InvGroup), "ShowMasterItemList", typeof(bool), true, false, false);
+        public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(InvGroup), "Inactive", typeof(bool), true, false, false);
+        public static readonly EntityColumn TaxGroupIdEntityColumn = new EntityColumn(typeof(InvGroup), "TaxGroupId", typeof(long), true, false, false);
         public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual string Address1 { get { return (string)GetColumnValue(Address1EntityColumn); } set { SetColumnValue(Address1EntityColumn, value); } }
         public virtual long? AddressId { get { return (long?)GetColumnValue(AddressIdEntityColumn); } set { SetColumnValue(AddressIdEntityColumn, value); } }
@@ -36,6 +41,11 @@ namespace Model
         public virtual string Country { get { return (string)GetColumnValue(CountryEntityColumn); } set { SetColumnValue(CountryEntityColumn, value); } }
         public virtual string State { get { return (string)GetColumnValue(StateEntityColumn); } set { SetColumnValue(StateEntityColumn, value); } }
         public virtual string Zip { get { return (string)GetColumnValue(ZipEntityColumn); } set { SetColumnValue(ZipEntityColumn, value); } }
+        public virtual bool? DisallowCashReturn { get { return (bool?)GetColumnValue(DisallowCashReturnEntityColumn); } set { SetColumnValue(DisallowCashReturnEntityColumn, value); } }
+        public virtual bool? DisallowCreditReturn { get { return (bool?)GetColumnValue(DisallowCreditReturnEntityColumn); } set { SetColumnValue(DisallowCreditReturnEntityColumn, value); } }
+        public virtual bool? ShowMasterItemList { get { return (bool?)GetColumnValue(ShowMasterItemListEntityColumn); } set { SetColumnValue(ShowMasterItemListEntityColumn, value); } }
+        public virtual bool? Inactive { get { return (bool?)GetColumnValue(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
+        public virtual long? TaxGroupId { get { return (long?)GetColumnValue(TaxGroupIdEntityColumn); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }
         public virtual Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_InvGroup); } }
         public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_InvGroup); } }
         public virtual ReadOnlyEntityList<CompanyLocation> CompanyLocations { get { return GetChildren<CompanyLocation>(EntityRelations.InvGroup_CompanyLocation); } }
