@@ -4,7 +4,6 @@ using IdeaBlade.Persistence;
 using Model;
 using FrontEndV1_4.Helper_Classes;
 using System.Data.SqlClient;
-using System.Deployment.Application;
 
 namespace FrontEndV1_4.Reports
 {

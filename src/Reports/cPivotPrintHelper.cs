@@ -6,12 +6,10 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Frames;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using FrontEndV1_4.Helper_Classes;
 
