@@ -13,6 +13,7 @@ using FrontEndV1_4.InvForms;
 using FrontEndV1_4.LoyaltyForms;
 using FrontEndV1_4.Prompts;
 using FrontEndV1_4.SalesForms;
+using FrontEndV1_4.ZalvatiaClasses;
 using FrontEndV1_4.Settings;
 using Model;
 using Model.Unmapped.Layaways;
@@ -614,7 +615,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                     if (aItem.UseUOMPrompt == true)
                     {
-                        Inventory uItem = xUomPrompt.ShowForm(aItem);
+                        Inventory uItem = xUOMSubItemSelectPrompt.ShowForm(cPersMgr.mPersMgr, aItem);
                         if (uItem != null)
                         {
                             mSearchSku = uItem.Sku;
@@ -1259,7 +1260,7 @@ namespace FrontEndV1_4.Helper_Classes
                 )
                 {
                     Valid = false;
-                    cCouponValidationResult Validresult = xCouponValidationPrompt.ShowForm();
+                    cSaleCouponValidationResult Validresult = xSaleCouponValidationPrompt.ShowForm();
                     if (Validresult.IsContinue)
                     {
                         string c1 = Result.ValidationCode?.ToString();
