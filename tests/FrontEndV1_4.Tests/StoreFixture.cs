@@ -32,6 +32,13 @@ namespace FrontEndV1_4.Tests
             Settings.AppSettings.Default.localDb = LocalDb;
         }
 
+        public PersistenceManager Central()
+        {
+            var pm = new PersistenceManager(false);
+            pm.Connect();
+            return pm;
+        }
+
         public PersistenceManager Local()
         {
             var pm = new PersistenceManager(false, "Local", PersistenceServiceOption.Local);
