@@ -89,7 +89,7 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
             query.AddSpan(EntityRelations.SaleCouponHeader_SaleCouponFilter);
             query.AddSpan(EntityRelations.SaleCouponHeader_SaleCouponItems);
 
-            mSaleCoupon.ReplaceRange(Helper_Classes.cPersMgr.GetEntities<SaleCouponHeader>(query, QueryStrategy.CacheOnly));
+            mSaleCoupon.ReplaceRange(cPersMgr.GetEntities<SaleCouponHeader>(query, QueryStrategy.CacheOnly));
 
             IdeaBlade.Persistence.Rdb.RdbQuery query2 = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(SaleCouponHeader));
 
@@ -101,7 +101,7 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
             query2.AddSpan(EntityRelations.SaleCouponHeader_SaleCouponFilter);
             query2.AddSpan(EntityRelations.SaleCouponHeader_SaleCouponItems);
 
-            mSaleCoupon.AddRange(Helper_Classes.cPersMgr.GetEntities<SaleCouponHeader>(query2, QueryStrategy.Normal));
+            mSaleCoupon.AddRange(cPersMgr.GetEntities<SaleCouponHeader>(query2, QueryStrategy.Normal));
 
             //GET STORE SPECIFIC COUPONS
 
@@ -131,8 +131,8 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
             query5.AddClause(SaleCouponHeaderDataRow.IsEnabledEntityColumn, EntityQueryOp.EQ, true);
             query5.AddClause(SaleCouponHeaderDataRow.AlwaysValidEntityColumn, EntityQueryOp.EQ, true);
             
-            mSaleCoupon.AddRange(Helper_Classes.cPersMgr.GetEntities<SaleCouponHeader>(query3, QueryStrategy.Normal));
-            mSaleCoupon.AddRange(Helper_Classes.cPersMgr.GetEntities<SaleCouponHeader>(query5, QueryStrategy.Normal));
+            mSaleCoupon.AddRange(cPersMgr.GetEntities<SaleCouponHeader>(query3, QueryStrategy.Normal));
+            mSaleCoupon.AddRange(cPersMgr.GetEntities<SaleCouponHeader>(query5, QueryStrategy.Normal));
             
         }
 
@@ -190,10 +190,10 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
                 findCoupon = findCoupon.Trim();
 
                 EntityList<SaleCouponHeader> saleCouponList = new EntityList<SaleCouponHeader>();
-                saleCouponList.ReplaceRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
-                saleCouponList.AddRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon2(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
-                saleCouponList.AddRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon3(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
-                saleCouponList.AddRange(Helper_Classes.cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon4(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
+                saleCouponList.ReplaceRange(cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
+                saleCouponList.AddRange(cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon2(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
+                saleCouponList.AddRange(cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon3(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
+                saleCouponList.AddRange(cSaleCouponHeader.GetSaleCouponHeader_BarcodeCoupon4(findCoupon, cCompany.currentInvGroupId, QueryStrategy.CacheOnly));
 
                 if (saleCouponList.Count == 1)
                 {
