@@ -30,10 +30,10 @@ namespace FrontEndV1_4.Helper_Classes
             return details.Any(d => d.Quantity < 0) && details.Any(d => d.Quantity > 0);
         }
 
-        public static DateTime? getSaleDate(ReceiptDetail pDetail)
+        public static DateTime getSaleDate(ReceiptDetail pDetail)
         {
-            if (pDetail.SaleDate.HasValue) return pDetail.SaleDate;
-            try { return pDetail.ReceiptHeader.ReceiptDateTime; } catch { return null; }
+            if (pDetail.SaleDate.HasValue) return pDetail.SaleDate.Value;
+            try { return pDetail.ReceiptHeader.ReceiptDateTime ?? DateTime.MinValue; } catch { return DateTime.MinValue; }
         }
 
         public static string CategoryCode(ReceiptDetail pDetail)

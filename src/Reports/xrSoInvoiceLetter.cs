@@ -14,6 +14,7 @@ using DevExpress.XtraReports.UI;
 using Model;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
+using FrontEndV1_4.Helper_Classes;
 
 namespace FrontEndV1_4.Reports
 {

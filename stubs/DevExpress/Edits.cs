@@ -257,6 +257,7 @@ namespace DevExpress.XtraEditors
             get => Properties.Items.IndexOf(EditValue);
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
         }
+        public object SelectedItem { get => SelectedIndex >= 0 ? Properties.Items[SelectedIndex] : null; set => EditValue = value; }
     }
 
     // Lists the rows of Properties.DataSource (columns from Properties.Columns) in a drop-down window; EditValue is the chosen row's ValueMember.

@@ -51,6 +51,7 @@ namespace DevExpress.XtraEditors
 
     public class TileItemEventArgs : EventArgs
     {
+        public TileItemEventArgs() { }
         public TileItemEventArgs(TileItem item) { Item = item; }
         public TileItem Item { get; }
     }
