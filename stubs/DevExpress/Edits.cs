@@ -257,7 +257,8 @@ namespace DevExpress.XtraEditors
             get => Properties.Items.IndexOf(EditValue);
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
         }
-        public object SelectedItem { get => SelectedIndex >= 0 ? Properties.Items[SelectedIndex] : null; set => EditValue = value; }
+        // The edit value (typed text included); only an item of the list, or null, can be set.
+        public object SelectedItem { get => EditValue; set { if (value == null || Properties.Items.IndexOf(value) >= 0) EditValue = value; } }
     }
 
     // Lists the rows of Properties.DataSource (columns from Properties.Columns) in a drop-down window; EditValue is the chosen row's ValueMember.
