@@ -17,6 +17,7 @@ using Newtonsoft.Json;
 using FrontEndV1_4.Common;
 using FrontEndV1_4.EpsClasses;
 using FrontEndV1_4.Settings;
+using FrontEndV1_4.ZalvatiaClasses;
 
 namespace FrontEndV1_4.LoyaltyForms
 {

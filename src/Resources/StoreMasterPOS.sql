@@ -215,6 +215,13 @@ CREATE TABLE IF NOT EXISTS `CompanyInfo` (
   `AllowCashReturn` TINYINT(1) NULL,
   `AllowCreditReturn` TINYINT(1) NULL,
   `AllowStoreCredit` TINYINT(1) NULL,
+  `ServiceObjectLabel1` VARCHAR(50) NULL,
+  `ServiceObjectLabel2` VARCHAR(50) NULL,
+  `ServiceObjectLabel3` VARCHAR(50) NULL,
+  `ServiceObjectLabel4` VARCHAR(50) NULL,
+  `ServiceObjectLabel5` VARCHAR(50) NULL,
+  `ShipStationApiKey` VARCHAR(255) NULL,
+  `ShipStationApiSecret` VARCHAR(255) NULL,
   PRIMARY KEY (`CompanyCode`)
 );
 
@@ -427,6 +434,7 @@ CREATE TABLE IF NOT EXISTS `Employee` (
   `ScanCardData` VARCHAR(255) NULL,
   `UserName` VARCHAR(255) NULL,
   `UsesCommissionLevels` TINYINT(1) NULL,
+  `AddressId` BIGINT NULL,
   PRIMARY KEY (`EmployeeId`)
 );
 
@@ -622,6 +630,11 @@ CREATE TABLE IF NOT EXISTS `InvGroup` (
   `ShowMasterItemList` TINYINT(1) NULL,
   `Inactive` TINYINT(1) NULL,
   `TaxGroupId` BIGINT NULL,
+  `DepositMinPerc` DECIMAL(19,4) NULL,
+  `AllowCash` TINYINT(1) NULL,
+  `AllowCheck` TINYINT(1) NULL,
+  `AllowCredit` TINYINT(1) NULL,
+  `AllowGiftCard` TINYINT(1) NULL,
   PRIMARY KEY (`InvGroupId`)
 );
 

@@ -41,7 +41,9 @@ namespace IdeaBlade.Persistence
         public EntityList<Entity> EntitiesWithErrors { get; internal set; }
         public EntityList<Entity> SavedEntities { get; internal set; }
         public Exception Exception { get; internal set; }
-        public static SaveResult Cancelled { get { return new SaveResult { WasCancelled = true }; } }
+        // shared instances, so callers can compare a result with them
+        public static readonly SaveResult Cancelled = new SaveResult { WasCancelled = true };
+        public static readonly SaveResult NoOperation = new SaveResult { Ok = true, SaveOperation = SaveOperation.None };
     }
 
     public class RestoreStrategy
@@ -710,7 +712,7 @@ namespace IdeaBlade.Persistence
                 var all = (entities == null ? GetEntities(DataRowState.Added | DataRowState.Modified | DataRowState.Deleted) : entities.Cast<Entity>())
                     .Where(e => e != null && !e.IsNullEntity).Select(Own).Where(e => (e.RowState == DataRowState.Added || e.RowState == DataRowState.Modified || e.RowState == DataRowState.Deleted))
                     .Distinct().ToList();
-                if (all.Count == 0) return new SaveResult { Ok = true, SaveOperation = SaveOperation.None };
+                if (all.Count == 0) return SaveResult.NoOperation;
                 var order = options.PersistenceOrder != null ? options.PersistenceOrder.ToList() : new List<Type>();
                 Func<Entity, int> rank = e => { var i = order.IndexOf(e.GetType()); return i >= 0 ? i : order.Count + Depth(e.GetType(), 0); };
                 var work = all.Where(e => e.RowState != DataRowState.Deleted).OrderBy(rank)

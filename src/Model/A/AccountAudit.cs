@@ -71,4 +71,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class AccountAuditDT
+    {
+        public static Type GetMapping() { return typeof(AccountAudit); }
+    }
 }

@@ -35,4 +35,9 @@ namespace Model
         public Addresses(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public string CityStateZip { get { return (City + ", " + State + " " + Zip).Trim(' ', ','); } }
     }
+
+    public static class AddressesDT
+    {
+        public static Type GetMapping() { return typeof(Addresses); }
+    }
 }

@@ -49,4 +49,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class AutoActionDT
+    {
+        public static Type GetMapping() { return typeof(AutoAction); }
+    }
 }

@@ -36,4 +36,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class AutoActionAuditDT
+    {
+        public static Type GetMapping() { return typeof(AutoActionAudit); }
+    }
 }

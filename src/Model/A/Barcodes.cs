@@ -23,4 +23,9 @@ namespace Model
     {
         public Barcodes(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class BarcodesDT
+    {
+        public static Type GetMapping() { return typeof(Barcodes); }
+    }
 }

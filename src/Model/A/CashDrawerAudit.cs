@@ -30,4 +30,9 @@ namespace Model
     {
         public CashDrawerAudit(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class CashDrawerAuditDT
+    {
+        public static Type GetMapping() { return typeof(CashDrawerAudit); }
+    }
 }

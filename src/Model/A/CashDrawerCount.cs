@@ -50,4 +50,9 @@ namespace Model
     {
         public CashDrawerCount(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class CashDrawerCountDT
+    {
+        public static Type GetMapping() { return typeof(CashDrawerCount); }
+    }
 }

@@ -24,4 +24,9 @@ namespace Model
     {
         public Categories(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class CategoriesDT
+    {
+        public static Type GetMapping() { return typeof(Categories); }
+    }
 }

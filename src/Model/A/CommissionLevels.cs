@@ -26,4 +26,9 @@ namespace Model
     {
         public CommissionLevels(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class CommissionLevelsDT
+    {
+        public static Type GetMapping() { return typeof(CommissionLevels); }
+    }
 }

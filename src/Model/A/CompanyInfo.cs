@@ -67,6 +67,13 @@ namespace Model
         public static readonly EntityColumn AllowCashReturnEntityColumn = new EntityColumn(typeof(CompanyInfo), "AllowCashReturn", typeof(bool), true, false, false);
         public static readonly EntityColumn AllowCreditReturnEntityColumn = new EntityColumn(typeof(CompanyInfo), "AllowCreditReturn", typeof(bool), true, false, false);
         public static readonly EntityColumn AllowStoreCreditEntityColumn = new EntityColumn(typeof(CompanyInfo), "AllowStoreCredit", typeof(bool), true, false, false);
+        public static readonly EntityColumn ServiceObjectLabel1EntityColumn = new EntityColumn(typeof(CompanyInfo), "ServiceObjectLabel1", typeof(string), true, false, false);
+        public static readonly EntityColumn ServiceObjectLabel2EntityColumn = new EntityColumn(typeof(CompanyInfo), "ServiceObjectLabel2", typeof(string), true, false, false);
+        public static readonly EntityColumn ServiceObjectLabel3EntityColumn = new EntityColumn(typeof(CompanyInfo), "ServiceObjectLabel3", typeof(string), true, false, false);
+        public static readonly EntityColumn ServiceObjectLabel4EntityColumn = new EntityColumn(typeof(CompanyInfo), "ServiceObjectLabel4", typeof(string), true, false, false);
+        public static readonly EntityColumn ServiceObjectLabel5EntityColumn = new EntityColumn(typeof(CompanyInfo), "ServiceObjectLabel5", typeof(string), true, false, false);
+        public static readonly EntityColumn ShipStationApiKeyEntityColumn = new EntityColumn(typeof(CompanyInfo), "ShipStationApiKey", typeof(string), true, false, false);
+        public static readonly EntityColumn ShipStationApiSecretEntityColumn = new EntityColumn(typeof(CompanyInfo), "ShipStationApiSecret", typeof(string), true, false, false);
         public virtual long CompanyCode { get { return (long)(GetColumnValue(CompanyCodeEntityColumn) ?? 0L); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual bool? AllowMultiPO { get { return (bool?)GetColumnValue(AllowMultiPOEntityColumn); } set { SetColumnValue(AllowMultiPOEntityColumn, value); } }
         public virtual bool? AllowMultiVendor { get { return (bool?)GetColumnValue(AllowMultiVendorEntityColumn); } set { SetColumnValue(AllowMultiVendorEntityColumn, value); } }
@@ -125,6 +132,13 @@ namespace Model
         public virtual bool? AllowCashReturn { get { return (bool?)GetColumnValue(AllowCashReturnEntityColumn); } set { SetColumnValue(AllowCashReturnEntityColumn, value); } }
         public virtual bool? AllowCreditReturn { get { return (bool?)GetColumnValue(AllowCreditReturnEntityColumn); } set { SetColumnValue(AllowCreditReturnEntityColumn, value); } }
         public virtual bool? AllowStoreCredit { get { return (bool?)GetColumnValue(AllowStoreCreditEntityColumn); } set { SetColumnValue(AllowStoreCreditEntityColumn, value); } }
+        public virtual string ServiceObjectLabel1 { get { return (string)GetColumnValue(ServiceObjectLabel1EntityColumn); } set { SetColumnValue(ServiceObjectLabel1EntityColumn, value); } }
+        public virtual string ServiceObjectLabel2 { get { return (string)GetColumnValue(ServiceObjectLabel2EntityColumn); } set { SetColumnValue(ServiceObjectLabel2EntityColumn, value); } }
+        public virtual string ServiceObjectLabel3 { get { return (string)GetColumnValue(ServiceObjectLabel3EntityColumn); } set { SetColumnValue(ServiceObjectLabel3EntityColumn, value); } }
+        public virtual string ServiceObjectLabel4 { get { return (string)GetColumnValue(ServiceObjectLabel4EntityColumn); } set { SetColumnValue(ServiceObjectLabel4EntityColumn, value); } }
+        public virtual string ServiceObjectLabel5 { get { return (string)GetColumnValue(ServiceObjectLabel5EntityColumn); } set { SetColumnValue(ServiceObjectLabel5EntityColumn, value); } }
+        public virtual string ShipStationApiKey { get { return (string)GetColumnValue(ShipStationApiKeyEntityColumn); } set { SetColumnValue(ShipStationApiKeyEntityColumn, value); } }
+        public virtual string ShipStationApiSecret { get { return (string)GetColumnValue(ShipStationApiSecretEntityColumn); } set { SetColumnValue(ShipStationApiSecretEntityColumn, value); } }
     }
 
     public partial class CompanyInfo : CompanyInfoDataRow
@@ -141,5 +155,10 @@ namespace Model
                 return v == DBNull.Value ? null : v;
             }
         }
+    }
+
+    public static class CompanyInfoDT
+    {
+        public static Type GetMapping() { return typeof(CompanyInfo); }
     }
 }

@@ -58,4 +58,9 @@ namespace Model
     {
         public CompanyLocation(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class CompanyLocationDT
+    {
+        public static Type GetMapping() { return typeof(CompanyLocation); }
+    }
 }

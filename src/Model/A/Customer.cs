@@ -126,7 +126,7 @@ namespace Model
         public virtual string Udf8 { get { return (string)GetColumnValue(Udf8EntityColumn); } set { SetColumnValue(Udf8EntityColumn, value); } }
         public virtual bool? UsePriceLevel { get { return (bool?)GetColumnValue(UsePriceLevelEntityColumn); } set { SetColumnValue(UsePriceLevelEntityColumn, value); } }
         public virtual string Zip { get { return (string)GetColumnValue(ZipEntityColumn); } set { SetColumnValue(ZipEntityColumn, value); } }
-        public virtual Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_Customer); } }
+        public virtual Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_Customer); } set { AddressId = value == null || value.IsNullEntity ? (long?)null : value.AddressId; } }
         public virtual ReadOnlyEntityList<CustomerAddress> CustomerAddresses { get { return GetChildren<CustomerAddress>(EntityRelations.Customer_CustomerAddress); } }
     }
 
@@ -140,5 +140,10 @@ namespace Model
         public int? custPriceLevel { get { return CustPriceLevel; } }
         public decimal? globalDiscPerc { get { return GlobalDiscPerc; } }
         public decimal? onAccountBalance { get { return OnAccountBalance; } set { OnAccountBalance = value; } }
+    }
+
+    public static class CustomerDT
+    {
+        public static Type GetMapping() { return typeof(Customer); }
     }
 }

@@ -36,4 +36,9 @@ namespace Model
     {
         public CustomerAddress(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class CustomerAddressDT
+    {
+        public static Type GetMapping() { return typeof(CustomerAddress); }
+    }
 }

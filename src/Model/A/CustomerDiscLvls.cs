@@ -22,4 +22,9 @@ namespace Model
     {
         public CustomerDiscLvls(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class CustomerDiscLvlsDT
+    {
+        public static Type GetMapping() { return typeof(CustomerDiscLvls); }
+    }
 }

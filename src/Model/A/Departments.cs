@@ -21,4 +21,9 @@ namespace Model
         public Departments(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public bool isSelected { get; set; }
     }
+
+    public static class DepartmentsDT
+    {
+        public static Type GetMapping() { return typeof(Departments); }
+    }
 }

@@ -22,4 +22,9 @@ namespace Model
     {
         public DiscountLevels(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class DiscountLevelsDT
+    {
+        public static Type GetMapping() { return typeof(DiscountLevels); }
+    }
 }

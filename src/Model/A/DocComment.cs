@@ -54,4 +54,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class DocCommentDT
+    {
+        public static Type GetMapping() { return typeof(DocComment); }
+    }
 }

@@ -22,6 +22,7 @@ namespace Model
         public static readonly EntityColumn ScanCardDataEntityColumn = new EntityColumn(typeof(Employee), "ScanCardData", typeof(string), true, false, false);
         public static readonly EntityColumn UserNameEntityColumn = new EntityColumn(typeof(Employee), "UserName", typeof(string), true, false, false);
         public static readonly EntityColumn UsesCommissionLevelsEntityColumn = new EntityColumn(typeof(Employee), "UsesCommissionLevels", typeof(bool), true, false, false);
+        public static readonly EntityColumn AddressIdEntityColumn = new EntityColumn(typeof(Employee), "AddressId", typeof(long), true, false, false);
         public virtual long EmployeeId { get { return (long)(GetColumnValue(EmployeeIdEntityColumn) ?? 0L); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public virtual long? CompanyCode { get { return (long?)GetColumnValue(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual string CurrentLocationId { get { return (string)GetColumnValue(CurrentLocationIdEntityColumn); } set { SetColumnValue(CurrentLocationIdEntityColumn, value); } }
@@ -38,6 +39,7 @@ namespace Model
         public virtual string ScanCardData { get { return (string)GetColumnValue(ScanCardDataEntityColumn); } set { SetColumnValue(ScanCardDataEntityColumn, value); } }
         public virtual string UserName { get { return (string)GetColumnValue(UserNameEntityColumn); } set { SetColumnValue(UserNameEntityColumn, value); } }
         public virtual bool? UsesCommissionLevels { get { return (bool?)GetColumnValue(UsesCommissionLevelsEntityColumn); } set { SetColumnValue(UsesCommissionLevelsEntityColumn, value); } }
+        public virtual long? AddressId { get { return (long?)GetColumnValue(AddressIdEntityColumn); } set { SetColumnValue(AddressIdEntityColumn, value); } }
         public virtual ReadOnlyEntityList<CommissionLevels> CommissionLevelses { get { return GetChildren<CommissionLevels>(EntityRelations.Employee_CommissionLevels); } }
         public virtual ReadOnlyEntityList<EmployeeRole> EmployeeRoles { get { return GetChildren<EmployeeRole>(EntityRelations.Employee_EmployeeRole); } }
     }
@@ -46,5 +48,10 @@ namespace Model
     {
         public Employee(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public bool isNullEntity() { return IsNullEntity; }
+    }
+
+    public static class EmployeeDT
+    {
+        public static Type GetMapping() { return typeof(Employee); }
     }
 }

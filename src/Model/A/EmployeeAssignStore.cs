@@ -23,4 +23,9 @@ namespace Model
     {
         public EmployeeAssignStore(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class EmployeeAssignStoreDT
+    {
+        public static Type GetMapping() { return typeof(EmployeeAssignStore); }
+    }
 }

@@ -27,4 +27,9 @@ namespace Model
     {
         public EmployeeRole(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class EmployeeRoleDT
+    {
+        public static Type GetMapping() { return typeof(EmployeeRole); }
+    }
 }

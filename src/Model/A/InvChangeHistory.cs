@@ -18,4 +18,9 @@ namespace Model
     {
         public InvChangeHistory(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class InvChangeHistoryDT
+    {
+        public static Type GetMapping() { return typeof(InvChangeHistory); }
+    }
 }

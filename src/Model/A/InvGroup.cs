@@ -26,6 +26,11 @@ namespace Model
         public static readonly EntityColumn ShowMasterItemListEntityColumn = new EntityColumn(typeof(InvGroup), "ShowMasterItemList", typeof(bool), true, false, false);
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(InvGroup), "Inactive", typeof(bool), true, false, false);
         public static readonly EntityColumn TaxGroupIdEntityColumn = new EntityColumn(typeof(InvGroup), "TaxGroupId", typeof(long), true, false, false);
+        public static readonly EntityColumn DepositMinPercEntityColumn = new EntityColumn(typeof(InvGroup), "DepositMinPerc", typeof(decimal), true, false, false);
+        public static readonly EntityColumn AllowCashEntityColumn = new EntityColumn(typeof(InvGroup), "AllowCash", typeof(bool), true, false, false);
+        public static readonly EntityColumn AllowCheckEntityColumn = new EntityColumn(typeof(InvGroup), "AllowCheck", typeof(bool), true, false, false);
+        public static readonly EntityColumn AllowCreditEntityColumn = new EntityColumn(typeof(InvGroup), "AllowCredit", typeof(bool), true, false, false);
+        public static readonly EntityColumn AllowGiftCardEntityColumn = new EntityColumn(typeof(InvGroup), "AllowGiftCard", typeof(bool), true, false, false);
         public virtual long InvGroupId { get { return (long)(GetColumnValue(InvGroupIdEntityColumn) ?? 0L); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual string Address1 { get { return (string)GetColumnValue(Address1EntityColumn); } set { SetColumnValue(Address1EntityColumn, value); } }
         public virtual long? AddressId { get { return (long?)GetColumnValue(AddressIdEntityColumn); } set { SetColumnValue(AddressIdEntityColumn, value); } }
@@ -46,6 +51,11 @@ namespace Model
         public virtual bool? ShowMasterItemList { get { return (bool?)GetColumnValue(ShowMasterItemListEntityColumn); } set { SetColumnValue(ShowMasterItemListEntityColumn, value); } }
         public virtual bool? Inactive { get { return (bool?)GetColumnValue(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public virtual long? TaxGroupId { get { return (long?)GetColumnValue(TaxGroupIdEntityColumn); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }
+        public virtual decimal? DepositMinPerc { get { return (decimal?)GetColumnValue(DepositMinPercEntityColumn); } set { SetColumnValue(DepositMinPercEntityColumn, value); } }
+        public virtual bool? AllowCash { get { return (bool?)GetColumnValue(AllowCashEntityColumn); } set { SetColumnValue(AllowCashEntityColumn, value); } }
+        public virtual bool? AllowCheck { get { return (bool?)GetColumnValue(AllowCheckEntityColumn); } set { SetColumnValue(AllowCheckEntityColumn, value); } }
+        public virtual bool? AllowCredit { get { return (bool?)GetColumnValue(AllowCreditEntityColumn); } set { SetColumnValue(AllowCreditEntityColumn, value); } }
+        public virtual bool? AllowGiftCard { get { return (bool?)GetColumnValue(AllowGiftCardEntityColumn); } set { SetColumnValue(AllowGiftCardEntityColumn, value); } }
         public virtual Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_InvGroup); } }
         public virtual CompanyInfo CompanyInfo { get { return GetParent<CompanyInfo>(EntityRelations.CompanyInfo_InvGroup); } }
         public virtual ReadOnlyEntityList<CompanyLocation> CompanyLocations { get { return GetChildren<CompanyLocation>(EntityRelations.InvGroup_CompanyLocation); } }
@@ -56,5 +66,10 @@ namespace Model
     {
         public InvGroup(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
         public string CityStateZip { get { return (City + ", " + State + " " + Zip).Trim(' ', ','); } }
+    }
+
+    public static class InvGroupDT
+    {
+        public static Type GetMapping() { return typeof(InvGroup); }
     }
 }

@@ -18,4 +18,9 @@ namespace Model
     {
         public InvKitItems(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class InvKitItemsDT
+    {
+        public static Type GetMapping() { return typeof(InvKitItems); }
+    }
 }

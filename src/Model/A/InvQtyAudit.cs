@@ -58,4 +58,9 @@ namespace Model
             return e;
         }
     }
+
+    public static class InvQtyAuditDT
+    {
+        public static Type GetMapping() { return typeof(InvQtyAudit); }
+    }
 }

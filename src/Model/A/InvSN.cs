@@ -60,4 +60,9 @@ namespace Model
     {
         public InvSN(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
     }
+
+    public static class InvSNDT
+    {
+        public static Type GetMapping() { return typeof(InvSN); }
+    }
 }
