@@ -655,7 +655,7 @@ namespace FrontEndV1_4.Helper_Classes
         /// are saved as 100, 100 and a final 50.
         /// </summary>
         public void SaveEntitiesByBatchFill(IList<Entity> passedEntities, DateTime cutoff,
-                                                PersistenceManager passedLocal, PersistenceManager passedRemote, bool updateModifyDateSvr)
+                                                PersistenceManager passedLocal, PersistenceManager passedRemote, bool updateModifyDateSvr = false)
         {
             SaveOptions options;
 

@@ -18,7 +18,7 @@ namespace FrontEndV1_4
     public static class cCompany
     {
         public static long CompanyCode { get { return CompanySettings.Default.CompanyCode; } }
-        public static long currentInvGroupId { get { return CompanySettings.Default.InvGroupId; } }
+        public static long? currentInvGroupId { get { return CompanySettings.Default.InvGroupId; } }
         public static string LocationId { get; set; }
         public static long currentAddressId { get; set; }
         public static bool canReceiveTransferDefective { get; set; }

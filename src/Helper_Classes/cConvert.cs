@@ -62,6 +62,7 @@ namespace FrontEndV1_4
         }
         public static double ToDoubleABV(object value) { return Math.Abs(ToDouble(value)); }
 
+        public static bool ToBool(this bool? value) { return value == true; }
         public static bool ToBool(object value)
         {
             if (IsEmpty(value)) return false;

@@ -121,6 +121,7 @@ namespace FrontEndV1_4.Helper_Classes
         }
 
 
+        public static InvStoreQuantity getItem(Nullable<long> itemNum, Nullable<long> invGroupId) { return getItem(itemNum, invGroupId, cCompany.StrategyVar); }
         public static InvStoreQuantity getItem(Nullable<long> itemNum, Nullable<long> invGroupId, QueryStrategy queryStrategy, bool useRemote = false)
         {
             RdbQuery query = new RdbQuery(typeof(Model.InvStoreQuantity));

@@ -103,6 +103,15 @@ namespace FrontEndV1_4.Helper_Classes
         }
     }
 
+    public class cWkstHelper
+    {
+        // A voided receipt changes its day's totals: the workstation's day row is marked changed as for a new receipt.
+        public static void UpdateWkstTotalsVoidReceipt(PersistenceManager pPersMgr, ReceiptHeader pHeader)
+        {
+            cWkstTotals.UpdateWkstTotalsReceipt(pHeader);
+        }
+    }
+
     public class cWebOrderHelper
     {
         // ShippedVia of a web order that was cancelled

@@ -22,7 +22,7 @@ namespace FrontEndV1_4.Helper_Classes
                     try
                     {
                         saveErrorMessage = (string)entity.RowError;
-                        saveErrorPrimaryKey = (object)entity.PrimaryKey;
+                        saveErrorPrimaryKey = entity.PrimaryKey;
                     }
                     catch (Exception ex)
                     {

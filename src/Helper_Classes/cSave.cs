@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using IdeaBlade.Persistence;
 using Model;
 using DevExpress.XtraEditors;
+using SaveOptions = IdeaBlade.Persistence.SaveOptions;
 
 namespace FrontEndV1_4.Helper_Classes
 {

@@ -1,4 +1,4 @@
-// Stand-in for IdeaBlade DevForce: IdeaBladeConfig (data source keys from the program's connection strings) and CryptoFns.
+// Stand-in for IdeaBlade DevForce: IdeaBladeConfig (data source keys from the program's connection strings), CryptoFns and AssertionException.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -8,6 +8,12 @@ using System.Text;
 
 namespace IdeaBlade.Util
 {
+    // A failed internal check (a missing column, a broken assumption).
+    public class AssertionException : Exception
+    {
+        public AssertionException(string message) : base(message) { }
+    }
+
     public class IdeaBladeConfig
     {
         static IdeaBladeConfig instance;

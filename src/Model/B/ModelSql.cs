@@ -41,7 +41,7 @@ namespace Model
             }
         }
 
-        public static int Procedure(PersistenceManager pm, string name, IEnumerable<System.Data.SqlClient.SqlParameter> parameters)
+        public static int Procedure(PersistenceManager pm, string name, IEnumerable<SqlServer.Client.SqlParameter> parameters)
         {
             using (var conn = new SqlServer.Client.SqlConnection(pm.GetConnectionString()))
             {

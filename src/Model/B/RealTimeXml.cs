@@ -40,6 +40,6 @@ namespace FrontEndV1_4.Helper_Classes
         public long ItemNum { get; set; }
         public string StoredProcName { get; set; }
         [XmlIgnore]
-        public List<System.Data.SqlClient.SqlParameter> sqlParameters { get; set; }
+        public List<SqlServer.Client.SqlParameter> sqlParameters { get; set; }
     }
 }
