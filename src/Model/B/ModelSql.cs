@@ -41,14 +41,14 @@ namespace Model
             }
         }
 
-        public static int Procedure(PersistenceManager pm, string name, IEnumerable<System.Data.SqlClient.SqlParameter> parameters)
+        public static int Procedure(PersistenceManager pm, string name, IEnumerable<SqlServer.Client.SqlParameter> parameters)
         {
             using (var conn = new SqlServer.Client.SqlConnection(pm.GetConnectionString()))
             {
                 conn.Open();
                 var cmd = new SqlServer.Client.SqlCommand(name, conn);
                 cmd.CommandType = CommandType.StoredProcedure;
-                foreach (var p in parameters ?? new System.Data.SqlClient.SqlParameter[0])
+                foreach (var p in parameters ?? new SqlServer.Client.SqlParameter[0])
                     cmd.Parameters.Add(new SqlServer.Client.SqlParameter(p.ParameterName, p.Value ?? DBNull.Value));
                 return cmd.ExecuteNonQuery();
             }
