@@ -23,7 +23,7 @@ namespace FrontEndV1_4.Filters
             using (var f = new xStockCountFilter())
             {
                 f.ShowDialog();
-                var r = new cStockCountFilter { isContinue = f.Accepted, InvGroupId = cCompany.currentInvGroupId };
+                var r = new cStockCountFilter { isContinue = f.Accepted, InvGroupId = cCompany.currentInvGroupId ?? 0 };
                 r.ItemLoc1Use = f.checkLoc[0].Checked; r.ItemLoc1 = f.textLoc[0].Text ?? "";
                 r.ItemLoc2Use = f.checkLoc[1].Checked; r.ItemLoc2 = f.textLoc[1].Text ?? "";
                 r.ItemLoc3Use = f.checkLoc[2].Checked; r.ItemLoc3 = f.textLoc[2].Text ?? "";

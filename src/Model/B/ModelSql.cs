@@ -48,7 +48,7 @@ namespace Model
                 conn.Open();
                 var cmd = new SqlServer.Client.SqlCommand(name, conn);
                 cmd.CommandType = CommandType.StoredProcedure;
-                foreach (var p in parameters ?? new System.Data.SqlClient.SqlParameter[0])
+                foreach (var p in parameters ?? new SqlServer.Client.SqlParameter[0])
                     cmd.Parameters.Add(new SqlServer.Client.SqlParameter(p.ParameterName, p.Value ?? DBNull.Value));
                 return cmd.ExecuteNonQuery();
             }
