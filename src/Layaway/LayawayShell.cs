@@ -43,9 +43,9 @@ namespace FrontEndV1_4.Layaway
             try
             {
                 Console.WriteLine("Remote Fetch Layaway Items Start");
-                LayawayManagementService.GetAllRemoteContractsAndInsertOrUpdateThemLocally(_persistenceManager, cCompany.CompanyCode, cCompany.currentInvGroupId);
-                LayawayManagementService.GetAllRemotePaymentsAndInsertOrUpdateThemLocally(_persistenceManager, cCompany.CompanyCode, cCompany.currentInvGroupId);
-                LayawayManagementService.GetRemoteLayawayInventoryByInvGroupId(_persistenceManager, cCompany.CompanyCode, cCompany.currentInvGroupId);
+                LayawayManagementService.GetAllRemoteContractsAndInsertOrUpdateThemLocally(_persistenceManager, cCompany.CompanyCode, cCompany.currentInvGroupId ?? 0);
+                LayawayManagementService.GetAllRemotePaymentsAndInsertOrUpdateThemLocally(_persistenceManager, cCompany.CompanyCode, cCompany.currentInvGroupId ?? 0);
+                LayawayManagementService.GetRemoteLayawayInventoryByInvGroupId(_persistenceManager, cCompany.CompanyCode, cCompany.currentInvGroupId ?? 0);
                 LayawayManagementService.GetRemoteLayawayDownpaymentCalculationAndInsertOrUpdateThemLocally(_persistenceManager, cCompany.CompanyCode);
                 Console.WriteLine("Remote Fetch Layaway Items End");
 
