@@ -8,7 +8,8 @@ export MONO_IOMAP=all
 DLL=tests/FrontEndV1_4.Tests/bin/Release/net48/FrontEndV1_4.Tests.dll
 if [ -z "$DISPLAY" ]; then X="xvfb-run -a"; else X=""; fi
 set +e
-$X mono "$RUNNER" "$DLL" -noshadow -parallel none | tee /tmp/frontend-tests.log
+LOG=$(mktemp)
+$X mono "$RUNNER" "$DLL" -noshadow -parallel none | tee "$LOG"
 rc=${PIPESTATUS[0]}
-sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/echo "$((\1-\3-\4)) passed, \3 failed, \4 skipped"/p' /tmp/frontend-tests.log | tail -1 | bash
+sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/echo "$((\1-\3-\4)) passed, \3 failed, \4 skipped"/p' "$LOG" | tail -1 | bash
 exit $rc

@@ -20,7 +20,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void CreateDatabaseBuildsTheStoreSchema()
         {
-            Assert.Equal("", StoreFixture.CreateError);
+            Assert.True(StoreFixture.CreateError == "", StoreFixture.CreateError);
             var pm = store.Local();
             Assert.Empty(pm.GetEntities<CompanyInfo>(QueryStrategy.DataSourceOnly));
         }
