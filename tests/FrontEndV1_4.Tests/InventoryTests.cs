@@ -1,0 +1,102 @@
+using FrontEndV1_4.Helper_Classes;
+using IdeaBlade.Persistence;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class InventoryTests
+    {
+        private readonly StoreFixture store;
+        public InventoryTests(StoreFixture store) { this.store = store; }
+
+        private static Inventory NewItem(PersistenceManager pm, string sku)
+        {
+            var item = pm.CreateEntity<Inventory>();
+            pm.GenerateId(item, InventoryDataRow.ItemNumEntityColumn);
+            item.CompanyCode = StoreFixture.CompanyCode;
+            item.Sku = sku;
+            item.Inactive = false;
+            item.AddToManager();
+            return item;
+        }
+
+        [Fact]
+        public void ASaleTakesItsQuantityOffThatStoresOnHandOnTheServer()
+        {
+            var pm = store.Central();
+            var item = NewItem(pm, "QTY-1");
+            Assert.True(pm.SaveChanges().Ok);
+            InvStoreQuantity.Create(pm, "W1", 7, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            InvStoreQuantity.Create(pm, "W1", 8, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            cQtyUpdate.UpdateQty(item.ItemNum, 7, -3, "R 100", "Sale");
+
+            Form1.mPersMgr = store.Central();
+            Assert.Equal(7L, cInvStoreQuantity.getActive(item.ItemNum, 7).LocationOHQty);
+            Assert.Equal(10, cInvStoreQuantity.getOnHandQty(item.ItemNum, 8));
+        }
+
+        [Fact]
+        public void OnHandAndReservedQuantitiesFollowTheirRules()
+        {
+            var pm = store.Central();
+            long here = cCompany.currentInvGroupId ?? 0;
+            var qty = InvStoreQuantity.Create(pm, "W1", here, 1, 10, StoreFixture.CompanyCode, 0, 2);
+
+            cInvStoreQuantity.Set_LocationOHQty_Sub(qty, 3);
+            Assert.Equal(7L, qty.LocationOHQty);
+            cInvStoreQuantity.Set_LocationOHQty_Add(qty, 5);
+            Assert.Equal(12L, qty.LocationOHQty);
+            cInvStoreQuantity.ReserveQty(qty, 4, "SO 1");
+            Assert.Equal(6m, qty.RsvdQty);
+            cInvStoreQuantity.Set_RsvdQty_Sub(qty, 1, "SO 1", "Release");
+            Assert.Equal(5m, qty.RsvdQty);
+
+            // an unknown count becomes zero at this store and stays unknown at another
+            cInvStoreQuantity.Set_LocationOHQty(qty, null);
+            Assert.Equal(0L, qty.LocationOHQty);
+            var other = InvStoreQuantity.Create(pm, "W9", here + 1, 1, 10, StoreFixture.CompanyCode, 0, 0);
+            cInvStoreQuantity.Set_LocationOHQty(other, null);
+            Assert.Null(other.LocationOHQty);
+        }
+
+        [Fact]
+        public void TheSalesScreenFindsAnItemBySkuExtendedSkuOrExtraBarcode()
+        {
+            var pm = store.Central();
+            var item = NewItem(pm, "SKU-77");
+            item.ExtendedSku = "EXT-77";
+            var bc = pm.CreateEntity<Barcodes>();
+            pm.GenerateId(bc, BarcodesDataRow.IdEntityColumn);
+            bc.CompanyCode = StoreFixture.CompanyCode;
+            bc.Barcode = "0123456789012";
+            bc.ItemNum = item.ItemNum;
+            bc.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            foreach (var code in new[] { " SKU-77 ", "EXT-77", "0123456789012" })
+                Assert.Equal(item.ItemNum, cBarcode.FindInventoryItem(code, QueryStrategy.Normal).ItemNum);
+            Assert.True(cInventory.isNullEntity(cBarcode.FindInventoryItem("NO-SUCH", QueryStrategy.Normal)));
+        }
+
+        [Fact]
+        public void ANewTransferTakesTheNextNumberOfItsStore()
+        {
+            Form1.mPersMgr = store.Central();
+            var wkst = Form1.mPersMgr.CreateEntity<CompanyLocation>();
+            wkst.StoreNum = "T9 ";
+            cCompany.currentWkst = wkst;
+            Settings.CompanySettings.Default.mStartingTransferNum = 500;
+
+            var first = cTransferHeader.CreateNew();
+            Assert.Equal("T9 501", first.TransferNum);
+            Assert.True(Form1.mPersMgr.SaveChanges().Ok);
+            Assert.Equal("T9 502", cTransferHeader.CreateNew().TransferNum);
+        }
+    }
+}
