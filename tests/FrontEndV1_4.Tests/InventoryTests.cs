@@ -98,5 +98,48 @@ namespace FrontEndV1_4.Tests
             Assert.True(Form1.mPersMgr.SaveChanges().Ok);
             Assert.Equal("T9 502", cTransferHeader.CreateNew().TransferNum);
         }
+
+        [Fact]
+        public void TheCustomerFilterListsOnlyMatchingCustomersOfTheCompanyInNameOrder()
+        {
+            var pm = store.Central();
+            var zeller = NewCustomer(pm, "Zeller", StoreFixture.CompanyCode, null);
+            NewCustomer(pm, "Zamora", StoreFixture.CompanyCode, zeller.CustomerCode);
+            NewCustomer(pm, "Zamora", 2002, null);
+            NewCustomer(pm, "Yount", StoreFixture.CompanyCode, null);
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            var filter = new CustForms.cCustBuildFilter { LastName = "Z", LastName_Check = true };
+            Assert.Equal(new[] { "Zamora", "Zeller" }, Names(filter));
+            filter.LastName_Type = InvForms.cInvBuildFilterTypes.typeContains;
+            filter.LastName = "elle";
+            Assert.Equal(new[] { "Zeller" }, Names(filter));
+            filter.LastName_Type = InvForms.cInvBuildFilterTypes.typeStartsWith;
+            filter.LastName = "Z";
+            filter.showParentOnly = true;
+            Assert.Equal(new[] { "Zeller" }, Names(filter));
+            filter.CustomerCode = zeller.CustomerCode;
+            filter.CustomerCode_Check = true;
+            Assert.Empty(Names(filter));
+        }
+
+        private static Customer NewCustomer(PersistenceManager pm, string lastName, long company, long? parent)
+        {
+            var c = pm.CreateEntity<Customer>();
+            pm.GenerateId(c, CustomerDataRow.CustomerCodeEntityColumn);
+            c.CompanyCode = company;
+            c.LastName = lastName;
+            c.ParentCustCode = parent;
+            c.AddToManager();
+            return c;
+        }
+
+        // as the customer list loads a page
+        private static string[] Names(CustForms.cCustBuildFilter filter)
+        {
+            var page = cPersMgr.GetEntities<Customer>(cCustomer.BuildPagedQuery(filter, 0), QueryStrategy.DataSourceThenCache);
+            return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(page, c => c.LastName));
+        }
     }
 }
