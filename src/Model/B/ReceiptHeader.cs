@@ -122,6 +122,7 @@ namespace Model
             e.ReceiptType = receiptType;
             e.CreatedBy = employeeId;
             e.ReceiptDateTime = DateTime.Now;
+            e.HasBeenHeld = false;
             e.ModifyDate = DateTime.Now;
             e.AddToManager();
             return e;

@@ -1,0 +1,91 @@
+using System.Linq;
+using FrontEndV1_4.Helper_Classes;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class SalesTests
+    {
+        private readonly StoreFixture store;
+        public SalesTests(StoreFixture store) { this.store = store; }
+
+        [Fact]
+        public void TheNextReceiptNumberFollowsTheStoresLastReceipt()
+        {
+            Form1.mPersMgr = store.Central();
+            Settings.TerminalSettings.Default.StartingDocNumReceipt = 500;
+            Assert.Equal(500, cReceiptHeader.GetNextReceiptNum_PassThruQuery("T1NEXT"));
+
+            var pm = store.Central();
+            ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "T1NEXT", 41, ReceiptType.SALE, 1);
+            ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "T1NEXT", 40, ReceiptType.RETURN, 1);
+            ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "T1OTHER", 90, ReceiptType.SALE, 1);
+            ReceiptHeader.Create(pm, 2002, "T1NEXT", 95, ReceiptType.SALE, 1);
+            Assert.True(pm.SaveChanges().Ok);
+            Assert.Equal(42, cReceiptHeader.GetNextReceiptNum_PassThruQuery("T1NEXT"));
+        }
+
+        [Fact]
+        public void HeldReceiptsAreListedForTheCurrentStoreOnlyAndMarkedAsHeld()
+        {
+            var pm = store.Central();
+            foreach (var loc in new[] { new { Id = "T1HELD", Group = 71L }, new { Id = "T1ELSE", Group = 72L } })
+            {
+                var l = pm.CreateEntity<CompanyLocation>();
+                l.LocationId = loc.Id;
+                l.InvGroupId = loc.Group;
+                l.AddToManager();
+            }
+            var held = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "T1HELD", 7, ReceiptType.HELD, 1);
+            ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "T1HELD", 8, ReceiptType.SALE, 1);
+            ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "T1ELSE", 9, ReceiptType.HELD, 1);
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            long group = Settings.CompanySettings.Default.InvGroupId;
+            Settings.CompanySettings.Default.InvGroupId = 71;
+            try
+            {
+                var list = cReceiptHeader.getHeld();
+                var one = Assert.Single(list);
+                Assert.Equal(held.Id, one.Id);
+                Assert.True(one.HasBeenHeld);
+            }
+            finally { Settings.CompanySettings.Default.InvGroupId = group; }
+        }
+
+        // A coupon applies only on the days it allows, and to a walk-in sale only when it allows the regular price.
+        [Fact]
+        public void ACouponAppliesOnItsDaysAndToWalkInsOnlyAtTheRegularPrice()
+        {
+            var coupon = store.Central().CreateEntity<SaleCouponHeader>();
+            coupon.AllowSunday = coupon.AllowMonday = coupon.AllowTuesday = coupon.AllowWednesday = true;
+            coupon.AllowThursday = coupon.AllowFriday = coupon.AllowSaturday = true;
+            coupon.AllowPrice = true;
+            var walkIn = new cTempHeader();
+            Assert.True(cSaleCouponHeader.AllowDayOfWeekPriceLevels(coupon, walkIn));
+
+            coupon.AllowPrice = false;
+            Assert.False(cSaleCouponHeader.AllowDayOfWeekPriceLevels(coupon, walkIn));
+
+            coupon.AllowPrice = true;
+            typeof(SaleCouponHeader).GetProperty("Allow" + System.DateTime.Now.DayOfWeek).SetValue(coupon, false);
+            Assert.False(cSaleCouponHeader.AllowDayOfWeekPriceLevels(coupon, walkIn));
+        }
+
+        // Cash drops and paid ins/outs are till adjustments, kept out of the sale's tenders.
+        [Theory]
+        [InlineData("Cash Drop", true)]
+        [InlineData("Paid In", true)]
+        [InlineData("Paid Out", true)]
+        [InlineData("Cash", false)]
+        [InlineData("cash drop", false)]
+        [InlineData(null, false)]
+        public void OnlyCashDropsAndPaidInsOrOutsAreTillAdjustments(string tenderType, bool tillAdjust)
+        {
+            Assert.Equal(tillAdjust, cTenders.isTillAdjust(tenderType));
+        }
+    }
+}
