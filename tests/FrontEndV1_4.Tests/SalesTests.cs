@@ -56,6 +56,22 @@ namespace FrontEndV1_4.Tests
             finally { Settings.CompanySettings.Default.InvGroupId = group; }
         }
 
+        // A return taken against its original receipt is a complex return; a blind return or a sale is not.
+        [Fact]
+        public void OnlyAReturnAgainstItsOriginalReceiptIsComplex()
+        {
+            var pm = store.Central();
+            var withReceipt = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "T1RET", 1, ReceiptType.RETURN, 1);
+            withReceipt.OrigRecId = 41;
+            var blind = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "T1RET", 2, ReceiptType.RETURN, 1);
+            blind.OrigRecId = 0;
+            var sale = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "T1RET", 3, ReceiptType.SALE, 1);
+            sale.OrigRecId = 41;
+            Assert.True(cReceiptHeader.isComplexReturn(withReceipt));
+            Assert.False(cReceiptHeader.isComplexReturn(blind));
+            Assert.False(cReceiptHeader.isComplexReturn(sale));
+        }
+
         // A coupon applies only on the days it allows, and to a walk-in sale only when it allows the regular price.
         [Fact]
         public void ACouponAppliesOnItsDaysAndToWalkInsOnlyAtTheRegularPrice()
