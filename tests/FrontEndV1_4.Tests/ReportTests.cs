@@ -27,6 +27,49 @@ namespace FrontEndV1_4.Tests
             return t;
         }
 
+        private static void Receipt(PersistenceManager pm, long num, long type, decimal sub, decimal tax, decimal qty)
+        {
+            var h = pm.CreateEntity<ReceiptHeader>();
+            pm.GenerateId(h, ReceiptHeaderDataRow.IdEntityColumn);
+            h.CompanyCode = StoreFixture.CompanyCode; h.LocationId = "XO1"; h.ReceiptNum = num; h.ReceiptType = type;
+            h.SubTotal = sub; h.Tax = tax; h.Total = sub + tax; h.ReceiptDiscAmt = 0m; h.ReceiptDateTime = DateTime.Now;
+            h.AddToManager();
+            var d = pm.CreateEntity<ReceiptDetail>();
+            pm.GenerateId(d, ReceiptDetailDataRow.IdEntityColumn);
+            d.CompanyCode = StoreFixture.CompanyCode; d.LocationId = "XO1"; d.ReceiptNum = num; d.Quantity = qty;
+            d.AddToManager();
+        }
+
+        [Fact]
+        public void XoutTotalsTheDaysSalesReturnsTendersAndCancelledReceipts()
+        {
+            var pm = store.Central();
+            Receipt(pm, 1, 0, 10m, 0.8m, 2);
+            Tender(pm, "XO1", 1, "Cash", 5m, null);
+            Tender(pm, "XO1", 1, "Credit Card", 5.8m, null).OfflineCardType = "Visa";
+            Receipt(pm, 2, 1, -4m, -0.32m, -1);
+            Tender(pm, "XO1", 2, "Cash", -4.32m, null);
+            Receipt(pm, 3, 2, 3m, 0m, 1);
+            var saved = pm.SaveChanges();
+            Assert.True(saved.Ok, saved.Exception?.Message + string.Join(";", saved.EntitiesWithErrors?.Select(e => e.RowError) ?? new string[0]));
+
+            Form1.mPersMgr = store.Central();
+            cCompany.LocationId = "XO1";
+            var x = new cXoutZout().RunXout(new cDateRange(DateTime.Today, DateTime.Today));
+
+            Assert.Equal(1, x.ReceiptCount);
+            Assert.Equal(1, x.ReturnCount);
+            Assert.Equal(10m, x.Net);
+            Assert.Equal(-4m, x.RefundSum);
+            Assert.Equal(1m, x.UnitsSold);
+            Assert.Equal(6.48m, x.SalesTotal);
+            Assert.Equal(0.68m, x.CashSum);
+            Assert.Equal(1, x.VisaCount);
+            Assert.Equal(5.8m, x.VisaTotal);
+            Assert.Equal(1, x.CancelledCount);
+            Assert.Equal(3m, x.CancelledTotal);
+        }
+
         [Fact]
         public void TillAdjustReportListsOnlyTheWorkstationsAdjustmentsWithTypeAndNetTotals()
         {
@@ -36,7 +79,8 @@ namespace FrontEndV1_4.Tests
             Tender(pm, "TA1", 0, "Paid Out", -2.25m, "stamps");
             Tender(pm, "TA1", 41, "Cash", 99m, "a sale");
             Tender(pm, "TA2", 0, "Paid In", 500m, "other register");
-            Assert.True(pm.SaveChanges().Ok);
+            var saved = pm.SaveChanges();
+            Assert.True(saved.Ok, saved.Exception?.Message + string.Join(";", saved.EntitiesWithErrors?.Select(e => e.RowError) ?? new string[0]));
 
             Form1.mPersMgr = store.Central();
             cCompany.LocationId = "TA1";
