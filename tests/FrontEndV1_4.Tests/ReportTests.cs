@@ -148,5 +148,20 @@ namespace FrontEndV1_4.Tests
             Assert.Contains("ann", text);
             Assert.Contains("8.75", text);
         }
+            [Fact]
+        public void SalesByDepartmentPrintsEachDepartmentAndTheGrandTotals()
+        {
+            Settings.PrintingSettings.Default.mReportPrinterName = "Back Office";
+            string dir = Path.Combine(DevExpress.XtraPrinting.PrinterSpool.Folder, "Back Office");
+            var result = new cSalesByDeptResult();
+            result.reportData.Add(new cSalesByDeptData { DepartmentCode = 1, Description = "Hardware", Quantity = 3, ExtPrice = 45.5m });
+            result.reportData.Add(new cSalesByDeptData { DepartmentCode = 2, Description = "Garden", Quantity = 2, ExtPrice = 12.25m });
+            xrSalesByDept.PrintReport(result);
+
+            string text = File.ReadAllText(Directory.GetFiles(dir).OrderBy(f => f).Last());
+            Assert.Contains("Hardware", text);
+            Assert.Contains("Garden", text);
+            Assert.Contains("57.75", text);
+        }
     }
 }
