@@ -1,0 +1,100 @@
+using System;
+using FrontEndV1_4.Helper_Classes;
+using IdeaBlade.Persistence;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class CoreJobTests
+    {
+        private readonly StoreFixture store;
+        public CoreJobTests(StoreFixture store) { this.store = store; }
+
+        private static Employee NewEmployee(PersistenceManager pm, string name)
+        {
+            var e = pm.CreateEntity<Employee>();
+            pm.GenerateId(e, EmployeeDataRow.EmployeeIdEntityColumn);
+            e.CompanyCode = StoreFixture.CompanyCode;
+            e.UserName = name;
+            e.AddToManager();
+            return e;
+        }
+
+        // The signed-in employee holds the rights their security group authorizes, not the others
+        // in the catalog; a right the catalog does not list is not restricted.
+        [Fact]
+        public void AnEmployeeHoldsOnlyTheRightsTheirSecurityGroupAuthorizes()
+        {
+            var pm = store.Central();
+            Form1.mPersMgr = pm;
+            var setup = pm.CreateEntity<SecurityRights>();
+            pm.GenerateId(setup, SecurityRightsDataRow.RightsIdEntityColumn);
+            setup.Name = "FrontEnd - Setup - Change Terminal Settings";
+            setup.AddToManager();
+            var clock = pm.CreateEntity<SecurityRights>();
+            pm.GenerateId(clock, SecurityRightsDataRow.RightsIdEntityColumn);
+            clock.Name = "FrontEnd - TimeClock - Clock In Other Users";
+            clock.AddToManager();
+            var role = pm.CreateEntity<Role>();
+            pm.GenerateId(role, RoleDataRow.IdEntityColumn);
+            role.CompanyCode = StoreFixture.CompanyCode;
+            role.Name = "Clerks";
+            role.PriorityLevel = 3;
+            role.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            foreach (var right in new[] { setup, clock })
+            {
+                var rr = pm.CreateEntity<RoleRights>();
+                pm.GenerateId(rr, RoleRightsDataRow.IdEntityColumn);
+                rr.RoleId = role.Id;
+                rr.RightsId = right.RightsId;
+                rr.Authorized = right == setup;
+                rr.AddToManager();
+            }
+            var clerk = NewEmployee(pm, "rights-clerk");
+            var er = pm.CreateEntity<EmployeeRole>();
+            pm.GenerateId(er, EmployeeRoleDataRow.IdEntityColumn);
+            er.CompanyCode = StoreFixture.CompanyCode;
+            er.EmployeeId = clerk.EmployeeId;
+            er.RoleId = role.Id;
+            er.Inactive = false;
+            er.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            cEmployee.currentUser = clerk;
+            cRole.getCurrent();
+            Assert.True(cEmployee.hasRight("FrontEnd - Setup - Change Terminal Settings"));
+            Assert.False(cEmployee.hasRight("FrontEnd - TimeClock - Clock In Other Users"));
+            Assert.True(cEmployee.hasRight("FrontEnd - Not - In The Catalog"));
+            Assert.Equal(3, cEmployee.PriorityLevel);
+            cEmployee.currentUser = null;
+            cEmployee.secRights = null;
+        }
+
+        // The time clock finds an employee's open shift (no check-out yet), never a closed one.
+        [Fact]
+        public void TheTimeClockFindsOnlyTheEmployeesOpenShift()
+        {
+            var pm = store.Central();
+            var clerk = NewEmployee(pm, "clock-clerk");
+            var closed = TimeClock.Create(pm, StoreFixture.CompanyCode);
+            closed.EmployeeId = clerk.EmployeeId;
+            closed.CheckIn = DateTime.Now.AddHours(-9);
+            closed.CheckOut = DateTime.Now.AddHours(-1);
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            Assert.Null(cTimeClock.getLast_nullCheckOut(clerk.EmployeeId));
+
+            var open = TimeClock.Create(pm, StoreFixture.CompanyCode);
+            open.EmployeeId = clerk.EmployeeId;
+            open.CheckIn = DateTime.Now;
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            Assert.Equal(open.Id, cTimeClock.getLast_nullCheckOut(clerk.EmployeeId).Id);
+        }
+    }
+}
