@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.Services;
 using IdeaBlade.Persistence;
 using Model;
 using Xunit;
@@ -95,6 +97,23 @@ namespace FrontEndV1_4.Tests
             Assert.True(pm.SaveChanges().Ok);
             Form1.mPersMgr = store.Central();
             Assert.Equal(open.Id, cTimeClock.getLast_nullCheckOut(clerk.EmployeeId).Id);
+        }
+
+        // At start the local voucher tables keep only this company's rows; another company's go.
+        [Fact]
+        public void OtherCompaniesVoucherTypesAreRemovedFromTheLocalDatabase()
+        {
+            SqlLocalDbService.RunScript_Local(Model.Unmapped.Vouchers.VoucherType.CREATE_TABLE);
+            var ours = new Model.Unmapped.Vouchers.VoucherType { Guid = Guid.NewGuid(), CompanyCode = StoreFixture.CompanyCode, DisplayName = "Ours" };
+            var theirs = new Model.Unmapped.Vouchers.VoucherType { Guid = Guid.NewGuid(), CompanyCode = 2002, DisplayName = "Theirs" };
+            SqlLocalDbService.RunScript_Local(Model.Unmapped.Vouchers.VoucherType.BuildInsertStatement(ours));
+            SqlLocalDbService.RunScript_Local(Model.Unmapped.Vouchers.VoucherType.BuildInsertStatement(theirs));
+            Assert.Contains(VoucherManagementService.GetAllVoucherTypes(), t => t.Guid == theirs.Guid);
+
+            VoucherManagementService.RemoveBadRecords();
+            var left = VoucherManagementService.GetAllVoucherTypes();
+            Assert.Contains(left, t => t.Guid == ours.Guid);
+            Assert.DoesNotContain(left, t => t.CompanyCode != StoreFixture.CompanyCode);
         }
     }
 }
