@@ -115,5 +115,27 @@ namespace FrontEndV1_4.Tests
             Assert.Contains(left, t => t.Guid == ours.Guid);
             Assert.DoesNotContain(left, t => t.CompanyCode != StoreFixture.CompanyCode);
         }
+    
+        // Terminal setup keeps what it shows across a save and a reload of the settings; a default
+        // document type the company does not offer falls back to a plain sale.
+        [Fact]
+        public void TerminalSetupKeepsItsSettingsAcrossAReload()
+        {
+            var ts = Settings.TerminalSettings.Default;
+            long num = 1000 + DateTime.Now.Ticks % 90000;
+            ts.StartingDocNumReceipt = num;
+            ts.DefaultDocType = 101L;
+            cCompany.currentWkst = store.Central().CreateEntity<CompanyLocation>();
+            using (var form = new Setup.xConfigTerm())
+            {
+                form.LoadTerminalSettings();
+                form.SaveTerminalSettings();
+            }
+            cCompany.currentWkst = null;
+            ts.StartingDocNumReceipt = 1;
+            ts.Reload();
+            Assert.Equal(num, ts.StartingDocNumReceipt);
+            Assert.Equal(0L, ts.DefaultDocType);
+        }
     }
 }
