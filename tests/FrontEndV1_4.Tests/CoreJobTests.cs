@@ -137,5 +137,17 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(num, ts.StartingDocNumReceipt);
             Assert.Equal(0L, ts.DefaultDocType);
         }
+    
+        // A card sale at a register set up with no card processor is approved for the sale amount.
+        [Fact]
+        public void ACardSaleWithNoProcessorIsApprovedForItsAmount()
+        {
+            string was = Settings.EpsSettings.Default.processor;
+            Settings.EpsSettings.Default.processor = "None";
+            var resp = new EpsClasses.cCardTransaction().RunSale(12.34m, "Receipt", 7);
+            Settings.EpsSettings.Default.processor = was;
+            Assert.Equal("Approved", resp.CmdStatus);
+            Assert.Equal(12.34m, decimal.Parse(resp.Amount));
+        }
     }
 }
