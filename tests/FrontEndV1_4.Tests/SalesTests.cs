@@ -80,6 +80,7 @@ namespace FrontEndV1_4.Tests
             coupon.AllowSunday = coupon.AllowMonday = coupon.AllowTuesday = coupon.AllowWednesday = true;
             coupon.AllowThursday = coupon.AllowFriday = coupon.AllowSaturday = true;
             coupon.AllowPrice = true;
+            cEmployee.currentUser = store.Central().CreateEntity<Employee>(); // a sale is rung up by a signed-in employee
             var walkIn = new cTempHeader();
             Assert.True(cSaleCouponHeader.AllowDayOfWeekPriceLevels(coupon, walkIn));
 

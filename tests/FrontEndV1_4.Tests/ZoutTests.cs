@@ -22,6 +22,7 @@ namespace FrontEndV1_4.Tests
 
             Form1.HasInternectConnection = true;
             Form1.mPersMgr = store.Central();
+            cCompany.currentWkst = null;
             cCompany.LocationId = "Z1";
             Assert.Equal(75m, cZout.getLastCarryOverAmount("Z1"));
         }
