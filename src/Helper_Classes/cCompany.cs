@@ -31,16 +31,8 @@ namespace FrontEndV1_4
         private static DateTime mLastSaveTimeUtc;
         public static void SetLastSaveTimeUtc() { mLastSaveTimeUtc = DateTime.UtcNow; }
 
-        // A column's value by name (null when the entity or the column is not there): for the company
-        // options whose columns the Model may not map yet.
-        internal static object Field(Entity pEntity, string pColumn)
-        {
-            if (pEntity == null || pEntity.IsNullEntity || pEntity.Table == null || !pEntity.Table.Columns.Contains(pColumn) || pEntity.RowState == System.Data.DataRowState.Deleted) return null;
-            object v = pEntity[pColumn];
-            return v is DBNull ? null : v;
-        }
-        private static string Text(string pColumn) { return HasCompany ? cConvert.ToString(Field(aCurrentCompany, pColumn)) : ""; }
-        private static bool Flag(string pColumn) { return HasCompany && cConvert.ToBool(Field(aCurrentCompany, pColumn)); }
+        // A company text option, trimmed ("" without a company).
+        private static string Label(Func<CompanyInfo, string> f) { return HasCompany ? cConvert.ToString(f(aCurrentCompany)) : ""; }
 
         private static string Text(Func<CompanyInfo, string> f) { return HasCompany ? (f(aCurrentCompany) ?? "") : ""; }
         private static bool Flag(Func<CompanyInfo, bool?> f) { return HasCompany && f(aCurrentCompany) == true; }
@@ -61,60 +53,60 @@ namespace FrontEndV1_4
         #region company
         public static string CompanyName { get { return HasCompany ? Text(c => c.CompanyName) : (CompanySettings.Default.ProgramName ?? ""); } }
         public static string StoreName { get { return CompanySettings.Default.StoreName ?? ""; } }
-        public static string Motto { get { return Text("Motto"); } }
-        public static string PoRemark { get { return Text("PoRemark"); } }
+        public static string Motto { get { return Label(c => c.Motto); } }
+        public static string PoRemark { get { return Label(c => c.PoRemark); } }
         public static string CurrencySymbol { get { return CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol; } }
-        public static string CommissionType { get { return Text("CommissionType"); } }
-        public static string ServiceStatuses { get { return Text("ServiceStatuses"); } }
+        public static string CommissionType { get { return Label(c => c.CommissionType); } }
+        public static string ServiceStatuses { get { return Label(c => c.ServiceStatuses); } }
 
-        public static string Description2Label { get { return Text("Description2Label"); } }
-        public static string Description3Label { get { return Text("Description3Label"); } }
-        public static string Description4Label { get { return Text("Description4Label"); } }
-        public static string AttributeLabel { get { return Text("AttributeLabel"); } }
-        public static string Attribute2Label { get { return Text("Attribute2Label"); } }
-        public static string ItemLoc1Label { get { return Text("ItemLoc1Label"); } }
-        public static string ItemLoc2Label { get { return Text("ItemLoc2Label"); } }
-        public static string ItemLoc3Label { get { return Text("ItemLoc3Label"); } }
-        public static string ItemLoc4Label { get { return Text("ItemLoc4Label"); } }
-        public static string ItemLoc5Label { get { return Text("ItemLoc5Label"); } }
-        public static string ItemLoc6Label { get { return Text("ItemLoc6Label"); } }
-        public static string ReceiptNotes1Label { get { return Text("ReceiptNotes1Label"); } }
-        public static string ReceiptNotes2Label { get { return Text("ReceiptNotes2Label"); } }
-        public static string ReceiptNotes3Label { get { return Text("ReceitpNotes3Label"); } }
-        public static string ReceiptNotes4Label { get { return Text("ReceiptNotes4Label"); } }
-        public static string ReceiptNotesLongLabel { get { return Text("ReceiptNotesLongLabel"); } }
-        public static string CustUdf1 { get { return Text("CustUdf1"); } }
-        public static string CustUdf2 { get { return Text("CustUdf2"); } }
-        public static string CustUdf3 { get { return Text("CustUdf3"); } }
-        public static string CustUdf4 { get { return Text("CustUdf4"); } }
-        public static string CustUdf5 { get { return Text("CustUdf5"); } }
-        public static string CustUdf6 { get { return Text("CustUdf6"); } }
-        public static string CustUdf7 { get { return Text("CustUdf7"); } }
-        public static string CustUdf8 { get { return Text("CustUdf8"); } }
-        public static string CustTrackDate1 { get { return Text("CustTrackDate1"); } }
-        public static string CustTrackDate2 { get { return Text("CustTrackDate2"); } }
-        public static string CustTrackDate3 { get { return Text("CustTrackDate3"); } }
-        public static string CustTrackDate4 { get { return Text("CustTrackDate4"); } }
-        public static string CustTrackDate5 { get { return Text("CustTrackDate5"); } }
+        public static string Description2Label { get { return Label(c => c.Description2Label); } }
+        public static string Description3Label { get { return Label(c => c.Description3Label); } }
+        public static string Description4Label { get { return Label(c => c.Description4Label); } }
+        public static string AttributeLabel { get { return Label(c => c.AttributeLabel); } }
+        public static string Attribute2Label { get { return Label(c => c.Attribute2Label); } }
+        public static string ItemLoc1Label { get { return Label(c => c.ItemLoc1Label); } }
+        public static string ItemLoc2Label { get { return Label(c => c.ItemLoc2Label); } }
+        public static string ItemLoc3Label { get { return Label(c => c.ItemLoc3Label); } }
+        public static string ItemLoc4Label { get { return Label(c => c.ItemLoc4Label); } }
+        public static string ItemLoc5Label { get { return Label(c => c.ItemLoc5Label); } }
+        public static string ItemLoc6Label { get { return Label(c => c.ItemLoc6Label); } }
+        public static string ReceiptNotes1Label { get { return Label(c => c.ReceiptNotes1Label); } }
+        public static string ReceiptNotes2Label { get { return Label(c => c.ReceiptNotes2Label); } }
+        public static string ReceiptNotes3Label { get { return Label(c => c.ReceitpNotes3Label); } }
+        public static string ReceiptNotes4Label { get { return Label(c => c.ReceiptNotes4Label); } }
+        public static string ReceiptNotesLongLabel { get { return Label(c => c.ReceiptNotesLongLabel); } }
+        public static string CustUdf1 { get { return Label(c => c.CustUdf1); } }
+        public static string CustUdf2 { get { return Label(c => c.CustUdf2); } }
+        public static string CustUdf3 { get { return Label(c => c.CustUdf3); } }
+        public static string CustUdf4 { get { return Label(c => c.CustUdf4); } }
+        public static string CustUdf5 { get { return Label(c => c.CustUdf5); } }
+        public static string CustUdf6 { get { return Label(c => c.CustUdf6); } }
+        public static string CustUdf7 { get { return Label(c => c.CustUdf7); } }
+        public static string CustUdf8 { get { return Label(c => c.CustUdf8); } }
+        public static string CustTrackDate1 { get { return Label(c => c.CustTrackDate1); } }
+        public static string CustTrackDate2 { get { return Label(c => c.CustTrackDate2); } }
+        public static string CustTrackDate3 { get { return Label(c => c.CustTrackDate3); } }
+        public static string CustTrackDate4 { get { return Label(c => c.CustTrackDate4); } }
+        public static string CustTrackDate5 { get { return Label(c => c.CustTrackDate5); } }
 
-        public static bool ShowAttr2 { get { return Flag("ShowAttr2"); } }
+        public static bool ShowAttr2 { get { return Flag(c => c.ShowAttr2); } }
         public static bool EnableSalesOrders { get { return Flag(c => c.EnableSalesOrders); } }
         public static bool EnableServiceOrders { get { return Flag(c => c.EnableServiceOrders); } }
         public static bool EnableEstimates { get { return Flag(c => c.EnableEstimates); } }
-        public static bool EnableSimpleReturns { get { return Flag("EnableSimpleReturns"); } }
-        public static bool CanHandleWebOrders { get { return Flag("CanHandleWebOrders"); } }
-        public static bool UseReserved { get { return Flag("UseReserved"); } }
-        public static bool TaxAfterDiscount() { return Flag("TaxAfterDiscount"); }
+        public static bool EnableSimpleReturns { get { return Flag(c => c.EnableSimpleReturns); } }
+        public static bool CanHandleWebOrders { get { return Flag(c => c.CanHandleWebOrders); } }
+        public static bool UseReserved { get { return Flag(c => c.UseReserved); } }
+        public static bool TaxAfterDiscount() { return Flag(c => c.TaxAfterDiscount); }
 
         // A return tender or store credit is allowed when the company allows it and the store does not forbid it.
-        public static bool AllowCashReturn { get { return Flag("AllowCashReturn") && !cConvert.ToBool(Field(currentInvGroup, "DisallowCashReturn")); } }
-        public static bool AllowCreditReturn { get { return Flag("AllowCreditReturn") && !cConvert.ToBool(Field(currentInvGroup, "DisallowCreditReturn")); } }
-        public static bool AllowStoreCredit { get { return Flag("AllowStoreCredit") && !(HasStore && currentInvGroup.DisallowStoreCredit == true); } }
+        public static bool AllowCashReturn { get { return Flag(c => c.AllowCashReturn) && !(HasStore && currentInvGroup.DisallowCashReturn == true); } }
+        public static bool AllowCreditReturn { get { return Flag(c => c.AllowCreditReturn) && !(HasStore && currentInvGroup.DisallowCreditReturn == true); } }
+        public static bool AllowStoreCredit { get { return Flag(c => c.AllowStoreCredit) && !(HasStore && currentInvGroup.DisallowStoreCredit == true); } }
 
         // Cost written in the company's ten-letter cost code (letter i stands for digit (i+1) mod 10), cents included.
         public static string CostCode(decimal pCost)
         {
-            string key = Text("CostCodeKey").Trim();
+            string key = Label(c => c.CostCodeKey).Trim();
             string digits = Math.Round(Math.Abs(pCost) * 100m).ToString("0", CultureInfo.InvariantCulture);
             if (key.Length < 10) return digits;
             StringBuilder sb = new StringBuilder();
@@ -124,7 +116,7 @@ namespace FrontEndV1_4
         #endregion
 
         #region store and workstation
-        public static long TaxGroupId { get { return cConvert.ToInt64(Field(currentInvGroup, "TaxGroupId")); } }
+        public static long TaxGroupId { get { return HasStore ? currentInvGroup.TaxGroupId ?? 0 : 0; } }
         public static TaxGroups TaxGroup
         {
             get
@@ -135,7 +127,7 @@ namespace FrontEndV1_4
                 return currentInvGroup.PersistenceManager.GetEntity<TaxGroups>(q, QueryStrategy.Normal);
             }
         }
-        public static long? SpeedMenuId { get { return cConvert.ToInt64Var(Field(currentWkst, "SpeedMenuId")); } }
+        public static long? SpeedMenuId { get { return currentWkst != null && !currentWkst.IsNullEntity ? currentWkst.SpeedMenuId : null; } }
         public static bool SpeedMenuAssigned { get { return SpeedMenuId.HasValue && SpeedMenuId.Value > 0; } }
         public static CompanyLocation ReturnCurrentWkst() { return currentWkst; }
 

@@ -35,7 +35,7 @@ namespace FrontEndV1_4.Helper_Classes
             q.AddClause(CategoriesDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
             q.AddClause(CategoriesDataRow.CategoryCodeEntityColumn, EntityQueryOp.EQ, pTaxCategory.CategoryCode);
             Categories c = cPersMgr.mPersMgr.GetEntity<Categories>(q, QueryStrategy.Normal);
-            return !isNullEntity(c) && cCompany.Field(c, "DepartmentCode") != null;
+            return !isNullEntity(c) && c.DepartmentCode != null;
         }
     }
 

@@ -18,7 +18,7 @@ namespace FrontEndV1_4.Helper_Classes
         }
         public static void Reload() { mAll = null; }
         // A right's name ("Program - Category - Right"), from the SecurityRights Name column.
-        public static string NameOf(SecurityRights pRight) { return cConvert.ToString(cCompany.Field(pRight, "Name")); }
+        public static string NameOf(SecurityRights pRight) { return pRight == null || pRight.IsNullEntity ? "" : cConvert.ToString(pRight.Name); }
 
         public static List<string> secRightNames { get { return All().Select(NameOf).ToList(); } }
     }

@@ -21,7 +21,7 @@ namespace FrontEndV1_4.Helper_Classes
             q.AddClause(InvGroupDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
             q.AddOrderBy(InvGroupDataRow.DisplayNameEntityColumn);
             EntityList<InvGroup> all = cPersMgr.mPersMgr.GetEntities<InvGroup>(q, cCompany.defaultQueryStrategy);
-            return pIncludeInactive ? all : new EntityList<InvGroup>(all.Where(g => !cConvert.ToBool(cCompany.Field(g, "Inactive"))));
+            return pIncludeInactive ? all : new EntityList<InvGroup>(all.Where(g => g.Inactive != true));
         }
         public static List<string> getStoreNameList() { return getActive(false).Select(g => g.DisplayName).ToList(); }
     }

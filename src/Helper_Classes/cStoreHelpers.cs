@@ -87,7 +87,8 @@ namespace FrontEndV1_4.Helper_Classes
         // Whether the current store lists the company's whole item master (not only what it stocks).
         public static bool ShowMasterItemList(PersistenceManager pPersMgr)
         {
-            return cConvert.ToBool(cCompany.Field(getSingle(pPersMgr, cCompany.currentInvGroupId), "ShowMasterItemList"));
+            InvGroup g = getSingle(pPersMgr, cCompany.currentInvGroupId);
+            return g != null && !g.IsNullEntity && g.ShowMasterItemList == true;
         }
     }
 

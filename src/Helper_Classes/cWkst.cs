@@ -26,20 +26,15 @@ namespace FrontEndV1_4
         }
 
         public static bool DrawerMustBeOpen { get { return Wkst != null && Wkst.DrawerMustBeOpen == true; } }
-        // Drawer state columns of the workstation, by name (written only where the table has them).
-        private static void SetField(string pColumn, object pValue)
-        {
-            if (Wkst != null && Wkst.Table != null && Wkst.Table.Columns.Contains(pColumn)) Wkst[pColumn] = pValue ?? (object)DBNull.Value;
-        }
         public static bool DrawerIsOpen
         {
-            get { return cConvert.ToBool(cCompany.Field(Wkst, "DrawerIsOpen")); }
-            set { SetField("DrawerIsOpen", value); }
+            get { return Wkst != null && Wkst.DrawerIsOpen == true; }
+            set { if (Wkst != null) Wkst.DrawerIsOpen = value; }
         }
         public static decimal? DrawerOpenAmount
         {
-            get { return cConvert.ToDecimalVar(cCompany.Field(Wkst, "DrawerOpenAmount")); }
-            set { SetField("DrawerOpenAmount", value); }
+            get { return Wkst != null ? Wkst.DrawerOpenAmount : null; }
+            set { if (Wkst != null) Wkst.DrawerOpenAmount = value; }
         }
         public static decimal DrawerOpenAmt { get { return DrawerOpenAmount ?? 0m; } }
 
