@@ -10,6 +10,8 @@ using System.Xml.Serialization;
 using FrontEndV1_4.Technician;
 using IdeaBlade.Persistence;
 using System.Linq;
+using FrontEndV1_4.Settings;
+using FrontEndV1_4.EpsClasses;
 
 namespace FrontEndV1_4.Helper_Classes
 {
@@ -17,7 +19,7 @@ namespace FrontEndV1_4.Helper_Classes
     // Debuglog.xml (journal, exceptions; kept long) and Debuglog_1.xml (area debug lines, switched on
     // per area in DebugSettings; kept short) under <data folder>\Logs\FrontEndV2. A file past
     // MaxFileBytes is renamed to Debuglog.bak<time>.xml / Debuglog_1.bak<time>.xml, which the start-up prunes.
-    public static partial class cDebug
+    public static class cDebug
     {
         private const string StyleSheet = "<?xml:stylesheet href=\"DebugLog.xsl\" type=\"text/xsl\"?>";
         private const long MaxFileBytes = 4 * 1024 * 1024;
@@ -27,9 +29,31 @@ namespace FrontEndV1_4.Helper_Classes
 
         public static string LogFolder { get { return Path.Combine(Path.Combine(cFolder.DataFolder, "Logs"), "FrontEndV2"); } }
 
-        // Reads the program's switches and signed-in user where those are built in (cDebug.Program.cs).
-        static partial void ReadSwitch(string area, ref bool on);
-        static partial void ReadUsername(ref string user);
+        // An area's switch: the debug check boxes of terminal set-up (DebugSettings).
+        static void ReadSwitch(string area, ref bool on)
+        {
+            DebugSettings s = DebugSettings.Default;
+            switch (area)
+            {
+                case "General": on = s.General; break;
+                case "Connection": on = s.Connection; break;
+                case "AsyncQueries": on = s.AsyncQueries; break;
+                case "SavingDebug": on = s.SavingDebug; break;
+                case "SOCreateForm": on = s.SOCreateForm; break;
+                case "SalesScreenSave": on = s.SalesScreenSave; break;
+                case "SalesDoc": on = s.SalesDoc; break;
+                case "Zout": on = s.Zout; break;
+                case "Reports": on = s.Reports; break;
+                case "Customers": on = s.Customers; break;
+                case "EPS": on = s.EPS; break;
+            }
+        }
+
+        // Entries carry the signed-in employee's username (as Technician.cDebugLog.BuildLine).
+        static void ReadUsername(ref string user)
+        {
+            if (cEmployee.EmployeeId.HasValue) user = cEmployee.Username;
+        }
 
         private static bool On(string area)
         {
@@ -261,5 +285,60 @@ namespace FrontEndV1_4.Helper_Classes
             Journal(sb.ToString());
         }
         #endregion
+
+        // Writes the card-processing settings as an EPS_Settings XML .txt file (the form EPS set-up's
+        // Import reads) into the log folder, and returns its path.
+        public static string ExportEpsSettings()
+        {
+            EPS_Settings x = new EPS_Settings();
+            EpsSettings eps = EpsSettings.Default;
+            DataCapSettings dc = DataCapSettings.Default;
+            x.Credit_UseOnline = eps.useOnline.ToString();
+            x.Credit_AuthNet_x_login = eps.x_login;
+            x.Credit_AuthNet_x_tran_key = eps.x_tran_key;
+            x.Credit_AuthNet_AdditionalField = eps.AuthNet_AdditionalField;
+            x.Credit_AuthNet_x_test_request = eps.x_test_request;
+            x.Credit_SettlementCutOff = eps.SettlementCutOff.ToString("o");
+            x.Credit_processor = eps.processor;
+            x.GiftCard_Processor = eps.GiftCard_Processor;
+            x.GiftCard_Online = eps.GiftCard_Online.ToString();
+            x.GiftCard_Valutec_TerminalId = ValutecSettings.Default.TerminalId;
+            x.LoyaltyCard_Processor = eps.LoyaltyCard_Processor;
+            x.LoyaltyCard_Online = eps.LoyaltyCard_Online.ToString();
+            x.Loyalty_Valutec_TerminalId = ValutecSettings.Default.TerminalId_Loyalty;
+            x.Credit_HPS_LicenseId = eps.HPS_LicenseId.ToString();
+            x.Credit_HPS_SiteId = eps.HPS_SiteId.ToString();
+            x.Credit_HPS_DeviceId = eps.HPS_DeviceId.ToString();
+            x.Credit_HPS_Username = eps.HPS_Username;
+            x.Credit_HPS_Password = eps.HPS_Password;
+            x.Credit_HPS_URL = eps.HPS_URL;
+            x.Credit_Mercury_MerchantId = cMercurySettings.MerchantId;
+            x.Credit_Mercury_ServerPri = cMercurySettings.ServerPri;
+            x.Credit_Mercury_ServerSec = cMercurySettings.ServerSec;
+            x.Gift_Mercury_MerchantId = cMercurySettings.Gift_MerchantId;
+            x.Gift_Mercury_ServerPri = cMercurySettings.Gift_ServerPri;
+            x.Gift_Mercury_ServerSec = cMercurySettings.Gift_ServerSec;
+            x.DataCap_MerchantId = dc.MerchantId;
+            x.DataCap_Server1 = dc.Server1;
+            x.DataCap_Server2 = dc.Server2;
+            x.DataCap_Server3 = dc.Server3;
+            x.DataCap_SecureDeviceId = dc.SecureDeviceId;
+            x.DataCap_ComPort = dc.ComPort.ToString();
+            x.DataCap_IpPort = dc.IpPort.ToString();
+            x.DataCap_PrePaid_MerchantId = dc.PrePaid_MerchantId;
+            x.DataCap_PrePaid_Server1 = dc.PrePaid_Server1;
+            x.DataCap_PrePaid_Server2 = dc.PrePaid_Server2;
+            x.DataCap_PrePaid_Server3 = dc.PrePaid_Server3;
+            x.DataCap_PrePaid_SecureDeviceId = dc.PrePaid_SecureDeviceId;
+            x.DataCap_PrePaid_ComPort = dc.PrePaid_ComPort.ToString();
+            x.DataCap_PrePaid_IpPort = dc.PrePaid_IpPort.ToString();
+            x.TimeStamp = DateTime.Now.ToString("o");
+
+            Directory.CreateDirectory(LogFolder);
+            string path = Path.Combine(LogFolder, "EpsSettings_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt");
+            using (StreamWriter w = new StreamWriter(path)) new XmlSerializer(typeof(EPS_Settings)).Serialize(w, x);
+            Journal("EPS settings exported to " + path);
+            return path;
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace FrontEndV1_4.Helper_Classes
     // Recovery from key errors of a failed save: an entity whose id the database refused (taken,
     // negative, duplicate) gets a new temporary id, which the save turns into a fresh real one; the
     // cached children that pointed at the old id follow it.
-    public static partial class cPrimaryKey
+    public static class cPrimaryKey
     {
         private static EntityColumn KeyColumn(Entity pEntity)
         {
@@ -151,6 +151,14 @@ namespace FrontEndV1_4.Helper_Classes
             foreach (Entity e in pPersMgr.GetEntities(q, QueryStrategy.Normal))
                 if (e != pReceiptHeader && e.RowState != DataRowState.Deleted) max = Math.Max(max, cConvert.ToInt64(e["ReceiptNum"]));
             return max + 1;
+        }
+
+        // cPrimaryKey's forms that work on the program's current manager (cPersMgr.mPersMgr).
+        public static void HandleNegativePrimaryKey() { HandleNegativePrimaryKey(cPersMgr.mPersMgr); }
+        public static void CheckForDuplicatePrimaryKeys() { CheckForDuplicatePrimaryKeys(cPersMgr.mPersMgr, (long?)null); }
+        public static void CheckForDuplicatePrimaryKeys(long pDuplicateId, QueryStrategy pStrategy)
+        {
+            CheckForDuplicatePrimaryKeys(cPersMgr.mPersMgr, pDuplicateId != 0L ? (long?)pDuplicateId : null);
         }
     }
 }

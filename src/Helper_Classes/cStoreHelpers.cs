@@ -7,7 +7,7 @@ using Model;
 namespace FrontEndV1_4.Helper_Classes
 {
     // The company record (CompanyInfo).
-    public static partial class cCompanyInfo
+    public static class cCompanyInfo
     {
         public static string CurrencySymbol { get { return cCompany.CurrencySymbol; } }
         public static EntityList<CompanyInfo> getCurrent(PersistenceManager pPersMgr)
@@ -16,6 +16,9 @@ namespace FrontEndV1_4.Helper_Classes
             q.AddClause(CompanyInfoDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
             return pPersMgr.GetEntities<CompanyInfo>(q, QueryStrategy.Normal);
         }
+
+        // The store helpers' lists from the program's current manager (cPersMgr.mPersMgr).
+        public static EntityList<CompanyInfo> getCurrent() { return getCurrent(cPersMgr.mPersMgr); }
     }
 
     // Workstations (CompanyLocation) and their address lines (the Addresses row of AddressId).
@@ -53,7 +56,7 @@ namespace FrontEndV1_4.Helper_Classes
     }
 
     // Stores (InvGroup).
-    public static partial class cInvGroup
+    public static class cInvGroup
     {
         public static bool isNullEntity(InvGroup pItem) { return pItem == null || pItem.IsNullEntity; }
 
@@ -90,10 +93,37 @@ namespace FrontEndV1_4.Helper_Classes
             InvGroup g = getSingle(pPersMgr, cCompany.currentInvGroupId);
             return g != null && !g.IsNullEntity && g.ShowMasterItemList == true;
         }
+
+        // The company's stores.
+        public static EntityList<InvGroup> getActive(bool pIncludeInactive)
+        {
+            RdbQuery q = new RdbQuery(typeof(InvGroup));
+            q.AddClause(InvGroupDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
+            q.AddOrderBy(InvGroupDataRow.DisplayNameEntityColumn);
+            EntityList<InvGroup> all = cPersMgr.mPersMgr.GetEntities<InvGroup>(q, cCompany.defaultQueryStrategy);
+            return pIncludeInactive ? all : new EntityList<InvGroup>(all.Where(g => g.Inactive != true));
+        }
+        public static List<string> getStoreNameList() { return getActive(false).Select(g => g.DisplayName).ToList(); }
     }
 
-    public static partial class cCompanyLocation
+    public static class cCompanyLocation
     {
         public static long? InvGroupId(CompanyLocation pItem) { return cCompanyAddress.isNullEntity(pItem) ? null : pItem.InvGroupId; }
+
+        // Workstation and store names by location id (auto actions).
+        private static EntityList<CompanyLocation> All()
+        {
+            RdbQuery q = new RdbQuery(typeof(CompanyLocation));
+            q.AddClause(CompanyLocationDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
+            return cPersMgr.mPersMgr.GetEntities<CompanyLocation>(q, QueryStrategy.Normal);
+        }
+        public static Dictionary<string, string> getStoreNameList()
+        {
+            return All().Where(l => l.LocationId != null).GroupBy(l => l.LocationId).ToDictionary(g => g.Key, g => cCompanyAddress.StoreName(g.First()));
+        }
+        public static Dictionary<string, string> getWkstNameList()
+        {
+            return All().Where(l => l.LocationId != null).GroupBy(l => l.LocationId).ToDictionary(g => g.Key, g => g.First().StoreNum ?? g.Key);
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace FrontEndV1_4.Services
 {
     // The local database (data source key "Local"): its own tables (layaways, vouchers) are made and
     // altered by script and read by plain queries.
-    public static partial class SqlLocalDbService
+    public static class SqlLocalDbService
     {
         private const string Local = "Local";
         private static string Name(string pName) { return "[" + pName.Replace("]", "]]") + "]"; }
@@ -65,6 +65,19 @@ namespace FrontEndV1_4.Services
         {
             List<string> cols = Columns(pTable);
             return cols != null && cols.Exists(n => string.Equals(n, pColumn, StringComparison.OrdinalIgnoreCase));
+        }
+
+        // Makes the local database again from the schema script (UiHelper.CreateDatabase) when it
+        // cannot be opened.
+        public static bool RestoreDatabase()
+        {
+            DbConnectionStringBuilder b = new DbConnectionStringBuilder { ConnectionString = cSqlConnection.ConnectionFor("Local") };
+            object server, user, password, database;
+            b.TryGetValue("Data Source", out server);
+            b.TryGetValue("User ID", out user);
+            b.TryGetValue("Password", out password);
+            b.TryGetValue("Initial Catalog", out database);
+            return UiHelper.CreateDatabase(user as string ?? "", password as string ?? "", server as string ?? "", database as string ?? "");
         }
     }
 }
