@@ -7,11 +7,12 @@ using FrontEndV1_4.Settings;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Model;
+using FrontEndV1_4.InvForms;
 
 namespace FrontEndV1_4.Helper_Classes
 {
     // inventory item look-ups, prices and on-hand checks
-    public partial class cInventory
+    public class cInventory
     {
         public static bool isNullEntity(Inventory pItem)
         {
@@ -146,6 +147,15 @@ namespace FrontEndV1_4.Helper_Classes
             if (isNullEntity(pItem)) return "";
             if (string.IsNullOrEmpty(vendorCode) || vendorCode == pItem.VendorCode) return pItem.VendorItemNum ?? "";
             return "";
+        }
+
+        // One page of the inventory list for the filter; the full list pages by the InvPageSize setting.
+        public static PagedRdbQuery BuildPagedQuery(cInvBuildFilter pFilter, int pageId, bool pUseSettingsPageSize = false)
+        {
+            PagedRdbQuery q = new PagedRdbQuery((pFilter ?? new cInvBuildFilter()).BuildQuery());
+            if (pUseSettingsPageSize) q.PageSize = Settings.InvSettings.Default.InvPageSize;
+            q.CurrentPage = pageId < 0 ? 0 : pageId;
+            return q;
         }
     }
 }

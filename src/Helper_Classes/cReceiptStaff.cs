@@ -3,11 +3,13 @@ using System.Linq;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Model;
+using System.Collections.Generic;
+using FrontEndV1_4.Reports;
 
 namespace FrontEndV1_4.Helper_Classes
 {
     // Sales staff credited on a receipt (ReceiptStaff) and their commissions.
-    public partial class cReceiptStaff
+    public class cReceiptStaff
     {
         public static EntityList<ReceiptStaff> getList(ReceiptHeader pHeader)
         {
@@ -27,6 +29,25 @@ namespace FrontEndV1_4.Helper_Classes
             sub.AddClause(ReceiptHeaderDataRow.ReceiptDateTimeEntityColumn, EntityQueryOp.GE, startDate);
             sub.AddClause(ReceiptHeaderDataRow.ReceiptDateTimeEntityColumn, EntityQueryOp.LE, endDate);
             return pPersMgr.GetEntities<ReceiptStaff>(q, QueryStrategy.Normal);
+        }
+
+        // Commission and spiff totals per employee over the range.
+        public static Dictionary<long, cEmpCommission> getCommissions_sum(PersistenceManager pPersMgr, DateTime startDate, DateTime endDate)
+        {
+            Dictionary<long, cEmpCommission> result = new Dictionary<long, cEmpCommission>();
+            foreach (ReceiptStaff rs in getList(pPersMgr, startDate, endDate))
+            {
+                if (rs.EmployeeId == null) continue;
+                cEmpCommission c;
+                if (!result.TryGetValue(rs.EmployeeId.Value, out c))
+                {
+                    c = new cEmpCommission { EmployeeId = rs.EmployeeId.Value, UserName = rs.Username ?? "" };
+                    result.Add(rs.EmployeeId.Value, c);
+                }
+                c.TotalCommissions += cConvert.ToDecimal(rs.CommissionEarned);
+                c.SpiffAmt += cConvert.ToDecimal(rs.EmpSpiffAmt);
+            }
+            return result;
         }
     }
 

@@ -53,7 +53,7 @@ namespace FrontEndV1_4.Helper_Classes
     }
 
     // Audit rows of customer account changes (store credit, AR charge).
-    public partial class cAccountAudit
+    public class cAccountAudit
     {
         public const string AccountType_ArCharge = "AR Charge";
 
@@ -73,6 +73,17 @@ namespace FrontEndV1_4.Helper_Classes
             e.ValueOld = valueOld;
             e.UniqueKey = cCompany.GetUniqueKey();
             return e;
+        }
+
+        // AR charges booked against a sales order, as receipt lines for its printout.
+        public static List<cReceiptARCharge> GetAccountAudits(cSOHeaderInfo pHeader)
+        {
+            RdbQuery q = new RdbQuery(typeof(AccountAudit));
+            q.AddClause(AccountAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
+            q.AddClause(AccountAuditDataRow.DocNameFullEntityColumn, EntityQueryOp.EQ, pHeader.SONum);
+            q.AddClause(AccountAuditDataRow.AccountTypeEntityColumn, EntityQueryOp.EQ, AccountType_ArCharge);
+            q.AddOrderBy(AccountAuditDataRow.TimeStampEntityColumn);
+            return cPersMgr.GetEntities<AccountAudit>(q, cCompany.StrategyVar).Select(a => new cReceiptARCharge(a)).ToList();
         }
     }
 
