@@ -16,7 +16,7 @@ namespace FrontEndV1_4.Helper_Classes
 {
     class cQtyXml
     {
-        private static string fileFolder = @"C:\ProgramData\DaldaRix\";
+        private static string fileFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "DaldaRix") + Path.DirectorySeparatorChar;
         private static string fileName = "QtyUpdateList_POS.xml";
 
         /// <summary>

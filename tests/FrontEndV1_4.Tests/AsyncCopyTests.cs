@@ -20,7 +20,7 @@ namespace FrontEndV1_4.Tests
         private readonly StoreFixture store;
         public AsyncCopyTests(StoreFixture store) { this.store = store; }
 
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        internal const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         internal static object Field(Form1 f, string name) { return typeof(Form1).GetField(name, Any).GetValue(f); }
         internal static object Call(Form1 f, string name, params object[] args) { return typeof(Form1).GetMethod(name, Any).Invoke(f, args); }
         internal static bool Pump(Func<bool> done, int seconds = 30)

@@ -1,12 +1,10 @@
 using System;
-using System.IO;
-using System.IO.Compression;
-using System.Security.Cryptography;
-using System.Text;
+using System.Linq;
+using System.Threading.Tasks;
+using FrontEndV1_4.Services;
 using IdeaBlade.Persistence;
-using IdeaBlade.Util;
+using IdeaBlade.Persistence.Rdb;
 using Model;
-using SqlServer.Client;
 using Xunit;
 
 namespace FrontEndV1_4.Tests
@@ -22,7 +20,7 @@ namespace FrontEndV1_4.Tests
         {
             Assert.True(StoreFixture.CreateError == "", StoreFixture.CreateError);
             var pm = store.Local();
-            Assert.Empty(pm.GetEntities<CompanyInfo>(QueryStrategy.DataSourceOnly));
+            Assert.Empty(pm.GetEntities<WkstMothlyTotal>(QueryStrategy.DataSourceOnly));
         }
 
         [Fact]
@@ -32,31 +30,42 @@ namespace FrontEndV1_4.Tests
             Assert.NotEqual("", UiHelper.CreateDatabaseError);
         }
 
+        // Saved while the data server is away, a change is kept (encrypted) in the local database's
+        // LocalDataCopy; back online, the replay reads it back, saves it centrally and clears the copy.
         [Fact]
-        public void UnsavedChangesAreKeptInTheLocalDatabaseAndCanBeRestored()
+        public void AChangeSavedOfflineIsKeptLocallyAndReplayedToTheCentreWhenBackOnline()
         {
-            var pm = store.Local();
-            var comment = DocComment.Create_So(pm, StoreFixture.CompanyCode, 77, 5, DateTime.Now);
-            comment.CommentLong = "call the customer back";
-
-            new cLocalTempChanges(pm);
-
-            string content;
-            using (var con = new SqlConnection("Data Source=(localdb)\\MSSQLLocalDB;Initial Catalog=" + StoreFixture.LocalDb + ";Integrated Security=true"))
+            bool online = Form1.HasInternectConnection;
+            Form1.HasInternectConnection = false;
+            Form1.mPersMgr = new PersistenceManager(false);
+            Form1.localPersMgr = store.Local();
+            var comment = DocComment.Create_So(Form1.mPersMgr, StoreFixture.CompanyCode, 931077, 5, DateTime.Now);
+            comment.CommentLong = "H3 call the customer back";
+            Func<int> copies = () => Convert.ToInt32(SqlLocalDbService.RunQuery_Local("SELECT COUNT(*) FROM LocalDataCopy")[0][0]);
+            Func<DocComment> central = () =>
             {
-                con.Open();
-                content = (string)new SqlCommand("SELECT Content FROM LocalDataCopy ORDER BY Id DESC LIMIT 1", con).ExecuteScalar();
+                var q = new RdbQuery(typeof(DocComment));
+                q.AddClause(DocCommentDataRow.SoHeaderIdEntityColumn, EntityQueryOp.EQ, 931077L);
+                return store.Central().GetEntities<DocComment>(q, QueryStrategy.DataSourceOnly).SingleOrDefault();
+            };
+            try
+            {
+                cPersMgr.SaveChanges_base(comment);
+                Assert.True(copies() > 0);
+                Assert.Null(central());
+
+                Form1.mPersMgr = store.Central();
+                Form1.HasInternectConnection = true;
+                using (var form = new Form1())
+                {
+                    var replay = (Task)AsyncCopyTests.Call(form, "RestoreLocalDataAndSave");
+                    Assert.True(AsyncCopyTests.Pump(() => central() != null && copies() == 0));
+                    Form1.HasInternectConnection = false;
+                    Assert.True(AsyncCopyTests.Pump(() => replay.IsCompleted));
+                }
+                Assert.Equal("H3 call the customer back", central().CommentLong);
             }
-            byte[] key = CryptoFns.MD5Hash("register-cache-key", Encoding.Default);
-            var aes = new AesManaged { Key = key, IV = key };
-            var restored = new PersistenceManager(false);
-            using (var ms = new MemoryStream(Convert.FromBase64String(content)))
-            using (var cs = new CryptoStream(ms, aes.CreateDecryptor(), CryptoStreamMode.Read))
-            using (var gs = new GZipStream(cs, CompressionMode.Decompress))
-                restored.RestoreEntitySet(gs, RestoreStrategy.Normal, true);
-            var back = Assert.Single(restored.GetEntities<DocComment>(System.Data.DataRowState.Added));
-            Assert.Equal("call the customer back", back.CommentLong);
-            Assert.Equal(77, back.SoHeaderId);
+            finally { Form1.HasInternectConnection = online; }
         }
     }
 }

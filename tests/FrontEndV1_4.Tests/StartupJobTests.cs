@@ -1,0 +1,186 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.Services;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using Model;
+using Xunit;
+using static FrontEndV1_4.Tests.AsyncCopyTests;
+
+namespace FrontEndV1_4.Tests
+{
+    // Form1's start-up, login and connection jobs, behind the licence check (see StoreFixture).
+    [Collection("store")]
+    public class StartupJobTests
+    {
+        private readonly StoreFixture store;
+        public StartupJobTests(StoreFixture store) { this.store = store; }
+
+        [Fact]
+        public void TheCentralManagersConnectOnlyWhenTheServerIsReachable()
+        {
+            bool online = Form1.HasInternectConnection;
+            try
+            {
+                using (var form = new Form1())
+                {
+                    Form1.HasInternectConnection = false;
+                    Call(form, "InitializePersistanceManager");
+                    Assert.False(Form1.mPersMgr.IsConnected);
+                    Form1.HasInternectConnection = true;
+                    Call(form, "InitializePersistanceManager");
+                    Assert.True(Form1.mPersMgr.IsConnected && Form1.remotePersMgr.IsConnected);
+                    Assert.NotNull(Form1.mPersMgr.GetEntities<Employee>(QueryStrategy.DataSourceOnly));
+                    Assert.False(Form1.localPersMgr.IsConnected);
+                }
+            }
+            finally { Form1.HasInternectConnection = online; }
+        }
+
+        // The local database is mounted when it answers with its company row, and the tables only it
+        // keeps (layaways, vouchers) are made again when missing.
+        [Fact]
+        public void TheLocalDatabaseIsMountedAndItsOwnTablesAreMade()
+        {
+            var local = store.Local();
+            if (local.GetEntities<CompanyInfo>(QueryStrategy.DataSourceOnly).Count == 0)
+            {
+                var company = local.CreateEntity<CompanyInfo>();
+                company.CompanyCode = StoreFixture.CompanyCode;
+                company.AddToManager();
+                Assert.True(local.SaveChanges().Ok);
+            }
+            SqlLocalDbService.RunScript_Local("DROP TABLE IF EXISTS LayawayTender");
+            bool filled = Settings.CompanySettings.Default.isDoneWithLocalDBFill, mounted = Form1.IsLocalDbMounted;
+            Settings.CompanySettings.Default.isDoneWithLocalDBFill = true;
+            Settings.TerminalSettings.Default.UseLocalDB = true;
+            try
+            {
+                using (var form = new Form1())
+                {
+                    Form1.IsLocalDbMounted = false;
+                    Form1.localPersMgr = new PersistenceManager(false, "Local", PersistenceServiceOption.Local);
+                    form.TryConnectToLocalDB(5);
+                    Call(form, "CheckManagedTables");
+                    Assert.True(Form1.IsLocalDbMounted && Form1.UseLocalDB);
+                }
+                foreach (var table in new[] { "LayawayDownpaymentCalculation", "LayawaySettings", "LayawayContract", "LayawayPayment", "LayawayInventory",
+                    "LayawayTender", "VoucherType", "VoucherDoc", "VoucherState", "VoucherAudit", "CustomerVoucherProvider" })
+                    Assert.True(SqlLocalDbService.CheckIfTableExists(table), table);
+            }
+            finally
+            {
+                Settings.CompanySettings.Default.isDoneWithLocalDBFill = filled;
+                Form1.IsLocalDbMounted = mounted;
+                Form1.UseLocalDB = false;
+            }
+        }
+
+        // The register answers a lost ping by leaving the central database for the filled local one,
+        // and a good ping brings it back.
+        [Fact]
+        public void ALostConnectionSwitchesToTheLocalDatabaseAndAGoodPingBringsTheCentreBack()
+        {
+            bool online = Form1.HasInternectConnection, filled = Settings.CompanySettings.Default.isDoneWithLocalDBFill, mounted = Form1.IsLocalDbMounted;
+            Form1.HasInternectConnection = true;
+            Form1.IsLocalDbMounted = true;
+            Form1.IsCurrentlyLoggedIn = false;
+            Settings.CompanySettings.Default.isDoneWithLocalDBFill = true;
+            Settings.TerminalSettings.Default.UseLocalDB = true;
+            try
+            {
+                using (var form = new Form1())
+                {
+                    Form1.mPersMgr = store.Central();
+                    Form1.remotePersMgr = Form1.mPersMgr;
+                    Form1.localPersMgr = store.Local();
+                    Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(true, null, false));
+                    Assert.True(Settings.TerminalSettings.Default.Connected);
+
+                    Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(false, null, false));
+                    Assert.False(Form1.mPersMgr.IsConnected);
+                    Assert.False(Settings.TerminalSettings.Default.Connected);
+                    Assert.True(Form1.UseLocalDB);
+                    Assert.Same(Form1.localPersMgr, cPersMgr.mPersMgr);
+
+                    Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(true, null, false));
+                    Assert.True(Form1.mPersMgr.IsConnected);
+                    Assert.True(Settings.TerminalSettings.Default.Connected);
+                    Assert.Same(Form1.mPersMgr, cPersMgr.mPersMgr);
+                }
+            }
+            finally
+            {
+                Form1.HasInternectConnection = online;
+                Form1.IsLocalDbMounted = mounted;
+                Form1.UseLocalDB = false;
+                Settings.CompanySettings.Default.isDoneWithLocalDBFill = filled;
+            }
+        }
+
+        [Fact]
+        public void AnEmployeeWhoMustChangeTheirPasswordSetsANewOneAtLogin()
+        {
+            var pm = store.Central();
+            var hire = pm.CreateEntity<Employee>();
+            pm.GenerateId(hire, EmployeeDataRow.EmployeeIdEntityColumn);
+            hire.CompanyCode = StoreFixture.CompanyCode;
+            hire.UserName = "H3-newhire";
+            hire.Password = cEmployee.EncryptPassword("first day");
+            hire.MustChangePassword = true;
+            hire.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            Form1.remotePersMgr = Form1.mPersMgr;
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var prompt = open as EmpForms.xChangePasswordPrompt;
+                    if (prompt == null) { if (open.Modal) open.Close(); continue; }
+                    foreach (var box in new[] { "textPassword1", "textPassword2" })
+                        ((TextEdit)typeof(EmpForms.xChangePasswordPrompt).GetField(box, Any).GetValue(prompt)).Text = "H3 own secret";
+                    typeof(EmpForms.xChangePasswordPrompt).GetMethod("buttonContinue_Click", Any).Invoke(prompt, new object[] { prompt, EventArgs.Empty });
+                }
+            };
+            using (var form = new Form1())
+            {
+                ((TextEdit)Field(form, "textUsername")).Text = "H3-newhire";
+                ((TextEdit)Field(form, "textPassword")).Text = "first day";
+                answer.Start();
+                Call(form, "buttonLogin_Click", form, EventArgs.Empty);
+                answer.Stop();
+                Assert.True(Form1.IsCurrentlyLoggedIn);
+                Form1.startLogout = true;
+                Call(form, "timerMain_Tick", form, EventArgs.Empty);
+            }
+            var changed = cEmployee.getUser_Single(store.Central(), "H3-newhire", cEmployee.EncryptPassword("H3 own secret"), StoreFixture.CompanyCode.ToString());
+            Assert.Equal(hire.EmployeeId, changed.EmployeeId);
+            Assert.False(changed.MustChangePassword);
+        }
+
+        // Quantity changes kept in the register's file are sent to the central stock when the timer
+        // finds the data server connected.
+        [Fact]
+        public void QueuedQuantityChangesAreSentToTheCentralStock()
+        {
+            cQtyUpdate.WriteQtyUpdateToFile(new RealTimeQtyUpdate { ItemNum = 931501, InvGroupId = 931, LocationId = "H3", ValueChange = 3, Source = "H3" });
+            using (var form = new Form1())
+            {
+                Form1.mPersMgr = store.Central();
+                typeof(Form1).GetField("qtyUpdates", Any).SetValue(form, cQtyUpdate.ReadQtyUpdateFromFile());
+                Call(form, "timerUpdateQtys_Tick", form, EventArgs.Empty);
+                Assert.Empty((System.Collections.IList)Field(form, "qtyUpdates"));
+            }
+            var q = new RdbQuery(typeof(InvStoreQuantity));
+            q.AddClause(InvStoreQuantityDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, 931501L);
+            Assert.Equal(3, Convert.ToInt32(store.Central().GetEntity<InvStoreQuantity>(q, QueryStrategy.DataSourceOnly).LocationOHQty));
+        }
+    }
+}
