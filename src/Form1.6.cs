@@ -55,8 +55,8 @@ namespace FrontEndV1_4 {
 					if (vDBUpgrade.Count > 0) {
 						string vViewKey = AppHelper.ChangeSettings.ViewKey();
 						try {
-							System.Data.OleDb.OleDbConnection vConn = new System.Data.OleDb.OleDbConnection(vViewKey);
-							System.Data.OleDb.OleDbCommand vCmd = null;
+							SqlServer.Client.SqlConnection vConn = new SqlServer.Client.SqlConnection(vViewKey);
+							SqlServer.Client.SqlCommand vCmd = null;
 
 							foreach (Model.DB_Upgrade vRow in vDBUpgrade) {
 								string vScript = vRow.UpgradeScript;

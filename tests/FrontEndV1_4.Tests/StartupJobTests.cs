@@ -182,5 +182,87 @@ namespace FrontEndV1_4.Tests
             q.AddClause(InvStoreQuantityDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, 931501L);
             Assert.Equal(3, Convert.ToInt32(store.Central().GetEntity<InvStoreQuantity>(q, QueryStrategy.DataSourceOnly).LocationOHQty));
         }
+        static T Boot<T>(PersistenceManager boot, Action<T> set) where T : Entity
+        {
+            var e = boot.CreateEntity<T>();
+            set(e);
+            e.AddToManager();
+            return e;
+        }
+
+        // The validation's bootstrap set (company, address, store, workstation, rights, tenders, schema
+        // upgrades) is brought into the central database at start: a missing address, store or right
+        // is added, a differing company, workstation or tender is updated, and the upgrade scripts
+        // run when the database is behind.
+        [Fact]
+        public void AtStartTheBootstrapSetUpgradesTheSchemaAndConfirmsTheCentralRecords()
+        {
+            var pm = store.Central();
+            var company = cCompanyInfo.getCurrent(pm).FirstOrDefault();
+            if (company == null)
+            {
+                company = pm.CreateEntity<CompanyInfo>();
+                company.CompanyCode = StoreFixture.CompanyCode;
+                company.AddToManager();
+            }
+            var wkst = Boot<CompanyLocation>(pm, w => { w.LocationId = "H3-WKST"; w.CompanyCode = StoreFixture.CompanyCode; w.Phone = "old"; });
+            Boot<Tenders>(pm, t => { t.Id = 931801; t.Tender = "H3 old"; });
+            Boot<TenderType>(pm, t => { t.Id = 93; t.TenderType = "H3 old"; t.CompanyCode = StoreFixture.CompanyCode; });
+            Assert.True(pm.SaveChanges().Ok);
+
+            var boot = new PersistenceManager(false);
+            Boot<CompanyInfo>(boot, c => { c.ItemArray = company.ItemArray; c.AllowMultiVendor = company.AllowMultiVendor != true; });
+            Boot<Addresses>(boot, a => { a.AddressId = 931601; a.CompanyCode = StoreFixture.CompanyCode; a.Address1 = "H3 1 Main St"; a.Address2 = ""; });
+            Boot<InvGroup>(boot, g => { g.InvGroupId = 931; g.AddressId = 931601; g.CompanyCode = StoreFixture.CompanyCode; g.DisplayName = "H3 Store"; });
+            Boot<CompanyLocation>(boot, w => { w.ItemArray = wkst.ItemArray; w.InvGroupId = 931; w.Phone = "555-0931"; });
+            Boot<SecurityRights>(boot, r => { r.RightsId = 931701; r.Name = "H3 - Open The Safe"; });
+            Boot<Tenders>(boot, t => { t.Id = 931801; t.Tender = "H3 Coupon"; });
+            Boot<TenderType>(boot, t => { t.Id = 93; t.TenderType = "H3 Voucher"; });
+            Boot<DB_Upgrade>(boot, u => { u.Id = 931901; u.UpgradeScript = "CREATE TABLE IF NOT EXISTS H3Upgraded (Id INT)"; });
+            foreach (Entity e in boot.GetEntities(System.Data.DataRowState.Added)) e.AcceptChanges();
+            var blob = new System.IO.MemoryStream();
+            boot.SaveEntitySet(blob, true);
+
+            var cs = Settings.CompanySettings.Default;
+            var app = Settings.AppSettings.Default;
+            string storeNum = cs.CurrentStoreNum, location = cCompany.LocationId;
+            long req = app.reqDBVersion;
+            bool lan = cs.isLAN, remote = IdeaBlade.Util.IdeaBladeConfig.Instance.Remoting.RemotePersistenceEnabled;
+            var was = Tuple.Create(cCompany.aCurrentCompany, cCompany.currentInvGroup, cCompany.currentWkst);
+            cs.CurrentStoreNum = "H3-WKST";
+            app.reqDBVersion = app.currDBVersion + 1;
+            cCompany.LocationId = null;
+            try
+            {
+                using (var form = new Form1())
+                {
+                    Form1.mPersMgr = store.Central();
+                    typeof(Form1).GetField("aMemArray", Any).SetValue(form, blob.ToArray());
+                    Assert.True((bool)Call(form, "ConnectToDataServer"));
+                    Assert.True(Form1.HasInternectConnection);
+                    Call(form, "ValidateDataServerInfo");
+                }
+                Assert.Equal("H3-WKST", cCompany.LocationId);
+            }
+            finally
+            {
+                cs.CurrentStoreNum = storeNum; cs.isLAN = lan; app.reqDBVersion = req;
+                IdeaBlade.Util.IdeaBladeConfig.Instance.Remoting.RemotePersistenceEnabled = remote;
+                cCompany.LocationId = location;
+                cCompany.aCurrentCompany = was.Item1; cCompany.currentInvGroup = was.Item2; cCompany.currentWkst = was.Item3;
+            }
+            var check = store.Central();
+            Assert.Equal("Exists", check.InvokeServerMethod(DB_Upgrade.CheckViewExists, "H3Upgraded"));
+            Assert.Equal(company.AllowMultiVendor != true, cCompanyInfo.getCurrent(check).Single().AllowMultiVendor);
+            Assert.Equal("H3 Store", cInvGroup.getSingle(check, 931).DisplayName);
+            var confirmed = cCompanyAddress.getSingle(check, "H3-WKST");
+            Assert.Equal("555-0931", confirmed.Phone);
+            var address = new RdbQuery(typeof(Addresses));
+            address.AddClause(AddressesDataRow.AddressIdEntityColumn, EntityQueryOp.EQ, confirmed.AddressId);
+            Assert.Equal("H3 1 Main St", check.GetEntity<Addresses>(address, QueryStrategy.DataSourceOnly).Address1);
+            Assert.Contains(check.GetEntities<SecurityRights>(QueryStrategy.DataSourceOnly), r => r.Name == "H3 - Open The Safe");
+            Assert.Contains(check.GetEntities<Tenders>(QueryStrategy.DataSourceOnly), t => t.Tender == "H3 Coupon");
+            Assert.Contains(cTenderType.getDefault(check, QueryStrategy.DataSourceOnly), t => t.TenderType == "H3 Voucher");
+        }
     }
 }
