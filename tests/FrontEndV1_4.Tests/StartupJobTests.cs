@@ -182,6 +182,37 @@ namespace FrontEndV1_4.Tests
             q.AddClause(InvStoreQuantityDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, 931501L);
             Assert.Equal(3, Convert.ToInt32(store.Central().GetEntity<InvStoreQuantity>(q, QueryStrategy.DataSourceOnly).LocationOHQty));
         }
+        // With SQL entity updates on, a save sends a modified purchase-order line as a change statement
+        // through the SQL queue (not the manager's save), which writes it centrally once it is running.
+        [Fact]
+        public void ASaveSendsModifiedLinesThroughTheSqlQueue()
+        {
+            var pm = store.Central();
+            var line = pm.CreateEntity<PODetail>();
+            pm.GenerateId(line, PODetailDataRow.IdEntityColumn);
+            line.LocationId = "H3";
+            line.Quantity = 2;
+            line.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            var byId = new RdbQuery(typeof(PODetail));
+            byId.AddClause(PODetailDataRow.IdEntityColumn, EntityQueryOp.EQ, line.Id);
+
+            bool was = Settings.TestSettings.Default.SqlEntityUpdate;
+            Settings.TestSettings.Default.SqlEntityUpdate = true;
+            try
+            {
+                Form1.mPersMgr = store.Central();
+                Form1.IsCurrentlyLoggedIn = false;
+                Form1.mPersMgr.GetEntity<PODetail>(byId, QueryStrategy.DataSourceOnly).Quantity = 5;
+                Common.cSqlQueue.PauseQueue();
+                cPersMgr.SaveChanges_base(true);
+                Assert.Equal(2L, store.Central().GetEntity<PODetail>(byId, QueryStrategy.DataSourceOnly).Quantity);
+                Common.cSqlQueue.UnpauseQueue();
+                Assert.True(Pump(() => store.Central().GetEntity<PODetail>(byId, QueryStrategy.DataSourceOnly).Quantity == 5));
+            }
+            finally { Settings.TestSettings.Default.SqlEntityUpdate = was; }
+        }
+
         static T Boot<T>(PersistenceManager boot, Action<T> set) where T : Entity
         {
             var e = boot.CreateEntity<T>();
