@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using Model;
+using FrontEndV1_4.Helper_Classes;
 using Xunit;
 
 namespace FrontEndV1_4.Tests
@@ -16,37 +18,67 @@ namespace FrontEndV1_4.Tests
         static object Field(Form1 f, string name) { return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f); }
         static void Call(Form1 f, string name) { typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty }); }
 
-        [Fact]
-        public void TheLoginButtonTakesAManagerToTheManagerMenuAndLogoutBackToLogin()
+        Form1 LoginForm(string user, string password)
         {
-            var pm = store.Central();
-            var manager = pm.CreateEntity<Employee>();
-            pm.GenerateId(manager, EmployeeDataRow.EmployeeIdEntityColumn);
-            manager.CompanyCode = StoreFixture.CompanyCode;
-            manager.UserName = "manager";
-            manager.Password = cEmployee.EncryptPassword("open sesame");
-            manager.IsSysadmin = true;
-            manager.AddToManager();
-            Assert.True(pm.SaveChanges().Ok);
-
             Form1.mPersMgr = store.Central();
             Form1.remotePersMgr = Form1.mPersMgr;
-            using (var form = new Form1())
-            {
-                ((TextEdit)Field(form, "textUsername")).Text = "manager";
-                ((TextEdit)Field(form, "textPassword")).Text = "open sesame";
-                Call(form, "buttonLogin_Click");
+            Form1.checkCashDrawer = Form1.drawerMustBeOpen = Form1.useSpeedMenu = false;
+            cCompany.currentWkst = store.Workstation;
+            cEmployee.currentUser = null;
+            var form = new Form1();
+            ((TextEdit)Field(form, "textUsername")).Text = user;
+            ((TextEdit)Field(form, "textPassword")).Text = password;
+            return form;
+        }
 
+        // The login button takes the employee to the screen their security group allows: the manager
+        // menu for the manager, the sales screen for the cashier; logging out returns to the login page.
+        [Theory]
+        [InlineData("fx-manager", "tabMainMenu")]
+        [InlineData("fx-cashier", "tabSalesScreen")]
+        public void TheLoginButtonOpensTheScreenTheEmployeesRightsAllowAndLogoutReturns(string user, string page)
+        {
+            using (var form = LoginForm(user, StoreFixture.Password))
+            {
+                Call(form, "buttonLogin_Click");
                 var tabs = (XtraTabControl)Field(form, "xtraTabControl1");
                 Assert.True(Form1.IsCurrentlyLoggedIn);
-                Assert.Equal(manager.EmployeeId, cEmployee.EmployeeId);
-                Assert.Same(Field(form, "tabMainMenu"), tabs.SelectedTabPage);
+                Assert.Equal(user == "fx-manager" ? store.Manager.EmployeeId : store.Cashier.EmployeeId, cEmployee.EmployeeId);
+                Assert.NotNull(Field(form, page));
+                Assert.Same(Field(form, page), tabs.SelectedTabPage);
 
                 Form1.startLogout = true;
                 Call(form, "timerMain_Tick");
                 Assert.False(Form1.IsCurrentlyLoggedIn);
                 Assert.Same(Field(form, "tabLogin"), tabs.SelectedTabPage);
             }
+            cCompany.currentWkst = null;
+        }
+
+        // A wrong password shows "Invalid Login" and leaves the register on the login page.
+        [Fact]
+        public void AWrongPasswordIsRefusedWithAMessageAndStaysOnTheLoginPage()
+        {
+            string shown = null;
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is Form1));
+                if (box == null) return;
+                shown = string.Join("|", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.GetValue(box)).OfType<string>());
+                box.Close();
+            };
+            using (var form = LoginForm("fx-manager", "open sesame!"))
+            {
+                Form1.IsCurrentlyLoggedIn = false;
+                closer.Start();
+                Call(form, "buttonLogin_Click");
+                closer.Stop();
+                Assert.Contains("Invalid Login", shown);
+                Assert.False(Form1.IsCurrentlyLoggedIn);
+                Assert.Same(Field(form, "tabLogin"), ((XtraTabControl)Field(form, "xtraTabControl1")).SelectedTabPage);
+            }
+            cCompany.currentWkst = null;
         }
     }
 }
