@@ -202,7 +202,8 @@ namespace IdeaBlade.Persistence
             }
         }
 
-        bool IsTemp(Entity e, string col) { HashSet<string> s; return tempIds.TryGetValue(e, out s) && s.Contains(col); }
+        // a generated id stays temporary until the program sets the key itself
+        bool IsTemp(Entity e, string col) { HashSet<string> s; return tempIds.TryGetValue(e, out s) && s.Contains(col) && Meta.Compare(e[col], 0) < 0; }
 
         public bool HasChanges() { lock (sync) return cache.HasChanges(); }
 
