@@ -2072,10 +2072,11 @@ LEFT JOIN `Vendor` v ON v.`VendorCode` = i.`VendorCode` AND v.`CompanyCode` = h.
 GO
 
 -- the first of pCount new ids for the name pTableName (1, 2, 3, ... a name)
-CREATE PROCEDURE IF NOT EXISTS `procNextIdGet`(IN pTableName VARCHAR(100), IN pCount INT)
+-- the first of pCount ids of a table, never below pMinId (the table's next free id)
+CREATE PROCEDURE IF NOT EXISTS `procNextIdGet`(IN pTableName VARCHAR(100), IN pCount INT, IN pMinId BIGINT)
 BEGIN
   INSERT IGNORE INTO `NextId` (`TableName`, `NextId`) VALUES (pTableName, 1);
-  UPDATE `NextId` SET `NextId` = LAST_INSERT_ID(`NextId`) + GREATEST(COALESCE(pCount, 1), 1) WHERE `TableName` = pTableName;
+  UPDATE `NextId` SET `NextId` = LAST_INSERT_ID(GREATEST(`NextId`, COALESCE(pMinId, 1))) + GREATEST(COALESCE(pCount, 1), 1) WHERE `TableName` = pTableName;
   SELECT LAST_INSERT_ID() AS `NextId`;
 END
 GO

@@ -799,8 +799,7 @@ namespace IdeaBlade.Persistence
                     var v = e[c.ColumnName];
                     if (!IsTemp(e, c.ColumnName) && v != DBNull.Value && !(c.IsAutoIdentity && Meta.Compare(v, 0) <= 0)) continue;
                     if (c.IsAutoIdentity) { identity = c; continue; }
-                    using (var cmd = Command(conn, tx, "SELECT COALESCE(MAX(" + SqlCtx.Q(c.ColumnName) + "), 0) + 1 FROM " + tn, null))
-                        Fixup(e, c, cmd.ExecuteScalar(), undo);
+                    Fixup(e, c, NextId(conn, tx, e, c.ColumnName), undo);
                 }
                 var ins = cols.Where(c => c != identity).ToList();
                 var sql = "INSERT INTO " + tn + " (" + string.Join(", ", ins.Select(c => SqlCtx.Q(c.ColumnName))) + ") VALUES (" + string.Join(", ", ins.Select(c => ctx.P(e[c.ColumnName]))) + ")";
@@ -855,24 +854,25 @@ namespace IdeaBlade.Persistence
             lock (sync)
             {
                 CheckConnected(PersistenceOperation.Save);
-                var next = new Dictionary<string, long>();
                 using (var conn = Open())
                     foreach (var kv in tempIds.ToList())
                         foreach (var colName in kv.Value.ToList())
-                        {
-                            var e = kv.Key;
-                            if (e.RowState != DataRowState.Added) continue;
-                            var col = Meta.Columns(e.GetType()).First(c => c.ColumnName == colName);
-                            if (col.IsAutoIdentity) continue;
-                            var key = e.GetType().Name + "." + colName;
-                            long id;
-                            if (!next.TryGetValue(key, out id))
-                                using (var cmd = Command(conn, null, "SELECT COALESCE(MAX(" + SqlCtx.Q(colName) + "), 0) FROM " + SqlCtx.Q(e.GetType().Name), null))
-                                    id = Math.Max(Convert.ToInt64(cmd.ExecuteScalar()), CachedRows(e.GetType()).Select(r => r[colName]).Where(v => v != DBNull.Value).Select(v => Convert.ToInt64(v)).DefaultIfEmpty(0).Max());
-                            next[key] = ++id;
-                            Fixup(e, col, id, new List<Action>());
-                        }
+                            if (kv.Key.RowState == DataRowState.Added && IsTemp(kv.Key, colName))
+                                Fixup(kv.Key, Meta.Columns(kv.Key.GetType()).First(c => c.ColumnName == colName), NextId(conn, null, kv.Key, colName), new List<Action>());
             }
+        }
+
+        // the next id of an entity's table from the database's procNextIdGet, above the ids the table and the cache hold
+        long NextId(DbConnection conn, DbTransaction tx, Entity e, string colName)
+        {
+            long floor, n;
+            using (var cmd = Command(conn, tx, "SELECT COALESCE(MAX(" + SqlCtx.Q(colName) + "), 0) + 1 FROM " + SqlCtx.Q(e.GetType().Name), null))
+                floor = Convert.ToInt64(cmd.ExecuteScalar());
+            foreach (var r in CachedRows(e.GetType()))
+                if (long.TryParse(Convert.ToString(r[colName]), out n)) floor = Math.Max(floor, n + 1);
+            var ctx = new SqlCtx();
+            using (var cmd = Command(conn, tx, "EXEC procNextIdGet " + ctx.P(e.GetType().Name) + ", " + ctx.P(1) + ", " + ctx.P(floor), ctx.Params))
+                return Convert.ToInt64(cmd.ExecuteScalar());
         }
 
         // MariaDB's key errors in the words of SQL Server, which the program's save repair looks for
