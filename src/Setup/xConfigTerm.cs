@@ -415,7 +415,7 @@ namespace FrontEndV1_4.Setup
             this.mReceiptPrinterHorzAdjust_SE.Value = PrintingSettings.Default.ReceiptPrinterHorzAdjust;
             this.checkEpsPrintItemized.Checked = PrintingSettings.Default.EpsPrintItemized;
 
-            string reportPrinterName = PrintingSettings.Default.ReportPrinterName;
+            string reportPrinterName = PrintingSettings.Default.mReportPrinterName;
             if (reportPrinterName != null)
             {
                 int i = this.mReportPrinterCB.Properties.Items.IndexOf(reportPrinterName);

@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
+using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.Settings;
+using FrontEndV1_4.Setup;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class SettingsTests
+    {
+        private readonly StoreFixture store;
+        public SettingsTests(StoreFixture store) { this.store = store; }
+
+        static ComboBoxEdit Combo(xConfigTerm f, string name) { return (ComboBoxEdit)typeof(xConfigTerm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
+
+        // The receipt and report printers chosen in terminal setup are saved to the settings file: a
+        // new settings object reads them, and the screen shows them again when reopened.
+        [Fact]
+        public void PrintersChosenInTerminalSetupAreReadBackFromTheSettingsFile()
+        {
+            var ps = PrintingSettings.Default;
+            string receipt = ps.ReceiptPrinterName, report = ps.mReportPrinterName, reportOld = ps.ReportPrinterName;
+            foreach (var p in new[] { "H1 Receipt", "H1 Report" }) Directory.CreateDirectory(Path.Combine(PrinterSpool.Folder, p));
+            try
+            {
+                using (var form = new xConfigTerm())
+                {
+                    form.LoadPrintingSettings();
+                    Combo(form, "mReceiptPrinterCB").Text = "H1 Receipt";
+                    Combo(form, "mReportPrinterCB").Text = "H1 Report";
+                    form.SavePrintingSettings();
+                }
+                var fresh = new PrintingSettings();
+                Assert.Equal("H1 Receipt", fresh.ReceiptPrinterName);
+                Assert.Equal("H1 Report", fresh.mReportPrinterName);
+                using (var form = new xConfigTerm())
+                {
+                    form.LoadPrintingSettings();
+                    Assert.Equal("H1 Receipt", Combo(form, "mReceiptPrinterCB").Text);
+                    Assert.Equal("H1 Report", Combo(form, "mReportPrinterCB").Text);
+                }
+            }
+            finally
+            {
+                ps.ReceiptPrinterName = receipt; ps.mReportPrinterName = report; ps.ReportPrinterName = reportOld;
+                ps.Save();
+            }
+        }
+
+        // Terminal setup opens only for an employee whose security group grants the right to change
+        // terminal settings (the manager), not for the cashier.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TerminalSetupOpensOnlyForAnEmployeeWithTheRight(bool manager)
+        {
+            Form1.mPersMgr = store.Central();
+            cEmployee.currentUser = manager ? store.Manager : store.Cashier;
+            cCompany.currentWkst = store.Workstation;
+            cRole.getCurrent();
+            bool opened = false;
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<xConfigTerm>().FirstOrDefault();
+                if (f != null) { opened = true; f.Close(); }
+            };
+            closer.Start();
+            try { xConfigTerm.ShowForm(); }
+            finally { closer.Stop(); cCompany.currentWkst = null; cEmployee.currentUser = null; cEmployee.secRights = null; }
+            Assert.Equal(manager, opened);
+        }
+    }
+}
