@@ -2071,7 +2071,6 @@ LEFT JOIN `Inventory` i ON i.`ItemNum` = d.`ItemNum`
 LEFT JOIN `Vendor` v ON v.`VendorCode` = i.`VendorCode` AND v.`CompanyCode` = h.`CompanyCode`;
 GO
 
--- the first of pCount new ids for the name pTableName (1, 2, 3, ... a name)
 -- the first of pCount ids of a table, never below pMinId (the table's next free id)
 CREATE PROCEDURE IF NOT EXISTS `procNextIdGet`(IN pTableName VARCHAR(100), IN pCount INT, IN pMinId BIGINT)
 BEGIN
