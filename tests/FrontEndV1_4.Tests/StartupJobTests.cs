@@ -34,7 +34,7 @@ namespace FrontEndV1_4.Tests
                     Form1.HasInternectConnection = true;
                     Call(form, "InitializePersistanceManager");
                     Assert.True(Form1.mPersMgr.IsConnected && Form1.remotePersMgr.IsConnected);
-                    Assert.NotNull(Form1.mPersMgr.GetEntities<Employee>(QueryStrategy.DataSourceOnly));
+                    Assert.Contains(Form1.mPersMgr.GetEntities<Employee>(QueryStrategy.DataSourceOnly), e => e.UserName == store.Manager.UserName);
                     Assert.False(Form1.localPersMgr.IsConnected);
                 }
             }
