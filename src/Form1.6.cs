@@ -203,7 +203,7 @@ namespace FrontEndV1_4 {
 					} else {
 						string vValidationKeyHO = vWkst[0].ValidationKeyHO;
 						mPersMgr.ImportEntities(vWkst, MergeStrategy.PreserveChanges);
-						
+						vwkst = mPersMgr.GetEntity<Model.CompanyLocation>(vQuery, QueryStrategy.CacheOnly);
 						try {
 							if ((vwkst).RowState == DataRowState.Modified) {
 								Helper_Classes.cDebug.log(true, "New Workstation record identified. Setting RowState to Added.");
@@ -212,7 +212,7 @@ namespace FrontEndV1_4 {
 								vwkst.ValidationKeyHO = vValidationKeyHO;
 							} else if (vwkst.RowState == DataRowState.Unchanged) {
 								Helper_Classes.cDebug.log(true, "New Workstation record identified. Setting RowState to Added.");
-								vwkst.SetModified();
+								vwkst.SetAdded();
 							}
 							vwkst.AddressId = vAddressId;
 							if (mPersMgr.IsConnected) {

@@ -30,6 +30,9 @@ namespace IdeaBlade.Persistence
             PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(column.ColumnName));
         }
 
+        // Marking an entity as added keeps its current values, whatever its state was.
+        public new void SetAdded() { if (RowState == DataRowState.Modified) AcceptChanges(); base.SetAdded(); }
+
         public PersistenceManager PersistenceManager { get { return (Table as EntityTable)?.Manager; } }
         public bool IsNullEntity { get { return isNull; } }
 

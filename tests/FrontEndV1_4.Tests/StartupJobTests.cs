@@ -224,9 +224,11 @@ namespace FrontEndV1_4.Tests
         // The validation's bootstrap set (company, address, store, workstation, rights, tenders, schema
         // upgrades) is brought into the central database at start: a missing address, store or right
         // is added, a differing company, workstation or tender is updated, and the upgrade scripts
-        // run when the database is behind.
-        [Fact]
-        public void AtStartTheBootstrapSetUpgradesTheSchemaAndConfirmsTheCentralRecords()
+        // run when the database is behind. A workstation that the centre doesn't know is added.
+        [Theory]
+        [InlineData("H3-WKST", true)]
+        [InlineData("H3-WKST2", false)]
+        public void AtStartTheBootstrapSetUpgradesTheSchemaAndConfirmsTheCentralRecords(string wkstId, bool known)
         {
             var pm = store.Central();
             var company = cCompanyInfo.getCurrent(pm).FirstOrDefault();
@@ -236,10 +238,13 @@ namespace FrontEndV1_4.Tests
                 company.CompanyCode = StoreFixture.CompanyCode;
                 company.AddToManager();
             }
-            var wkst = Boot<CompanyLocation>(pm, w => { w.LocationId = "H3-WKST"; w.CompanyCode = StoreFixture.CompanyCode; w.Phone = "old"; });
-            Boot<Tenders>(pm, t => { t.Id = 931801; t.Tender = "H3 old"; });
-            Boot<TenderType>(pm, t => { t.Id = 93; t.TenderType = "H3 old"; t.CompanyCode = StoreFixture.CompanyCode; });
-            Assert.True(pm.SaveChanges().Ok);
+            var wkst = Boot<CompanyLocation>(known ? pm : new PersistenceManager(false), w => { w.LocationId = wkstId; w.CompanyCode = StoreFixture.CompanyCode; w.Phone = "old"; });
+            if (known)
+            {
+                Boot<Tenders>(pm, t => { t.Id = 931801; t.Tender = "H3 old"; });
+                Boot<TenderType>(pm, t => { t.Id = 93; t.TenderType = "H3 old"; t.CompanyCode = StoreFixture.CompanyCode; });
+                Assert.True(pm.SaveChanges().Ok);
+            }
 
             var boot = new PersistenceManager(false);
             Boot<CompanyInfo>(boot, c => { c.ItemArray = company.ItemArray; c.AllowMultiVendor = company.AllowMultiVendor != true; });
@@ -248,6 +253,7 @@ namespace FrontEndV1_4.Tests
             Boot<CompanyLocation>(boot, w => { w.ItemArray = wkst.ItemArray; w.InvGroupId = 931; w.Phone = "555-0931"; });
             Boot<SecurityRights>(boot, r => { r.RightsId = 931701; r.Name = "H3 - Open The Safe"; });
             Boot<Tenders>(boot, t => { t.Id = 931801; t.Tender = "H3 Coupon"; });
+            Boot<Tenders>(boot, t => { t.Id = 931802; t.Tender = "H3 New Tender"; });
             Boot<TenderType>(boot, t => { t.Id = 93; t.TenderType = "H3 Voucher"; });
             Boot<DB_Upgrade>(boot, u => { u.Id = 931901; u.UpgradeScript = "CREATE TABLE IF NOT EXISTS H3Upgraded (Id INT)"; });
             foreach (Entity e in boot.GetEntities(System.Data.DataRowState.Added)) e.AcceptChanges();
@@ -258,9 +264,10 @@ namespace FrontEndV1_4.Tests
             var app = Settings.AppSettings.Default;
             string storeNum = cs.CurrentStoreNum, location = cCompany.LocationId;
             long req = app.reqDBVersion;
+            long group = cs.InvGroupId;
             bool lan = cs.isLAN, remote = IdeaBlade.Util.IdeaBladeConfig.Instance.Remoting.RemotePersistenceEnabled;
             var was = Tuple.Create(cCompany.aCurrentCompany, cCompany.currentInvGroup, cCompany.currentWkst);
-            cs.CurrentStoreNum = "H3-WKST";
+            cs.CurrentStoreNum = wkstId;
             app.reqDBVersion = app.currDBVersion + 1;
             cCompany.LocationId = null;
             try
@@ -273,11 +280,11 @@ namespace FrontEndV1_4.Tests
                     Assert.True(Form1.HasInternectConnection);
                     Call(form, "ValidateDataServerInfo");
                 }
-                Assert.Equal("H3-WKST", cCompany.LocationId);
+                if (known) Assert.Equal(wkstId, cCompany.LocationId);
             }
             finally
             {
-                cs.CurrentStoreNum = storeNum; cs.isLAN = lan; app.reqDBVersion = req;
+                cs.CurrentStoreNum = storeNum; cs.isLAN = lan; app.reqDBVersion = req; cs.InvGroupId = group;
                 IdeaBlade.Util.IdeaBladeConfig.Instance.Remoting.RemotePersistenceEnabled = remote;
                 cCompany.LocationId = location;
                 cCompany.aCurrentCompany = was.Item1; cCompany.currentInvGroup = was.Item2; cCompany.currentWkst = was.Item3;
@@ -286,13 +293,14 @@ namespace FrontEndV1_4.Tests
             Assert.Equal("Exists", check.InvokeServerMethod(DB_Upgrade.CheckViewExists, "H3Upgraded"));
             Assert.Equal(company.AllowMultiVendor != true, cCompanyInfo.getCurrent(check).Single().AllowMultiVendor);
             Assert.Equal("H3 Store", cInvGroup.getSingle(check, 931).DisplayName);
-            var confirmed = cCompanyAddress.getSingle(check, "H3-WKST");
+            var confirmed = cCompanyAddress.getSingle(check, wkstId);
             Assert.Equal("555-0931", confirmed.Phone);
             var address = new RdbQuery(typeof(Addresses));
             address.AddClause(AddressesDataRow.AddressIdEntityColumn, EntityQueryOp.EQ, confirmed.AddressId);
             Assert.Equal("H3 1 Main St", check.GetEntity<Addresses>(address, QueryStrategy.DataSourceOnly).Address1);
             Assert.Contains(check.GetEntities<SecurityRights>(QueryStrategy.DataSourceOnly), r => r.Name == "H3 - Open The Safe");
             Assert.Contains(check.GetEntities<Tenders>(QueryStrategy.DataSourceOnly), t => t.Tender == "H3 Coupon");
+            Assert.Contains(check.GetEntities<Tenders>(QueryStrategy.DataSourceOnly), t => t.Tender == "H3 New Tender");
             Assert.Contains(cTenderType.getDefault(check, QueryStrategy.DataSourceOnly), t => t.TenderType == "H3 Voucher");
         }
     }
