@@ -167,6 +167,7 @@ namespace FrontEndV1_4.Setup
                 {
                     lRR = Model.RoleRights.Create( FrontEndV1_4.Form1.mPersMgr , mRole.Id , lItem.RightId.ToInt64() );
                     mRoleRights.Add( lRR );
+                    lRR.Authorized = lItem.isEnabled;
                 }
                 else
                 {
