@@ -283,6 +283,8 @@ namespace FrontEndV1_4.Services
             if (voucherState != null)
             {
                 audit.VoucherState_Guid = voucherState.Guid;
+                audit.CompanyCode = cCompany.CompanyCode;
+                audit.VoucherDoc_Guid = selectedVoucherDoc.Guid;
                 audit.ItemsPurchased = items;
                 audit.RedeemedValue = 0M;
                 audit.TransactionNotes = transactionNotes;
