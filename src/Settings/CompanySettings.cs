@@ -63,6 +63,8 @@ namespace FrontEndV1_4.Settings
     {
         public static SettingsAWSS3 Default { get; } = (SettingsAWSS3)Synchronized(new SettingsAWSS3());
         [UserScopedSetting, DefaultSettingValue("")] public string S3BucketName { get => (string)this["S3BucketName"]; set => this["S3BucketName"] = value; }
+        // the S3 endpoint the images go to: empty for Amazon's own, else an S3-compatible server (path-style addresses)
+        [UserScopedSetting, DefaultSettingValue("")] public string S3ServiceUrl { get => (string)this["S3ServiceUrl"]; set => this["S3ServiceUrl"] = value; }
     }
 
     public sealed partial class EmailSettings : SettingsFile

@@ -32,6 +32,8 @@ namespace FrontEndV1_4.Services.S3
         private void login()
         {
             client = new AmazonS3Client(accessKey, secretKey, region);
+            if (Settings.SettingsAWSS3.Default.S3ServiceUrl != "")
+                client = new AmazonS3Client(accessKey, secretKey, new AmazonS3Config { ServiceURL = Settings.SettingsAWSS3.Default.S3ServiceUrl, ForcePathStyle = true, AuthenticationRegion = region.SystemName });
         }
 
         public List<S3Object> getItems(string strPrefix = "")
