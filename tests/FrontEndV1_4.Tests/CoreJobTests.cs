@@ -138,6 +138,73 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(0L, ts.DefaultDocType);
         }
     
+        // The pick lists offer the company's departments, categories, active vendors and items, and
+        // each finds one record by its name or number.
+        [Fact]
+        public void TheLookupServicesListAndFindTheCompanysRecords()
+        {
+            var pm = store.Central();
+            var dept = pm.CreateEntity<Departments>();
+            pm.GenerateId(dept, DepartmentsDataRow.DepartmentCodeEntityColumn);
+            dept.CompanyCode = StoreFixture.CompanyCode;
+            dept.DepartmentName = "H4 Hardware";
+            dept.AddToManager();
+            var cat = pm.CreateEntity<Categories>();
+            pm.GenerateId(cat, CategoriesDataRow.CategoryCodeEntityColumn);
+            cat.CompanyCode = StoreFixture.CompanyCode;
+            cat.CategoryName = "H4 Hammers";
+            cat.AddToManager();
+            foreach (var name in new[] { "H4 Tools Inc", "H4 Old Supply" })
+            {
+                var v = pm.CreateEntity<Vendor>();
+                pm.GenerateId(v, VendorDataRow.IdEntityColumn);
+                v.CompanyCode = StoreFixture.CompanyCode;
+                v.VendorCode = name.Substring(3, 3).ToUpper();
+                v.Company = name;
+                v.Inactive = name.Contains("Old");
+                v.AddToManager();
+            }
+            var item = pm.CreateEntity<Inventory>();
+            pm.GenerateId(item, InventoryDataRow.ItemNumEntityColumn);
+            item.CompanyCode = StoreFixture.CompanyCode;
+            item.Sku = "H4-HAM";
+            item.Price = 12.5m;
+            item.Inactive = false;
+            item.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            Form1.HasInternectConnection = true;
+            bool wasConnected = Settings.TerminalSettings.Default.Connected;
+            Settings.TerminalSettings.Default.Connected = true;
+            try
+            {
+                Assert.Contains(VendorManagementService.GetVendors(), v => v.Company == "H4 Tools Inc");
+                Assert.DoesNotContain(VendorManagementService.GetVendors(), v => v.Company == "H4 Old Supply");
+            }
+            finally { Settings.TerminalSettings.Default.Connected = wasConnected; }
+            Assert.Contains(DepartmentManagementService.GetDepartments(), d => d.DepartmentName == "H4 Hardware");
+            Assert.Equal(dept.DepartmentCode, DepartmentManagementService.GetDepartmentLookupLookupByDescription(pm, StoreFixture.CompanyCode, "H4 Hardware").DepartmentCode);
+            Assert.Contains(CategoryManagementService.GetCategories(), c => c.CategoryCode == cat.CategoryCode);
+            Assert.Equal(cat.CategoryCode, CategoryManagementService.GetDepartmentLookupLookupByDescription(pm, StoreFixture.CompanyCode, "H4 Ham").CategoryCode);
+            Assert.Equal("TOO", VendorManagementService.GetVendorLookupLookupByCompany(pm, StoreFixture.CompanyCode, "H4 Too").VendorCode);
+            var found = InventoryLookupService.GetInventoryLookupByItemNum(pm, StoreFixture.CompanyCode, item.ItemNum);
+            Assert.Equal("H4-HAM", found.Sku);
+            Assert.Equal(12.5m, found.Price);
+            Assert.Contains(InventoryLookupService.GetInventoryLookupsByCompany(pm, StoreFixture.CompanyCode), i => i.ItemNum == item.ItemNum);
+        }
+
+        // A company's layaway interest rate is the one it saved last; a company with none has none.
+        [Fact]
+        public void TheLayawayInterestRateIsTheCompanysLastSavedOne()
+        {
+            const long company = 4404;
+            Assert.True(CompanyInterestRateService.InsertCompanyInterestRate(company, 2.5m));
+            Assert.True(CompanyInterestRateService.InsertCompanyInterestRate(company, 3.75m));
+            Assert.Equal(3.75m, CompanyInterestRateService.GetInterestRate(store.Central(), company).LayawayInterestRate);
+            Assert.Null(CompanyInterestRateService.GetInterestRate(store.Central(), company + 1));
+        }
+
         // A card sale at a register set up with no card processor is approved for the sale amount.
         [Fact]
         public void ACardSaleWithNoProcessorIsApprovedForItsAmount()
