@@ -66,7 +66,10 @@ namespace FrontEndV1_4.Technician
         private static bool CopyTable<T>() where T : Entity
         {
             bool hasCompanyCode = typeof(T).GetField("CompanyCodeEntityColumn", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy) != null;
-            return cVerifyDatabase.SaveDataToLocal(cVerifyDatabase.GetRemoteData<T>(100, hasCompanyCode));
+            EntityList<T> rows = cVerifyDatabase.GetRemoteData<T>(100, hasCompanyCode);
+            // fetched rows are unchanged: as added ones they are inserted (cVerifyDatabase repairs a row the local database already has)
+            foreach (T row in rows) row.SetAdded();
+            return cVerifyDatabase.SaveDataToLocal(rows);
         }
     }
 }

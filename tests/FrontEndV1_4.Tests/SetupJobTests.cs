@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Setup;
+using FrontEndV1_4.Technician;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Model;
@@ -20,6 +23,22 @@ namespace FrontEndV1_4.Tests
 
         static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
         static void Call(object o, string name) { o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty }); }
+
+        // Closes the modal form of type T when it shows, after handing it to look.
+        static Timer WhenShown<T>(Action<T> look) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null) return;
+                timer.Stop();
+                look(f);
+                f.Close();
+            };
+            timer.Start();
+            return timer;
+        }
 
         // A security group made in the editor keeps the right ticked there (and not the others of its
         // category) under its saved id, and that right opens the manager menu's tile for its members.
@@ -83,6 +102,63 @@ namespace FrontEndV1_4.Tests
             }
             cEmployee.currentUser = null;
             cEmployee.secRights = null;
+        }
+    
+
+        // Lines the program logs are read back by the log viewer that the file picker opens, each
+        // with its text and source, and one entry's detail shows its fields.
+        [Fact]
+        public void TheLogViewerListsTheLinesTheProgramLogged()
+        {
+            var folderField = typeof(cFolder).GetField("mDataFolder", BindingFlags.NonPublic | BindingFlags.Static);
+            object wasFolder = folderField.GetValue(null);
+            string dir = Path.Combine(Path.GetTempPath(), "h4-logs-" + Guid.NewGuid().ToString("N"));
+            folderField.SetValue(null, dir);
+            var entries = new List<logEntry>();
+            try
+            {
+                cDebug.log(true, "H4 first line");
+                cDebug.log(true, "H4 second <line> & more");
+                using (WhenShown<xDebugLogView>(v => entries.AddRange(((System.Collections.IList)((DevExpress.XtraGrid.GridControl)Field(v, "gridLog")).DataSource)
+                    .Cast<object>().Select(r => (logEntry)r.GetType().GetField("Entry").GetValue(r)))))
+                using (var pick = new xDebugLogSelect())
+                {
+                    ((TextEdit)Field(pick, "mFileToImport_TE")).Text = Path.Combine(cDebug.LogFolder, "Debuglog_1.xml");
+                    Call(pick, "mContinueButton_Click");
+                }
+            }
+            finally { folderField.SetValue(null, wasFolder); Directory.Delete(dir, true); }
+            Assert.Equal(new[] { "H4 first line", "H4 second <line> & more" }, entries.Select(e => e.Value));
+            Assert.Contains("TheLogViewerListsTheLinesTheProgramLogged", entries[0].source);
+            using (var detail = new xDebugLogDetail(entries[1]))
+            {
+                Call(detail, "xDebugLogDetail_Load");
+                Assert.Contains("Value= H4 second <line> & more", ((MemoEdit)Field(detail, "memoEntryDetails")).Text);
+            }
+        }
+
+        // The technician's toolkit copies a central table of the company into the local database.
+        [Fact]
+        public void TheTechsToolkitCopiesATableIntoTheLocalDatabase()
+        {
+            var pm = store.Central();
+            var dept = pm.CreateEntity<Departments>();
+            pm.GenerateId(dept, DepartmentsDataRow.DepartmentCodeEntityColumn);
+            dept.CompanyCode = StoreFixture.CompanyCode;
+            dept.DepartmentName = "H4 Toolkit Dept";
+            dept.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            Form1.localPersMgr = store.Local();
+            using (var kit = new xTechsToolkit())
+            {
+                ((ComboBoxEdit)Field(kit, "comboTable")).Text = "Departments";
+                Call(kit, "buttonCopyTable_Click");
+                Assert.Equal("Departments: copied", ((LabelControl)Field(kit, "labelStatus")).Text);
+            }
+            var q = new RdbQuery(typeof(Departments));
+            q.AddClause(DepartmentsDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, dept.DepartmentCode);
+            Assert.Equal("H4 Toolkit Dept", store.Local().GetEntity<Departments>(q).DepartmentName);
         }
     }
 }
