@@ -677,6 +677,8 @@ namespace FrontEndV1_4.Helper_Classes
             var avgSaveTimes = new List<TimeSpan>();
             allToBeSaved.ReplaceRange(passedEntities);
             var totalCount = allToBeSaved.Count;
+            // the rows switched to Added below; afterwards they are unchanged again in their own manager
+            List<Entity> switched = new List<Entity>();
 
             Type tableType = null;
 
@@ -706,6 +708,7 @@ namespace FrontEndV1_4.Helper_Classes
                     }
 
                     entity.SetAdded();
+                    switched.Add(entity);
                 }
 
                 batchCounter++;
@@ -737,6 +740,8 @@ namespace FrontEndV1_4.Helper_Classes
                 batch.Clear();
                 batchCounter = 0;
             }
+
+            foreach (Entity entity in switched) if (entity.RowState == DataRowState.Added) entity.AcceptChanges();
 
             long timespanSum = default(long);
             if (avgSaveTimes.Count > 0)

@@ -160,5 +160,64 @@ namespace FrontEndV1_4.Tests
             q.AddClause(DepartmentsDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, dept.DepartmentCode);
             Assert.Equal("H4 Toolkit Dept", store.Local().GetEntity<Departments>(q).DepartmentName);
         }
+    
+
+        // An employee clocks in at the register's location (one open shift, their current location
+        // set) and out again (the same shift closed); without the right only they are listed.
+        [Fact]
+        public void AnEmployeeClocksInAndOutAtTheRegister()
+        {
+            var pm = store.Central();
+            var right = pm.CreateEntity<SecurityRights>();
+            pm.GenerateId(right, SecurityRightsDataRow.RightsIdEntityColumn);
+            right.Name = "FrontEnd - TimeClock - Clock In Other Users";
+            right.AddToManager();
+            var clerk = pm.CreateEntity<Employee>();
+            pm.GenerateId(clerk, EmployeeDataRow.EmployeeIdEntityColumn);
+            clerk.CompanyCode = StoreFixture.CompanyCode;
+            clerk.UserName = "H4 clocker";
+            clerk.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            cSecRights.Reload();
+            cEmployee.currentUser = clerk;
+            cEmployee.EmployeeId = clerk.EmployeeId;
+            cEmployee.secRights = new List<string>();
+            cCompany.currentWkst = Form1.mPersMgr.CreateEntity<CompanyLocation>();
+            cCompany.currentWkst.LocationId = "H4-TC";
+            var q = new RdbQuery(typeof(TimeClock));
+            q.AddClause(TimeClockDataRow.EmployeeIdEntityColumn, EntityQueryOp.EQ, clerk.EmployeeId);
+            try
+            {
+                using (var form = new EmpForms.xTimeClock())
+                {
+                    form.GetType().GetMethod("LoadData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    Call(form, "xTimeClock_Load");
+                    Assert.False(((LookUpEdit)Field(form, "lookupEmployee")).Enabled);
+                    var clockIn = (SimpleButton)Field(form, "buttonClockIn");
+                    var clockOut = (SimpleButton)Field(form, "buttonClockOut");
+                    Assert.True(clockIn.Enabled && !clockOut.Enabled);
+
+                    Call(form, "buttonClockIn_Click");
+                    Assert.True(!clockIn.Enabled && clockOut.Enabled);
+                    var open = store.Central().GetEntities<TimeClock>(q).Single();
+                    Assert.Equal("H4-TC", open.LocationId);
+                    Assert.Null(open.CheckOut);
+                    Assert.Equal("H4-TC", cEmployee.getUser_Single(clerk.EmployeeId).CurrentLocationId);
+
+                    Call(form, "buttonClockOut_Click");
+                    Assert.True(clockIn.Enabled && !clockOut.Enabled);
+                    Assert.NotNull(store.Central().GetEntities<TimeClock>(q).Single().CheckOut);
+                }
+            }
+            finally
+            {
+                cEmployee.currentUser = null;
+                cEmployee.EmployeeId = null;
+                cEmployee.secRights = null;
+                cCompany.currentWkst = null;
+            }
+        }
     }
 }
