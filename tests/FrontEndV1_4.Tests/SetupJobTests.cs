@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.Filters;
 using FrontEndV1_4.Setup;
 using FrontEndV1_4.Technician;
 using IdeaBlade.Persistence;
@@ -24,13 +25,13 @@ namespace FrontEndV1_4.Tests
         static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
         static void Call(object o, string name) { o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty }); }
 
-        // Closes the modal form of type T when it shows, after handing it to look.
-        static Timer WhenShown<T>(Action<T> look) where T : Form
+        // Closes the modal form of type T (that match picks) when it shows, after handing it to look.
+        static Timer WhenShown<T>(Action<T> look, Func<T, bool> match = null) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(match ?? (x => true));
                 if (f == null) return;
                 timer.Stop();
                 look(f);
@@ -218,6 +219,80 @@ namespace FrontEndV1_4.Tests
                 cEmployee.secRights = null;
                 cCompany.currentWkst = null;
             }
+        }
+    
+
+        // The loyalty dialog makes an account with the lookup id and descriptions typed in; an id that
+        // already has an account is refused with a message and no second account.
+        [Fact]
+        public void ALoyaltyAccountIsCreatedOnlyForANewLookupId()
+        {
+            Form1.mPersMgr = store.Central();
+            Loyalty made;
+            using (WhenShown<LoyaltyForms.xLoyaltyCreate>(f =>
+            {
+                ((TextEdit)Field(f, "textLookupId")).Text = "H4-LOY-1";
+                ((TextEdit)Field(f, "textDescription01")).Text = "H4 gold";
+                Call(f, "buttonSave_Click");
+            }))
+                made = LoyaltyForms.xLoyaltyCreate.ShowForm();
+            Assert.Equal("H4-LOY-1", made.LookupId);
+            Assert.Equal("H4 gold", made.Description01);
+            Assert.Equal(StoreFixture.CompanyCode, made.CompanyCode);
+            Assert.True(Form1.mPersMgr.SaveChanges().Ok);
+
+            bool refused = false;
+            Form1.mPersMgr = store.Central();
+            using (var again = new LoyaltyForms.xLoyaltyCreate())
+            using (WhenShown<Form>(m => refused = true, m => m.GetType().Name.Contains("MessageBox")))
+            {
+                ((TextEdit)Field(again, "textLookupId")).Text = "H4-LOY-1";
+                Call(again, "buttonSave_Click");
+            }
+            Assert.True(refused);
+            var q = new RdbQuery(typeof(Loyalty));
+            q.AddClause(LoyaltyDataRow.LookupIdEntityColumn, EntityQueryOp.EQ, "H4-LOY-1");
+            Assert.Single(store.Central().GetEntities<Loyalty>(q));
+        }
+    
+
+        // The date and department filter hands back the dates chosen, the departments left ticked
+        // (all start ticked) and the top-seller count it offers.
+        [Fact]
+        public void TheDateAndDepartmentFilterReturnsTheChosenDatesAndDepartments()
+        {
+            var pm = store.Central();
+            Departments tools = null;
+            foreach (var name in new[] { "H4 Filter Paint", "H4 Filter Tools" })
+            {
+                var d = tools = pm.CreateEntity<Departments>();
+                pm.GenerateId(d, DepartmentsDataRow.DepartmentCodeEntityColumn);
+                d.CompanyCode = StoreFixture.CompanyCode;
+                d.DepartmentName = name;
+                d.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            int allTicked = 0;
+            cTopSellersFilter filter;
+            using (WhenShown<xFilterDateDept>(f =>
+            {
+                ((DateEdit)Field(f, "dateEditStart")).DateTime = new DateTime(2026, 3, 1);
+                ((DateEdit)Field(f, "dateEditEnd")).DateTime = new DateTime(2026, 3, 31);
+                var depts = (IdeaBlade.Persistence.EntityList<Departments>)Field(f, "mDepartment");
+                allTicked = depts.Count(d => d.isSelected);
+                Call(f, "buttonSelectNone_Click");
+                depts.First(d => d.DepartmentName == "H4 Filter Tools").isSelected = true;
+                Call(f, "buttonContinue_Click");
+            }))
+                filter = xFilterDateDept.ShowForm(true);
+            Assert.True(filter.isContinue);
+            Assert.True(allTicked >= 2);
+            Assert.Equal(new DateTime(2026, 3, 1), filter.dateStart);
+            Assert.Equal(new DateTime(2026, 3, 31, 23, 59, 59), filter.dateEnd_get);
+            Assert.Equal(new long?[] { tools.DepartmentCode }, filter.DepartmentCodes);
+            Assert.True(filter.UseTopSellers);
+            Assert.Equal(Settings.FilterSettings.Default.ShowTopCountDefault, filter.TopItemsToShow);
         }
     }
 }
