@@ -294,5 +294,73 @@ namespace FrontEndV1_4.Tests
             Assert.True(filter.UseTopSellers);
             Assert.Equal(Settings.FilterSettings.Default.ShowTopCountDefault, filter.TopItemsToShow);
         }
+    
+
+        // Terminal setup opens only for an employee with its right; there the debug switches, drawer
+        // codes and "drawer must be open at day begin" (kept on the workstation's record) are saved.
+        [Fact]
+        public void TerminalSetupOpensWithItsRightAndSavesTheRegistersChoices()
+        {
+            var pm = store.Central();
+            var right = pm.CreateEntity<SecurityRights>();
+            pm.GenerateId(right, SecurityRightsDataRow.RightsIdEntityColumn);
+            right.Name = "FrontEnd - Setup - Change Terminal Settings";
+            right.AddToManager();
+            var wkst = pm.CreateEntity<CompanyLocation>();
+            wkst.LocationId = "H4-CT";
+            wkst.CompanyCode = StoreFixture.CompanyCode;
+            wkst.DrawerMustBeOpen = false;
+            wkst.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            var debug = Settings.DebugSettings.Default;
+            var printing = Settings.PrintingSettings.Default;
+            bool wasZout = debug.Zout;
+            string wasCode = printing.DrawerCodeP1, wasReportPrinter = printing.ReportPrinterName, wasReportLayout = printing.ReportLayout, wasSkin = Settings.AppSettings.Default.AppSkin;
+            Form1.mPersMgr = store.Central();
+            cSecRights.Reload();
+            cEmployee.currentUser = null;
+            cEmployee.secRights = new List<string>();
+            var q = new RdbQuery(typeof(CompanyLocation));
+            q.AddClause(CompanyLocationDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, "H4-CT");
+            cCompany.currentWkst = Form1.mPersMgr.GetEntity<CompanyLocation>(q);
+            bool opened = false;
+            try
+            {
+                using (WhenShown<xConfigTerm>(f => opened = true))
+                    xConfigTerm.ShowForm();
+                Assert.False(opened);
+
+                cEmployee.secRights = new List<string> { "FrontEnd - Setup - Change Terminal Settings" };
+                using (WhenShown<xConfigTerm>(f =>
+                {
+                    opened = true;
+                    ((CheckEdit)Field(f, "checkDebugZout")).Checked = !wasZout;
+                    ((TextEdit)Field(f, "mDCp1")).Text = "27,112,0,25,250";
+                    ((CheckEdit)Field(f, "checkCashDrawerOpenOnDayBegin")).Checked = true;
+                    Call(f, "buttonSave_Click");
+                }))
+                    xConfigTerm.ShowForm();
+                Assert.True(opened);
+                debug.Reload();
+                printing.Reload();
+                Assert.Equal(!wasZout, debug.Zout);
+                Assert.Equal("27,112,0,25,250", printing.DrawerCodeP1);
+                Assert.True(store.Central().GetEntity<CompanyLocation>(q).DrawerMustBeOpen);
+            }
+            finally
+            {
+                debug.Zout = wasZout;
+                debug.Save();
+                printing.DrawerCodeP1 = wasCode;
+                printing.ReportPrinterName = wasReportPrinter;
+                printing.ReportLayout = wasReportLayout;
+                printing.Save();
+                Settings.AppSettings.Default.AppSkin = wasSkin;
+                Settings.AppSettings.Default.Save();
+                cEmployee.secRights = null;
+                cCompany.currentWkst = null;
+            }
+        }
     }
 }
