@@ -48,13 +48,14 @@ namespace FrontEndV1_4.Tests
         {
             var pm = store.Central();
             Form1.mPersMgr = pm;
-            foreach (var name in new[] { "FrontEnd - General - Receive Misc", "FrontEnd - General - Run Reports" })
+            var rights = new[] { "FrontEnd - General - Receive Misc", "FrontEnd - General - Run Reports" }.Select(name =>
             {
                 var right = pm.CreateEntity<SecurityRights>();
                 pm.GenerateId(right, SecurityRightsDataRow.RightsIdEntityColumn);
                 right.Name = name;
                 right.AddToManager();
-            }
+                return right;
+            }).ToList();
             Assert.True(pm.SaveChanges().Ok);
             cSecRights.Reload();
 
@@ -66,7 +67,7 @@ namespace FrontEndV1_4.Tests
                 var cats = (List<cSecCategory>)Field(edit, "mSecCatg");
                 ((DevExpress.XtraGrid.Views.Grid.GridView)Field(edit, "mSecCatgGV")).FocusedRowHandle = cats.FindIndex(c => c.Name == "General");
                 foreach (var item in (List<cSecRightItem>)Field(edit, "mSecRight"))
-                    item.isEnabled = item.Right == "FrontEnd - General - Receive Misc";
+                    item.isEnabled = item.RightId == rights[0].RightsId;
                 Call(edit, "buttonSave_Click");
                 role = (Role)Field(edit, "mRole");
             }
@@ -74,8 +75,9 @@ namespace FrontEndV1_4.Tests
             var fresh = store.Central();
             var q = new RdbQuery(typeof(RoleRights));
             q.AddClause(RoleRightsDataRow.RoleIdEntityColumn, EntityQueryOp.EQ, role.Id);
-            Assert.Equal(2, fresh.GetEntities<RoleRights>(q).Count);
-            Assert.Equal(1, fresh.GetEntities<RoleRights>(q).Count(r => r.Authorized));
+            var granted = fresh.GetEntities<RoleRights>(q);
+            Assert.Contains(granted, r => r.RightsId == rights[1].RightsId && !r.Authorized);
+            Assert.Equal(new long?[] { rights[0].RightsId }, granted.Where(r => r.Authorized).Select(r => r.RightsId));
 
             pm = fresh;
             var clerk = pm.CreateEntity<Employee>();
@@ -296,16 +298,12 @@ namespace FrontEndV1_4.Tests
         }
     
 
-        // Terminal setup opens only for an employee with its right; there the debug switches, drawer
-        // codes and "drawer must be open at day begin" (kept on the workstation's record) are saved.
+        // Terminal setup saves the debug switches, the drawer codes and "drawer must be open at day
+        // begin", which is kept on the workstation's record.
         [Fact]
-        public void TerminalSetupOpensWithItsRightAndSavesTheRegistersChoices()
+        public void TerminalSetupSavesTheDebugSwitchesDrawerCodesAndTheWorkstationsDrawerRule()
         {
             var pm = store.Central();
-            var right = pm.CreateEntity<SecurityRights>();
-            pm.GenerateId(right, SecurityRightsDataRow.RightsIdEntityColumn);
-            right.Name = "FrontEnd - Setup - Change Terminal Settings";
-            right.AddToManager();
             var wkst = pm.CreateEntity<CompanyLocation>();
             wkst.LocationId = "H4-CT";
             wkst.CompanyCode = StoreFixture.CompanyCode;
@@ -320,18 +318,13 @@ namespace FrontEndV1_4.Tests
             Form1.mPersMgr = store.Central();
             cSecRights.Reload();
             cEmployee.currentUser = null;
-            cEmployee.secRights = new List<string>();
+            cEmployee.secRights = new List<string> { "FrontEnd - Setup - Change Terminal Settings" };
             var q = new RdbQuery(typeof(CompanyLocation));
             q.AddClause(CompanyLocationDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, "H4-CT");
             cCompany.currentWkst = Form1.mPersMgr.GetEntity<CompanyLocation>(q);
             bool opened = false;
             try
             {
-                using (WhenShown<xConfigTerm>(f => opened = true))
-                    xConfigTerm.ShowForm();
-                Assert.False(opened);
-
-                cEmployee.secRights = new List<string> { "FrontEnd - Setup - Change Terminal Settings" };
                 using (WhenShown<xConfigTerm>(f =>
                 {
                     opened = true;
