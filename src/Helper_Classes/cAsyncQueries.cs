@@ -664,6 +664,7 @@ namespace FrontEndV1_4.Helper_Classes
 
             EntityList<Entity> batch = new EntityList<Entity>();
             EntityList<Entity> allToBeSaved = new EntityList<Entity>();
+            var switchedToAdded = new List<Entity>(); // the caller's rows go back to Unchanged when the copy is saved
 
             options = localPersMgr.DefaultSaveOptions;
             // Non-transactional saves mean a failing row does not roll back the rows already
@@ -706,6 +707,7 @@ namespace FrontEndV1_4.Helper_Classes
                     }
 
                     entity.SetAdded();
+                    switchedToAdded.Add(entity);
                 }
 
                 batchCounter++;
@@ -737,6 +739,8 @@ namespace FrontEndV1_4.Helper_Classes
                 batch.Clear();
                 batchCounter = 0;
             }
+
+            foreach (var entity in switchedToAdded) if (entity.RowState == DataRowState.Added) entity.AcceptChanges();
 
             long timespanSum = default(long);
             if (avgSaveTimes.Count > 0)

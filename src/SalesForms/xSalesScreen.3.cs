@@ -57,6 +57,7 @@ namespace FrontEndV1_4.SalesForms
         {
             if (isNewRow)
             {
+                isNewRow = false;
                 string barcodeItem = isNewItemNum;
                 long? employeeId = cEmployee.EmployeeId == docHeader.Staff_Primary.EmployeeId ? null : docHeader.Staff_Primary.EmployeeId;
                 docHeader.AddDetail(barcodeItem, QueryStrategy.Normal, decimal.One, true, employeeId);

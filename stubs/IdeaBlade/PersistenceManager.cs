@@ -333,8 +333,8 @@ namespace IdeaBlade.Persistence
                 LoadSpans(type, rows, eq.spans, ms);
                 if (paged != null) { paged.IsLastPage = rows.Count < paged.PageSize; return rows; }
                 if (fetch == FetchStrategy.DataSourceOnly) return rows.Where(r => r.RowState != DataRowState.Detached && r.RowState != DataRowState.Deleted).ToList();
-                // rows the source matched stay in even when a subquery's rows are not in the cache
-                return eq.Order(rows.Where(r => r.RowState == DataRowState.Unchanged).Union(CachedRows(type).Where(r => eq.Matches(r, this)))).ToList();
+                // rows the source matched stay in, changed here or not, even when a subquery's rows are not in the cache
+                return eq.Order(rows.Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached).Union(CachedRows(type).Where(r => eq.Matches(r, this)))).ToList();
             }
         }
 

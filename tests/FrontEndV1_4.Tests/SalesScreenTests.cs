@@ -1,0 +1,341 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.SalesForms;
+using IdeaBlade.Persistence;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    // Ring-up jobs on the sales screen as Form1 shows it (its tab page, loaded), at the H5 store.
+    [Collection("store")]
+    public class SalesScreenTests : IDisposable
+    {
+        private readonly StoreFixture store;
+        private static InvGroup h5Store;
+        private static CompanyLocation h5Wkst;
+        private static long Group => h5Store.InvGroupId;
+        private readonly InvGroup storeWas = cCompany.currentInvGroup;
+        private readonly CompanyLocation wkstWas = cCompany.currentWkst;
+        private readonly long groupWas = Settings.CompanySettings.Default.InvGroupId;
+        private readonly string locationWas = cCompany.LocationId;
+        private readonly bool belowWas = Settings.TerminalSettings.Default.AllowSellBelowOnHand;
+        private readonly bool sellBelowWas = Settings.TerminalSettings.Default.SellBelowOnHand;
+        private readonly List<Form> tabs = new List<Form>();
+
+        public SalesScreenTests(StoreFixture store)
+        {
+            this.store = store;
+            Form1.mPersMgr = store.Central();
+            if (h5Store == null)
+            {
+                var pm = store.Central();
+                h5Store = pm.CreateEntity<InvGroup>();
+                pm.GenerateId(h5Store, InvGroupDataRow.InvGroupIdEntityColumn);
+                h5Store.CompanyCode = StoreFixture.CompanyCode;
+                h5Store.DisplayName = "H5 Store";
+                h5Store.AddToManager();
+                Assert.True(pm.SaveChanges().Ok);
+                h5Wkst = pm.CreateEntity<CompanyLocation>();
+                h5Wkst.LocationId = "H5STORE";
+                h5Wkst.InvGroupId = Group;
+                h5Wkst.AddToManager();
+                Assert.True(pm.SaveChanges().Ok);
+            }
+            cCompany.currentInvGroup = h5Store;
+            cCompany.currentWkst = h5Wkst;
+            Settings.CompanySettings.Default.InvGroupId = Group;
+            cCompany.LocationId = "H5STORE";
+            Settings.TerminalSettings.Default.AllowSellBelowOnHand = false;
+            Settings.TerminalSettings.Default.SellBelowOnHand = false;
+            cEmployee.currentUser = Clerk("h5admin", true);
+            cEmployee.EmployeeId = cEmployee.currentUser.EmployeeId;
+            cEmployee.MaxDiscPerc = 0;
+        }
+
+        public void Dispose()
+        {
+            Settings.CompanySettings.Default.InvGroupId = groupWas;
+            cCompany.currentInvGroup = storeWas;
+            cCompany.currentWkst = wkstWas;
+            cCompany.LocationId = locationWas;
+            Settings.TerminalSettings.Default.AllowSellBelowOnHand = belowWas;
+            Settings.TerminalSettings.Default.SellBelowOnHand = sellBelowWas;
+            cEmployee.currentUser = null;
+            cEmployee.EmployeeId = null;
+            Form1.checkCashDrawer = false;
+            foreach (var f in tabs) f.Dispose();
+        }
+
+        // An active employee assigned to the H5 store.
+        private Employee Clerk(string name, bool sysadmin)
+        {
+            var pm = store.Central();
+            var e = pm.CreateEntity<Employee>();
+            pm.GenerateId(e, EmployeeDataRow.EmployeeIdEntityColumn);
+            e.CompanyCode = StoreFixture.CompanyCode;
+            e.UserName = name;
+            e.Inactive = false;
+            e.IsSysadmin = sysadmin;
+            e.AddToManager();
+            var a = pm.CreateEntity<EmployeeAssignStore>();
+            pm.GenerateId(a, EmployeeAssignStoreDataRow.IdEntityColumn);
+            a.EmployeeId = e.EmployeeId;
+            a.InvGroupId = Group;
+            a.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            return e;
+        }
+
+        // An item on sale at the H5 store with its on-hand count there.
+        private Inventory Item(string sku, decimal price, decimal onHand, Action<Inventory> more = null)
+        {
+            var pm = store.Central();
+            var item = pm.CreateEntity<Inventory>();
+            pm.GenerateId(item, InventoryDataRow.ItemNumEntityColumn);
+            item.CompanyCode = StoreFixture.CompanyCode;
+            item.Sku = sku;
+            item.Description = sku + " item";
+            item.Price = price;
+            item.Inactive = false;
+            item.AllowSales = true;
+            more?.Invoke(item);
+            item.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            InvStoreQuantity.Create(pm, "H5STORE", Group, item.ItemNum, onHand, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(pm.SaveChanges().Ok);
+            return item;
+        }
+
+        // The screen Form1.ShowSalesScreen puts up: a new xSalesScreenTab, loaded, in a window.
+        private xSalesScreen Open()
+        {
+            var tab = new xSalesScreenTab();
+            var host = new Form { Width = 1400, Height = 900 };
+            var tc = new DevExpress.XtraTab.XtraTabControl { Dock = DockStyle.Fill };
+            tc.TabPages.Add(tab);
+            host.Controls.Add(tc);
+            host.Show();
+            tabs.Add(host);
+            tab.LoadData();
+            return (xSalesScreen)Field(tab, "mTabPage");
+        }
+
+        internal static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        internal static cTempHeader Doc(xSalesScreen s) { return (cTempHeader)Field(s, "docHeader"); }
+
+        internal static void Call(object o, string name, params object[] args) { Invoke(o, name, args); }
+
+        private static decimal Total(xSalesScreen s) { return decimal.Parse(((TextEdit)Field(s, "textTotal")).Text); }
+
+        private static GridView Grid(xSalesScreen s) { return (GridView)Field(s, "mDocDetailGV"); }
+
+        // Types a value into a line's cell, as the grid does: focus, validate, change, store.
+        private static void Edit(xSalesScreen s, int row, string column, object value)
+        {
+            var gv = Grid(s);
+            var col = (GridColumn)Field(s, column);
+            gv.FocusedRowHandle = row;
+            gv.FocusedColumn = col;
+            Assert.True((bool)Invoke(gv, "BeginEdit", row, col), column + " is not editable");
+            Invoke(gv, "EditCell", row, col, value);
+        }
+
+        internal static object Invoke(object o, string name, params object[] args)
+        {
+            var m = o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(o, args); }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); return null; }
+        }
+
+        // Types into the barcode box and presses Enter.
+        private static void Scan(xSalesScreen s, string barcode)
+        {
+            ((TextEdit)Field(s, "textBarcode")).Text = barcode;
+            Call(s, "textBarcode_KeyPress", s, new KeyPressEventArgs('\r'));
+        }
+
+        // Runs a job while answering the modal boxes it shows, in order: a DialogResult closes the
+        // box with it, an Action<Form> works the box first. A box nobody expected is cancelled and reported.
+        internal static List<string> Answering(Action job, params object[] answers)
+        {
+            var seen = new List<string>();
+            var done = new HashSet<Form>();
+            int next = 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !done.Contains(f));
+                if (box == null) return;
+                done.Add(box);
+                seen.Add(box.GetType().Name + ": " + box.Text);
+                object a = next < answers.Length ? answers[next++] : DialogResult.Cancel;
+                if (a is Action<Form> act) act(box);
+                else box.DialogResult = (DialogResult)a;
+            };
+            timer.Start();
+            try { job(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.True(next == answers.Length && seen.Count == answers.Length, "boxes shown: " + string.Join(" | ", seen));
+            return seen;
+        }
+
+        // A new receipt takes the store's next number and the signed-in clerk; a scanned barcode
+        // rings up the item at its price, an unknown one says so and adds nothing.
+        [Fact]
+        public void AScannedBarcodeRingsUpTheItemOnANewReceipt()
+        {
+            var item = Item("H5SCAN", 12.50m, 5);
+            var screen = Open();
+            var doc = Doc(screen);
+            Assert.Equal(cReceiptHeader.GetNextReceiptNum_PassThruQuery("H5STORE"), doc.DocNum);
+            Assert.Equal(0L, doc.DocType);
+            Assert.Equal(cEmployee.EmployeeId, doc.Staff_PrimaryId);
+
+            Scan(screen, "H5SCAN");
+            var line = Assert.Single(doc.DetailList);
+            Assert.Equal(item.ItemNum, line.ItemNum);
+            Assert.Equal(12.50m, line.Price);
+            Assert.Equal(1m, line.Quantity);
+            Assert.Equal(12.50m, Total(screen));
+
+            Answering(() => Scan(screen, "H5NOSUCH"), DialogResult.OK);
+            Assert.Single(doc.DetailList);
+        }
+        // An item number typed into the grid's new-item row is rung up; editing that line's
+        // quantity afterwards changes the line and adds no other.
+        [Fact]
+        public void AnItemTypedIntoTheGridsNewRowIsRungUp()
+        {
+            Item("H5GRID", 4m, 10);
+            var screen = Open();
+            var gv = Grid(screen);
+            var col = (GridColumn)Field(screen, "colBarcode");
+            Call(screen, "mDocDetailGV_CellValueChanging", gv, new CellValueChangedEventArgs(GridControl.NewItemRowHandle, col, "H5GRID"));
+            Call(screen, "mDocDetailGV_ValidatingEditor", gv, new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs("H5GRID"));
+            Call(screen, "mDocDetailGV_CellValueChanged", gv, new CellValueChangedEventArgs(GridControl.NewItemRowHandle, col, "H5GRID"));
+            var line = Assert.Single(Doc(screen).DetailList);
+            Assert.Equal("H5GRID", line.Sku);
+
+            Edit(screen, 0, "colQuantity", 3m);
+            Assert.Equal(3m, Assert.Single(Doc(screen).DetailList).Quantity);
+            Assert.Equal(12m, Total(screen));
+        }
+
+        // A quantity is capped at what the store has on hand, or at 100000 where the register may
+        // sell below on hand; a negative one on a sale becomes positive.
+        [Fact]
+        public void AQuantityIsCappedAtTheStoresOnHand()
+        {
+            Item("H5QTY", 2m, 5);
+            var screen = Open();
+            Scan(screen, "H5QTY");
+            Edit(screen, 0, "colQuantity", 8m);
+            Assert.Equal(5m, Doc(screen).DetailList[0].Quantity);
+            Edit(screen, 0, "colQuantity", -3m);
+            Assert.Equal(3m, Doc(screen).DetailList[0].Quantity);
+
+            Settings.TerminalSettings.Default.SellBelowOnHand = true;
+            Edit(screen, 0, "colQuantity", 250000m);
+            Assert.Equal(100000m, Doc(screen).DetailList[0].Quantity);
+        }
+
+        // A price typed over a line, or a line discount, stays between the item's minimum price and
+        // the clerk's largest discount, never above the original price; a returned line keeps its price.
+        [Fact]
+        public void APriceOverrideOrLineDiscountStaysWithinTheClerksLimits()
+        {
+            Item("H5PRICE", 100m, 5, i => i.MinPrice = 80m);
+            var screen = Open();
+            Scan(screen, "H5PRICE");
+            cEmployee.MaxDiscPerc = 10;
+            Edit(screen, 0, "colPrice", 85m);
+            Assert.Equal(90m, Doc(screen).DetailList[0].Price);
+            Edit(screen, 0, "colPrice", 120m);
+            Assert.Equal(100m, Doc(screen).DetailList[0].Price);
+            Edit(screen, 0, "colDiscPerc", 5m);
+            Assert.Equal(95m, Doc(screen).DetailList[0].Price);
+            Assert.Equal(95m, Total(screen));
+
+            cEmployee.MaxDiscPerc = 50;
+            Edit(screen, 0, "colDiscPerc", 40m);
+            Assert.Equal(80m, Doc(screen).DetailList[0].Price);
+
+            Doc(screen).DetailList[0].OrigRecDetId = 1;
+            Assert.False((bool)Invoke(Grid(screen), "BeginEdit", 0, (GridColumn)Field(screen, "colPrice")));
+        }
+
+        // Remove Item takes the focused line off the receipt and the total.
+        [Fact]
+        public void RemoveItemTakesTheFocusedLineOff()
+        {
+            Item("H5REM1", 3m, 5);
+            Item("H5REM2", 7m, 5);
+            var screen = Open();
+            Scan(screen, "H5REM1");
+            Scan(screen, "H5REM2");
+            Grid(screen).FocusedRowHandle = 0;
+            screen.tileItemRemove_ItemClick(screen, new TileItemEventArgs());
+            Assert.Equal("H5REM2", Assert.Single(Doc(screen).DetailList).Sku);
+            Assert.Equal(7m, Total(screen));
+        }
+
+        // A sale on hold is saved as a held receipt and the screen starts anew; Recall brings it back
+        // with its lines, and cancelling it then marks the saved receipt cancelled.
+        [Fact]
+        public void AHeldSaleIsRecalledAndCancelledAsAReceipt()
+        {
+            Item("H5HOLD", 6m, 5);
+            var screen = Open();
+            Scan(screen, "H5HOLD");
+            long num = Doc(screen).DocNum;
+            screen.tileRecallSale_ItemClick(screen, new TileItemEventArgs());
+            Assert.Empty(Doc(screen).DetailList);
+            var held = cReceiptHeader.getHeld().Single(x => x.ReceiptNum == num);
+
+            Answering(() => screen.tileRecallSale_ItemClick(screen, new TileItemEventArgs()), (Action<Form>)(f =>
+            {
+                var list = (EntityList<ReceiptHeader>)Field(f, "mReceiptHeader");
+                ((GridView)Field(f, "mReceiptHeaderGV")).FocusedRowHandle = list.IndexOf(list.First(x => x.Id == held.Id));
+                Call(f, "buttonRecall_Click", f, EventArgs.Empty);
+            }));
+            var line = Assert.Single(Doc(screen).DetailList);
+            Assert.Equal("H5HOLD", line.Sku);
+            Assert.Equal(num, Doc(screen).DocNum);
+
+            Answering(() => screen.tileCancelReceipt_ItemClick(screen, new TileItemEventArgs()), DialogResult.Yes);
+            Assert.Empty(Doc(screen).DetailList);
+            Form1.mPersMgr = store.Central();
+            Assert.DoesNotContain(cReceiptHeader.getHeld(), x => x.Id == held.Id);
+            Assert.Equal(ReceiptType.CancelSale, store.Central().GetEntity<ReceiptHeader>(new PrimaryKey(typeof(ReceiptHeader), held.Id)).ReceiptType);
+        }
+
+        // Cancel on a new sale drops its lines and keeps its number.
+        [Fact]
+        public void CancelReceiptDropsANewSalesLines()
+        {
+            Item("H5CANCEL", 6m, 5);
+            var screen = Open();
+            Scan(screen, "H5CANCEL");
+            long num = Doc(screen).DocNum;
+            screen.tileCancelReceipt_ItemClick(screen, new TileItemEventArgs());
+            Assert.Empty(Doc(screen).DetailList);
+            Assert.Equal(num, Doc(screen).DocNum);
+            Assert.Equal(0m, Total(screen));
+        }
+    }
+}
