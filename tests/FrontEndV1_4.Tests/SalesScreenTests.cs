@@ -57,9 +57,15 @@ namespace FrontEndV1_4.Tests
             cCompany.LocationId = "H5STORE";
             Settings.TerminalSettings.Default.AllowSellBelowOnHand = false;
             Settings.TerminalSettings.Default.SellBelowOnHand = false;
-            cEmployee.currentUser = Clerk("h5admin", true);
-            cEmployee.EmployeeId = cEmployee.currentUser.EmployeeId;
-            cEmployee.MaxDiscPerc = 0;
+            SignIn(Clerk("h5admin", true));
+        }
+
+        // What the login does for the employee.
+        private static void SignIn(Employee e)
+        {
+            cEmployee.currentUser = e;
+            cEmployee.EmployeeId = e.EmployeeId;
+            cRole.getCurrent();
         }
 
         public void Dispose()
@@ -72,12 +78,14 @@ namespace FrontEndV1_4.Tests
             Settings.TerminalSettings.Default.SellBelowOnHand = sellBelowWas;
             cEmployee.currentUser = null;
             cEmployee.EmployeeId = null;
+            cEmployee.secRights = null;
+            cEmployee.MaxDiscPerc = 0;
             Form1.checkCashDrawer = false;
             foreach (var f in tabs) f.Dispose();
         }
 
         // An active employee assigned to the H5 store.
-        private Employee Clerk(string name, bool sysadmin)
+        private Employee Clerk(string name, bool sysadmin, string password = null)
         {
             var pm = store.Central();
             var e = pm.CreateEntity<Employee>();
@@ -86,6 +94,7 @@ namespace FrontEndV1_4.Tests
             e.UserName = name;
             e.Inactive = false;
             e.IsSysadmin = sysadmin;
+            e.Password = cEmployee.EncryptPassword(password);
             e.AddToManager();
             var a = pm.CreateEntity<EmployeeAssignStore>();
             pm.GenerateId(a, EmployeeAssignStoreDataRow.IdEntityColumn);
@@ -161,6 +170,18 @@ namespace FrontEndV1_4.Tests
             try { return m.Invoke(o, args); }
             catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); return null; }
         }
+
+        // Clicks the button of a box (or screen) that shows this text.
+        internal static void Press(Control root, string text)
+        {
+            var b = All(root).OfType<Button>().FirstOrDefault(x => x.Text == text);
+            Assert.True(b != null, "no button " + text + " on " + root.Text);
+            b.PerformClick();
+        }
+
+        internal static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+
+        internal static void Type(object form, string field, string text) { ((Control)Field(form, field)).Text = text; }
 
         // Types into the barcode box and presses Enter.
         private static void Scan(xSalesScreen s, string barcode)
@@ -336,6 +357,155 @@ namespace FrontEndV1_4.Tests
             Assert.Empty(Doc(screen).DetailList);
             Assert.Equal(num, Doc(screen).DocNum);
             Assert.Equal(0m, Total(screen));
+        }
+        // A receipt marked defective, demo or lost sale is completed with a reason instead of
+        // tenders and saved with that receipt type and no customer.
+        [Theory]
+        [InlineData("MarkDefectiveReceipt", ReceiptType.DEFECTIVE, "Defective")]
+        [InlineData("MarkDemoReceipt", ReceiptType.DEMO, "Demo")]
+        [InlineData("MarkLostSale", ReceiptType.LOSTSALE, "Lost Sale")]
+        public void AMarkedReceiptIsCompletedWithAReasonInsteadOfTenders(string mark, long receiptType, string label)
+        {
+            var print = Settings.PrintingSettings.Default;
+            bool autoWas = print.ReceiptAutoPrint, emailWas = print.EmailWithoutCustEmail;
+            print.ReceiptAutoPrint = false;
+            print.EmailWithoutCustEmail = false;
+            try
+            {
+                Item("H5" + receiptType, 9m, 5);
+                var screen = Open();
+                Scan(screen, "H5" + receiptType);
+                long num = Doc(screen).DocNum;
+                Answering(() => Call(screen, mark), DialogResult.Yes);
+                Assert.Equal(receiptType, Doc(screen).DocType);
+                Assert.Equal(label, ((Control)Field(screen, "labelReturn")).Text);
+
+                Answering(() => screen.tileTenders_ItemClick(screen, new TileItemEventArgs()),
+                    (Action<Form>)(f => { Type(f, "textReason", "water damage"); Press(f, "Confirm"); }), DialogResult.No);
+                Assert.Empty(Doc(screen).DetailList);
+                var q = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(ReceiptHeader));
+                q.AddClause(ReceiptHeader.LocationIdEntityColumn, EntityQueryOp.EQ, "H5STORE");
+                q.AddClause(ReceiptHeader.ReceiptNumEntityColumn, EntityQueryOp.EQ, num);
+                var saved = store.Central().GetEntity<ReceiptHeader>(q);
+                Assert.Equal(receiptType, saved.ReceiptType);
+                Assert.Equal("water damage", saved.VoidReason);
+                Assert.Null(saved.CustomerCode);
+            }
+            finally { print.ReceiptAutoPrint = autoWas; print.EmailWithoutCustEmail = emailWas; }
+        }
+
+        // Mark Return turns the sale into a return: non-returnable items go, the others are taken
+        // back at a negative quantity with their default return type.
+        [Fact]
+        public void ASimpleReturnTakesBackTheReturnableItemsOnly()
+        {
+            Item("H5RET", 8m, 5, i => i.DefaultReturnType = "Resell");
+            Item("H5NORET", 3m, 5, i => i.NonReturnable = true);
+            var screen = Open();
+            Scan(screen, "H5RET");
+            Scan(screen, "H5NORET");
+            Answering(() => Call(screen, "MarkReturn"), DialogResult.Yes, DialogResult.OK);
+            var line = Assert.Single(Doc(screen).DetailList);
+            Assert.Equal("H5RET", line.Sku);
+            Assert.Equal(-1m, line.Quantity);
+            Assert.Equal("Resell", line.ReturnType);
+            Assert.Equal(1L, Doc(screen).DocType);
+            Assert.Equal(-8m, Total(screen));
+        }
+
+        // A receipt discount within the clerk's limit applies to every line; above it, a manager's
+        // user name and password must override it, and a cancelled override changes nothing.
+        [Fact]
+        public void AGlobalDiscountAboveTheClerksLimitNeedsAManager()
+        {
+            Item("H5GDISC", 100m, 5);
+            Clerk("h5manager", true, "boss");
+            SignIn(Clerk("h5clerk", false));
+            var screen = Open();
+            Scan(screen, "H5GDISC");
+            cEmployee.MaxDiscPerc = 10;
+            Action discount = () => { Type(screen, "textGlobalDisc", "25"); Call(screen, "textGlobalDisc_KeyPress", screen, new KeyPressEventArgs('\r')); };
+
+            Answering(discount, DialogResult.Cancel);
+            Assert.Equal(100m, Doc(screen).DetailList[0].Price);
+
+            Answering(discount, (Action<Form>)(f =>
+            {
+                Type(f, "mUsername_TE", "h5manager");
+                Type(f, "mPassword_TE", "boss");
+                Type(f, "memoReason", "loyal customer");
+                Call(f, "mOverrideButton_Click", f, EventArgs.Empty);
+            }));
+            Assert.Equal(75m, Doc(screen).DetailList[0].Price);
+            Assert.Equal(75m, Total(screen));
+
+            Type(screen, "textGlobalDisc", "5");
+            Call(screen, "textGlobalDisc_KeyPress", screen, new KeyPressEventArgs('\r'));
+            Assert.Equal(95m, Doc(screen).DetailList[0].Price);
+        }
+
+        // A customer number typed into the customer box attaches the customer, whose standing
+        // discount then applies to items rung up; Remove Customer (F4) takes the customer off.
+        [Fact]
+        public void ACustomerIsAttachedByNumberAndRemovedWithF4()
+        {
+            Item("H5CITEM", 20m, 5);
+            var pm = store.Central();
+            var cust = pm.CreateEntity<Customer>();
+            pm.GenerateId(cust, CustomerDataRow.CustomerCodeEntityColumn);
+            cust.CompanyCode = StoreFixture.CompanyCode;
+            cust.CustomerId = "H5CUST";
+            cust.FirstName = "Hana";
+            cust.LastName = "Five";
+            cust.IsGlobalDisc = true;
+            cust.GlobalDiscPerc = 10;
+            cust.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            var screen = Open();
+            Type(screen, "textCustomer", "H5CUST");
+            Call(screen, "textCustomer_KeyPress", screen, new KeyPressEventArgs('\r'));
+            Assert.Equal(cust.CustomerCode, Doc(screen).CustomerCode);
+            Assert.Equal("Remove Customer (F4)", ((TileItem)Field(screen, "tileCustomerList")).Text);
+            Scan(screen, "H5CITEM");
+            Assert.Equal(18m, Doc(screen).DetailList[0].Price);
+
+            screen.tileCustomerList_ItemClick(screen, new TileItemEventArgs());
+            Assert.Null(Doc(screen).Customer);
+            Assert.Equal("Customer List (F4)", ((TileItem)Field(screen, "tileCustomerList")).Text);
+        }
+
+        // Set Price Level reprices the lines at the chosen level; an item without that level keeps its price.
+        [Fact]
+        public void APriceLevelRepricesTheLines()
+        {
+            Item("H5LEVEL", 10m, 5, i => i.PriceLevel2 = 8m);
+            Item("H5NOLEVEL", 6m, 5);
+            var screen = Open();
+            Scan(screen, "H5LEVEL");
+            Scan(screen, "H5NOLEVEL");
+            Answering(() => Call(screen, "SetPriceLevel"), (Action<Form>)(f => Call(f, "buttonPriceLevel2_Click", f, EventArgs.Empty)));
+            Assert.Equal(2L, Doc(screen).PriceLevel);
+            Assert.Equal(new[] { 8m, 6m }, Doc(screen).DetailList.Select(x => x.Price));
+            Assert.Equal(14m, Doc(screen).Total);
+        }
+
+        // A flash item asks for its description and price when rung up, and is sold at them.
+        [Fact]
+        public void AFlashItemIsSoldAtThePriceEnteredForIt()
+        {
+            Item("H5FLASH", 0m, 0, i => i.IsFlashItem = true);
+            var screen = Open();
+            Answering(() => Scan(screen, "H5FLASH"), (Action<Form>)(f =>
+            {
+                Type(f, "mDescription_TE", "Garden gnome");
+                Type(f, "mPrice_SE", "14.25");
+                Call(f, "mContinueButton_Click", f, EventArgs.Empty);
+            }));
+            var line = Assert.Single(Doc(screen).DetailList);
+            Assert.Equal("Garden gnome", line.Description);
+            Assert.Equal(14.25m, line.Price);
+            Assert.Equal(14.25m, Total(screen));
         }
     }
 }
