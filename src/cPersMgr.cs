@@ -490,7 +490,7 @@ namespace FrontEndV1_4
                     SaveResult result = null;
                     result = Form1.mPersMgr.SaveChanges(aList.Where(x => x.RowState == DataRowState.Added));
                     var saveResult = Form1.mPersMgr.SaveChanges(aList);
-                    if (result.Ok || saveResult.Ok)
+                    if ((result.Ok || saveResult.Ok) && mPersMgr != Form1.mPersMgr) // the local copy; without a local database the rows are saved already
                     {
                         try
                         {
@@ -584,7 +584,7 @@ namespace FrontEndV1_4
                     cSqlQueue.PauseQueue();
                     cEntity.SqlUpdating();
                     result = Form1.mPersMgr.SaveChanges(aList, saveOptions);
-                    if (result.Ok)
+                    if (result.Ok && mPersMgr != Form1.mPersMgr)
                     {
                         try
                         {

@@ -228,6 +228,7 @@ namespace FrontEndV1_4.SalesForms
                             break;
                     }
 
+                    cPersMgr.SaveChanges_base(true); // the fill choice and reservations made after the order's save
                     SOHeader soHeader = docHeader.SOHeader;
                     cDebug.journal_SalesOrder(docHeader.SOHeader);
                     cSalesOrder.PrintReceipt(docHeader.SOHeader);

@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.SalesForms;
+using IdeaBlade.Persistence;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    // Test-side helpers of helper h6: a signed-in store, the sales screen as Form1 shows it, and
+    // answers to the modal boxes a job opens.
+    static class H6
+    {
+        public const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static object Get(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        public static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+        // The store, workstation, company and a signed-in sysadmin, saved and made current.
+        public static PersistenceManager Store(StoreFixture store, string locationId, long invGroupId)
+        {
+            var pm = store.Central();
+            var group = pm.CreateEntity<InvGroup>();
+            group.InvGroupId = invGroupId;
+            group.CompanyCode = StoreFixture.CompanyCode;
+            group.DepositMinPerc = 10;
+            group.AddToManager();
+            var wkst = pm.CreateEntity<CompanyLocation>();
+            wkst.LocationId = locationId;
+            wkst.InvGroupId = invGroupId;
+            wkst.StoreNum = locationId;
+            wkst.AddToManager();
+            var user = pm.CreateEntity<Employee>();
+            pm.GenerateId(user, EmployeeDataRow.EmployeeIdEntityColumn);
+            user.CompanyCode = StoreFixture.CompanyCode;
+            user.UserName = locationId.ToLower();
+            user.IsSysadmin = true;
+            user.AddToManager();
+            if (!pm.GetEntities<TenderType>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(TenderType))).Any(t => t.TenderType == "Cash" && t.Id <= 100))
+            {
+                var cash = pm.CreateEntity<TenderType>();
+                cash.Id = 1;
+                cash.TenderType = "Cash";
+                cash.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = pm;
+            Form1.remotePersMgr = pm;
+            Form1.HasInternectConnection = true;
+            Settings.CompanySettings.Default.InvGroupId = invGroupId;
+            cCompany.LocationId = locationId;
+            cCompany.currentInvGroup = group;
+            cCompany.currentWkst = wkst;
+            cCompany.aCurrentCompany = pm.GetEntity<CompanyInfo>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(CompanyInfo)));
+            cEmployee.currentUser = user;
+            cEmployee.EmployeeId = user.EmployeeId;
+            return pm;
+        }
+
+        public static Inventory Item(PersistenceManager pm, string sku, decimal price)
+        {
+            var item = pm.CreateEntity<Inventory>();
+            pm.GenerateId(item, InventoryDataRow.ItemNumEntityColumn);
+            item.CompanyCode = StoreFixture.CompanyCode;
+            item.Sku = sku;
+            item.Description = sku;
+            item.Price = price;
+            item.Inactive = false;
+            item.AddToManager();
+            return item;
+        }
+
+        // Form1's sales screen (shown as Form1 shows it) and the document on it.
+        public static xSalesScreen SalesScreen(Form1 form)
+        {
+            Form1.useSpeedMenu = false;
+            Form1.checkCashDrawer = false;
+            form.ShowSalesScreen();
+            return (xSalesScreen)Get(Get(form, "tabSalesScreen"), "mTabPage");
+        }
+
+        // The newest print spooled to the printer.
+        public static string Printed(string printer)
+        {
+            var dir = new System.IO.DirectoryInfo(System.IO.Path.Combine(System.Configuration.ConfigurationManager.AppSettings["PrinterSpoolFolder"], printer));
+            return System.IO.File.ReadAllText(dir.GetFiles().OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
+        }
+
+        public static cTempHeader Doc(xSalesScreen screen) { return (cTempHeader)Get(screen, "docHeader"); }
+
+        // Runs the job; each modal box it opens goes to the first unused answer whose key is in the
+        // box's type name, title or message. A box with no answer is cancelled and fails the test.
+        public static void Answer(Action job, params (string key, Action<Form> act)[] answers)
+        {
+            var done = new HashSet<Form>();
+            var used = new bool[answers.Length];
+            var unexpected = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || done.Contains(f)) continue;
+                    done.Add(f);
+                    string text = f.GetType().Name + " " + f.Text + " " + Message(f);
+                    int i = Enumerable.Range(0, answers.Length).Where(n => !used[n] && text.Contains(answers[n].key)).DefaultIfEmpty(-1).First();
+                    if (i < 0) { unexpected.Add(text); f.DialogResult = DialogResult.Cancel; continue; }
+                    used[i] = true;
+                    // run outside the tick: Mono does not tick a busy timer, and the answer may open another box
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { answers[i].act(f); }
+                        catch (Exception ex) { unexpected.Add(text + ": " + ex.Message); f.DialogResult = DialogResult.Cancel; }
+                    }));
+                }
+            };
+            timer.Start();
+            try { job(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Empty(unexpected);
+            Assert.All(used, Assert.True);
+        }
+
+        static string Message(Form f)
+        {
+            var field = f.GetType().GetField("msgbox_text", Any);
+            return field == null ? f.GetType().Name : (string)field.GetValue(f);
+        }
+
+        public static Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
+
+        public static Action<Form> Press(string caption)
+        {
+            return f => Buttons(f).First(b => b.Text == caption).PerformClick();
+        }
+
+        public static Action<Form> Type(string text, string caption)
+        {
+            return f => { All(f).OfType<TextBox>().First().Text = text; Press(caption)(f); };
+        }
+
+        public static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+        static IEnumerable<Button> Buttons(Form f) { return All(f).OfType<Button>(); }
+    }
+
+    [Collection("store")]
+    public class OrderTests
+    {
+        private readonly StoreFixture store;
+        public OrderTests(StoreFixture store) { this.store = store; }
+
+        // A sale turned into a sales order (Shift+F2) keeps its ship-to choice, takes a deposit of the
+        // store's minimum, is filled from stock and saved with its payment.
+        [Fact]
+        public void H6ASaleConvertedToASalesOrderIsSavedWithItsDepositShipToAndStockFill()
+        {
+            var pm = H6.Store(store, "H6SO", 601);
+            var item = H6.Item(pm, "H6SOITEM", 40m);
+            var home = pm.CreateEntity<Addresses>();
+            pm.GenerateId(home, AddressesDataRow.AddressIdEntityColumn);
+            home.Address1 = "1 Home St";
+            home.AddToManager();
+            var dock = pm.CreateEntity<Addresses>();
+            pm.GenerateId(dock, AddressesDataRow.AddressIdEntityColumn);
+            dock.Address1 = "9 Dock Rd";
+            dock.AddToManager();
+            var buyer = pm.CreateEntity<Customer>();
+            pm.GenerateId(buyer, CustomerDataRow.CustomerCodeEntityColumn);
+            buyer.CompanyCode = StoreFixture.CompanyCode;
+            buyer.CustomerId = "H6BUYER";
+            buyer.LastName = "Buyer";
+            buyer.AddressId = home.AddressId;
+            buyer.AddToManager();
+            var shipTo = pm.CreateEntity<CustomerAddress>();
+            pm.GenerateId(shipTo, CustomerAddressDataRow.IdEntityColumn);
+            shipTo.Companycode = StoreFixture.CompanyCode;
+            shipTo.CustomerCode = buyer.CustomerCode;
+            shipTo.AddressId = dock.AddressId;
+            shipTo.Nickname = "Dock";
+            shipTo.AddToManager();
+            InvStoreQuantity.Create(pm, "H6SO", 601, item.ItemNum, 5, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(pm.SaveChanges().Ok);
+            long buyerCode = buyer.CustomerCode, dockId = dock.AddressId, itemNum = item.ItemNum;
+
+            string printer = Settings.PrintingSettings.Default.SalesOrderPrinter;
+            Settings.PrintingSettings.Default.SalesOrderPrinter = "H6SOPRN";
+            try
+            {
+            using (var form = new Form1())
+                H6.Answer(() =>
+                {
+                    var screen = H6.SalesScreen(form);
+                    H6.Doc(screen).AddDetail("H6SOITEM", QueryStrategy.Normal, 1, false);
+                    Form1.markSalesOrder = true;
+                    Form1.markSalesOrderPrompt = false;
+                    form.ShowSalesScreen();
+                    Assert.Equal(101L, H6.Doc(screen).DocType);
+
+                    var custInfo = (Form)H6.Get(screen, "soCustInfo");
+                    var name = (Control)H6.Get(custInfo, "textCustName");
+                    name.Text = "H6BUYER";
+                    H6.Call(custInfo, "textCustName_KeyPress", name, new KeyPressEventArgs('\r'));
+                    ((DevExpress.XtraEditors.LookUpEdit)H6.Get(custInfo, "lookupShipping")).EditValue = "Dock";
+                    ((DevExpress.XtraEditors.CheckEdit)H6.Get(custInfo, "mShipToCustomer_CE")).Checked = true;
+                    screen.tileTenders_ItemClick(screen, null);
+                },
+                ("xTenderForm", tenders => { H6.Call(tenders, "PerformTenderClick", "Cash"); H6.Press("Save")(tenders); }),
+                ("xCashAmtPrompt", H6.Type("4.00", "OK")),           // the deposit: the store's 10 % minimum
+                ("save this Sales Order", H6.Yes),
+                ("xSoFillPrompt", H6.Press("From Stock")));
+            }
+            finally { Settings.PrintingSettings.Default.SalesOrderPrinter = printer; }
+
+            var check = store.Central();
+            var so = check.GetEntities<SOHeader>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(SOHeader))).Single(h => h.CustomerCode == buyerCode);
+            Assert.Equal(dockId, so.ShipToAddressId);
+            Assert.True(so.ShipToCustomer);
+            Assert.True(so.RequestFill);
+            Assert.Equal(40m, so.Total);
+            Assert.Equal(4m, cSOPayment.getList(so).Sum(p => p.Amount));
+            Assert.Equal(itemNum, Assert.Single(cSODetail.getList(so)).ItemNum);
+            string print = H6.Printed("H6SOPRN");
+            Assert.Contains("40.00", print);
+            Assert.Contains("4.00", print);
+        }
+    }
+}
