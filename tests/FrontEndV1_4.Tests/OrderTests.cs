@@ -56,7 +56,9 @@ namespace FrontEndV1_4.Tests
             cCompany.LocationId = locationId;
             cCompany.currentInvGroup = group;
             cCompany.currentWkst = wkst;
-            cCompany.aCurrentCompany = pm.GetEntity<CompanyInfo>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(CompanyInfo)));
+            cCompany.aCurrentCompany = pm.CreateEntity<CompanyInfo>();
+            cCompany.aCurrentCompany.CompanyCode = StoreFixture.CompanyCode;
+            cCompany.aCurrentCompany.ServiceStatuses = "Waiting|In Repair|Done";
             cEmployee.currentUser = user;
             cEmployee.EmployeeId = user.EmployeeId;
             return pm;
