@@ -52,6 +52,7 @@ namespace FrontEndV1_4.Tests
             Form1.mPersMgr = pm;
             Form1.remotePersMgr = pm;
             Form1.HasInternectConnection = true;
+            Form1.IsCurrentlyLoggedIn = false; // the central database answers, not a local copy another test left
             Settings.CompanySettings.Default.InvGroupId = invGroupId;
             cCompany.LocationId = locationId;
             cCompany.currentInvGroup = group;
