@@ -621,7 +621,7 @@ namespace FrontEndV1_4.EpsClasses
 
             if (processor == "DataCap")
             {
-                if (amount < 0)
+                if (amount > 0) // taking a tender off reverses it: a payment is refunded, a refund charged again
                 {
                     if (cDataCapSecureDevice.isEMV()) CardResp = cDataCap.Process_EMVReturn(amount, pReceiptNum);
                     else CardResp = cDataCap.Process_CreditReturn(amount, pReceiptNum);

@@ -2952,7 +2952,7 @@ namespace FrontEndV1_4.Helper_Classes
                             result = _transaction.RunGiftReturn(tDue, tDue, "", "", refStr, DocNum);
                         }
                         else
-                            result = _transaction.RunGiftSale(tDue, refStr, DocNum);
+                            result = _transaction.RunGiftSale(openAmount.Amount, refStr, DocNum);
 
                         if (result == null)
                         {
