@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Web;
 using System.Xml.Linq;
 
 namespace CardProcessor
@@ -56,7 +55,7 @@ namespace CardProcessor
                 string path = ctx.Request.Url.AbsolutePath.ToLowerInvariant();
                 string input = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
                 if (path.StartsWith("/econduit/")) { body = EConduit(path.Substring(path.LastIndexOf('/') + 1), ctx.Request.QueryString); type = "application/json"; }
-                else if (path.StartsWith("/authnet/")) body = AuthNet(HttpUtility.ParseQueryString(input));
+                else if (path.StartsWith("/authnet/")) body = AuthNet(FormFields(input));
                 else if (path.StartsWith("/valutec/")) { body = Valutec(input); type = "text/xml; charset=utf-8"; }
                 else { ctx.Response.StatusCode = 404; body = "not found"; }
             }
@@ -66,6 +65,18 @@ namespace CardProcessor
             ctx.Response.ContentLength64 = bytes.Length;
             ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
             ctx.Response.Close();
+        }
+
+        // A form post's fields (not through System.Web's HttpUtility: under Mono that swaps the process's configuration for the web one).
+        static NameValueCollection FormFields(string body)
+        {
+            var f = new NameValueCollection();
+            foreach (string pair in body.Split('&'))
+            {
+                int i = pair.IndexOf('=');
+                if (i > 0) f[Uri.UnescapeDataString(pair.Substring(0, i).Replace('+', ' '))] = Uri.UnescapeDataString(pair.Substring(i + 1).Replace('+', ' '));
+            }
+            return f;
         }
 
         static string Json(Dictionary<string, object> d) =>

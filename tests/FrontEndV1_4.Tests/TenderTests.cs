@@ -46,7 +46,8 @@ namespace FrontEndV1_4.Tests
             root.Controls.Cast<Control>().Select(c => c.Name == name || (c is Button && c.Text == name) ? c : Find(c, name)).FirstOrDefault(c => c != null);
         public static void Click(Form f, string name) => ((Button)Find(f, name)).PerformClick();
         public static void Type(Form f, string name, string text) => (name == null ? First<TextBox>(f) : Find(f, name)).Text = text;
-        public static T First<T>(Control root) where T : Control => root.Controls.Cast<Control>().Select(c => c as T ?? First<T>(c)).FirstOrDefault(c => c != null);
+        public static IEnumerable<T> All<T>(Control root) where T : Control => root.Controls.Cast<Control>().SelectMany(c => c is T t ? new[] { t }.Concat(All<T>(c)) : All<T>(c));
+        public static T First<T>(Control root) where T : Control => All<T>(root).FirstOrDefault();
         public static void Accept(Form f) => f.AcceptButton.PerformClick();
         // the card reader of the Datacap stand-in: the card is keyed and OK pressed
         public static Action<Form> Card(string pan) => f => { Type(f, "Account", pan); Click(f, "OK"); };

@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FrontEndV1_4.EpsClasses;
+using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.Settings;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class CardProcessorTests
+    {
+        private readonly StoreFixture store;
+        public CardProcessorTests(StoreFixture store) { this.store = store; }
+
+        const string Host = "http://127.0.0.1:18170/";
+
+        // The processors' web services (stubs/CardProcessor) on a port of this helper's own.
+        static IDisposable Processors()
+        {
+            CardProcessor.HttpHost.Stop();
+            CardProcessor.HttpHost.Start(Host);
+            return new TenderTests.Restore(CardProcessor.HttpHost.Stop);
+        }
+
+        // An Authorize.net sale of a keyed card is approved for its amount, a malformed card number is declined,
+        // and the approved charge can be voided once.
+        [Fact]
+        public void H7AuthorizeNetApprovesASaleDeclinesABadCardAndVoidsTheCharge()
+        {
+            var eps = EpsSettings.Default;
+            string url = eps.AuthNet_Url, login = eps.x_login, key = eps.x_tran_key;
+            eps.AuthNet_Url = Host + "authnet/transact.dll"; eps.x_login = "H7LOGIN"; eps.x_tran_key = "H7KEY";
+            var pm = store.Central();
+            using (Processors())
+            using (TenderTests.Eps("Authorize.net"))
+            try
+            {
+                Action<Form> key_in(string pan) => f => { H7Ui.Type(f, "mCardNumTB", pan); H7Ui.Type(f, "mExpDateTB", "1230"); H7Ui.Click(f, "mAcceptButton"); };
+                cCardResponse sale = null, bad = null;
+                H7Ui.Run(() => sale = new cCardTransaction().RunSale(42.50m, "Receipt", 5), key_in("4111111111111111"));
+                H7Ui.Run(() => bad = new cCardTransaction().RunSale(9m, "Receipt", 6), key_in("4111111111111112"));
+                Assert.Equal(("Approved", "1", 42.50m), (sale.CmdStatus, sale.Code, decimal.Parse(sale.Amount)));
+                Assert.EndsWith("1111", sale.CardNum);
+                Assert.Equal("Declined", bad.CmdStatus);
+
+                var charge = pm.CreateEntity<ReceiptCharge>();
+                charge.TransNum = sale.TransId; charge.Amount = 42.50m;
+                Assert.Equal("Approved", new cCardTransaction().RunVoid(charge, 42.50m, "Receipt").CmdStatus);
+                Assert.NotEqual("Approved", new cCardTransaction().RunVoid(charge, 42.50m, "Receipt").CmdStatus);
+            }
+            finally { eps.AuthNet_Url = url; eps.x_login = login; eps.x_tran_key = key; }
+        }
+
+        // The card slip printed for a card tender shows the store, the masked card, the amount and the approval code.
+        [Fact]
+        public void H7TheCardSlipPrintsTheCardAmountAndApproval()
+        {
+            var h = TenderTests.Sale(store, 63.20m);
+            h.InvGroup.Address1 = "H7 Harbor Road 4";
+            var tender = new cTempReceiptTenderItem(TenderTests.Tender(Form1.mPersMgr, 3, "Credit Card"), 63.20m)
+                { CardType = "VISA", CardLast4 = "4242", AuthCode = "H7A123", RefNum = "900017" };
+            string printer = PrintingSettings.Default.ReceiptPrinterName;
+            PrintingSettings.Default.ReceiptPrinterName = "H7 Receipt";
+            string dir = Path.Combine(DevExpress.XtraPrinting.PrinterSpool.Folder, "H7 Receipt");
+            int before = Directory.Exists(dir) ? Directory.GetFiles(dir).Length : 0;
+            try { SalesForms.xrEpsSlip.PrintSlip(h, tender); }
+            finally { PrintingSettings.Default.ReceiptPrinterName = printer; }
+            Assert.Equal(before + 1, Directory.GetFiles(dir).Length);
+            string text = File.ReadAllText(Directory.GetFiles(dir).OrderBy(f => File.GetLastWriteTime(f)).Last());
+            foreach (var s in new[] { "H7 Harbor Road 4", "XXXXXXXXXXXX4242", "63.20", "H7A123", "VISA" }) Assert.Contains(s, text);
+        }
+
+        // The processor setup exports its settings to a text file and imports them back from it.
+        [Fact]
+        public void H7ProcessorSetupImportsTheSettingsItExported()
+        {
+            var eps = EpsSettings.Default; var dc = DataCapSettings.Default;
+            string login = eps.x_login, proc = eps.processor, merchant = dc.MerchantId;
+            eps.x_login = "H7EXPORTED"; eps.processor = "DataCap"; dc.MerchantId = "H7MERCHANT";
+            try
+            {
+                string file = null;
+                H7Ui.Run(() => EpsClasses.xEPSSetup.ShowForm(),
+                    f =>
+                    {
+                        H7Ui.Click(f, "mExportButton");
+                        file = new DirectoryInfo(cDebug.LogFolder).GetFiles("EpsSettings_*.txt").OrderBy(x => x.LastWriteTime).Last().FullName;
+                        eps.x_login = "H7CHANGED"; eps.processor = "None"; dc.MerchantId = "";
+                        H7Ui.Click(f, "mImportButton");
+                    },
+                    f => { H7Ui.All<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file; f.AcceptButton.PerformClick(); });
+                Assert.Equal(("H7EXPORTED", "DataCap", "H7MERCHANT"), (eps.x_login, eps.processor, dc.MerchantId));
+            }
+            finally { eps.x_login = login; eps.processor = proc; dc.MerchantId = merchant; eps.Save(); dc.Save(); }
+        }
+
+        // Choosing the eConduit processor and saving pairs the terminal by its serial number; the paired
+        // terminal then runs a sale. A terminal that is not paired cannot.
+        [Fact]
+        public void H7PairingTheEConduitTerminalLetsItRunASale()
+        {
+            var ec = EpsClasses.EConduit.EConduitSettings.Default;
+            string url = ec.ApiUrlBase, serial = ec.SerialNumber, id = ec.TerminalId, apiKey = ec.ApiKey, pw = ec.ApiPassword;
+            ec.ApiUrlBase = Host + "econduit/services/api.asmx/"; ec.TerminalId = "H7-UNPAIRED"; ec.ApiKey = "x"; ec.ApiPassword = "x";
+            var pm = store.Central();
+            Form1.mPersMgr = pm;
+            cCompany.aCurrentCompany = pm.CreateEntity<CompanyInfo>();
+            cCompany.aCurrentCompany.CompanyName = "H7 Outfitters";
+            cCompany.currentInvGroup = pm.CreateEntity<InvGroup>();
+            cCompany.currentInvGroup.Address1 = "12 H7 Mill St"; cCompany.currentInvGroup.City = "Easton"; cCompany.currentInvGroup.State = "PA"; cCompany.currentInvGroup.Zip = "18042"; cCompany.currentInvGroup.Phone = "555 0107";
+            using (Processors())
+            using (TenderTests.Eps("EConduit"))
+            try
+            {
+                Assert.False(new EpsClasses.EConduit.cEConduit().checkStatus());
+                H7Ui.Run(() => EpsClasses.xEPSSetup.ShowForm(),
+                    f =>
+                    {
+                        var cb = (DevExpress.XtraEditors.ComboBoxEdit)H7Ui.Find(f, "mProcessorCB");
+                        cb.SelectedItem = "EConduit";
+                        H7Ui.Type(f, "txtSerialNumber", "H7-SN-0042");
+                        H7Ui.Click(f, "mSaveButton");
+                    });
+                Assert.StartsWith("T", ec.TerminalId);
+                Assert.True(new EpsClasses.EConduit.cEConduit().checkStatus());
+                cCardResponse sale = null;
+                H7Ui.Run(() => sale = new cCardTransaction().RunSale(15.75m, "Receipt", 8), f => H7Ui.Click(f, "buttonAccept"));
+                Assert.Equal(("1", 15.75m), (sale.Code, decimal.Parse(sale.Amount)));
+            }
+            finally { ec.ApiUrlBase = url; ec.SerialNumber = serial; ec.TerminalId = id; ec.ApiKey = apiKey; ec.ApiPassword = pw; ec.Save(); EpsSettings.Default.Save(); }
+        }
+
+        // The customer signs on the pad and presses Ok: the signature is kept as a JPEG in signature rows.
+        [Fact]
+        public void H7TheSignaturePadCapturesTheCustomersSignature()
+        {
+            Form1.mPersMgr = store.Central();
+            string terms2 = cEpsSettings.sigPrompt_Terms2;
+            cEpsSettings.sigPrompt_Terms2 = "";
+            try
+            {
+                IdeaBlade.Persistence.EntityList<EpsSignature> rows = null;
+                H7Ui.Run(() => rows = Prompts.xTopazSignature.ShowForm(Form1.mPersMgr), f =>
+                {
+                    var pad = H7Ui.First<Topaz.SigPlusNET>(f);
+                    void Pen(string what, int x, int y) => typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x * pad.Width / 240, y * pad.Height / 64, 0) });
+                    Pen("Down", 30, 47); Pen("Up", 30, 47);                         // Ok on the terms screen
+                    Pen("Down", 20, 30); Pen("Move", 90, 36); Pen("Move", 160, 26); Pen("Up", 160, 26); // the signature
+                    Pen("Down", 205, 12); Pen("Up", 205, 12);                       // Ok on the signing screen
+                });
+                Assert.NotEmpty(rows);
+                string data = string.Concat(rows.OrderBy(r => r.PageId).Select(r => r.SignatureData));
+                Assert.StartsWith("*TOPAZ*", data);
+                using (var img = (System.Drawing.Bitmap)cEpsSignature.Base64ToImage(data.Substring(7)))
+                {
+                    Assert.Equal(400, img.Width);
+                    Assert.Contains(Enumerable.Range(0, 400 * 100), i => img.GetPixel(i % 400, i / 400).GetBrightness() < 0.5);
+                }
+            }
+            finally { cEpsSettings.sigPrompt_Terms2 = terms2; }
+        }
+    }
+}
