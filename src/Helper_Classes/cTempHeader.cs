@@ -2782,7 +2782,7 @@ namespace FrontEndV1_4.Helper_Classes
 
         public void DataCap_AddValueGiftCard()
         {
-            string desc = cCompanyConstants.GcActivateString;
+            string desc = cCompanyConstants.GcAddValue;
 
             cGiftCardGetAmount rAmount = xAmountsWindow.ShowForm2();
             if (rAmount.Proceed)

@@ -40,7 +40,9 @@ namespace FrontEndV1_4.Tests
             return seen;
         }
 
-        static string Texts(Control c) => string.Join(" ", c.Controls.Cast<Control>().Select(x => x is Label || x is DevExpress.XtraEditors.LabelControl ? x.Text : Texts(x)).Where(t => t != ""));
+        // the labels a box shows (Mono's message box keeps its text in a field of its own)
+        static string Texts(Control c) => c.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(c) as string
+            ?? string.Join(" ", c.Controls.Cast<Control>().Select(x => x is Label || x is DevExpress.XtraEditors.LabelControl ? x.Text : Texts(x)).Where(t => t != ""));
 
         public static Control Find(Control root, string name) =>
             root.Controls.Cast<Control>().Select(c => c.Name == name || (c is Button && c.Text == name) ? c : Find(c, name)).FirstOrDefault(c => c != null);

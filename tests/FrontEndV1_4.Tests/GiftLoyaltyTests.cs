@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using FrontEndV1_4.EpsClasses;
+using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.Settings;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class GiftLoyaltyTests
+    {
+        private readonly StoreFixture store;
+        public GiftLoyaltyTests(StoreFixture store) { this.store = store; }
+
+        static Action<Form> Amount(string amount) => f => { H7Ui.Type(f, "mAmountTB", amount); H7Ui.Click(f, "mAcceptButton"); };
+        static void Ok(Form f) { f.DialogResult = DialogResult.OK; f.Close(); }
+
+        // A gift card is sold (activated) on the sale and reloaded, each as a line of the sale for its amount;
+        // the balance enquiry then shows what the card holds.
+        [Fact]
+        public void H7AGiftCardIsSoldReloadedAndShowsItsBalance()
+        {
+            using (TenderTests.DataCap())
+            {
+                EpsSettings.Default.GiftCard_Processor = "DataCap";
+                var h = TenderTests.Sale(store, 0m);
+                const string card = "6000200030004000";
+                var seen = H7Ui.Run(() => { h.ShowGiftCardSalePrompt(); h.ShowGiftCardSalePrompt(); h.ShowGiftCardSalePrompt(); },
+                    f => H7Ui.Click(f, "mActivateCardButton"), Amount("25.00"), H7Ui.Card(card),
+                    f => H7Ui.Click(f, "mAddValueButton"), Amount("10.00"), H7Ui.Card(card),
+                    f => H7Ui.Click(f, "mBalanceButton"), Amount("0"), H7Ui.Card(card), Ok);
+                Assert.Equal(new[] { (cCompanyConstants.GcActivateString, 25m), (cCompanyConstants.GcAddValue, 10m) }, h.DetailList.Select(d => (d.Barcode, d.Price)));
+                Assert.All(h.DetailList, d => Assert.EndsWith("4000", d.Description));
+                Assert.Contains(seen, s => s.Contains("Current Card Balance:") && s.Contains("35.00"));
+            }
+        }
+
+        // Loyalty points are issued to a card, added and subtracted (at most 5 at a time), and the balance follows.
+        [Fact]
+        public void H7LoyaltyPointsAreIssuedAddedAndSubtracted()
+        {
+            var d = DataCapSettings.Default; var eps = EpsSettings.Default;
+            string m = d.Loyalty_MerchantId, s1 = d.Loyalty_Server1, proc = eps.LoyaltyCard_Processor;
+            d.Loyalty_MerchantId = "H7LOYAL"; d.Loyalty_Server1 = "127.0.0.1"; eps.LoyaltyCard_Processor = "DataCap";
+            cDataCap.Initialize();
+            const string card = "8800112233";
+            try
+            {
+                var seen = H7Ui.Run(() => LoyaltyForms.xLoyaltyDc.ShowForm(),
+                    f => H7Ui.Click(f, "buttonIssue"), Amount("20"), H7Ui.Card(card), Ok,
+                    f => H7Ui.Click(f, "buttonAdd"), Amount("15"), H7Ui.Card(card), Ok,
+                    f => H7Ui.Click(f, "buttonSubtract"), Amount("6"),
+                    f => H7Ui.Click(f, "buttonSubtract"), Amount("5"), H7Ui.Card(card), Ok,
+                    f => H7Ui.Click(f, "buttonBalanceCheck"), H7Ui.Card(card), Ok,
+                    f => H7Ui.Click(f, "buttonClose"));
+                var balances = seen.Where(s => s.Contains("CmdStatus: Approved")).Select(s => s.Substring(s.IndexOf("Balance: ") + 9).Trim()).ToList();
+                Assert.Equal(new[] { "20.00", "35.00", "30.00", "30.00" }, balances);
+            }
+            finally { d.Loyalty_MerchantId = m; d.Loyalty_Server1 = s1; eps.LoyaltyCard_Processor = proc; cDataCap.Initialize(); }
+        }
+    }
+}
