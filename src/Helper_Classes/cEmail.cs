@@ -24,7 +24,7 @@ namespace FrontEndV1_4.Helper_Classes
         // The client as the configuration's smtp section describes it (Mono's SmtpClient reads only part of it).
         private static SmtpClient Client()
         {
-            SmtpClient client = new SmtpClient();
+            SmtpClient client = new SmtpClient(EmailSettings.Default.SmtpHost, EmailSettings.Default.SmtpPort);
             SmtpSection cfg = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as SmtpSection;
             if (cfg == null) return client;
             if (cfg.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory && !string.IsNullOrEmpty(cfg.SpecifiedPickupDirectory.PickupDirectoryLocation))

@@ -69,5 +69,8 @@ namespace FrontEndV1_4.Settings
     {
         public static EmailSettings Default { get; } = (EmailSettings)Synchronized(new EmailSettings());
         [UserScopedSetting, DefaultSettingValue("")] public string SmtpEmailAddress { get => (string)this["SmtpEmailAddress"]; set => this["SmtpEmailAddress"] = value; }
+        // the mail server used when the configuration names none (stubs/Smtp on this machine)
+        [UserScopedSetting, DefaultSettingValue("127.0.0.1")] public string SmtpHost { get => (string)this["SmtpHost"]; set => this["SmtpHost"] = value; }
+        [UserScopedSetting, DefaultSettingValue("2525")] public int SmtpPort { get => (int)this["SmtpPort"]; set => this["SmtpPort"] = value; }
     }
 }

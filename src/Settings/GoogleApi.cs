@@ -9,8 +9,15 @@ namespace FrontEndV1_4.Settings
     {
         public static GoogleApi Default { get; } = (GoogleApi)Synchronized(new GoogleApi());
         [UserScopedSetting, DefaultSettingValue("")] public string ApiKey { get => (string)this["ApiKey"]; set => this["ApiKey"] = value; }
-        [UserScopedSetting, DefaultSettingValue("https://maps.googleapis.com/")] public string BaseUrl { get => (string)this["BaseUrl"]; set => this["BaseUrl"] = value; }
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8093/")] public string BaseUrl { get => (string)this["BaseUrl"]; set => this["BaseUrl"] = value; }
         [UserScopedSetting, DefaultSettingValue("maps/api/place/textsearch/json?query={0}&key={1}")] public string TextSearchApi { get => (string)this["TextSearchApi"]; set => this["TextSearchApi"] = value; }
         [UserScopedSetting, DefaultSettingValue("+")] public string TextSearchSpaceReplaceChar { get => (string)this["TextSearchSpaceReplaceChar"]; set => this["TextSearchSpaceReplaceChar"] = value; }
+    }
+
+    // The ShipStation order API that sales orders are sent to (stubs/ShipStation on this machine).
+    public sealed partial class ShipStationSettings : SettingsFile
+    {
+        public static ShipStationSettings Default { get; } = (ShipStationSettings)Synchronized(new ShipStationSettings());
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8092/")] public string BaseUrl { get => (string)this["BaseUrl"]; set => this["BaseUrl"] = value; }
     }
 }

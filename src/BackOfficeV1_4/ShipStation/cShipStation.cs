@@ -41,7 +41,7 @@ namespace BackOfficeV1_4.ShipStation
 
             try
             {
-                url = new Uri("https://ssapi.shipstation.com/");
+                url = new Uri(FrontEndV1_4.Settings.ShipStationSettings.Default.BaseUrl);
                 if (!ServicePointManager.SecurityProtocol.HasFlag(SecurityProtocolType.Tls12))
                     ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12;
 
@@ -87,7 +87,7 @@ namespace BackOfficeV1_4.ShipStation
             string result = "";
             try
             {
-                var url = new Uri("https://ssapi.shipstation.com/");
+                var url = new Uri(FrontEndV1_4.Settings.ShipStationSettings.Default.BaseUrl);
                 if (!ServicePointManager.SecurityProtocol.HasFlag(SecurityProtocolType.Tls12))
                     ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12;
 
