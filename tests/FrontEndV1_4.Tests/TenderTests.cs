@@ -265,5 +265,38 @@ namespace FrontEndV1_4.Tests
                 Assert.Contains(seen, s => s.Contains("Credit Return 20.00"));
             }
         }
+
+        // A voucher held by a customer pays toward the sale up to the amount due; on accept it is redeemed,
+        // with an audit row for the value used.
+        [Fact]
+        public void H7AVoucherPaysTowardTheSaleAndIsRedeemedOnAccept()
+        {
+            var h = Sale(store, 40m);
+            var pm = Form1.mPersMgr;
+            var q = new RdbQuery(typeof(CompanyInfo));
+            q.AddClause(CompanyInfoDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, StoreFixture.CompanyCode);
+            var info = pm.GetEntities<CompanyInfo>(q).FirstOrDefault() ?? pm.CreateEntity<CompanyInfo>();
+            if (info.RowState == System.Data.DataRowState.Detached) { info.CompanyCode = StoreFixture.CompanyCode; info.AddToManager(); }
+            info.EnableVouchers = true;
+            var holder = Customer("H7Voucher", 0m, 0m, 0m);
+            Assert.True(pm.SaveChanges().Ok);
+            Tender(pm, 7, "Voucher");
+            foreach (var table in new[] { Model.Unmapped.Vouchers.VoucherState.CREATE_TABLE, Model.Unmapped.Vouchers.VoucherDoc.CREATE_TABLE, Model.Unmapped.Vouchers.VoucherAudit.CREATE_TABLE })
+            { Services.SqlLocalDbService.RunScript_Local(table); try { Common.cSqlConnection.JustRunSQlRemote(table); } catch { } }
+            var issued = new Model.Unmapped.Vouchers.VoucherState { Guid = Guid.NewGuid(), DisplayName = "H7 Issued" };
+            Services.SqlLocalDbService.RunScript_Local(Model.Unmapped.Vouchers.VoucherState.BuildInsertStatement(issued));
+            if (!Services.VoucherManagementService.GetVoucherStates().Any(x => x.DisplayName == "Redeemed"))
+                Services.SqlLocalDbService.RunScript_Local(Model.Unmapped.Vouchers.VoucherState.BuildInsertStatement(new Model.Unmapped.Vouchers.VoucherState { Guid = Guid.NewGuid(), DisplayName = "Redeemed" }));
+            var voucher = new Model.Unmapped.Vouchers.VoucherDoc { CompanyCode = StoreFixture.CompanyCode, VoucherNumber = "H7V-0001", VoucherBarcode = "H7V0001", VoucherState_Guid = issued.Guid, CustomerCode = holder.CustomerCode, Value = 15m, ExpireDate = DateTime.Today.AddDays(30) };
+            Services.VoucherManagementService.InsertVoucherDoc(voucher);
+
+            var seen = Pay(h, f => H7Ui.Tile(f, "Voucher"), f => { H7Ui.Type(f, null, "H7V-0001"); H7Ui.First<ListBox>(f).SelectedIndex = 0; H7Ui.Accept(f); },
+                f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"), f => { f.DialogResult = DialogResult.OK; f.Close(); });
+            Assert.Equal(new[] { ("Voucher", 15m), ("Cash", 25m) }, h.TenderList.Select(t => (t.TenderType, t.Amount)));
+            Assert.Contains(seen, x => x.Contains("Voucher Redeemed!"));
+            var redeemed = Services.VoucherManagementService.GetVoucherStates().First(x => x.DisplayName == "Redeemed").Guid;
+            Assert.Equal(redeemed, Services.VoucherManagementService.GetAllVoucherDocs().Single(v => v.VoucherNumber == "H7V-0001").VoucherState_Guid);
+            Assert.Equal(15m, Services.VoucherManagementService.GetAllVoucherAudits().Single(a => a.VoucherNumber == "H7V-0001").RedeemedValue);
+        }
     }
 }
