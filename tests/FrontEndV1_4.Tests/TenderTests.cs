@@ -71,7 +71,8 @@ namespace FrontEndV1_4.Tests
             var t = pm.GetEntities<TenderType>(q).FirstOrDefault();
             if (t != null) return t;
             t = pm.CreateEntity<TenderType>();
-            t.Id = id; t.TenderType = name; t.CompanyCode = StoreFixture.CompanyCode; t.Accepted = true;
+            if (id > 100) t.Id = id; else pm.GenerateId(t, TenderTypeDataRow.IdEntityColumn); // default tenders take the next id, custom ones are above 100
+            t.TenderType = name; t.CompanyCode = StoreFixture.CompanyCode; t.Accepted = true;
             t.AddToManager();
             Assert.True(pm.SaveChanges().Ok);
             return t;
