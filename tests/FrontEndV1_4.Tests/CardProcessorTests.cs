@@ -113,8 +113,8 @@ namespace FrontEndV1_4.Tests
             cCompany.aCurrentCompany.CompanyName = "H7 Outfitters";
             cCompany.currentInvGroup = pm.CreateEntity<InvGroup>();
             cCompany.currentInvGroup.Address1 = "12 H7 Mill St"; cCompany.currentInvGroup.City = "Easton"; cCompany.currentInvGroup.State = "PA"; cCompany.currentInvGroup.Zip = "18042"; cCompany.currentInvGroup.Phone = "555 0107";
+            var eps = TenderTests.Eps("EConduit"); // the setup's Save writes the settings: they are put back and written again after
             using (Processors())
-            using (TenderTests.Eps("EConduit"))
             try
             {
                 Assert.False(new EpsClasses.EConduit.cEConduit().checkStatus());
@@ -132,7 +132,7 @@ namespace FrontEndV1_4.Tests
                 H7Ui.Run(() => sale = new cCardTransaction().RunSale(15.75m, "Receipt", 8), f => H7Ui.Click(f, "buttonAccept"));
                 Assert.Equal(("1", 15.75m), (sale.Code, decimal.Parse(sale.Amount)));
             }
-            finally { ec.ApiUrlBase = url; ec.SerialNumber = serial; ec.TerminalId = id; ec.ApiKey = apiKey; ec.ApiPassword = pw; ec.Save(); EpsSettings.Default.Save(); }
+            finally { eps.Dispose(); ec.ApiUrlBase = url; ec.SerialNumber = serial; ec.TerminalId = id; ec.ApiKey = apiKey; ec.ApiPassword = pw; ec.Save(); EpsSettings.Default.Save(); }
         }
 
         // The customer signs on the pad and presses Ok: the signature is kept as a JPEG in signature rows.
