@@ -79,6 +79,7 @@ namespace FrontEndV1_4.InvForms.Transfer
                 foreach (cTransDetailTemp item in transferHeader.TransferDetails)
                 {
                     item.Quantity = item.VerifyQty;
+                    if (item.TransferDetail != null) item.TransferDetail.Quantity = (long)item.VerifyQty;
                 }
                 this.Close();
             }

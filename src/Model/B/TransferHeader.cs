@@ -86,6 +86,7 @@ namespace Model
             e.CompanyCode = companyCode;
             e.CreateDate = DateTime.Now;
             e.ModifyDate = DateTime.Now;
+            e.IsShipped = false; e.IsReceived = false; e.IsCanceled = false; // a new transfer is active
             e.AddToManager();
             return e;
         }

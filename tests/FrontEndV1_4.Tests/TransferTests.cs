@@ -1,0 +1,196 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.InvForms.Transfer;
+using IdeaBlade.Persistence;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    // Answers the program's modal dialogs from the test side: each tick hands every open form to
+    // act, which returns true once it has dealt with what it waited for.
+    internal static class H8Dialogs
+    {
+        public static Timer Answer(Func<Form, bool> act)
+        {
+            var t = new Timer { Interval = 150 };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (act(f)) { t.Stop(); return; } };
+            t.Start();
+            return t;
+        }
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+        public static bool IsMessageBox(Form f) { return f.GetType().Name.Contains("MessageBox"); }
+    }
+
+    [Collection("store")]
+    public class TransferTests
+    {
+        private readonly StoreFixture store;
+        public TransferTests(StoreFixture store) { this.store = store; }
+
+        internal static InvGroup NewStore(PersistenceManager pm, string name, bool takesDefective = false)
+        {
+            var g = pm.CreateEntity<InvGroup>();
+            pm.GenerateId(g, InvGroupDataRow.InvGroupIdEntityColumn);
+            g.CompanyCode = StoreFixture.CompanyCode; g.DisplayName = name; g.Inactive = false;
+            g.CanReceiveDefectiveTransfers = takesDefective;
+            g.AddToManager();
+            return g;
+        }
+
+        internal static Inventory NewItem(PersistenceManager pm, string sku, params (InvGroup store, long qty)[] stock)
+        {
+            var item = pm.CreateEntity<Inventory>();
+            pm.GenerateId(item, InventoryDataRow.ItemNumEntityColumn);
+            item.CompanyCode = StoreFixture.CompanyCode; item.Sku = sku; item.Description = sku + " desc";
+            item.Inactive = false; item.AllowTransfer = true;
+            item.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            foreach (var s in stock)
+                InvStoreQuantity.Create(pm, "H8", s.store.InvGroupId, item.ItemNum, s.qty, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(pm.SaveChanges().Ok);
+            return item;
+        }
+
+        private static long OnHand(Inventory item, InvGroup g)
+        {
+            var pm = Form1.mPersMgr;
+            Form1.mPersMgr = new PersistenceManager(false); Form1.mPersMgr.Connect();
+            try { return cInvStoreQuantity.getActive(item.ItemNum, g.InvGroupId).LocationOHQty ?? 0; }
+            finally { Form1.mPersMgr = pm; }
+        }
+
+        // As the transfer screen starts an outgoing transfer from this store, scans an item and saves it.
+        private cTransHeaderTemp SavedTransfer(InvGroup from, InvGroup to, Inventory item, decimal qty)
+        {
+            Form1.mPersMgr = store.Central();
+            Settings.CompanySettings.Default.InvGroupId = from.InvGroupId;
+            cCompany.currentWkst = Form1.mPersMgr.CreateEntity<CompanyLocation>();
+            cCompany.currentWkst.StoreNum = "H8";
+            var t = new cTransHeaderTemp { InvGroupId_Source = from.InvGroupId, InvGroupId_Dest = to.InvGroupId };
+            t.AddDetail(item.Sku, QueryStrategy.Normal, qty, false);
+            Assert.True(cPersMgr.SaveChanges_base(t.GenerateTransfer(), true).Ok);
+            return t;
+        }
+
+        [Fact]
+        public void AShippedTransferLeavesTheSourceAndArrivesAtTheDestinationOnReceipt()
+        {
+            var pm = store.Central();
+            var a = NewStore(pm, "H8 North"); var b = NewStore(pm, "H8 South");
+            Assert.True(pm.SaveChanges().Ok);
+            var item = NewItem(pm, "H8-TR-1", (a, 10), (b, 2));
+            Settings.TerminalSettings.Default.TransferVerifyQtyShip = false;
+
+            var t = SavedTransfer(a, b, item, 4);
+            Assert.True(t.ShipTransfer());
+            cPersMgr.SaveChanges_base(new Entity[] { t.TransferHeader }, true);
+            Assert.Equal(6, OnHand(item, a));
+            Assert.Equal(2, OnHand(item, b));
+
+            var header = cTransferHeader.getList_Active(b.InvGroupId).Single(h => h.TransferNum == t.DocName);
+            var atDest = new cTransHeaderTemp(header);
+            Assert.True(atDest.isShipped);
+            Assert.True(atDest.ReceiveTransfer());
+            Assert.Equal(6, OnHand(item, b));
+            Assert.Equal(6, OnHand(item, a));
+        }
+
+        [Fact]
+        public void CancellingAShippedTransferPutsItsStockBackAtTheSource()
+        {
+            var pm = store.Central();
+            var a = NewStore(pm, "H8 East"); var b = NewStore(pm, "H8 West");
+            Assert.True(pm.SaveChanges().Ok);
+            var item = NewItem(pm, "H8-TR-2", (a, 5), (b, 0));
+            Settings.TerminalSettings.Default.TransferVerifyQtyShip = false;
+
+            var t = SavedTransfer(a, b, item, 3);
+            Assert.True(t.ShipTransfer());
+            Assert.Equal(2, OnHand(item, a));
+            Assert.True(t.CancelTransfer());
+            Assert.True(t.isCancelled);
+            Assert.Equal(5, OnHand(item, a));
+            Assert.Equal(0, OnHand(item, b));
+        }
+
+        // Receiving with scan verification takes in only what was scanned.
+        [Fact]
+        public void AVerifiedReceiptTakesInOnlyTheScannedCount()
+        {
+            var pm = store.Central();
+            var a = NewStore(pm, "H8 Depot"); var b = NewStore(pm, "H8 Kiosk");
+            Assert.True(pm.SaveChanges().Ok);
+            var item = NewItem(pm, "H8-TR-3", (a, 9), (b, 1));
+            Settings.TerminalSettings.Default.TransferVerifyQtyShip = false;
+            var t = SavedTransfer(a, b, item, 3);
+            Assert.True(t.ShipTransfer());
+
+            Settings.TerminalSettings.Default.TransferVerifyQtyShip = true;
+            int scans = 0;
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (H8Dialogs.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return true; }
+                if (!(f is xTransferVerifyQty) || scans > 0) return false;
+                for (scans = 0; scans < 2; scans++)
+                {
+                    H8Dialogs.Field<Control>(f, "textBarcode").Text = "H8-TR-3";
+                    H8Dialogs.Call(f, "buttonAddItem_Click", null, EventArgs.Empty);
+                }
+                f.BeginInvoke((Action)(() => H8Dialogs.Call(f, "buttonAccept_Click", null, EventArgs.Empty)));
+                return false;
+            });
+            try { Assert.True(t.ReceiveTransfer()); }
+            finally { timer.Stop(); Settings.TerminalSettings.Default.TransferVerifyQtyShip = false; }
+            Assert.Equal(3, OnHand(item, b));
+        }
+
+        // A stock request saves the items scanned into it; a cancelled request leaves the store's list.
+        [Fact]
+        public void AStockRequestSavesItsScannedItemsAndACancelledOneLeavesTheList()
+        {
+            var pm = store.Central();
+            var item = NewItem(pm, "H8-RQ-1");
+            Form1.mPersMgr = store.Central();
+            Settings.CompanySettings.Default.StoreName = "H8 Requesting";
+            cCompany.currentWkst = null;
+            cCompany.LocationId = "H8R";
+
+            var edit = new InvForms.RequestStock.xRequestStockEdit(null);
+            edit.Show();
+            var header = H8Dialogs.Field<RequestStockHeader>(edit, "mHeader");
+            foreach (var code in new[] { "H8-RQ-1", "H8-RQ-1", "NO-SUCH" })
+            {
+                H8Dialogs.Field<Control>(edit, "textScan").Text = code;
+                H8Dialogs.Call(edit, "textScan_KeyPress", null, new KeyPressEventArgs('\r'));
+            }
+            H8Dialogs.Call(edit, "buttonSave_Click", null, EventArgs.Empty);
+
+            var check = store.Central();
+            var saved = check.GetEntities<RequestStockHeader>(QueryStrategy.Normal).Where(h => h.StoreName == "H8 Requesting").ToList();
+            Assert.Single(saved);
+            Assert.Equal("H8R", saved[0].WkstName);
+            var lines = cRequestStockDetail.getList(saved[0]);
+            Assert.Equal(2, lines.Count);
+            Assert.All(lines, d => Assert.Equal(item.ItemNum, d.ItemNum));
+
+            Form1.mPersMgr = store.Central();
+            edit = new InvForms.RequestStock.xRequestStockEdit(Form1.mPersMgr.GetEntities<RequestStockHeader>(QueryStrategy.Normal).Single(h => h.Id == saved[0].Id));
+            edit.Show();
+            var timer = H8Dialogs.Answer(f => { if (!H8Dialogs.IsMessageBox(f)) return false; f.DialogResult = DialogResult.Yes; return true; });
+            try { H8Dialogs.Call(edit, "buttonCancelRequest_Click", null, EventArgs.Empty); }
+            finally { timer.Stop(); }
+            Assert.True(store.Central().GetEntities<RequestStockHeader>(QueryStrategy.Normal).Single(h => h.Id == saved[0].Id).IsCancelled);
+        }
+    }
+}
