@@ -126,7 +126,7 @@ namespace FrontEndV1_4.Helper_Classes {
             get {
                 string returnValue = "";
                 try {
-                    returnValue = docDetail.Attribute.ToString();
+                    returnValue = (docDetail != null ? docDetail.Attribute : Item.Attribute).ToString();
                 }
                 catch (Exception e) {
                     cDebug.log_Exception(e);
@@ -255,7 +255,7 @@ namespace FrontEndV1_4.Helper_Classes {
             get {
                 string returnValue = "";
                 try {
-                    returnValue = docDetail.Description.ToString();
+                    returnValue = (docDetail != null ? docDetail.Description : Item.Description).ToString();
                 }
                 catch (Exception e) {
                     cDebug.log_Exception(e);
@@ -271,7 +271,7 @@ namespace FrontEndV1_4.Helper_Classes {
             get {
                 string returnValue = "";
                 try {
-                    returnValue = docDetail.Description2.ToString();
+                    returnValue = (docDetail != null ? docDetail.Description2 : Item.Description2).ToString();
                 }
                 catch (Exception e) {
                     cDebug.log_Exception(e);
@@ -287,7 +287,7 @@ namespace FrontEndV1_4.Helper_Classes {
             get {
                 string returnValue = "";
                 try {
-                    returnValue = docDetail.Description3.ToString();
+                    returnValue = (docDetail != null ? docDetail.Description3 : Item.Description3).ToString();
                 }
                 catch (Exception e) {
                     cDebug.log_Exception(e);
@@ -303,7 +303,7 @@ namespace FrontEndV1_4.Helper_Classes {
             get {
                 string returnValue = "";
                 try {
-                    returnValue = docDetail.Description4.ToString();
+                    returnValue = (docDetail != null ? docDetail.Description4 : Item.Description4).ToString();
                 }
                 catch (Exception e) {
                     cDebug.log_Exception(e);
@@ -426,6 +426,11 @@ namespace FrontEndV1_4.Helper_Classes {
         }// loadItemLocation //
 
         //
+        // The item and quantity of a document's own line (receiving, PO, order, service, transfer, receipt).
+        private Inventory Item { get { return docDetail != null ? docDetail.Inventory : ReceivingDetail != null ? ReceivingDetail.Inventory : PODetail != null ? PODetail.Inventory : SODetail != null ? SODetail.Inventory : ServiceDetail != null ? ServiceDetail.Inventory : TransferDetail != null ? TransferDetail.Inventory : ReceiptDetail.Inventory; } }
+        private decimal? ItemQty { get { return ReceivingDetail != null ? ReceivingDetail.Quantity : PODetail != null ? PODetail.Quantity : SODetail != null ? SODetail.Quantity : ServiceDetail != null ? ServiceDetail.Quantity : TransferDetail != null ? TransferDetail.Quantity : ReceiptDetail.Quantity; } }
+        public string ItemNumber { get { return Item.Sku; } }
+
         // PO Detail //
         //
         public PODetail PODetail { get; set; }
@@ -437,7 +442,7 @@ namespace FrontEndV1_4.Helper_Classes {
             get {
                 string returnValue = "";
                 try {
-                    returnValue = docDetail.Quantity.ToString();
+                    returnValue = (docDetail != null ? docDetail.Quantity : ItemQty).ToString();
                 }
                 catch (Exception e) {
                     cDebug.log_Exception(e);
@@ -473,7 +478,7 @@ namespace FrontEndV1_4.Helper_Classes {
             get {
                 string returnValue = "";
                 try {
-                    returnValue = docDetail.Size.ToString();
+                    returnValue = (docDetail != null ? docDetail.Size : Item.Size).ToString();
                 }
                 catch (Exception e) {
                     cDebug.log_Exception(e);

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.PurchaseForms;
+using FrontEndV1_4.PurchasingForms;
+using IdeaBlade.Persistence;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class ReceivingTests
+    {
+        private readonly StoreFixture store;
+        public ReceivingTests(StoreFixture store) { this.store = store; }
+
+        // A store with one workstation, a vendor, and a manager signed in at it.
+        private static InvGroup Dock(PersistenceManager pm, string loc, string vendorCode)
+        {
+            var g = TransferTests.NewStore(pm, "H8 Dock " + loc);
+            Assert.True(pm.SaveChanges().Ok);
+            var w = pm.CreateEntity<CompanyLocation>();
+            w.LocationId = loc; w.CompanyCode = StoreFixture.CompanyCode; w.InvGroupId = g.InvGroupId; w.StoreNum = loc;
+            w.AddToManager();
+            var v = pm.CreateEntity<Vendor>();
+            pm.GenerateId(v, VendorDataRow.IdEntityColumn);
+            v.CompanyCode = StoreFixture.CompanyCode; v.VendorCode = vendorCode; v.Company = "Acme " + vendorCode; v.Inactive = false;
+            v.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = new PersistenceManager(false); Form1.mPersMgr.Connect();
+            cCompany.LocationId = loc;
+            Settings.CompanySettings.Default.InvGroupId = g.InvGroupId;
+            cEmployee.currentUser = Form1.mPersMgr.CreateEntity<Employee>();
+            cEmployee.currentUser.IsSysadmin = true;
+            return g;
+        }
+
+        private static long OnHand(Inventory item, InvGroup g)
+        {
+            var pm = new PersistenceManager(false); pm.Connect();
+            return pm.GetEntities<InvStoreQuantity>(QueryStrategy.Normal).Single(q => q.ItemNum == item.ItemNum && q.InvGroupId == g.InvGroupId).LocationOHQty ?? 0;
+        }
+
+        private static void Scan(Form f, string code, decimal qty)
+        {
+            H8Dialogs.Field<Control>(f, "textBarcode").Text = code;
+            H8Dialogs.Field<Control>(f, "textQuantity").Text = qty.ToString();
+            H8Dialogs.Call(f, "buttonAddItem_Click", null, EventArgs.Empty);
+        }
+
+        // Style sizes are split as the pivot would be filled in; a preview is read and closed.
+        private static Timer AnswerStyleAndPreviews(Dictionary<string, decimal> sizes, List<string> previews)
+        {
+            return H8Dialogs.Answer(f =>
+            {
+                if (f is xReceiveStyleItem)
+                {
+                    foreach (var s in H8Dialogs.Field<List<cInvStyle>>(f, "mInvStyle")) s.Quantity = sizes[s.Size];
+                    H8Dialogs.Call(f, "mContinueButton_Click", null, EventArgs.Empty);
+                }
+                else if (f.Controls.Count == 1 && f.Controls[0] is TextBox box && box.Multiline)
+                {
+                    previews.Add(box.Text);
+                    f.Close();
+                }
+                return false;
+            });
+        }
+
+        [Fact]
+        public void ReceivingWithoutAPoAddsStockForPlainStyleAndCaseItemsAndPrintsThePickTicket()
+        {
+            var pm = store.Central();
+            var g = Dock(pm, "H8RM", "H8V1");
+            var each = TransferTests.NewItem(pm, "H8-RM-1", (g, 1));
+            var style = TransferTests.NewItem(pm, "H8-RM-S");
+            style.IsStyleMainItem = true;
+            var sizes = new[] { "M", "L" }.Select(s =>
+            {
+                var child = TransferTests.NewItem(pm, "H8-RM-S-" + s, (g, 0));
+                child.StyleParentItemNum = style.ItemNum; child.Size = s;
+                return child;
+            }).ToList();
+            var box12 = TransferTests.NewItem(pm, "H8-RM-C");
+            box12.IsUOMSubItem = true; box12.UOMParentItemNum = each.ItemNum; box12.UOMQtyMultiplyer = 12;
+            Assert.True(pm.SaveChanges().Ok);
+
+            typeof(xReceiveMisc).GetField("locationId", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "H8RM");
+            var form = new xReceiveMisc();
+            form.Show();
+            var previews = new List<string>();
+            var timer = AnswerStyleAndPreviews(new Dictionary<string, decimal> { { "M", 2 }, { "L", 3 } }, previews);
+            try
+            {
+                H8Dialogs.Field<DevExpress.XtraEditors.BaseEdit>(form, "lookupVendor").EditValue = "H8V1";
+                Scan(form, "H8-RM-1", 3);
+                Scan(form, "H8-RM-C", 2);
+                Scan(form, "H8-RM-S", 5);
+                Scan(form, "H8-RM-1", 1);
+                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(form, "checkPickTicket").Checked = true;
+                H8Dialogs.Call(form, "buttonAccept_Click", null, EventArgs.Empty);
+            }
+            finally { timer.Stop(); cEmployee.currentUser = null; }
+
+            Assert.Equal(1 + 3 + 1 + 24, OnHand(each, g));
+            Assert.Equal(2, OnHand(sizes[0], g));
+            Assert.Equal(3, OnHand(sizes[1], g));
+            string ticket = Assert.Single(previews);
+            Assert.Contains("Receiving: 1", ticket);
+            Assert.Matches(@"H8-RM-1 desc\s+4\b", ticket);
+            Assert.Matches(@"H8-RM-C desc\s+2\b", ticket);
+            Assert.Matches(@"H8-RM-S-L desc\s+L\s+3\b", ticket);
+            Assert.Matches(@"Total Line Count:\s+4\s+Total Quantity:\s+11\b", ticket);
+        }
+    }
+}
