@@ -195,7 +195,7 @@ namespace FrontEndV1_4.PurchasingForms
             pDetail.Notes = vDetail.Notes;
             pDetail.OldAvgCost = vItem.AvgCost;
             pDetail.OldLastCost = vItem.LastCost;
-            pDetail.Cost = vDetail.Cost;
+            pDetail.Cost = vDetail.Cost * qty / qtyChange; // the PO's unit cost over the units the quantity became
             pDetail.OrigCost = vItem.Cost;
             pDetail.ExtCost = cConvert.ToDecimal(pDetail.Cost) * cConvert.ToDecimal(pDetail.Quantity);
 
@@ -313,7 +313,7 @@ namespace FrontEndV1_4.PurchasingForms
                         }
                         else
                         {
-                            vStoreRecord.LocationOHQty = vStoreRecord.LocationOHQty + cConvert.ToInt64(vDetail.TempQty);
+                            // its on-hand quantity changes once, through cQtyUpdate in UpdateInventory
                         }
                         saveList.Add(vStoreRecord);
                     }

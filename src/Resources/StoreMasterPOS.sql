@@ -828,6 +828,9 @@ CREATE TABLE IF NOT EXISTS `InvVend` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,
   `CompanyCode` BIGINT NULL,
   `ModifyDate` DATETIME(3) NULL,
+  `ItemNum` BIGINT NULL,
+  `VendorCode` VARCHAR(255) NULL,
+  `VendorItemNum` VARCHAR(255) NULL,
   PRIMARY KEY (`Id`)
 );
 

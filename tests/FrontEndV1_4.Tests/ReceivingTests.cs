@@ -116,5 +116,83 @@ namespace FrontEndV1_4.Tests
             Assert.Matches(@"H8-RM-S-L desc\s+L\s+3\b", ticket);
             Assert.Matches(@"Total Line Count:\s+4\s+Total Quantity:\s+11\b", ticket);
         }
-    }
+    
+        private static PODetail Line(PersistenceManager pm, POHeader po, InvGroup g, Inventory item, long qty, decimal cost)
+        {
+            var d = pm.CreateEntity<PODetail>();
+            pm.GenerateId(d, PODetailDataRow.IdEntityColumn);
+            d.POId = po.Id; d.PONum = po.PONum; d.LocationId = po.LocationId; d.InvGroupId = g.InvGroupId; d.ItemNum = item.ItemNum;
+            d.Quantity = qty; d.QtyDue = qty; d.QtyFullfiled = 0; d.Cost = cost; d.printPickTicket = true; d.printLabel = false;
+            d.AddToManager();
+            return d;
+        }
+
+        [Fact]
+        public void ReceivingAPoTakesInWhatIsDueClosesItAndPrintsTheReceivingDocument()
+        {
+            var pm = store.Central();
+            var g = Dock(pm, "H8RP", "H8V2");
+            var each = TransferTests.NewItem(pm, "H8-RP-1", (g, 1));
+            var box6 = TransferTests.NewItem(pm, "H8-RP-C", (g, 0));
+            box6.IsUOMSubItem = true; box6.UOMParentItemNum = each.ItemNum; box6.UOMQtyMultiplyer = 6;
+            var style = TransferTests.NewItem(pm, "H8-RP-S", (g, 0));
+            style.IsStyleMainItem = true;
+            var sizes = new[] { "M", "L" }.Select(sz =>
+            {
+                var child = TransferTests.NewItem(pm, "H8-RP-S-" + sz, (g, 0));
+                child.StyleParentItemNum = style.ItemNum; child.Size = sz;
+                return child;
+            }).ToList();
+            var vend = pm.CreateEntity<InvVend>();
+            pm.GenerateId(vend, InvVendDataRow.IdEntityColumn);
+            vend.CompanyCode = StoreFixture.CompanyCode; vend.ItemNum = each.ItemNum; vend.VendorCode = "H8V2"; vend.VendorItemNum = "V-100";
+            vend.AddToManager();
+            var po = pm.CreateEntity<POHeader>();
+            pm.GenerateId(po, POHeaderDataRow.IdEntityColumn);
+            po.CompanyCode = StoreFixture.CompanyCode; po.LocationId = "H8RP"; po.StationName = "H8RP"; po.PONum = 7; po.PoNumFull = "H8RP-7";
+            po.VendorCode = "H8V2"; po.VendorName = "Acme H8V2"; po.Status = "Open"; po.Inactive = false; po.OrderDateTime = DateTime.Now;
+            po.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            Line(pm, po, g, each, 5, 2m); Line(pm, po, g, box6, 2, 12m); Line(pm, po, g, style, 3, 4m);
+            Assert.True(pm.SaveChanges().Ok);
+            cCompany.currentInvGroup = null;
+
+            var list = new xReceivePoList();
+            list.LoadData();
+            Assert.Equal(new[] { "H8RP-7" }, H8Dialogs.Field<EntityList<POHeader>>(list, "mPoHeader").Select(h => h.PoNumFull));
+            var previews = new List<string>();
+            string vendorItem = null;
+            var styles = AnswerStyleAndPreviews(new Dictionary<string, decimal> { { "M", 1 }, { "L", 2 } }, previews);
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (H8Dialogs.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return false; }
+                if (!(f is xReceiveEdit) || vendorItem != null) return false;
+                vendorItem = H8Dialogs.Field<EntityList<PODetail>>(f, "mPoDetail").Single(d => d.ItemNum == each.ItemNum).VendorItemNum;
+                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPickTicket").Checked = false;
+                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPrintLabel").Checked = false;
+                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPrintOnReceive").Checked = true;
+                f.BeginInvoke((Action)(() =>
+                {
+                    H8Dialogs.Call(f, "buttonReceiveDue_Click", null, EventArgs.Empty);
+                    H8Dialogs.Call(f, "buttonReceiveClose_Click", null, EventArgs.Empty);
+                }));
+                return false;
+            });
+            try { H8Dialogs.Call(list, "buttonReceive_Click", null, EventArgs.Empty); }
+            finally { timer.Stop(); styles.Stop(); cEmployee.currentUser = null; }
+
+            Assert.Equal("V-100", vendorItem);
+            Assert.Equal(1 + 5 + 2 * 6, OnHand(each, g));
+            Assert.Equal(1, OnHand(sizes[0], g));
+            Assert.Equal(2, OnHand(sizes[1], g));
+            var check = store.Central();
+            Assert.True(check.GetEntities<POHeader>(QueryStrategy.Normal).Single(h => h.Id == po.Id).Inactive);
+            string doc = Assert.Single(previews);
+            Assert.Contains("Receiving Document", doc);
+            Assert.Matches(@"H8-RP-1\s+5\.0+\s+2\.0+\s+10\.0+\s+H8-RP-1 desc", doc);
+            Assert.Matches(@"H8-RP-1\s+12\.0+\s+2\s+24\.0+\s", doc); // two cases of six at 12.00 a case
+            Assert.Matches(@"H8-RP-S-L\s+L\s+2\s", doc);
+            Assert.Matches(@"\n\s+20\.0+ ", doc);
+        }
+}
 }

@@ -43,6 +43,10 @@ namespace Model
     public partial class ReceivingDetail : ReceivingDetailDataRow
     {
         public ReceivingDetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        public string ItemNumber { get { return Inventory.Sku; } }
+        public string Description { get { return Inventory.Description; } }
+        public string Attribute { get { return Inventory.Attribute; } }
+        public string Size { get { return Inventory.Size; } }
     }
 
     public static class ReceivingDetailDT
