@@ -82,5 +82,79 @@ namespace FrontEndV1_4.Tests
             Assert.Equal("H8New", Saved(c.CustomerCode).LastName);
             Assert.True(xCustomerList._timerUpdateDictionary.ContainsKey(c.CustomerCode));
         }
-    }
+    
+        // The history tabs list the customer's receipts, sales orders and service orders with their
+        // totals; Print reprints the focused one (receipt and service order previewed, the sales
+        // order sent to the sales-order printer).
+        [Fact]
+        public void TheHistoryTabsListAndReprintTheCustomersDocuments()
+        {
+            var pm = store.Central();
+            var c = pm.CreateEntity<Customer>();
+            pm.GenerateId(c, CustomerDataRow.CustomerCodeEntityColumn);
+            c.CompanyCode = StoreFixture.CompanyCode; c.FirstName = "Jo"; c.LastName = "H8History";
+            c.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            var r = pm.CreateEntity<ReceiptHeader>();
+            pm.GenerateId(r, ReceiptHeaderDataRow.IdEntityColumn);
+            r.CompanyCode = StoreFixture.CompanyCode; r.LocationId = "H8CH"; r.ReceiptNum = 8801; r.ReceiptType = 0; r.CustomerCode = c.CustomerCode;
+            r.SubTotal = 20m; r.Tax = 1.4m; r.Total = 21.4m; r.ReceiptDiscAmt = 0m; r.ReceiptDateTime = DateTime.Now;
+            r.AddToManager();
+            var so = pm.CreateEntity<SOHeader>();
+            pm.GenerateId(so, SOHeaderDataRow.IdEntityColumn);
+            so.CompanyCode = StoreFixture.CompanyCode; so.CustomerCode = c.CustomerCode; so.OrderDate = DateTime.Now; so.OrderComplete = false; so.IsVoided = false;
+            so.SoNumFull = "H8CH-77"; so.Total = 55m;
+            so.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            var line = pm.CreateEntity<SODetail>();
+            pm.GenerateId(line, SODetailDataRow.IdEntityColumn);
+            line.CompanyCode = StoreFixture.CompanyCode; line.SOId = so.Id; line.Description = "H8 garden bench"; line.Quantity = 2; line.Price = 27.5m; line.ExtPrice = 55m;
+            line.AddToManager();
+            var sv = pm.CreateEntity<ServiceHeader>();
+            pm.GenerateId(sv, ServiceHeaderDataRow.IdEntityColumn);
+            sv.CompanyCode = StoreFixture.CompanyCode; sv.CustomerCode = c.CustomerCode; sv.StartDate = DateTime.Now; sv.TotalActual = 80m;
+            sv.AddToManager();
+            var saved = pm.SaveChanges();
+            Assert.True(saved.Ok, saved.Exception?.Message);
+
+            Form1.mPersMgr = store.Central();
+            Settings.PrintingSettings.Default.SalesOrderPrinter = "H8 Orders";
+            string dir = System.IO.Path.Combine(DevExpress.XtraPrinting.PrinterSpool.Folder, "H8 Orders");
+            var previews = new System.Collections.Generic.List<string>();
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (f.Controls.Count == 1 && f.Controls[0] is TextBox box && box.Multiline) { previews.Add(box.Text); f.Close(); }
+                return false;
+            });
+            var mine = Form1.mPersMgr.GetEntities<Customer>(QueryStrategy.Normal).Single(x => x.CustomerCode == c.CustomerCode);
+            try
+            {
+                using (var form = new xCustEdit(mine))
+                {
+                    form.Show();
+                    var tabs = H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                    tabs.SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabReciepts");
+                    Assert.Equal("21.4", H8Dialogs.Field<Control>(form, "textRecTotal").Text.TrimEnd('0'));
+                    H8Dialogs.Call(form, "btnPrintReciept_Click", null, EventArgs.Empty);
+                    tabs.SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabSales");
+                    Assert.Equal("55", H8Dialogs.Field<Control>(form, "txtSalesOrdersTotal").Text.Split('.')[0]);
+                    H8Dialogs.Call(form, "btnPrintReciept_Click", null, EventArgs.Empty);
+                    tabs.SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabServiceOrders");
+                    Assert.Equal("80", H8Dialogs.Field<Control>(form, "txtServicesTotal").Text.Split('.')[0]);
+                    H8Dialogs.Call(form, "btnPrintReciept_Click", null, EventArgs.Empty);
+                }
+            }
+            finally { timer.Stop(); Settings.PrintingSettings.Default.SalesOrderPrinter = ""; }
+            Assert.Equal(2, previews.Count);
+            Assert.Contains("8801", previews[0]);
+            Assert.Contains("*****Reprinted*****", previews[0]);
+            Assert.Matches(@"Total:\s+21\.40*\s", previews[0]);
+            Assert.Contains("Service Order Num:", previews[1]);
+            string order = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(dir).OrderBy(x => x).Last());
+            Assert.Contains("Jo H8History", order);
+            Assert.Contains("SO Num: H8CH-77", order);
+            Assert.Matches(@"H8 garden bench\s+2\s+27\.50*\s+55\.00*\s", order);
+            Assert.Matches(@"Total Due:\s+\D?55\.00", order);
+        }
+}
 }
