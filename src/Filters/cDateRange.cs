@@ -16,7 +16,7 @@ namespace FrontEndV1_4.Filters
             EndDate = pEndDate;
         }
 
-        // Last second of the end day, for inclusive (BETWEEN) date queries.
-        public DateTime getEndDate { get { return EndDate.Date.AddDays(1).AddSeconds(-1); } }
+        // Last millisecond of the end day, for inclusive (BETWEEN) date queries.
+        public DateTime getEndDate { get { return EndDate.Date.AddDays(1).AddMilliseconds(-1); } }
     }
 }

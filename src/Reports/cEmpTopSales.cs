@@ -21,7 +21,7 @@ namespace FrontEndV1_4.Reports {
 
                 EntityList<ReceiptHeader> RHResult = new EntityList<ReceiptHeader>();
 
-                RHResult.ReplaceRange(cReceiptHeader.getList(dates.StartDate, dates.EndDate, cCompany.LocationId));
+                RHResult.ReplaceRange(cReceiptHeader.getList(dates.StartDate, dates.getEndDate, cCompany.LocationId));
 
                 count = 0;
                 countTotal = RHResult.Count();

@@ -98,7 +98,7 @@ namespace FrontEndV1_4.Reports
                 foreach (long? depCode in filters.DepartmentCodes)
                 {
                     count++;
-                    entities.AddRange(cReceiptDetail.getList(filters.dateStart, filters.dateEnd, depCode));
+                    entities.AddRange(cReceiptDetail.getList(filters.dateStart, filters.dateEnd_get, depCode));
                 }
                 count = 0;
                 countTotal = entities.Count;

@@ -200,7 +200,7 @@ namespace FrontEndV1_4.Reports
 
             // Detail Items
             mItemNumber.DataBindings.Add("Text", DataSource, "Barcode");
-            mDescription.DataBindings.Add("Text", DataSource, "Description");
+            mDescription.DataBindings.Add("Text", DataSource, "ItemDescription");
             mQty.DataBindings.Add("Text", DataSource, "TotalQty");
             mExtPrice.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPrice.Summary.FormatString = "{0:c}";

@@ -103,7 +103,7 @@ namespace FrontEndV1_4.Reports
             
 
             mItemNumber.DataBindings.Add("Text", DataSource, "Barcode");
-            mDescription.DataBindings.Add("Text", DataSource, "Description");
+            mDescription.DataBindings.Add("Text", DataSource, "ItemDescription");
             mQty.DataBindings.Add("Text", DataSource, "TotalQty");
             mExtPrice.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPrice.Summary.FormatString = "{0:c}";
@@ -113,7 +113,7 @@ namespace FrontEndV1_4.Reports
             mExtPriceGroup.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPriceGroup.Summary.FormatString = "{0:c}";
 
-            mExtPriceTotal.DataBindings.Add("Text", DataSource, "ExtPrice");
+            mExtPriceTotal.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPriceTotal.Summary.FormatString = "{0:c}";
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using FrontEndV1_4.Filters;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Reports;
@@ -162,6 +163,164 @@ namespace FrontEndV1_4.Tests
             Assert.Contains("Hardware", text);
             Assert.Contains("Garden", text);
             Assert.Contains("57.75", text);
+        }
+    }
+
+    // What the report and print tests share: the H2 store's data, answering a job's modal windows, reading the spool.
+    internal static class ReportJob
+    {
+        public const long Group = 9201;
+        public const string Printer = "H2 Reports";
+        public const string ReceiptPrinter = "H2 Receipts";
+
+        // Runs a job as a user would answer it: Continue on each filter dialog; any other window it shows
+        // modally (a preview, a message) is closed and its text (or what read gives) kept.
+        public static List<string> Answer(Action job, Func<Form, string> read = null)
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    var go = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Continue");
+                    if (go != null) { go.PerformClick(); continue; }
+                    shown.Add(read?.Invoke(f) ?? string.Join("\n", All(f).Select(c => c.Text)));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { job(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return shown;
+        }
+
+        // What a report form's grid or pivot prints: the document of its printable link (or of a link on the control).
+        public static Func<Form, string> Prints(string field) => f =>
+        {
+            var v = f.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+            var link = v as DevExpress.XtraPrinting.PrintableComponentLink ?? new DevExpress.XtraPrinting.PrintableComponentLink { Component = (System.ComponentModel.IComponent)v };
+            link.CreateDocument();
+            return link.PrintingSystem.Text;
+        };
+        public static string PivotPrint(Form f) => Prints("printableComponentLink1")(f);
+
+        public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        // The text the job sent to the printer (its new spool files).
+        public static string Printed(string printer, Action job, Func<Form, string> read = null)
+        {
+            string dir = Path.Combine(DevExpress.XtraPrinting.PrinterSpool.Folder, printer);
+            var before = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
+            Answer(job, read);
+            return Directory.Exists(dir) ? string.Concat(Directory.GetFiles(dir).Except(before).OrderBy(f => f).Select(File.ReadAllText)) : "";
+        }
+
+        public static void Save(PersistenceManager pm)
+        {
+            var saved = pm.SaveChanges();
+            Assert.True(saved.Ok, saved.Exception?.Message + string.Join(";", saved.EntitiesWithErrors?.Select(e => e.RowError) ?? new string[0]));
+        }
+
+        // The register (workstation) loc of the H2 store, saved once.
+        public static CompanyLocation Register(string loc)
+        {
+            var pm = Form1.mPersMgr;
+            var q = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(CompanyLocation));
+            q.AddClause(CompanyLocationDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, loc);
+            var wkst = pm.GetEntities<CompanyLocation>(q).FirstOrDefault();
+            if (wkst != null) return wkst;
+            wkst = pm.CreateEntity<CompanyLocation>();
+            wkst.LocationId = loc; wkst.CompanyCode = StoreFixture.CompanyCode; wkst.InvGroupId = Group; wkst.StoreNum = loc + " Reg";
+            wkst.AddToManager();
+            Save(pm);
+            return wkst;
+        }
+
+        public static Inventory Item(PersistenceManager pm, string sku, string desc, long dept, string catg)
+        {
+            var item = pm.CreateEntity<Inventory>();
+            pm.GenerateId(item, InventoryDataRow.ItemNumEntityColumn);
+            item.CompanyCode = StoreFixture.CompanyCode; item.Sku = sku; item.Description = desc; item.Inactive = false;
+            item.DepartmentCode = dept; item.DepartmentName = "Dept " + dept; item.CategoryCode = catg;
+            item.AddToManager();
+            return item;
+        }
+
+        public static Employee Employee(PersistenceManager pm, string user)
+        {
+            var e = pm.CreateEntity<Employee>();
+            pm.GenerateId(e, EmployeeDataRow.EmployeeIdEntityColumn);
+            e.CompanyCode = StoreFixture.CompanyCode; e.UserName = user; e.Inactive = false;
+            e.AddToManager();
+            return e;
+        }
+
+        // A sale as the register saves it: the header, a line an item (item, quantity, extended price), the salesperson.
+        public static ReceiptHeader Sale(PersistenceManager pm, string loc, long num, DateTime when, Employee staff, decimal commission, params (Inventory item, decimal qty, decimal ext)[] lines)
+        {
+            var h = pm.CreateEntity<ReceiptHeader>();
+            pm.GenerateId(h, ReceiptHeaderDataRow.IdEntityColumn);
+            decimal sub = lines.Sum(l => l.ext);
+            h.CompanyCode = StoreFixture.CompanyCode; h.LocationId = loc; h.ReceiptNum = num; h.ReceiptNumFull = loc + "-" + num; h.ReceiptType = ReceiptType.SALE;
+            h.SubTotal = sub; h.SubTotalAdj = sub; h.Tax = 0m; h.Total = sub; h.ReceiptDiscAmt = 0m; h.ReceiptDateTime = when;
+            h.InvGroupId = Group; h.StoreName = "H2 Store"; h.WkstName = loc; h.CreatedBy = staff?.EmployeeId;
+            h.AddToManager();
+            foreach (var l in lines)
+            {
+                var d = pm.CreateEntity<ReceiptDetail>();
+                pm.GenerateId(d, ReceiptDetailDataRow.IdEntityColumn);
+                d.CompanyCode = StoreFixture.CompanyCode; d.LocationId = loc; d.ReceiptNum = num; d.ItemNum = l.item.ItemNum;
+                d.Barcode = l.item.Sku; d.Description = l.item.Description; d.DepartmentName = l.item.DepartmentName; d.CategoryCode = l.item.CategoryCode;
+                d.Quantity = l.qty; d.ExtPrice = l.ext; d.ExtPriceAdj = l.ext; d.Price = l.ext / l.qty; d.ReceiptType = ReceiptType.SALE; d.InvGroupId = Group;
+                d.AddToManager();
+            }
+            if (staff != null)
+            {
+                var s = pm.CreateEntity<ReceiptStaff>();
+                pm.GenerateId(s, ReceiptStaffDataRow.IdEntityColumn);
+                s.CompanyCode = StoreFixture.CompanyCode; s.LocationId = loc; s.ReceiptNum = num;
+                s.EmployeeId = staff.EmployeeId; s.Username = staff.UserName; s.CommissionEarned = commission;
+                s.AddToManager();
+            }
+            return h;
+        }
+    }
+
+    // The H2 store as the signed-in register sees it; the settings a report test changes come back afterwards.
+    public abstract class H2StoreTest : IDisposable
+    {
+        protected readonly StoreFixture store;
+        readonly long invGroup = Settings.CompanySettings.Default.InvGroupId;
+        readonly string printer = Settings.PrintingSettings.Default.mReportPrinterName;
+        readonly string layout = Settings.PrintingSettings.Default.ReportLayout;
+        readonly string location = cCompany.LocationId;
+        readonly string receiptPrinter = Settings.PrintingSettings.Default.ReceiptPrinterName;
+        readonly bool autoPrintHours = Settings.PrintingSettings.Default.AutoPrintTimeClockReport;
+        readonly CompanyLocation wkst = cCompany.currentWkst;
+        readonly bool online = Form1.HasInternectConnection, connected = Settings.TerminalSettings.Default.Connected;
+
+        protected H2StoreTest(StoreFixture store)
+        {
+            this.store = store;
+            Form1.mPersMgr = store.Central();
+            Form1.HasInternectConnection = Settings.TerminalSettings.Default.Connected = true;
+            Settings.CompanySettings.Default.InvGroupId = ReportJob.Group;
+            Settings.PrintingSettings.Default.mReportPrinterName = ReportJob.Printer;
+            Settings.PrintingSettings.Default.ReceiptPrinterName = ReportJob.ReceiptPrinter;
+        }
+
+        public void Dispose()
+        {
+            Settings.CompanySettings.Default.InvGroupId = invGroup;
+            Settings.PrintingSettings.Default.mReportPrinterName = printer;
+            Settings.PrintingSettings.Default.ReportLayout = layout;
+            cCompany.LocationId = location;
+            Settings.PrintingSettings.Default.ReceiptPrinterName = receiptPrinter;
+            Settings.PrintingSettings.Default.AutoPrintTimeClockReport = autoPrintHours;
+            cCompany.currentWkst = wkst;
+            Form1.HasInternectConnection = online;
+            Settings.TerminalSettings.Default.Connected = connected;
         }
     }
 }

@@ -56,6 +56,9 @@ namespace Model
         public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_InvStoreQuantity); } }
         public virtual CompanyLocation CompanyLocation { get { return GetParent<CompanyLocation>(EntityRelations.CompanyLocation_InvStoreQuantity); } }
         public virtual InvGroup InvGroup { get { return GetParent<InvGroup>(EntityRelations.InvGroup_InvStoreQuantity); } }
+        // the item's number (sku) and description, as the stock count sheet shows them
+        public virtual string ItemNumber { get { return Inventory.Sku; } }
+        public virtual string Description { get { return Inventory.Description; } }
     }
 
     public partial class InvStoreQuantity : InvStoreQuantityDataRow

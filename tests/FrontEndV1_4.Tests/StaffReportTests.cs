@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using FrontEndV1_4.Filters;
+using FrontEndV1_4.Reports;
+using Model;
+using Xunit;
+using static FrontEndV1_4.Tests.ReportJob;
+
+namespace FrontEndV1_4.Tests
+{
+    // The report tiles about salespeople: commissions, their detail, hours, item sales by employee, average sale.
+    [Collection("store")]
+    public class StaffReportTests : H2StoreTest
+    {
+        public StaffReportTests(StoreFixture store) : base(store) { cCompany.currentWkst = Register("H2ST"); }
+
+        [Fact]
+        public void CommissionsPrintEachSalespersonsDailySalesAndCommission()
+        {
+            var pm = store.Central();
+            var day = new DateTime(2011, 3, 3, 10, 0, 0);
+            var cal = Employee(pm, "h2cal");
+            var item = Item(pm, "H2-COM", "Ladder", 92018, null);
+            Sale(pm, "H2CM", 1, day, cal, 5m, (item, 1, 100m));
+            Sale(pm, "H2CM", 2, day.AddHours(2), cal, 2.5m, (item, 1, 50m));
+            Save(pm);
+
+            var range = new cDateRange(day.Date, day.Date);
+            var rows = cCommissionsReport.RunReport(store.Central(), range);
+            var report = new XtraCommissionReport();
+            report.SetDataSourceAndBindings(rows, "Commission Earned Report", range.StartDate, range.EndDate);
+            string text = Printed(Printer, () => report.Print(Settings.PrintingSettings.Default.mReportPrinterName));
+
+            Assert.Contains("h2cal", text);
+            Assert.Matches(@"150\.00", text);
+            Assert.Matches(@"\b7\.50", text);
+        }
+
+        [Fact]
+        public void CommissionDetailListsEachReceiptOfTheSalesperson()
+        {
+            var pm = store.Central();
+            var day = new DateTime(2011, 3, 4, 10, 0, 0);
+            var dee = Employee(pm, "h2dee");
+            var item = Item(pm, "H2-CMD", "Drill", 92018, null);
+            Sale(pm, "H2CD1", 11, day, dee, 4m, (item, 1, 80m));
+            Sale(pm, "H2CD1", 12, day.AddDays(1), dee, 1.5m, (item, 1, 30m));
+            Save(pm);
+
+            var range = new cDateRange(day.Date, day.Date.AddDays(1));
+            var rows = cCommissionsReportDetail.RunReportDetail(store.Central(), range);
+            var report = new XtraCommissionDetailReport();
+            report.SetDataSourceAndBindings(rows, "Commission Earned Report", range.StartDate, range.EndDate);
+            string text = Printed(Printer, () => report.Print(Settings.PrintingSettings.Default.mReportPrinterName));
+
+            Assert.Matches(@"H2CD1 11\s+80\.00\s+4\.00", text);
+            Assert.Matches(@"H2CD1 12\s+30\.00\s+1\.50", text);
+            Assert.Contains("110.00", text);
+        }
+
+        [Fact]
+        public void TimeClockDetailPrintsEachShiftAndTheEmployeesTotalHours()
+        {
+            var pm = store.Central();
+            var day = new DateTime(2011, 3, 5);
+            var eve = Employee(pm, "h2eve");
+            foreach (var h in new[] { new[] { 8, 12.5 }, new[] { 13, 17.25 } })
+            {
+                var tc = pm.CreateEntity<TimeClock>();
+                pm.GenerateId(tc, TimeClockDataRow.IdEntityColumn);
+                tc.CompanyCode = StoreFixture.CompanyCode; tc.LocationId = "H2TC"; tc.EmployeeId = eve.EmployeeId;
+                tc.CheckIn = day.AddHours(h[0]); tc.CheckOut = day.AddHours(h[1]);
+                tc.AddToManager();
+            }
+            Save(pm);
+            cCompany.LocationId = "H2TC";
+            Settings.PrintingSettings.Default.AutoPrintTimeClockReport = true;
+
+            var rows = cTimeClockReport.RunReport(new cDateRange(day, day));
+            Assert.Equal(2, rows.Count);
+            string text = Printed(Printer, () => xrTimeClockLetter.PrintReport(rows, "Time Clock Report", day, day, true));
+
+            Assert.Contains("h2eve", text);
+            Assert.Matches(@"12:30:00\s+4\.5\b", text);
+            Assert.Matches(@"17:15:00\s+4\.25\b", text);
+            Assert.Matches(@"Total Hours:\s+8\.75\b", text);
+        }
+
+        [Fact]
+        public void ItemSalesByEmployeeShowsEachSalespersonsItemSales()
+        {
+            var pm = store.Central();
+            var day = new DateTime(2011, 3, 10, 10, 0, 0);
+            var fay = Employee(pm, "h2fay");
+            var saw = Item(pm, "H2-SAW", "Hand saw", 92019, null);
+            Sale(pm, "H2IE", 1, day, fay, 0, (saw, 2, 44m));
+            Save(pm);
+
+            var rows = cEmployeeItemSales.RunReport(new cDateRange(day.Date, day.Date)).ToList();
+            Assert.Single(rows);
+            var shown = Answer(() => xItemSalesByEmployee.ShowForm(rows), PivotPrint);
+
+            Assert.Contains("h2fay", shown.Single());
+            Assert.Contains("44", shown.Single());
+        }
+
+        [Fact]
+        public void AveragePerTransactionShowsEachReceiptLine()
+        {
+            var pm = store.Central();
+            var day = new DateTime(2011, 3, 11, 10, 0, 0);
+            var vise = Item(pm, "H2-VISE", "Bench vise", 92019, null);
+            Sale(pm, "H2AP", 1, day, null, 0, (vise, 1, 61m));
+            Save(pm);
+
+            var rows = cAvgPerTransReport.RunReport(new cDateRange(day.Date, day.Date)).ToList();
+            Assert.Single(rows);
+            var shown = Answer(() => xAvgPerTrans.ShowForm(rows), PivotPrint);
+
+            Assert.Contains("61", shown.Single());
+        }
+    }
+}
