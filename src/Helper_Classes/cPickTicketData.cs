@@ -78,6 +78,7 @@ namespace FrontEndV1_4.Helper_Classes {
             SODetail = null;
             TransferDetail = null;
             RecordId = cConvert.ToString(pDetail.Id);
+            docDetail = new cTempReceiptDetail(pDetail.Inventory, pDetail.Inventory.Sku, cConvert.ToDecimal(pDetail.Quantity), false, 0, cConvert.ToDecimal(pDetail.Cost));
             LoadItemLocation(pPersMgr, pDetail.ItemNum, pDetail.InvGroupId);
         }// constructor //
 
@@ -316,6 +317,9 @@ namespace FrontEndV1_4.Helper_Classes {
         // docDetail //
         //
         public cTempReceiptDetail docDetail { get; set; }
+
+        // the item's number as the pick ticket prints it
+        public string ItemNumber { get { return Barcode; } }
 
         //
         // groupId //

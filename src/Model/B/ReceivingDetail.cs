@@ -38,6 +38,9 @@ namespace Model
         public virtual DateTime? ReceiveDateTime { get { return (DateTime?)GetColumnValue(ReceiveDateTimeEntityColumn); } set { SetColumnValue(ReceiveDateTimeEntityColumn, value); } }
         public virtual ReceivingHeader ReceivingHeader { get { return GetParent<ReceivingHeader>(EntityRelations.ReceivingHeader_ReceivingDetail); } }
         public virtual Inventory Inventory { get { return GetParent<Inventory>(EntityRelations.Inventory_ReceivingDetail); } }
+        // the item's number (sku) and description, as the receiving document prints them
+        public virtual string ItemNumber { get { return Inventory.Sku; } }
+        public virtual string Description { get { return Inventory.Description; } }
     }
 
     public partial class ReceivingDetail : ReceivingDetailDataRow
