@@ -1,37 +1,18 @@
-using System;
-using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Labels;
 using IdeaBlade.Persistence;
 using Model;
 using Xunit;
+using static FrontEndV1_4.Tests.ReportJob;
 
 namespace FrontEndV1_4.Tests
 {
+    // "Print Labels" from the inventory list: the label form sends each item to the label printer in the chosen layout.
     [Collection("store")]
-    public class LabelTests
+    public class LabelTests : H2StoreTest
     {
-        private readonly StoreFixture store;
-        public LabelTests(StoreFixture store) { this.store = store; }
-
-        // Closes the next open form of type T by calling its handler once the modal loop runs.
-        public static Timer H9Answer<T>(string handler) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (f == null || !f.Visible) return;
-                timer.Stop();
-                typeof(T).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-            };
-            timer.Start();
-            return timer;
-        }
+        public LabelTests(StoreFixture store) : base(store) { }
 
         [Theory]
         [InlineData(cLabelSize.Size1_19x1_00_2Across)]
@@ -42,37 +23,32 @@ namespace FrontEndV1_4.Tests
         [InlineData(cLabelSize.Size2_25x1_25)]
         [InlineData(cLabelSize.Size2_25x1_37)]
         [InlineData(cLabelSize.Size3_00x1_00)]
-        public void PrintLabelsSendsEachItemsDescriptionAndPriceToTheLabelPrinterInTheChosenLayout(string size)
+        public void EachLabelLayoutPrintsTheItemsNumberDescriptionAndPrice(string size)
         {
             var pm = store.Central();
-            var item = pm.CreateEntity<Inventory>();
-            pm.GenerateId(item, InventoryDataRow.ItemNumEntityColumn);
-            item.CompanyCode = StoreFixture.CompanyCode;
-            int n = cLabelSize.getList.IndexOf(size);
-            item.Sku = "H9L-" + n; item.Description = "H9 Trowel " + n; item.Price = 12.75m; item.Size = "Lg";
-            item.AddToManager();
-            Assert.True(pm.SaveChanges().Ok);
-            Form1.mPersMgr = store.Central();
-            cCompany.LocationId = "FX1";
-            var printing = Settings.PrintingSettings.Default;
-            string wasLayout = printing.Label_DefaultLayout, wasPrinter = printing.Label_DefaultPrinter;
-            printing.Label_DefaultLayout = size; printing.Label_DefaultPrinter = "H9 Labels";
-            string dir = Path.Combine(PrinterSpool.Folder, "H9 Labels");
-            int before = Directory.Exists(dir) ? Directory.GetFiles(dir).Length : 0;
+            var item = Item(pm, "H2-LBL" + size.GetHashCode().ToString("X"), "Brass hinge", 92025, null);
+            item.Price = 9.99m;
+            Save(pm);
+            string printer = Settings.PrintingSettings.Default.Label_DefaultPrinter, layout = Settings.PrintingSettings.Default.Label_DefaultLayout;
+            Settings.PrintingSettings.Default.Label_DefaultPrinter = "H2 Labels";
+            Settings.PrintingSettings.Default.Label_DefaultLayout = size;
             try
             {
-                var list = new EntityList<Inventory>();
-                list.Add(item);
-                using (H9Answer<xLabelMulti>("buttonPrint_Click"))
-                    xLabelMulti.ShowForm(list);
-            }
-            finally { printing.Label_DefaultLayout = wasLayout; printing.Label_DefaultPrinter = wasPrinter; }
+                string text = Printed("H2 Labels", () => xLabelMulti.ShowForm(new EntityList<Inventory> { item }), f =>
+                {
+                    ((Button)f.GetType().GetField("buttonPrint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+                    return "";
+                });
 
-            Assert.Equal(before + 1, Directory.GetFiles(dir).Length);
-            string text = File.ReadAllText(Directory.GetFiles(dir).OrderBy(f => f).Last());
-            Assert.Contains("H9 Trowel " + n, text);
-            Assert.Contains("12.75", text);
-            Assert.Contains(item.Sku, text);
+                Assert.Contains(item.Sku, text);
+                Assert.Contains("Brass hinge", text);
+                Assert.Contains("9.99", text);
+            }
+            finally
+            {
+                Settings.PrintingSettings.Default.Label_DefaultPrinter = printer;
+                Settings.PrintingSettings.Default.Label_DefaultLayout = layout;
+            }
         }
     }
 }
