@@ -318,9 +318,6 @@ namespace FrontEndV1_4.Helper_Classes {
         //
         public cTempReceiptDetail docDetail { get; set; }
 
-        // the item's number as the pick ticket prints it
-        public string ItemNumber { get { return Barcode; } }
-
         //
         // groupId //
         //
