@@ -138,7 +138,7 @@ namespace FrontEndV1_4
                 vAddressId = vAddress[0].AddressId;
 
                 mPersMgr.ImportEntities(vAddress, MergeStrategy.OverwriteChanges);
-                tmpAddress = vAddress[0];
+                tmpAddress = mPersMgr.GetEntity<Addresses>(tmpQuery, QueryStrategy.CacheOnly); // the imported copy, not the validation set's own row
                 if (tmpAddress.RowState == System.Data.DataRowState.Modified)
                 {
                     cDebug.log(true, "New Address record identified. Rejecting Changes to Match Data Server.");
