@@ -18,7 +18,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6AServiceOrderIsSavedWithItsServicesObjectStatusAndDeposit()
         {
-            var pm = H6.Store(store, "H6SV", 602);
+            var pm = H6.Store(store, "H6SV", 600); // below OrderTests' 601: generated store ids follow the highest one
             var owner = pm.CreateEntity<Customer>();
             pm.GenerateId(owner, CustomerDataRow.CustomerCodeEntityColumn);
             owner.CompanyCode = StoreFixture.CompanyCode;

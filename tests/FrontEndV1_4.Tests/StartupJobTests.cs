@@ -137,6 +137,7 @@ namespace FrontEndV1_4.Tests
 
             Form1.mPersMgr = store.Central();
             Form1.remotePersMgr = Form1.mPersMgr;
+            Settings.CompanySettings.Default.InvGroupId = store.Store.InvGroupId; // the sales screen lists the fixture store's staff
             var answer = new Timer { Interval = 200 };
             answer.Tick += (s, e) =>
             {
@@ -265,7 +266,8 @@ namespace FrontEndV1_4.Tests
             string storeNum = cs.CurrentStoreNum, location = cCompany.LocationId;
             long req = app.reqDBVersion;
             long group = cs.InvGroupId;
-            bool lan = cs.isLAN, remote = IdeaBlade.Util.IdeaBladeConfig.Instance.Remoting.RemotePersistenceEnabled;
+            bool lan = cs.isLAN, remote = IdeaBlade.Util.IdeaBladeConfig.Instance.Remoting.RemotePersistenceEnabled, useLocal = Settings.TerminalSettings.Default.UseLocalDB;
+            Settings.TerminalSettings.Default.UseLocalDB = false; // the central database answers, not a local one another test left in use
             var was = Tuple.Create(cCompany.aCurrentCompany, cCompany.currentInvGroup, cCompany.currentWkst);
             cs.CurrentStoreNum = wkstId;
             app.reqDBVersion = app.currDBVersion + 1;
@@ -284,7 +286,7 @@ namespace FrontEndV1_4.Tests
             }
             finally
             {
-                cs.CurrentStoreNum = storeNum; cs.isLAN = lan; app.reqDBVersion = req; cs.InvGroupId = group;
+                cs.CurrentStoreNum = storeNum; cs.isLAN = lan; app.reqDBVersion = req; cs.InvGroupId = group; Settings.TerminalSettings.Default.UseLocalDB = useLocal;
                 IdeaBlade.Util.IdeaBladeConfig.Instance.Remoting.RemotePersistenceEnabled = remote;
                 cCompany.LocationId = location;
                 cCompany.aCurrentCompany = was.Item1; cCompany.currentInvGroup = was.Item2; cCompany.currentWkst = was.Item3;

@@ -34,7 +34,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6AZoutFromTheSalesOptionsSavesTheCountAndClosesTheDrawer()
         {
-            var pm = H6.Store(store, "H6ZO", 603);
+            var pm = H6.Store(store, "H6ZO", 599); // below OrderTests' 601: generated store ids follow the highest one
             var sale = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H6ZO", 1, ReceiptType.SALE, 1);
             sale.SubTotal = sale.Total = 30m; sale.Tax = 0m; sale.ReceiptDiscAmt = 0m; sale.ReceiptDateTime = DateTime.Now.AddMinutes(-1);
             var line = pm.CreateEntity<ReceiptDetail>();
