@@ -7,7 +7,8 @@ using FrontEndV1_4.Settings;
 namespace FrontEndV1_4.Helper_Classes
 {
     // Sends mail from the store's address (EmailSettings.SmtpEmailAddress) through the SMTP server
-    // or pickup folder that the application configuration names (system.net/mailSettings).
+    // or pickup folder that the application configuration names (system.net/mailSettings), else
+    // through the server of EmailSettings.SmtpHost/SmtpPort.
     public class cEmail
     {
         // Receipts and transfer orders: body (HTML or text) to one address, with a file (e.g. the

@@ -82,17 +82,22 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H7TheAddressLookupFindsPlacesByTheWordsTyped()
         {
+            string url = GoogleApi.Default.BaseUrl, key = GoogleApi.Default.ApiKey;
             GoogleApi.Default.BaseUrl = "http://127.0.0.1:18176/";
             GoogleApi.Default.ApiKey = "h7-places-key";
-            using (var places = new GooglePlaces.PlacesHost("http://127.0.0.1:18176/"))
+            try
             {
-                places.Add("H7 Hardware", "500 Main St, Easton, PA 18042, USA", 40.69, -75.21);
-                places.Add("H7 Bakery", "12 Ferry St, Easton, PA 18042, USA", 40.68, -75.20);
-                var found = Task.Run(() => GoogleApiService.Service.QueryAsync("500 Main Easton", CancellationToken.None)).Result.Cast<Model.Unmapped.Place>().ToList();
-                var one = Assert.Single(found);
-                Assert.Equal(("H7 Hardware", "500 Main St, Easton, PA 18042, USA"), (one.Name, one.FormattedAddress));
-                Assert.Empty(Task.Run(() => GoogleApiService.Service.QueryAsync("Nowhere Road", CancellationToken.None)).Result);
+                using (var places = new GooglePlaces.PlacesHost("http://127.0.0.1:18176/"))
+                {
+                    places.Add("H7 Hardware", "500 Main St, Easton, PA 18042, USA", 40.69, -75.21);
+                    places.Add("H7 Bakery", "12 Ferry St, Easton, PA 18042, USA", 40.68, -75.20);
+                    var found = Task.Run(() => GoogleApiService.Service.QueryAsync("500 Main Easton", CancellationToken.None)).Result.Cast<Model.Unmapped.Place>().ToList();
+                    var one = Assert.Single(found);
+                    Assert.Equal(("H7 Hardware", "500 Main St, Easton, PA 18042, USA"), (one.Name, one.FormattedAddress));
+                    Assert.Empty(Task.Run(() => GoogleApiService.Service.QueryAsync("Nowhere Road", CancellationToken.None)).Result);
+                }
             }
+            finally { GoogleApi.Default.BaseUrl = url; GoogleApi.Default.ApiKey = key; }
         }
     }
 }
