@@ -18,6 +18,6 @@ namespace FrontEndV1_4.Settings
     public sealed partial class ShipStationSettings : SettingsFile
     {
         public static ShipStationSettings Default { get; } = (ShipStationSettings)Synchronized(new ShipStationSettings());
-        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8092/")] public string BaseUrl { get => (string)this["BaseUrl"]; set => this["BaseUrl"] = value; }
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8094/")] public string BaseUrl { get => (string)this["BaseUrl"]; set => this["BaseUrl"] = value; }
     }
 }
