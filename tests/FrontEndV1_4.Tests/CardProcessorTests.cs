@@ -62,7 +62,7 @@ namespace FrontEndV1_4.Tests
         {
             var h = TenderTests.Sale(store, 63.20m);
             h.InvGroup.Address1 = "H7 Harbor Road 4";
-            var tender = new cTempReceiptTenderItem(TenderTests.Tender(Form1.mPersMgr, 3, "Credit Card"), 63.20m)
+            var tender = new cTempReceiptTenderItem(TenderTests.Tender(Form1.mPersMgr, 0, "Credit Card"), 63.20m)
                 { CardType = "VISA", CardLast4 = "4242", AuthCode = "H7A123", RefNum = "900017" };
             string printer = PrintingSettings.Default.ReceiptPrinterName;
             PrintingSettings.Default.ReceiptPrinterName = "H7 Receipt";

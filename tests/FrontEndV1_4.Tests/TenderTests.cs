@@ -21,11 +21,12 @@ namespace FrontEndV1_4.Tests
             var seen = new List<string>();
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int next = 0; bool pending = false; Form last = null; DateTime start = DateTime.Now;
+            var running = new HashSet<Form>(); // a box whose step is still at work waits until the step is done
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
                 var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
-                if (top == null || pending) return;
+                if (top == null || pending || running.Contains(top)) return;
                 if ((DateTime.Now - start).TotalSeconds > 40 || next >= steps.Length)
                 {   // nothing more expected: close the box so the test fails instead of hanging
                     seen.Add("closed: " + top.Text); top.DialogResult = DialogResult.Cancel; top.Close(); return;
@@ -33,7 +34,11 @@ namespace FrontEndV1_4.Tests
                 if (top != last) seen.Add(top.Text + " | " + Texts(top));
                 last = top; pending = true;
                 var step = steps[next++];
-                top.BeginInvoke((Action)(() => { pending = false; step(top); }));
+                top.BeginInvoke((Action)(() =>
+                {
+                    pending = false; running.Add(top);
+                    try { step(top); } catch (Exception ex) { seen.Add("step failed: " + ex.Message); } finally { running.Remove(top); }
+                }));
             };
             timer.Start();
             try { action(); } finally { timer.Stop(); timer.Dispose(); }
@@ -83,8 +88,9 @@ namespace FrontEndV1_4.Tests
         {
             var pm = store.Central();
             Form1.mPersMgr = pm;
+            Form1.IsCurrentlyLoggedIn = false; // the central database answers, not a local copy another test left
             foreach (var t in new[] { "Cash", "Check", "Credit Card", "Gift Card", "AR Charge", "Store Credit" })
-                Tender(pm, Array.IndexOf(new[] { "Cash", "Check", "Credit Card", "Gift Card", "AR Charge", "Store Credit" }, t) + 1, t);
+                Tender(pm, 0, t);
             cEmployee.currentUser = pm.CreateEntity<Employee>();
             cCompany.currentInvGroup = pm.CreateEntity<InvGroup>();
             cCompany.aCurrentCompany = pm.CreateEntity<CompanyInfo>();
@@ -139,7 +145,7 @@ namespace FrontEndV1_4.Tests
         public void H7ACheckTenderKeepsItsCheckNumber()
         {
             var h = Sale(store, 18.50m);
-            var seen = Pay(h, f => H7Ui.Tile(f, "Check"), f => H7Ui.Click(f, "buttonAccept"), f => f.Close(),
+            Pay(h, f => H7Ui.Tile(f, "Check"), f => H7Ui.Click(f, "buttonAccept"), f => f.Close(),
                 f => { H7Ui.Type(f, "textCheckNum", "4417"); H7Ui.Click(f, "buttonAccept"); }, f => H7Ui.Click(f, "buttonAccept"));
             var t = Assert.Single(h.TenderList);
             Assert.Equal(("Check", 18.50m, "4417"), (t.TenderType, t.Amount, t.CheckNumber));
@@ -281,7 +287,7 @@ namespace FrontEndV1_4.Tests
             info.EnableVouchers = true;
             var holder = Customer("H7Voucher", 0m, 0m, 0m);
             Assert.True(pm.SaveChanges().Ok);
-            Tender(pm, 7, "Voucher");
+            Tender(pm, 0, "Voucher");
             foreach (var table in new[] { Model.Unmapped.Vouchers.VoucherState.CREATE_TABLE, Model.Unmapped.Vouchers.VoucherDoc.CREATE_TABLE, Model.Unmapped.Vouchers.VoucherAudit.CREATE_TABLE })
             { Services.SqlLocalDbService.RunScript_Local(table); try { Common.cSqlConnection.JustRunSQlRemote(table); } catch { } }
             var issued = new Model.Unmapped.Vouchers.VoucherState { Guid = Guid.NewGuid(), DisplayName = "H7 Issued" };
