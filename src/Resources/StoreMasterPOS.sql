@@ -1573,12 +1573,17 @@ CREATE TABLE IF NOT EXISTS `SpeedPage` (
   `CompanyCode` BIGINT NULL,
   `ModifyDate` DATETIME(3) NULL,
   `SpeedMenuId` BIGINT NULL,
+  `Caption` TEXT NULL,
+  `Sequence` INT NULL,
   PRIMARY KEY (`Id`)
 );
 
 CREATE TABLE IF NOT EXISTS `SpeedPageItem` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,
   `SpeedPageId` BIGINT NULL,
+  `Caption` TEXT NULL,
+  `Sku` TEXT NULL,
+  `Sequence` INT NULL,
   PRIMARY KEY (`Id`)
 );
 

@@ -31,6 +31,13 @@ namespace FrontEndV1_4.SalesForms
 
         public void Focus_Barcode() { textBarcode.Focus(); }
 
+        // rings an item up as if its sku were scanned (the speed menu's buttons)
+        protected void RingUp(string sku)
+        {
+            textBarcode.Text = sku;
+            textBarcode_KeyPress(textBarcode, new KeyPressEventArgs((char)Keys.Enter));
+        }
+
         public void Focus_Customer() { textCustomer.Focus(); }
 
         // the item picture shown beside the grid

@@ -94,7 +94,7 @@ namespace FrontEndV1_4.Tests
             return System.IO.File.ReadAllText(dir.GetFiles().OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
         }
 
-        public static cTempHeader Doc(xSalesScreen screen) { return (cTempHeader)Get(screen, "docHeader"); }
+        public static cTempHeader Doc(xSalesScreen screen) { return (cTempHeader)typeof(xSalesScreen).GetField("docHeader", Any).GetValue(screen); }
 
         // Runs the job; each modal box it opens goes to the first unused answer whose key is in the
         // box's type name, title or message. A box with no answer is cancelled and fails the test.

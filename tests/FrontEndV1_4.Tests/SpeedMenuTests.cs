@@ -1,0 +1,77 @@
+using System;
+using System.Linq;
+using DevExpress.XtraEditors;
+using FrontEndV1_4.SalesForms;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class SpeedMenuTests
+    {
+        private readonly StoreFixture store;
+        public SpeedMenuTests(StoreFixture store) { this.store = store; }
+
+        // Options -> Switch to Speed Menu shows the workstation's speed menu, a tab a page in order and
+        // a button an item; a button rings its item up on the sale.
+        [Fact]
+        public void H6TheSpeedMenuShowsTheWorkstationsPagesAndAButtonRingsItsItemUp()
+        {
+            var pm = H6.Store(store, "H6SM", 604);
+            var coffee = H6.Item(pm, "H6COFFEE", 2.5m);
+            cCompany.currentWkst.SpeedMenuId = 6604;
+            var drinks = Page(pm, "H6 Drinks", 2);
+            var food = Page(pm, "H6 Food", 1);
+            Assert.True(pm.SaveChanges().Ok);
+            InvStoreQuantity.Create(pm, "H6SM", 604, coffee.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            foreach (var (page, caption, sku, seq) in new[] { (drinks, "Tea", "H6TEA", 2), (drinks, "Coffee", "H6COFFEE", 1), (food, "Bagel", "H6BAGEL", 1) })
+            {
+                var item = pm.CreateEntity<SpeedPageItem>();
+                pm.GenerateId(item, SpeedPageItemDataRow.IdEntityColumn);
+                item.SpeedPageId = page.Id; item.Caption = caption; item.Sku = sku; item.Sequence = seq;
+                item.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+
+            try
+            {
+                using (var form = new Form1())
+                {
+                    H6.Answer(() =>
+                    {
+                        var screen = H6.SalesScreen(form);
+                        screen.tileOptions_ItemClick(screen, null);
+                    },
+                    ("xSalesOptions", f => ((TileItem)H6.Get(f, "tileSwitchLayout")).PerformItemClick()));
+                    H6.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+
+                    var speed = (xSpeedMenu)H6.Get(H6.Get(form, "tabSpeedMenu"), "mTabPage");
+                    var tabs = H6.All(speed).OfType<DevExpress.XtraTab.XtraTabControl>().Single();
+                    Assert.Equal(new[] { "H6 Food", "H6 Drinks" }, tabs.TabPages.Cast<System.Windows.Forms.TabPage>().Select(t => t.Text));
+                    var buttons = H6.All(tabs.TabPages[1]).OfType<SimpleButton>().ToList();
+                    Assert.Equal(new[] { "Coffee", "Tea" }, buttons.Select(b => b.Text));
+                    // Form1 is not on screen here, so the click is raised directly
+                    H6.Answer(() => typeof(System.Windows.Forms.Control).GetMethod("OnClick", H6.Any).Invoke(buttons[0], new object[] { EventArgs.Empty }));
+
+                    var line = Assert.Single(H6.Doc(speed).DetailList);
+                    Assert.Equal("H6COFFEE", line.Barcode);
+                    Assert.Equal(2.5m, H6.Doc(speed).Total);
+                }
+            }
+            finally { Form1.useSpeedMenu = false; }
+        }
+
+        static SpeedPage Page(IdeaBlade.Persistence.PersistenceManager pm, string caption, int sequence)
+        {
+            var page = pm.CreateEntity<SpeedPage>();
+            pm.GenerateId(page, SpeedPageDataRow.IdEntityColumn);
+            page.CompanyCode = StoreFixture.CompanyCode;
+            page.SpeedMenuId = 6604;
+            page.Caption = caption;
+            page.Sequence = sequence;
+            page.AddToManager();
+            return page;
+        }
+    }
+}
