@@ -84,5 +84,41 @@ namespace FrontEndV1_4.Tests
             }
             finally { Settings.PrintingSettings.Default.ReceiptPrinterName = printer; Form1.drawerMustBeOpen = Form1.checkCashDrawer = Form1.startLogout = false; }
         }
+
+        // Options -> Till Adjust -> Paid Out: the keyed amount leaves the till as a negative till
+        // tender with its reason, and its slip is printed.
+        [Fact]
+        public void H6APaidOutFromTheSalesOptionsIsSavedAsANegativeTillTenderAndPrinted()
+        {
+            H6.Store(store, "H6TA", 605);
+            string printer = Settings.PrintingSettings.Default.ReceiptPrinterName;
+            Settings.PrintingSettings.Default.ReceiptPrinterName = "H6TAPRN";
+            try
+            {
+                using (var form = new Form1())
+                    H6.Answer(() =>
+                    {
+                        var screen = H6.SalesScreen(form);
+                        screen.tileOptions_ItemClick(screen, null);
+                    },
+                    ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tileTillAdjust")).PerformItemClick()),
+                    ("xTillAdjustPrompt", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tilePaidOut")).PerformItemClick()),
+                    ("xTillAdjustAmount", f =>
+                    {
+                        foreach (var key in new[] { "1", "2", "5", "0" }) H6.Press(key)(f);
+                        ((System.Windows.Forms.Control)H6.Get(f, "memoReason")).Text = "H6 window cleaner";
+                        H6.Press("Accept")(f);
+                    }));
+
+                var paid = store.Central().GetEntities<ReceiptTender>(new RdbQuery(typeof(ReceiptTender))).Single(t => t.LocationId == "H6TA");
+                Assert.Equal("Paid Out", paid.TenderType);
+                Assert.Equal(-12.50m, paid.Amount);
+                Assert.Equal("H6 window cleaner", paid.Reason);
+                string slip = H6.Printed("H6TAPRN");
+                Assert.Contains("12.50", slip);
+                Assert.Contains("H6 window cleaner", slip);
+            }
+            finally { Settings.PrintingSettings.Default.ReceiptPrinterName = printer; }
+        }
     }
 }
