@@ -120,5 +120,35 @@ namespace FrontEndV1_4.Tests
             }
             finally { Settings.PrintingSettings.Default.ReceiptPrinterName = printer; }
         }
+
+        // Options -> Review Sales lists this store's receipts of the day, not older ones nor another store's.
+        [Fact]
+        public void H6ReviewSalesListsTheStoresReceiptsOfTheDayOnly()
+        {
+            var pm = H6.Store(store, "H6RV", 606);
+            foreach (var (num, group, when) in new[] { (1L, 606L, DateTime.Now), (2L, 606L, DateTime.Now.AddDays(-1)), (3L, 607L, DateTime.Now) })
+            {
+                var r = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H6RV", num, ReceiptType.SALE, 1);
+                r.InvGroupId = group;
+                r.ReceiptDateTime = when;
+            }
+            Assert.True(pm.SaveChanges().Ok);
+
+            var listed = new System.Collections.Generic.List<long>();
+            using (var form = new Form1())
+                H6.Answer(() =>
+                {
+                    var screen = H6.SalesScreen(form);
+                    screen.tileOptions_ItemClick(screen, null);
+                },
+                ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tileReviewSales")).PerformItemClick()),
+                ("xReviewSales", f =>
+                {
+                    var grid = (DevExpress.XtraGrid.GridControl)typeof(Setup.xSimpleList).GetField("grid", H6.Any).GetValue(f);
+                    listed.AddRange(((System.Collections.IEnumerable)grid.DataSource).Cast<ReceiptHeader>().Select(r => r.ReceiptNum));
+                    f.Close();
+                }));
+            Assert.Equal(new long[] { 1 }, listed);
+        }
     }
 }
