@@ -231,5 +231,45 @@ namespace FrontEndV1_4.Tests
             Assert.Contains("40.00", print);
             Assert.Contains("4.00", print);
         }
+
+        // An estimate made from the main menu is saved with its lines; opened again and converted to a
+        // sales order, it comes up on the sales screen as that order with the same lines.
+        [Fact]
+        public void H6AnEstimateIsSavedAndConvertedToASalesOrderOnTheSalesScreen()
+        {
+            var pm = H6.Store(store, "H6ES", 608);
+            var item = H6.Item(pm, "H6ESTITEM", 12m);
+            Assert.True(pm.SaveChanges().Ok);
+            InvStoreQuantity.Create(pm, "H6ES", 608, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(pm.SaveChanges().Ok);
+
+            H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null),
+                ("xEstimateEdit", f =>
+                {
+                    var edit = (SalesForms.Estimates.xEstimateEdit)f;
+                    edit.AddDetail("H6ESTITEM", QueryStrategy.Normal, 2, true);
+                    edit.UpdateTotals();
+                    H6.Call(edit, "tileSaveEstimate_ItemClick", edit, null);
+                }));
+            var saved = store.Central().GetEntities<EstimateHeader>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(EstimateHeader))).Single(h => h.InvGroupId == 608);
+            Assert.Equal(24m, saved.Total);
+            Assert.Equal(2, Assert.Single(saved.EstimateDetails).Quantity);
+
+            using (var form = new Form1())
+            {
+                H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(saved),
+                    ("xEstimateEdit", f => H6.Call(f, "tileConvert_ItemClick", f, null)),
+                    ("xEstimateConvertTo", H6.Press("Sales Order")));
+                Form1.useSpeedMenu = false;
+                H6.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+
+                var doc = H6.Doc((xSalesScreen)H6.Get(H6.Get(form, "tabSalesScreen"), "mTabPage"));
+                Assert.Equal(101L, doc.DocType);
+                var line = Assert.Single(doc.DetailList);
+                Assert.Equal("H6ESTITEM", line.Barcode);
+                Assert.Equal(2m, line.Quantity);
+                Assert.Equal(24m, doc.Total);
+            }
+        }
     }
 }
