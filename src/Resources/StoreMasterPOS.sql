@@ -2034,6 +2034,50 @@ CREATE TABLE IF NOT EXISTS `LocalDataCopy` (
 GO
 
 -- views and procedures
+-- layaway contracts, their payments and items, and the down-payment rules (Model.Unmapped.Layaways),
+-- read by LayawayManagementService from the central database
+CREATE TABLE IF NOT EXISTS `LayawayContract` (
+  `Guid` CHAR(36) NOT NULL,
+  `CompanyCode` BIGINT NULL,
+  `Location_Id` VARCHAR(50) NULL,
+  `SequenceNumber` BIGINT NOT NULL,
+  `CustomerCode` BIGINT NULL,
+  `CreatedBy` BIGINT NULL,
+  `Notes` LONGTEXT NULL,
+  `TotalToBeCollected` DECIMAL(18,2) NOT NULL DEFAULT 0,
+  `TotalTaxesToBeCollected` DECIMAL(18,2) NULL,
+  `Completed` TINYINT(1) NOT NULL DEFAULT 0,
+  `PaidOff` TINYINT(1) NULL,
+  PRIMARY KEY (`Guid`)
+);
+
+CREATE TABLE IF NOT EXISTS `LayawayPayment` (
+  `Guid` CHAR(36) NOT NULL,
+  `LayawayContract_Guid` CHAR(36) NULL,
+  `PaymentDate` DATETIME(3) NULL,
+  `PaymentTypes` LONGTEXT NULL,
+  PRIMARY KEY (`Guid`)
+);
+
+CREATE TABLE IF NOT EXISTS `LayawayInventory` (
+  `Guid` CHAR(36) NOT NULL,
+  `LayawayContract_Guid` CHAR(36) NULL,
+  `ItemNum` BIGINT NOT NULL,
+  `Sku` VARCHAR(20) NULL,
+  `Price` DECIMAL(18,2) NULL,
+  PRIMARY KEY (`Guid`)
+);
+
+CREATE TABLE IF NOT EXISTS `LayawayDownpaymentCalculation` (
+  `Guid` CHAR(36) NOT NULL,
+  `CompanyCode` BIGINT NULL,
+  `DisplayName` VARCHAR(100) NULL,
+  `Percentage` DECIMAL(18,4) NULL,
+  `FixedAmount` DECIMAL(18,2) NULL,
+  `LastUpdate` DATETIME(3) NULL,
+  PRIMARY KEY (`Guid`)
+);
+
 -- layaway interest rates of a company (Model.Unmapped.CompanyInterestRate)
 CREATE TABLE IF NOT EXISTS `CompanyInterestRate` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,
