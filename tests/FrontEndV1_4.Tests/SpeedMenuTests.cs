@@ -62,6 +62,48 @@ namespace FrontEndV1_4.Tests
             finally { Form1.useSpeedMenu = false; }
         }
 
+        // With a screen-type customer display, the sales screen opens it and shows each rung-up line
+        // with its price and the running total.
+        [Fact]
+        public void H6TheCustomerDisplayShowsTheSalesLinesAndTotal()
+        {
+            var pm = H6.Store(store, "H6CD", 611);
+            var items = new[] { H6.Item(pm, "H6JUICE", 3m), H6.Item(pm, "H6MUFFIN", 2.25m) };
+            Assert.True(pm.SaveChanges().Ok);
+            foreach (var item in items) InvStoreQuantity.Create(pm, "H6CD", 611, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(pm.SaveChanges().Ok);
+
+            var printing = Settings.PrintingSettings.Default;
+            string type = printing.PoleDisplayType, screenId = printing.PoleDisplayScreenId;
+            printing.PoleDisplayType = cCompanyConstants.PoleDisplayType_Screen;
+            printing.PoleDisplayScreenId = "1";
+            try
+            {
+                using (var form = new Form1())
+                    H6.Answer(() =>
+                    {
+                        var screen = H6.SalesScreen(form);
+                        var barcode = (System.Windows.Forms.Control)typeof(xSalesScreen).GetField("textBarcode", H6.Any).GetValue(screen);
+                        foreach (var sku in new[] { "H6JUICE", "H6MUFFIN" })
+                        {
+                            barcode.Text = sku;
+                            typeof(xSalesScreen).GetMethod("textBarcode_KeyPress", H6.Any).Invoke(screen, new object[] { barcode, new System.Windows.Forms.KeyPressEventArgs('\r') });
+                        }
+                    });
+
+                var display = cPoleDisplayScreen.aForm;
+                Assert.True(display.Visible);
+                Assert.Equal(new[] { "H6JUICE 3.00", "H6MUFFIN 2.25" }, display.lineData.Select(l => l.TextToDisplay + " " + l.ExtPrice.ToString("0.00")));
+                Assert.Contains("5.25", ((System.Windows.Forms.Control)H6.Get(display, "textTotal")).Text);
+            }
+            finally
+            {
+                cPoleDisplayScreen.CloseForm();
+                printing.PoleDisplayType = type;
+                printing.PoleDisplayScreenId = screenId;
+            }
+        }
+
         static SpeedPage Page(IdeaBlade.Persistence.PersistenceManager pm, string caption, int sequence)
         {
             var page = pm.CreateEntity<SpeedPage>();
