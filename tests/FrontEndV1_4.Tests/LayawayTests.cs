@@ -9,10 +9,11 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class LayawayTests
+    public class LayawayTests : System.IDisposable
     {
         private readonly StoreFixture store;
         public LayawayTests(StoreFixture store) { this.store = store; }
+        public void Dispose() { H6.Restore(); }
 
         static void Insert(string connection, string sql, params object[] values)
         {
@@ -30,7 +31,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6ManageLayawaysListsTheStoresContractsWithTheirPaymentsAndBalance()
         {
-            var pm = H6.Store(store, "H6LA", 609);
+            var pm = H6.Store(store, "H6LA");
             string central = pm.GetConnectionString();
             Guid sofa = Guid.NewGuid(), other = Guid.NewGuid();
             const string contract = "INSERT INTO LayawayContract (Guid, CompanyCode, Location_Id, SequenceNumber, Notes, TotalToBeCollected, Completed, PaidOff) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 0, 0)";

@@ -20,18 +20,24 @@ namespace FrontEndV1_4.Tests
         public static object Get(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
         public static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
+        static Action restore;
+
+        // Puts back the settings and signed-in state that Store changed (each test class's Dispose).
+        public static void Restore() { restore?.Invoke(); restore = null; }
+
         // The store, workstation, company and a signed-in sysadmin, saved and made current.
-        public static PersistenceManager Store(StoreFixture store, string locationId, long invGroupId)
+        public static PersistenceManager Store(StoreFixture store, string locationId)
         {
             var pm = store.Central();
             var group = pm.CreateEntity<InvGroup>();
-            group.InvGroupId = invGroupId;
+            pm.GenerateId(group, InvGroupDataRow.InvGroupIdEntityColumn);
             group.CompanyCode = StoreFixture.CompanyCode;
             group.DepositMinPerc = 10;
             group.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
             var wkst = pm.CreateEntity<CompanyLocation>();
             wkst.LocationId = locationId;
-            wkst.InvGroupId = invGroupId;
+            wkst.InvGroupId = group.InvGroupId;
             wkst.StoreNum = locationId;
             wkst.AddToManager();
             var user = pm.CreateEntity<Employee>();
@@ -40,20 +46,34 @@ namespace FrontEndV1_4.Tests
             user.UserName = locationId.ToLower();
             user.IsSysadmin = true;
             user.AddToManager();
-            if (!pm.GetEntities<TenderType>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(TenderType))).Any(t => t.TenderType == "Cash" && t.Id <= 100))
+            if (!pm.GetEntities<TenderType>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(TenderType))).Any(t => t.TenderType == "Cash"))
             {
                 var cash = pm.CreateEntity<TenderType>();
-                cash.Id = 1;
+                pm.GenerateId(cash, TenderTypeDataRow.IdEntityColumn);
                 cash.TenderType = "Cash";
                 cash.AddToManager();
             }
-            Assert.True(pm.SaveChanges().Ok);
+            var saved = pm.SaveChanges();
+            Assert.True(saved.Ok, saved.Exception?.Message);
 
+            if (restore == null)
+            {
+                long groupId = Settings.CompanySettings.Default.InvGroupId;
+                var (loc, grp, wk, co, emp, id) = (cCompany.LocationId, cCompany.currentInvGroup, cCompany.currentWkst, cCompany.aCurrentCompany, cEmployee.currentUser, cEmployee.EmployeeId);
+                var (m, r, net, inn) = (Form1.mPersMgr, Form1.remotePersMgr, Form1.HasInternectConnection, Form1.IsCurrentlyLoggedIn);
+                restore = () =>
+                {
+                    Settings.CompanySettings.Default.InvGroupId = groupId;
+                    (cCompany.LocationId, cCompany.currentInvGroup, cCompany.currentWkst, cCompany.aCurrentCompany) = (loc, grp, wk, co);
+                    (cEmployee.currentUser, cEmployee.EmployeeId) = (emp, id);
+                    (Form1.mPersMgr, Form1.remotePersMgr, Form1.HasInternectConnection, Form1.IsCurrentlyLoggedIn) = (m, r, net, inn);
+                };
+            }
             Form1.mPersMgr = pm;
             Form1.remotePersMgr = pm;
             Form1.HasInternectConnection = true;
             Form1.IsCurrentlyLoggedIn = false; // the central database answers, not a local copy another test left
-            Settings.CompanySettings.Default.InvGroupId = invGroupId;
+            Settings.CompanySettings.Default.InvGroupId = group.InvGroupId;
             cCompany.LocationId = locationId;
             cCompany.currentInvGroup = group;
             cCompany.currentWkst = wkst;
@@ -152,17 +172,18 @@ namespace FrontEndV1_4.Tests
     }
 
     [Collection("store")]
-    public class OrderTests
+    public class OrderTests : IDisposable
     {
         private readonly StoreFixture store;
         public OrderTests(StoreFixture store) { this.store = store; }
+        public void Dispose() { H6.Restore(); }
 
         // A sale turned into a sales order (Shift+F2) keeps its ship-to choice, takes a deposit of the
         // store's minimum, is filled from stock and saved with its payment.
         [Fact]
         public void H6ASaleConvertedToASalesOrderIsSavedWithItsDepositShipToAndStockFill()
         {
-            var pm = H6.Store(store, "H6SO", 601);
+            var pm = H6.Store(store, "H6SO");
             var item = H6.Item(pm, "H6SOITEM", 40m);
             var home = pm.CreateEntity<Addresses>();
             pm.GenerateId(home, AddressesDataRow.AddressIdEntityColumn);
@@ -186,7 +207,7 @@ namespace FrontEndV1_4.Tests
             shipTo.AddressId = dock.AddressId;
             shipTo.Nickname = "Dock";
             shipTo.AddToManager();
-            InvStoreQuantity.Create(pm, "H6SO", 601, item.ItemNum, 5, StoreFixture.CompanyCode, 0, 0);
+            InvStoreQuantity.Create(pm, "H6SO", cCompany.currentInvGroupId.Value, item.ItemNum, 5, StoreFixture.CompanyCode, 0, 0);
             Assert.True(pm.SaveChanges().Ok);
             long buyerCode = buyer.CustomerCode, dockId = dock.AddressId, itemNum = item.ItemNum;
 
@@ -237,10 +258,10 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6AnEstimateIsSavedAndConvertedToASalesOrderOnTheSalesScreen()
         {
-            var pm = H6.Store(store, "H6ES", 608);
+            var pm = H6.Store(store, "H6ES");
             var item = H6.Item(pm, "H6ESTITEM", 12m);
             Assert.True(pm.SaveChanges().Ok);
-            InvStoreQuantity.Create(pm, "H6ES", 608, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            InvStoreQuantity.Create(pm, "H6ES", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
             Assert.True(pm.SaveChanges().Ok);
 
             H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null),
@@ -251,7 +272,7 @@ namespace FrontEndV1_4.Tests
                     edit.UpdateTotals();
                     H6.Call(edit, "tileSaveEstimate_ItemClick", edit, null);
                 }));
-            var saved = store.Central().GetEntities<EstimateHeader>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(EstimateHeader))).Single(h => h.InvGroupId == 608);
+            var saved = store.Central().GetEntities<EstimateHeader>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(EstimateHeader))).Single(h => h.InvGroupId == cCompany.currentInvGroupId);
             Assert.Equal(24m, saved.Total);
             Assert.Equal(2, Assert.Single(saved.EstimateDetails).Quantity);
 

@@ -8,17 +8,18 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class ServiceOrderTests
+    public class ServiceOrderTests : System.IDisposable
     {
         private readonly StoreFixture store;
         public ServiceOrderTests(StoreFixture store) { this.store = store; }
+        public void Dispose() { H6.Restore(); }
 
         // A service order (Shift+F3) gets its services from the list, the customer's object, a status
         // and a deposit, and is saved and printed with them.
         [Fact]
         public void H6AServiceOrderIsSavedWithItsServicesObjectStatusAndDeposit()
         {
-            var pm = H6.Store(store, "H6SV", 602);
+            var pm = H6.Store(store, "H6SV");
             var owner = pm.CreateEntity<Customer>();
             pm.GenerateId(owner, CustomerDataRow.CustomerCodeEntityColumn);
             owner.CompanyCode = StoreFixture.CompanyCode;

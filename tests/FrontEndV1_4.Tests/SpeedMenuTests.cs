@@ -8,23 +8,24 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class SpeedMenuTests
+    public class SpeedMenuTests : System.IDisposable
     {
         private readonly StoreFixture store;
         public SpeedMenuTests(StoreFixture store) { this.store = store; }
+        public void Dispose() { H6.Restore(); }
 
         // Options -> Switch to Speed Menu shows the workstation's speed menu, a tab a page in order and
         // a button an item; a button rings its item up on the sale.
         [Fact]
         public void H6TheSpeedMenuShowsTheWorkstationsPagesAndAButtonRingsItsItemUp()
         {
-            var pm = H6.Store(store, "H6SM", 604);
+            var pm = H6.Store(store, "H6SM");
             var coffee = H6.Item(pm, "H6COFFEE", 2.5m);
             cCompany.currentWkst.SpeedMenuId = 6604;
             var drinks = Page(pm, "H6 Drinks", 2);
             var food = Page(pm, "H6 Food", 1);
             Assert.True(pm.SaveChanges().Ok);
-            InvStoreQuantity.Create(pm, "H6SM", 604, coffee.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            InvStoreQuantity.Create(pm, "H6SM", cCompany.currentInvGroupId.Value, coffee.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
             foreach (var (page, caption, sku, seq) in new[] { (drinks, "Tea", "H6TEA", 2), (drinks, "Coffee", "H6COFFEE", 1), (food, "Bagel", "H6BAGEL", 1) })
             {
                 var item = pm.CreateEntity<SpeedPageItem>();
@@ -67,10 +68,10 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6TheCustomerDisplayShowsTheSalesLinesAndTotal()
         {
-            var pm = H6.Store(store, "H6CD", 611);
+            var pm = H6.Store(store, "H6CD");
             var items = new[] { H6.Item(pm, "H6JUICE", 3m), H6.Item(pm, "H6MUFFIN", 2.25m) };
             Assert.True(pm.SaveChanges().Ok);
-            foreach (var item in items) InvStoreQuantity.Create(pm, "H6CD", 611, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            foreach (var item in items) InvStoreQuantity.Create(pm, "H6CD", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
             Assert.True(pm.SaveChanges().Ok);
 
             var printing = Settings.PrintingSettings.Default;

@@ -8,10 +8,11 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class ZoutTests
+    public class ZoutTests : System.IDisposable
     {
         private readonly StoreFixture store;
         public ZoutTests(StoreFixture store) { this.store = store; }
+        public void Dispose() { H6.Restore(); }
 
         [Fact]
         public void TheDrawerStartsWithTheCarryOverOfThisRegistersNewestZout()
@@ -34,7 +35,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6AZoutFromTheSalesOptionsSavesTheCountAndClosesTheDrawer()
         {
-            var pm = H6.Store(store, "H6ZO", 603);
+            var pm = H6.Store(store, "H6ZO");
             var sale = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H6ZO", 1, ReceiptType.SALE, 1);
             sale.SubTotal = sale.Total = 30m; sale.Tax = 0m; sale.ReceiptDiscAmt = 0m; sale.ReceiptDateTime = DateTime.Now.AddMinutes(-1);
             var line = pm.CreateEntity<ReceiptDetail>();
@@ -90,7 +91,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6APaidOutFromTheSalesOptionsIsSavedAsANegativeTillTenderAndPrinted()
         {
-            H6.Store(store, "H6TA", 605);
+            H6.Store(store, "H6TA");
             string printer = Settings.PrintingSettings.Default.ReceiptPrinterName;
             Settings.PrintingSettings.Default.ReceiptPrinterName = "H6TAPRN";
             try
@@ -125,8 +126,9 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6ReviewSalesListsTheStoresReceiptsOfTheDayOnly()
         {
-            var pm = H6.Store(store, "H6RV", 606);
-            foreach (var (num, group, when) in new[] { (1L, 606L, DateTime.Now), (2L, 606L, DateTime.Now.AddDays(-1)), (3L, 607L, DateTime.Now) })
+            var pm = H6.Store(store, "H6RV");
+            long here = cCompany.currentInvGroupId.Value;
+            foreach (var (num, group, when) in new[] { (1L, here, DateTime.Now), (2L, here, DateTime.Now.AddDays(-1)), (3L, here + 1, DateTime.Now) })
             {
                 var r = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H6RV", num, ReceiptType.SALE, 1);
                 r.InvGroupId = group;
