@@ -10,6 +10,7 @@ namespace Model
         public static readonly EntityColumn ServiceHeaderIdEntityColumn = new EntityColumn(typeof(ServiceIntake), "ServiceHeaderId", typeof(long), true, false, false);
         public virtual long Id { get { return (long)(GetColumnValue(IdEntityColumn) ?? 0L); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual long? ServiceHeaderId { get { return (long?)GetColumnValue(ServiceHeaderIdEntityColumn); } set { SetColumnValue(ServiceHeaderIdEntityColumn, value); } }
+        public virtual ServiceHeader ServiceHeader { get { return GetParent<ServiceHeader>(EntityRelations.ServiceHeader_ServiceIntake); } }
     }
 
     public partial class ServiceIntake : ServiceIntakeDataRow
