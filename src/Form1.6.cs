@@ -55,8 +55,8 @@ namespace FrontEndV1_4 {
 					if (vDBUpgrade.Count > 0) {
 						string vViewKey = AppHelper.ChangeSettings.ViewKey();
 						try {
-							System.Data.OleDb.OleDbConnection vConn = new System.Data.OleDb.OleDbConnection(vViewKey);
-							System.Data.OleDb.OleDbCommand vCmd = null;
+							SqlServer.Client.SqlConnection vConn = new SqlServer.Client.SqlConnection(vViewKey);
+							SqlServer.Client.SqlCommand vCmd = null;
 
 							foreach (Model.DB_Upgrade vRow in vDBUpgrade) {
 								string vScript = vRow.UpgradeScript;
@@ -203,7 +203,7 @@ namespace FrontEndV1_4 {
 					} else {
 						string vValidationKeyHO = vWkst[0].ValidationKeyHO;
 						mPersMgr.ImportEntities(vWkst, MergeStrategy.PreserveChanges);
-						
+						vwkst = mPersMgr.GetEntity<Model.CompanyLocation>(vQuery, QueryStrategy.CacheOnly);
 						try {
 							if ((vwkst).RowState == DataRowState.Modified) {
 								Helper_Classes.cDebug.log(true, "New Workstation record identified. Setting RowState to Added.");
@@ -212,7 +212,7 @@ namespace FrontEndV1_4 {
 								vwkst.ValidationKeyHO = vValidationKeyHO;
 							} else if (vwkst.RowState == DataRowState.Unchanged) {
 								Helper_Classes.cDebug.log(true, "New Workstation record identified. Setting RowState to Added.");
-								vwkst.SetModified();
+								vwkst.SetAdded();
 							}
 							vwkst.AddressId = vAddressId;
 							if (mPersMgr.IsConnected) {

@@ -828,6 +828,9 @@ CREATE TABLE IF NOT EXISTS `InvVend` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,
   `CompanyCode` BIGINT NULL,
   `ModifyDate` DATETIME(3) NULL,
+  `ItemNum` BIGINT NULL,
+  `VendorCode` VARCHAR(255) NULL,
+  `VendorItemNum` VARCHAR(255) NULL,
   PRIMARY KEY (`Id`)
 );
 
@@ -2071,11 +2074,11 @@ LEFT JOIN `Inventory` i ON i.`ItemNum` = d.`ItemNum`
 LEFT JOIN `Vendor` v ON v.`VendorCode` = i.`VendorCode` AND v.`CompanyCode` = h.`CompanyCode`;
 GO
 
--- the first of pCount new ids for the name pTableName (1, 2, 3, ... a name)
-CREATE PROCEDURE IF NOT EXISTS `procNextIdGet`(IN pTableName VARCHAR(100), IN pCount INT)
+-- the first of pCount ids of a table, never below pMinId (the table's next free id)
+CREATE PROCEDURE IF NOT EXISTS `procNextIdGet`(IN pTableName VARCHAR(100), IN pCount INT, IN pMinId BIGINT)
 BEGIN
   INSERT IGNORE INTO `NextId` (`TableName`, `NextId`) VALUES (pTableName, 1);
-  UPDATE `NextId` SET `NextId` = LAST_INSERT_ID(`NextId`) + GREATEST(COALESCE(pCount, 1), 1) WHERE `TableName` = pTableName;
+  UPDATE `NextId` SET `NextId` = LAST_INSERT_ID(GREATEST(`NextId`, COALESCE(pMinId, 1))) + GREATEST(COALESCE(pCount, 1), 1) WHERE `TableName` = pTableName;
   SELECT LAST_INSERT_ID() AS `NextId`;
 END
 GO

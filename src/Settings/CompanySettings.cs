@@ -63,11 +63,16 @@ namespace FrontEndV1_4.Settings
     {
         public static SettingsAWSS3 Default { get; } = (SettingsAWSS3)Synchronized(new SettingsAWSS3());
         [UserScopedSetting, DefaultSettingValue("")] public string S3BucketName { get => (string)this["S3BucketName"]; set => this["S3BucketName"] = value; }
+        // the S3 endpoint the images go to: empty for Amazon's own, else an S3-compatible server (path-style addresses)
+        [UserScopedSetting, DefaultSettingValue("")] public string S3ServiceUrl { get => (string)this["S3ServiceUrl"]; set => this["S3ServiceUrl"] = value; }
     }
 
     public sealed partial class EmailSettings : SettingsFile
     {
         public static EmailSettings Default { get; } = (EmailSettings)Synchronized(new EmailSettings());
         [UserScopedSetting, DefaultSettingValue("")] public string SmtpEmailAddress { get => (string)this["SmtpEmailAddress"]; set => this["SmtpEmailAddress"] = value; }
+        // the mail server used when the configuration names none (stubs/Smtp on this machine)
+        [UserScopedSetting, DefaultSettingValue("127.0.0.1")] public string SmtpHost { get => (string)this["SmtpHost"]; set => this["SmtpHost"] = value; }
+        [UserScopedSetting, DefaultSettingValue("2525")] public int SmtpPort { get => (int)this["SmtpPort"]; set => this["SmtpPort"] = value; }
     }
 }
