@@ -102,10 +102,6 @@ namespace FrontEndV1_4.Tests
             pm.GenerateId(intake, ServiceIntakeDataRow.IdEntityColumn);
             intake.ServiceHeaderId = h.Id;
             intake.AddToManager();
-            var w = pm.CreateEntity<ServiceWork>();
-            pm.GenerateId(w, ServiceWorkDataRow.IdEntityColumn);
-            w.CompanyCode = StoreFixture.CompanyCode; w.ServiceHeaderId = h.Id; w.ServiceIntakeId = intake.Id; w.Description = "Sharpen mower blade"; w.PriceEstimate = 85m; w.ExtPriceEstimate = 85m;
-            w.AddToManager();
             var d = pm.CreateEntity<ServiceDetail>();
             pm.GenerateId(d, ServiceDetailDataRow.IdEntityColumn);
             d.CompanyCode = StoreFixture.CompanyCode; d.ServiceHeaderId = h.Id; d.ServiceIntakeId = intake.Id; d.Barcode = "H2-BLADE"; d.Description = "Mower blade";
