@@ -119,6 +119,7 @@ namespace FrontEndV1_4.Tests
                 Assert.Contains("H2, Kim", text);
                 Assert.Matches(@"Total Items\s+24\.00", text);
                 Mailed(() => FrontEnd.Reports.xrServiceIntakeLetter.Print(h, false, true));
+                Mailed(() => FrontEnd.Reports.xrServiceIntake40col.Print(h, false, true));
             }
             finally { Settings.PrintingSettings.Default.ServiceOrderPrinter = printer; }
         }

@@ -98,22 +98,33 @@ namespace FrontEndV1_4.Tests
             Assert.Matches(@"\b75(\.00)?\b", shown.Single());
         }
 
-        [Fact]
-        public void CustomerSalesByVendorTotalsEachCustomersPurchasesFromEachVendor()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void CustomerSalesTotalEachCustomersPurchasesByVendorOrInAll(bool byVendor)
         {
             var pm = store.Central();
-            var day = new DateTime(2011, 4, 5, 11, 0, 0);
-            var glue = Item(pm, "H2-GLUE", "Glue", 92023, null); glue.VendorCompany = "H2 Adhesives";
-            var tape = Item(pm, "H2-TAPE", "Tape", 92023, null); tape.VendorCompany = "H2 Adhesives";
-            var saw = Item(pm, "H2-SAW2", "Saw", 92023, null); saw.VendorCompany = "H2 Blades";
-            Sale(pm, "H2CV", 1, day, null, 0, (glue, 2, 8m), (saw, 1, 30m)).CustomerName = "Ida H2";
-            Sale(pm, "H2CV", 2, day, null, 0, (tape, 3, 9m)).CustomerName = "Ida H2";
+            var day = new DateTime(2011, 4, byVendor ? 5 : 6, 11, 0, 0);
+            string tag = byVendor ? "V" : "C";
+            var glue = Item(pm, "H2-GLUE" + tag, "Glue", 92023, null); glue.VendorCompany = "H2 Adhesives";
+            var tape = Item(pm, "H2-TAPE" + tag, "Tape", 92023, null); tape.VendorCompany = "H2 Adhesives";
+            var saw = Item(pm, "H2-SAW2" + tag, "Saw", 92023, null); saw.VendorCompany = "H2 Blades";
+            Sale(pm, "H2CV" + tag, 1, day, null, 0, (glue, 2, 8m), (saw, 1, 30m)).CustomerName = "Ida H2";
+            Sale(pm, "H2CV" + tag, 2, day, null, 0, (tape, 3, 9m)).CustomerName = "Ida H2";
             Save(pm);
 
-            string text = Printed(Printer, () => xrCustomerVendor.RunReport(store.Central(), new cDateRange(day.Date, day.Date) { isContinue = true }, true));
+            string text = Printed(Printer, () => xrCustomerVendor.RunReport(store.Central(), new cDateRange(day.Date, day.Date) { isContinue = true }, byVendor));
 
-            Assert.Matches(@"H2 Adhesives[\s\S]*Ida H2\s+5(\.00)?\s+17\.00", text);
-            Assert.Matches(@"H2 Blades[\s\S]*Ida H2\s+1(\.00)?\s+30\.00", text);
+            if (byVendor)
+            {
+                Assert.Matches(@"H2 Adhesives[\s\S]*Ida H2\s+5(\.00)?\s+17\.00", text);
+                Assert.Matches(@"H2 Blades[\s\S]*Ida H2\s+1(\.00)?\s+30\.00", text);
+            }
+            else
+            {
+                Assert.Matches(@"Ida H2\s+6(\.00)?\s+47\.00", text);
+                Assert.DoesNotContain("H2 Blades", text);
+            }
         }
     }
 }
