@@ -27,10 +27,11 @@ namespace FrontEndV1_4.Helper_Classes
             return list;
         }
 
-        // the receipt's tenders with their card (EPS) charge rows fetched along
+        // the receipt's card tenders with their card (EPS) charge rows fetched along
         public static EntityList<ReceiptTender> getEps(ReceiptHeader pHeader)
         {
-            var list = getList(pHeader);
+            var list = new EntityList<ReceiptTender>();
+            list.ReplaceRange(getList(pHeader).Where(t => t.TenderType == "Credit Card"));
             foreach (ReceiptTender t in list) { var charges = t.ReceiptCharges; }
             return list;
         }
