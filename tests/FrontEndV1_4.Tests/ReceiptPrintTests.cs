@@ -154,5 +154,90 @@ namespace FrontEndV1_4.Tests
             Assert.DoesNotContain("9.50", text);
             Assert.DoesNotContain("30.78", text);
         }
+    
+        // A bike taken in for service: brake pads (2 x 10.00) and a tune-up (1 h at 40.00), 4.80 tax, 25.00 paid: 39.80 due.
+        private ServiceHeader H9Service(string num)
+        {
+            var pm = store.Central();
+            var c = pm.CreateEntity<Customer>();
+            pm.GenerateId(c, CustomerDataRow.CustomerCodeEntityColumn);
+            c.CompanyCode = StoreFixture.CompanyCode; c.FirstName = "Hana"; c.LastName = "H9Rider"; c.Email = "h9rider@example.com";
+            c.AddToManager();
+            var o = pm.CreateEntity<ServiceObject>();
+            pm.GenerateId(o, ServiceObjectDataRow.IdEntityColumn);
+            o.CompanyCode = StoreFixture.CompanyCode; o.CustomerCode = c.CustomerCode; o.ItemDescriptor1 = "H9 Trek bike";
+            o.AddToManager();
+            var h = ServiceHeader.Create(pm, StoreFixture.CompanyCode, store.Store.InvGroupId, "FX1", 9);
+            h.ServiceNum_Wkst = num; h.CustomerCode = c.CustomerCode; h.ServiceObjectId = o.Id;
+            h.SubTotalActual = 60m; h.TaxActual = 4.8m; h.TotalActual = 64.8m;
+            var intake = pm.CreateEntity<ServiceIntake>();
+            pm.GenerateId(intake, ServiceIntakeDataRow.IdEntityColumn);
+            intake.ServiceHeaderId = h.Id;
+            intake.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            var d = pm.CreateEntity<ServiceDetail>();
+            pm.GenerateId(d, ServiceDetailDataRow.IdEntityColumn);
+            d.CompanyCode = StoreFixture.CompanyCode; d.ServiceHeaderId = h.Id; d.ServiceIntakeId = intake.Id;
+            d.Description = "H9 Brake pads"; d.Quantity = 2; d.Price = 10m; d.ExtPrice = 20m;
+            d.AddToManager();
+            var w = pm.CreateEntity<ServiceWork>();
+            pm.GenerateId(w, ServiceWorkDataRow.IdEntityColumn);
+            w.CompanyCode = StoreFixture.CompanyCode; w.ServiceHeaderId = h.Id; w.ServiceIntakeId = intake.Id;
+            w.Description = "H9 Tune-up"; w.HoursActual = 1m; w.PriceActual = 40m; w.ExtPrice = 40m;
+            w.AddToManager();
+            var t = pm.CreateEntity<ServiceTender>();
+            pm.GenerateId(t, ServiceTenderDataRow.IdEntityColumn);
+            t.CompanyCode = StoreFixture.CompanyCode; t.ServiceHeaderId = h.Id; t.TenderType = "Cash"; t.Amount = 25m;
+            t.AddToManager();
+            var saved = pm.SaveChanges();
+            Assert.True(saved.Ok, saved.Exception?.Message);
+            Form1.mPersMgr = pm;
+            return h;
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ServiceIntakeTicketIsPrintedAndMailedToTheCustomerWithTheItemPartsLabourAndBalance(bool letter)
+        {
+            var h = H9Service(letter ? "H9-SVC-L" : "H9-SVC-40");
+            var printing = Settings.PrintingSettings.Default;
+            var mail = Settings.EmailSettings.Default;
+            string wasPrinter = printing.ServiceOrderPrinter, host = mail.SmtpHost, from = mail.SmtpEmailAddress; int port = mail.SmtpPort;
+            printing.ServiceOrderPrinter = "H9 Service";
+            mail.SmtpHost = "127.0.0.1"; mail.SmtpPort = 18329; mail.SmtpEmailAddress = "h9store@example.com";
+            string folder = Path.Combine(Path.GetTempPath(), "h9-mail-" + Guid.NewGuid().ToString("N"));
+            var texts = new System.Collections.Generic.List<string>();
+            try
+            {
+                using (new Smtp.SmtpServer(18329, folder))
+                {
+                    if (letter) texts.Add(H9Printed("H9 Service", () => FrontEnd.Reports.xrServiceIntakeLetter.Print(h, true, true)));
+                    else FrontEnd.Reports.xrServiceIntake40col.Print(h, false, true);
+                }
+                string eml = File.ReadAllText(Directory.GetFiles(folder).Single());
+                Assert.Contains("X-Envelope-To: h9rider@example.com", eml);
+                string body = eml.Substring(eml.IndexOf("\r\n\r\n") + 4);
+                if (eml.Contains("Content-Transfer-Encoding: base64")) body = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(body.Replace("\r\n", "")));
+                texts.Add(System.Net.WebUtility.HtmlDecode(body));
+            }
+            finally { printing.ServiceOrderPrinter = wasPrinter; mail.SmtpHost = host; mail.SmtpPort = port; mail.SmtpEmailAddress = from; }
+
+            foreach (var text in texts)
+            {
+                Assert.Contains(h.ServiceNum_Wkst, text);
+                Assert.Contains("H9Rider", text);
+                Assert.Contains("H9 Trek bike", text);
+                Assert.Contains("H9 Brake pads", text);
+                Assert.Contains("H9 Tune-up", text);
+                Assert.Contains("64.80", text);
+                Assert.Contains("39.80", text);
+            }
+            if (letter)
+            {
+                Assert.Matches(@"\b2(\.0+)?\s+H9 Brake pads\s+10\.00\s+20\.00", texts[0]);
+                Assert.Matches(@"1\.00\s+H9 Tune-up\s+40\.00\s+40\.00", texts[0]);
+            }
+        }
     }
 }
