@@ -6,7 +6,7 @@ using static FrontEndV1_4.Reports.cReportLayout;
 namespace FrontEndV1_4.Helper_Classes
 {
     // One web order as a letter page (the web-order watcher prints, saves as PDF or mails it): the order's
-    // number, dates, customer and shipping, and its lines.
+    // number, dates, customer and shipping, and its lines (item, quantity, price).
     public class xtraWebReceipt : XtraReport
     {
         private ReportHeaderBand ReportHeader;
@@ -44,8 +44,10 @@ namespace FrontEndV1_4.Helper_Classes
             Bands.Add(DetailReport);
             DetailLines = new DetailBand { Name = "DetailLines", HeightF = RowHeight };
             DetailReport.Bands.Add(DetailLines);
-            Label(DetailLines, 15F, 0F, 75F, "Line");
-            Field(DetailLines, 90F, 0F, 150F, "Id");
+            Field(DetailLines, 15F, 0F, 120F, "Sku");
+            Field(DetailLines, 135F, 0F, 400F, "Description");
+            Field(DetailLines, 535F, 0F, 80F, "Quantity", "{0:0.##}", TextAlignment.TopRight);
+            Field(DetailLines, 615F, 0F, 100F, "Price", "{0:0.00}", TextAlignment.TopRight);
             LinesFooter = new ReportFooterBand { Name = "LinesFooter", HeightF = RowHeight };
             DetailReport.Bands.Add(LinesFooter);
             Label(LinesFooter, 15F, 0F, 75F, "Lines:", true);

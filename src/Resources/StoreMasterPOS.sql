@@ -1756,6 +1756,10 @@ CREATE TABLE IF NOT EXISTS `WebOrderDetail` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,
   `CompanyCode` BIGINT NULL,
   `WebOrderHeaderId` BIGINT NULL,
+  `Sku` VARCHAR(50) NULL,
+  `Description` VARCHAR(255) NULL,
+  `Quantity` DECIMAL(19,4) NULL,
+  `Price` DECIMAL(19,4) NULL,
   PRIMARY KEY (`Id`)
 );
 

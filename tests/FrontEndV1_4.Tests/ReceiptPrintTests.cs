@@ -239,5 +239,24 @@ namespace FrontEndV1_4.Tests
                 Assert.Matches(@"1\.00\s+H9 Tune-up\s+40\.00\s+40\.00", texts[0]);
             }
         }
+    
+        [Fact]
+        public void CardSlipPrintsAMerchantAndACustomerCopyWithTheStoreAndTheProcessorsText()
+        {
+            Form1.mPersMgr = store.Central();
+            var printing = Settings.PrintingSettings.Default;
+            string wasPrinter = printing.ReceiptPrinterName;
+            printing.ReceiptPrinterName = "H9 Slips";
+            string dir = Path.Combine(PrinterSpool.Folder, "H9 Slips");
+            int before = Directory.Exists(dir) ? Directory.GetFiles(dir).Length : 0;
+            try { Reports.xrEmvPrintData.PrintReceipt("VISA ****1111  H9 APPROVED  AMOUNT 42.10", store.Store); }
+            finally { printing.ReceiptPrinterName = wasPrinter; }
+
+            var jobs = Directory.GetFiles(dir).OrderBy(f => f).Skip(before).Select(File.ReadAllText).ToList();
+            Assert.Equal(2, jobs.Count);
+            Assert.Contains("Merchant Copy", jobs[0]);
+            Assert.Contains("Customer Copy", jobs[1]);
+            Assert.All(jobs, j => { Assert.Contains("Main Street", j); Assert.Contains("H9 APPROVED  AMOUNT 42.10", j); });
+        }
     }
 }

@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using DevExpress.XtraPrinting;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class WebOrderWatcherTests
+    {
+        private readonly StoreFixture store;
+        public WebOrderWatcherTests(StoreFixture store) { this.store = store; }
+
+        // A new web order at the store (a tent and two stakes sets), and the workstation's new-web-order action.
+        [Theory]
+        [InlineData(ePrintAction.Print)]
+        [InlineData(ePrintAction.Pdf)]
+        [InlineData(ePrintAction.email)]
+        [InlineData(ePrintAction.None)]
+        public void NewWebOrdersArePrintedSavedAsPdfOrMailedAsTheActionSays(ePrintAction action)
+        {
+            var pm = store.Central();
+            var order = pm.CreateEntity<WebOrderHeader>();
+            pm.GenerateId(order, WebOrderHeaderDataRow.IdEntityColumn);
+            order.CompanyCode = StoreFixture.CompanyCode; order.InvGroupId = store.Store.InvGroupId;
+            order.OrderNumber = "H9-WEB-" + action; order.StartDate = order.OrderDate = DateTime.Now.AddSeconds(-5);
+            order.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            foreach (var line in new[] { Tuple.Create("H9-TENT", "H9 Dome tent", 1m, 129.99m), Tuple.Create("H9-STAKE", "H9 Stakes set", 2m, 7.25m) })
+            {
+                var d = pm.CreateEntity<WebOrderDetail>();
+                pm.GenerateId(d, WebOrderDetailDataRow.IdEntityColumn);
+                d.CompanyCode = StoreFixture.CompanyCode; d.WebOrderHeaderId = order.Id;
+                d.Sku = line.Item1; d.Description = line.Item2; d.Quantity = line.Item3; d.Price = line.Item4;
+                d.AddToManager();
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "h9-web-" + Guid.NewGuid().ToString("N"));
+            var auto = AutoAction.Create(pm, StoreFixture.CompanyCode, "FX1", 1);
+            auto.Action = (int)eAutoActionType.NewWebOrders; auto.PrintAction = (int)action; auto.ActionParams = eActionParam.Serialize(new eActionParam());
+            auto.PrintParams = action == ePrintAction.Print ? ePrintAction_Print.Serialize(new ePrintAction_Print { PrinterName = "H9 Web Orders" })
+                : action == ePrintAction.Pdf ? ePrintAction_Pdf.Serialize(new ePrintAction_Pdf { FolderPath = folder })
+                : action == ePrintAction.email ? ePrintAction_email.Serialize(new ePrintAction_email { Address = "h9shop@example.com" })
+                : ePrintAction_None.Serialize(new ePrintAction_None());
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = pm;
+            string spool = Path.Combine(PrinterSpool.Folder, "H9 Web Orders");
+            int printed = Directory.Exists(spool) ? Directory.GetFiles(spool).Length : 0;
+            int audits = Form1.autoActionAuditList.Count;
+            var mail = Settings.EmailSettings.Default;
+            string host = mail.SmtpHost, from = mail.SmtpEmailAddress; int port = mail.SmtpPort;
+            mail.SmtpHost = "127.0.0.1"; mail.SmtpPort = 18330; mail.SmtpEmailAddress = "h9store@example.com";
+            long wasStore = Settings.CompanySettings.Default.InvGroupId;
+            Settings.CompanySettings.Default.InvGroupId = store.Store.InvGroupId;
+            try
+            {
+                using (new Smtp.SmtpServer(18330, Path.Combine(folder, "mail")))
+                    cAutoAction.RunAction(pm, auto, DateTime.Now.AddMinutes(-1));
+            }
+            finally { mail.SmtpHost = host; mail.SmtpPort = port; mail.SmtpEmailAddress = from; Settings.CompanySettings.Default.InvGroupId = wasStore; }
+
+            Assert.Equal(audits + 1, Form1.autoActionAuditList.Count);
+            Assert.Equal(printed + (action == ePrintAction.Print ? 1 : 0), Directory.Exists(spool) ? Directory.GetFiles(spool).Length : 0);
+            var pdfs = Directory.GetFiles(folder, "*.Pdf");
+            Assert.Equal(action == ePrintAction.Pdf ? 1 : 0, pdfs.Length);
+            var mails = Directory.GetFiles(Path.Combine(folder, "mail"));
+            Assert.Equal(action == ePrintAction.email ? 1 : 0, mails.Length);
+            string text = action == ePrintAction.Print ? File.ReadAllText(Directory.GetFiles(spool).OrderBy(f => f).Last())
+                : action == ePrintAction.Pdf ? Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(pdfs[0]))
+                : action == ePrintAction.email ? H9PdfOfMail(File.ReadAllText(mails[0])) : null;
+            if (text == null) return;
+            Assert.Contains(order.OrderNumber, text);
+            Assert.Matches(@"H9-TENT\s+H9 Dome tent\s+1\s+129\.99", text.Replace(") Tj T*\n(", "\n"));
+            Assert.Matches(@"H9-STAKE\s+H9 Stakes set\s+2\s+7\.25", text.Replace(") Tj T*\n(", "\n"));
+        }
+
+        // the PDF attached to a mail, as text
+        static string H9PdfOfMail(string eml)
+        {
+            Assert.Contains("X-Envelope-To: h9shop@example.com", eml);
+            int at = eml.IndexOf("application/pdf");
+            Assert.True(at > 0, eml.Substring(0, Math.Min(eml.Length, 2000)));
+            string part = eml.Substring(eml.IndexOf("\r\n\r\n", at) + 4);
+            part = part.Substring(0, part.IndexOf("--"));
+            return Encoding.GetEncoding(1252).GetString(Convert.FromBase64String(part.Replace("\r\n", "")));
+        }
+    }
+}
