@@ -237,6 +237,7 @@ namespace FrontEndV1_4.Tests
             {
                 Assert.Matches(@"\b2(\.0+)?\s+H9 Brake pads\s+10\.00\s+20\.00", texts[0]);
                 Assert.Matches(@"1\.00\s+H9 Tune-up\s+40\.00\s+40\.00", texts[0]);
+                Assert.DoesNotMatch(@"SubTotal\s+0\.00", texts[0]);
             }
         }
     

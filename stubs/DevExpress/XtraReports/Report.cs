@@ -386,7 +386,9 @@ namespace DevExpress.XtraReports.UI
                 }
             }
             if (band is DetailBand) e = cur;
-            label.OnSummaryReset();
+            // a custom summary counted row by row starts here; one that other controls' BeforePrint fed starts again after its result
+            bool countsRows = label.CountsRows;
+            if (countsRows) label.OnSummaryReset();
             var values = new List<object>();
             for (int i = s; i <= e; i++)
             {
@@ -413,6 +415,7 @@ namespace DevExpress.XtraReports.UI
                     result = o.Count == 0 ? (object)null : o.Count % 2 == 1 ? o[o.Count / 2] : (o[o.Count / 2 - 1] + o[o.Count / 2]) / 2; break;
             }
             var args = label.OnSummaryGetResult(result);
+            if (!countsRows) label.OnSummaryReset();
             return args.Handled || label.Summary.Func == SummaryFunc.Custom ? args.Result : result;
         }
 
