@@ -16,5 +16,11 @@ namespace Model
     public partial class ServiceIntake : ServiceIntakeDataRow
     {
         public ServiceIntake(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        // the item taken in: its order's service object, as the intake ticket shows it
+        public string ItemDescriptor1 { get { return ServiceHeader.ItemDescriptor1; } }
+        public string ItemDescriptor2 { get { return ServiceHeader.ItemDescriptor2; } }
+        public string ItemDescriptor3 { get { return ServiceHeader.ItemDescriptor3; } }
+        public string ItemDescriptor4 { get { return ServiceHeader.ItemDescriptor4; } }
+        public string ItemDescriptor5 { get { return ServiceHeader.ItemDescriptor5; } }
     }
 }
