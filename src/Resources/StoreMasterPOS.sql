@@ -921,6 +921,7 @@ CREATE TABLE IF NOT EXISTS `PackagesGroup` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,
   `CompanyCode` BIGINT NULL,
   `GroupName` VARCHAR(255) NULL,
+  `ItemNum` BIGINT NULL,
   `ModifyDate` DATETIME(3) NULL,
   PRIMARY KEY (`Id`)
 );

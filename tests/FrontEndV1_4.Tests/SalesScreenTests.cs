@@ -205,7 +205,8 @@ namespace FrontEndV1_4.Tests
                 done.Add(box);
                 seen.Add(box.GetType().Name + ": " + box.Text);
                 object a = next < answers.Length ? answers[next++] : DialogResult.Cancel;
-                if (a is Action<Form> act) act(box);
+                // worked from the box's own message loop, so that a box it opens in turn is answered too
+                if (a is Action<Form> act) box.BeginInvoke(act, box);
                 else box.DialogResult = (DialogResult)a;
             };
             timer.Start();
@@ -506,6 +507,139 @@ namespace FrontEndV1_4.Tests
             Assert.Equal("Garden gnome", line.Description);
             Assert.Equal(14.25m, line.Price);
             Assert.Equal(14.25m, Total(screen));
+        }
+        private static void Focus(object form, string bindingSource, Func<object, bool> row)
+        {
+            var bs = (BindingSource)Field(form, bindingSource);
+            bs.Position = bs.List.Cast<object>().ToList().FindIndex(x => row(x));
+        }
+
+        // An item sold in units of measure asks which one; the line is the unit picked, at its price.
+        [Fact]
+        public void AUomItemIsSoldInTheUnitPicked()
+        {
+            var each = Item("H5UOM", 2m, 50, i => { i.UseUOMPrompt = true; i.UOMQtyMultiplyer = 1; });
+            Item("H5UOMCASE", 20m, 5, i => { i.StyleParentItemNum = each.ItemNum; i.UOMQtyMultiplyer = 10; });
+            var screen = Open();
+            Answering(() => Scan(screen, "H5UOM"), (Action<Form>)(f =>
+            {
+                var list = (EntityList<Inventory>)Field(f, "mInventory");
+                ((GridView)Field(f, "mInventoryGV")).FocusedRowHandle = list.IndexOf(list.First(x => x.Sku == "H5UOMCASE"));
+                Call(f, "buttonSelect_Click", f, EventArgs.Empty);
+            }));
+            var line = Assert.Single(Doc(screen).DetailList);
+            Assert.Equal("H5UOMCASE", line.Sku);
+            Assert.Equal(20m, line.Price);
+        }
+
+        // A style's main item opens its size matrix; each size given a quantity becomes a line.
+        [Fact]
+        public void AStyleItemRingsUpTheSizesPickedFromItsMatrix()
+        {
+            var main = Item("H5STYLE", 30m, 0, i => i.IsStyleMainItem = true);
+            Item("H5STYLE-M", 30m, 5, i => i.StyleParentItemNum = main.ItemNum);
+            Item("H5STYLE-L", 32m, 5, i => i.StyleParentItemNum = main.ItemNum);
+            var screen = Open();
+            Answering(() => Scan(screen, "H5STYLE"), (Action<Form>)(f =>
+            {
+                Focus(f, "mInventoryBS", x => ((Inventory)x).Sku == "H5STYLE-M");
+                Call(f, "mAddButton_Click", f, EventArgs.Empty);
+                Call(f, "mAddButton_Click", f, EventArgs.Empty);
+                Focus(f, "mInventoryBS", x => ((Inventory)x).Sku == "H5STYLE-L");
+                Call(f, "mAddButton_Click", f, EventArgs.Empty);
+                Call(f, "mSelectButton_Click", f, EventArgs.Empty);
+            }));
+            var lines = Doc(screen).DetailList.OrderBy(x => x.Sku).ToList();
+            Assert.Equal(new[] { "H5STYLE-L", "H5STYLE-M" }, lines.Select(x => x.Sku));
+            Assert.Equal(new[] { 1m, 2m }, lines.Select(x => x.Quantity));
+            Assert.Equal(92m, Total(screen));
+        }
+
+        // An item sold by serial number is rung up only with one of the store's unsold serials picked.
+        [Fact]
+        public void ASerializedItemCarriesTheSerialNumberPicked()
+        {
+            var item = Item("H5SERIAL", 500m, 2, i => i.EnforceSN = true);
+            var pm = store.Central();
+            var q = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(InvStoreQuantity));
+            q.AddClause(InvStoreQuantity.ItemNumEntityColumn, EntityQueryOp.EQ, item.ItemNum);
+            var storeQty = pm.GetEntity<InvStoreQuantity>(q);
+            foreach (var sn in new[] { "H5SN-1", "H5SN-2", "H5SN-0" })
+            {
+                var e = pm.CreateEntity<InvSN>();
+                pm.GenerateId(e, InvSNDataRow.InvSNIdEntityColumn);
+                e.CompanyCode = StoreFixture.CompanyCode;
+                e.ItemNum = item.ItemNum;
+                e.InvStoreQtyId = storeQty.Id;
+                e.Sn = sn;
+                e.IsSold = sn == "H5SN-0";
+                e.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+
+            var screen = Open();
+            Answering(() => Scan(screen, "H5SERIAL"), (Action<Form>)(f =>
+            {
+                Assert.DoesNotContain(((EntityList<InvSN>)Field(f, "mInvSNfull")).Cast<InvSN>(), x => x.Sn == "H5SN-0");
+                Focus(f, "mInvSNfullBS", x => ((InvSN)x).Sn == "H5SN-2");
+                Call(f, "gridView3_DoubleClick", f, EventArgs.Empty);
+                Call(f, "mAcceptButton_Click", f, EventArgs.Empty);
+            }));
+            var line = Assert.Single(Doc(screen).DetailList);
+            Assert.Equal("H5SN-2", Assert.Single(line.SnList).Sn);
+
+            Answering(() => Scan(screen, "H5SERIAL"), (Action<Form>)(f => Call(f, "mCancelButton_Click", f, EventArgs.Empty)));
+            Assert.Single(Doc(screen).DetailList);
+        }
+
+        // A package is rung up with the first item of each of its groups; clicking its barcode opens
+        // its contents, where another item of a group can be chosen.
+        [Fact]
+        public void APackagesContentsCanBeChangedFromItsLine()
+        {
+            var pack = Item("H5PACK", 40m, 5, i => i.IsPackage = true);
+            var a = Item("H5PACK-A", 25m, 5);
+            var b = Item("H5PACK-B", 25m, 5);
+            var pm = store.Central();
+            var group = pm.CreateEntity<PackagesGroup>();
+            pm.GenerateId(group, PackagesGroupDataRow.IdEntityColumn);
+            group.CompanyCode = StoreFixture.CompanyCode;
+            group.GroupName = "Shirt";
+            group.ItemNum = pack.ItemNum;
+            group.AddToManager();
+            foreach (var choice in new[] { a, b })
+            {
+                var pi = pm.CreateEntity<PackagesItem>();
+                pm.GenerateId(pi, PackagesItemDataRow.IdEntityColumn);
+                pi.PackagesGroupId = group.Id;
+                pi.ItemNum = choice.ItemNum;
+                pi.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+
+            var screen = Open();
+            Scan(screen, "H5PACK");
+            var line = Assert.Single(Doc(screen).DetailList);
+            var content = Assert.Single(line.PackItems);
+            Assert.Equal("Shirt", content.GroupName);
+            Assert.Equal(a.ItemNum, content.ItemNum);
+
+            var gv = Grid(screen);
+            var click = new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, (GridColumn)Field(screen, "colBarcode"), "H5PACK");
+            Answering(() => Call(screen, "mDocDetailGV_RowCellClick", gv, click),
+                (Action<Form>)(f =>
+                {
+                    Call(f, "mDocPackItemGV_RowCellClick", Field(f, "mDocPackItemGV"), new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, null, null));
+                    Call(f, "buttonClose_Click", f, EventArgs.Empty);
+                }),
+                (Action<Form>)(f =>
+                {
+                    var items = (EntityList<PackagesItem>)content.PackagesItems;
+                    ((GridView)Field(f, "mPackItemGV")).FocusedRowHandle = items.IndexOf(items.First(x => x.ItemNum == b.ItemNum));
+                    Call(f, "mPackItemGV_DoubleClick", f, EventArgs.Empty);
+                }));
+            Assert.Equal(b.ItemNum, content.ItemNum);
+            Assert.Equal("H5PACK-B", content.currentItem.ItemNumber);
         }
     }
 }
