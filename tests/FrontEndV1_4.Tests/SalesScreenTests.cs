@@ -94,6 +94,7 @@ namespace FrontEndV1_4.Tests
             e.UserName = name;
             e.Inactive = false;
             e.IsSysadmin = sysadmin;
+            e.IsClockedIn = true;
             e.Password = cEmployee.EncryptPassword(password);
             e.AddToManager();
             var a = pm.CreateEntity<EmployeeAssignStore>();
@@ -640,6 +641,49 @@ namespace FrontEndV1_4.Tests
                 }));
             Assert.Equal(b.ItemNum, content.ItemNum);
             Assert.Equal("H5PACK-B", content.currentItem.ItemNumber);
+        }
+        // Item Notes (F10) writes a note on the focused line; Options > Receipt Notes writes the receipt's notes.
+        [Fact]
+        public void ItemAndReceiptNotesAreWrittenOnTheLineAndTheReceipt()
+        {
+            Item("H5NOTE1", 1m, 5);
+            Item("H5NOTE2", 1m, 5);
+            var screen = Open();
+            Scan(screen, "H5NOTE1");
+            Scan(screen, "H5NOTE2");
+            Grid(screen).FocusedRowHandle = 1;
+            Answering(() => screen.ItemNotes(), (Action<Form>)(f => { Type(f, "textNotes", "gift wrap"); Press(f, "Save"); }));
+            Assert.Equal(new[] { null, "gift wrap" }, Doc(screen).DetailList.Select(x => x.Notes));
+
+            Answering(() => screen.tileOptions_ItemClick(screen, new TileItemEventArgs()),
+                (Action<Form>)(f => Call(f, "tileDocNotes_ItemClick", f, new TileItemEventArgs())),
+                (Action<Form>)(f =>
+                {
+                    ((TextBox[])Field(f, "notes"))[0].Text = "deliver Friday";
+                    Type(f, "notesLong", "side door");
+                    Press(f, "Save");
+                }));
+            Assert.Equal("deliver Friday", Doc(screen).Notes1);
+            Assert.Equal("side door", Doc(screen).NotesLong);
+        }
+
+        // Add Salesperson (F12) puts another clocked-in clerk of the store on the receipt beside
+        // the one selling, and shows the employee column.
+        [Fact]
+        public void ASalespersonIsAddedToTheReceiptsStaff()
+        {
+            var helper = Clerk("h5helper", false);
+            var screen = Open();
+            Answering(() => screen.AddSalesPerson(), (Action<Form>)(f =>
+            {
+                var list = (EntityList<Employee>)Field(f, "employeeList");
+                var gv = (GridView)Field(f, "mAvailableEmployeesGV");
+                gv.FocusedRowHandle = list.IndexOf(list.First(x => x.EmployeeId == helper.EmployeeId));
+                Call(f, "mAvailableEmployeesGV_DoubleClick", gv, EventArgs.Empty);
+                Call(f, "btnOK_Click", f, EventArgs.Empty);
+            }));
+            Assert.Equal(new[] { cEmployee.EmployeeId, helper.EmployeeId }, Doc(screen).StaffList.Select(x => x.EmployeeId));
+            Assert.True(((GridColumn)Field(screen, "colEmployee")).Visible);
         }
     }
 }
