@@ -685,5 +685,40 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(new[] { cEmployee.EmployeeId, helper.EmployeeId }, Doc(screen).StaffList.Select(x => x.EmployeeId));
             Assert.True(((GridColumn)Field(screen, "colEmployee")).Visible);
         }
+        // Create Return (F2) finds a recent receipt of the store; Quick Return takes back all of it
+        // still returnable, as negative lines tied to the original receipt and its lines.
+        [Fact]
+        public void AReturnWithReceiptTakesBackTheOriginalLines()
+        {
+            var item = Item("H5RWR", 15m, 5);
+            var pm = store.Central();
+            var sale = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H5STORE", 9001, ReceiptType.SALE, cEmployee.EmployeeId);
+            sale.ReceiptDateTime = DateTime.Now.AddDays(-2);
+            sale.InvGroupId = Group;
+            var sold = ReceiptDetail.Create(pm, StoreFixture.CompanyCode, Group, "H5STORE", 9001);
+            sold.ItemNum = item.ItemNum;
+            sold.Barcode = "H5RWR";
+            sold.Price = 15m;
+            sold.Quantity = 3;
+            sold.ReturnQty = 2;
+            Assert.True(pm.SaveChanges().Ok);
+
+            var screen = Open();
+            Answering(() => screen.tileCreateReturn_ItemClick(screen, new TileItemEventArgs()),
+                (Action<Form>)(f =>
+                {
+                    var list = (EntityList<ReceiptHeader>)Field(f, "mReceiptHeader");
+                    ((GridView)Field(f, "mReceiptHeaderGV")).FocusedRowHandle = list.IndexOf(list.First(x => x.Id == sale.Id));
+                    Call(f, "buttonQuickReturn_Click", f, EventArgs.Empty);
+                }), DialogResult.Yes);
+            var doc = Doc(screen);
+            var line = Assert.Single(doc.DetailList);
+            Assert.Equal(-2m, line.Quantity);
+            Assert.Equal(15m, line.Price);
+            Assert.Equal(sold.Id, line.OrigRecDetId);
+            Assert.Equal(sale.Id, doc.OrigRecId);
+            Assert.Equal(ReceiptType.RETURN, doc.DocType);
+            Assert.Equal(-30m, Total(screen));
+        }
     }
 }
