@@ -720,5 +720,52 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(ReceiptType.RETURN, doc.DocType);
             Assert.Equal(-30m, Total(screen));
         }
+        // Coupon (F7) lists the store's coupons; one asking for a validation code applies only with
+        // the right code, and a whole-receipt coupon takes its percent off the receipt.
+        [Fact]
+        public void ACouponWithItsValidationCodeTakesItsPercentOffTheReceipt()
+        {
+            Item("H5COUP", 50m, 5);
+            var pm = store.Central();
+            var coupon = pm.CreateEntity<SaleCouponHeader>();
+            pm.GenerateId(coupon, SaleCouponHeaderDataRow.IdEntityColumn);
+            coupon.CompanyCode = StoreFixture.CompanyCode;
+            coupon.IsEnabled = true;
+            coupon.IsAutoApply = false;
+            coupon.IsWholeReceipt = true;
+            coupon.Amount = 10;
+            coupon.MinAmt = 0;
+            coupon.UseValidation = true;
+            coupon.ValidationCode = "H5CODE";
+            coupon.AllowPrice = true;
+            coupon.AllowSunday = coupon.AllowMonday = coupon.AllowTuesday = coupon.AllowWednesday = true;
+            coupon.AllowThursday = coupon.AllowFriday = coupon.AllowSaturday = true;
+            coupon.AddToManager();
+            var where = pm.CreateEntity<SaleCouponStore>();
+            pm.GenerateId(where, SaleCouponStoreDataRow.IdEntityColumn);
+            where.CouponId = coupon.Id;
+            where.InvGroupId = Group;
+            where.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            var screen = Open();
+            Scan(screen, "H5COUP");
+            Func<string, Action> apply = code => () => Answering(() => screen.tileCoupon_ItemClick(screen, new TileItemEventArgs()),
+                (Action<Form>)(f =>
+                {
+                    var list = (EntityList<SaleCouponHeader>)Field(f, "mSaleCoupon");
+                    ((GridView)Field(f, "gridView1")).FocusedRowHandle = list.IndexOf(list.First(x => x.Id == coupon.Id));
+                    Call(f, "mSelectButton_Click", f, EventArgs.Empty);
+                }),
+                (Action<Form>)(f => { Type(f, "mValidationCode_TE", code); Call(f, "mContinueButton_Click", f, EventArgs.Empty); }));
+
+            apply("WRONG")();
+            Assert.Null(Doc(screen).SaleCouponId);
+            Assert.Equal(50m, Total(screen));
+
+            apply("H5CODE")();
+            Assert.Equal(coupon.Id, Doc(screen).SaleCouponId);
+            Assert.Equal(45m, Total(screen));
+        }
     }
 }
