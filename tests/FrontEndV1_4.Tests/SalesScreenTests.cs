@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -766,6 +767,33 @@ namespace FrontEndV1_4.Tests
             apply("H5CODE")();
             Assert.Equal(coupon.Id, Doc(screen).SaleCouponId);
             Assert.Equal(45m, Total(screen));
+        }
+        // Item List (F3) searches the inventory; each item given a quantity there is rung up.
+        [Fact]
+        public void ItemsPickedFromTheItemListAreRungUp()
+        {
+            Item("H5LOOK-1", 4m, 5);
+            Item("H5LOOK-2", 6m, 5);
+            bool v2Was = Settings.TestSettings.Default.InventoryListV2;
+            Settings.TestSettings.Default.InventoryListV2 = true;
+            try
+            {
+                var screen = Open();
+                Answering(() => screen.tileItemList_ItemClick(screen, new TileItemEventArgs()), (Action<Form>)(f =>
+                {
+                    Type(f, "textSearch", "H5LOOK");
+                    Press(f, "Search");
+                    var rows = (BindingList<InvForms.xInvSearch.Row>)Field(f, "rows");
+                    Assert.Equal(2, rows.Count);
+                    rows.First(x => x.Sku == "H5LOOK-2").Qty = 3;
+                    Press(f, "Select");
+                }));
+                var line = Assert.Single(Doc(screen).DetailList);
+                Assert.Equal("H5LOOK-2", line.Sku);
+                Assert.Equal(3m, line.Quantity);
+                Assert.Equal(18m, Total(screen));
+            }
+            finally { Settings.TestSettings.Default.InventoryListV2 = v2Was; }
         }
     }
 }
