@@ -795,5 +795,41 @@ namespace FrontEndV1_4.Tests
             }
             finally { Settings.TestSettings.Default.InventoryListV2 = v2Was; }
         }
+        // The first version of the item list: a filter narrows it to the item, Add gives it a quantity.
+        [Fact]
+        public void AnItemFilteredAndAddedInTheFirstItemListIsRungUp()
+        {
+            Item("H5LIST-1", 4m, 5);
+            Item("H5LIST-2", 6m, 5);
+            bool v2Was = Settings.TestSettings.Default.InventoryListV2;
+            Settings.TestSettings.Default.InventoryListV2 = false;
+            try
+            {
+                var screen = Open();
+                Answering(() => screen.tileItemList_ItemClick(screen, new TileItemEventArgs()),
+                    (Action<Form>)(f =>
+                    {
+                        Call(f, "tileChangeFilter_ItemClick", f, new TileItemEventArgs());
+                        var list = Field(f, "mInvList");
+                        var items = (EntityList<Inventory>)Field(list, "mInventory");
+                        Assert.Equal("H5LIST-2", Assert.Single(items).Sku);
+                        Call(f, "tileAdd_ItemClick", f, new TileItemEventArgs());
+                        Call(f, "tileAdd_ItemClick", f, new TileItemEventArgs());
+                        Call(f, "tileSelect_ItemClick", f, new TileItemEventArgs());
+                    }),
+                    (Action<Form>)(f =>
+                    {
+                        Type(f, "textSku", "H5LIST-2");
+                        ((CheckEdit)Field(f, "checkSku")).Checked = true;
+                        ((ComboBoxEdit)Field(f, "comboSku")).EditValue = "Exact";
+                        Call(f, "buttonUseFilter_Click", f, EventArgs.Empty);
+                    }));
+                var line = Assert.Single(Doc(screen).DetailList);
+                Assert.Equal("H5LIST-2", line.Sku);
+                Assert.Equal(2m, line.Quantity);
+                Assert.Equal(12m, Total(screen));
+            }
+            finally { Settings.TestSettings.Default.InventoryListV2 = v2Was; }
+        }
     }
 }
