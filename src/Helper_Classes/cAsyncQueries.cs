@@ -664,7 +664,6 @@ namespace FrontEndV1_4.Helper_Classes
 
             EntityList<Entity> batch = new EntityList<Entity>();
             EntityList<Entity> allToBeSaved = new EntityList<Entity>();
-            var switchedToAdded = new List<Entity>(); // the caller's rows go back to Unchanged when the copy is saved
 
             options = localPersMgr.DefaultSaveOptions;
             // Non-transactional saves mean a failing row does not roll back the rows already
@@ -678,6 +677,8 @@ namespace FrontEndV1_4.Helper_Classes
             var avgSaveTimes = new List<TimeSpan>();
             allToBeSaved.ReplaceRange(passedEntities);
             var totalCount = allToBeSaved.Count;
+            // the rows switched to Added below; afterwards they are unchanged again in their own manager
+            List<Entity> switched = new List<Entity>();
 
             Type tableType = null;
 
@@ -707,7 +708,7 @@ namespace FrontEndV1_4.Helper_Classes
                     }
 
                     entity.SetAdded();
-                    switchedToAdded.Add(entity);
+                    switched.Add(entity);
                 }
 
                 batchCounter++;
@@ -740,7 +741,7 @@ namespace FrontEndV1_4.Helper_Classes
                 batchCounter = 0;
             }
 
-            foreach (var entity in switchedToAdded) if (entity.RowState == DataRowState.Added) entity.AcceptChanges();
+            foreach (Entity entity in switched) if (entity.RowState == DataRowState.Added) entity.AcceptChanges();
 
             long timespanSum = default(long);
             if (avgSaveTimes.Count > 0)

@@ -2782,7 +2782,7 @@ namespace FrontEndV1_4.Helper_Classes
 
         public void DataCap_AddValueGiftCard()
         {
-            string desc = cCompanyConstants.GcActivateString;
+            string desc = cCompanyConstants.GcAddValue;
 
             cGiftCardGetAmount rAmount = xAmountsWindow.ShowForm2();
             if (rAmount.Proceed)
@@ -2952,7 +2952,7 @@ namespace FrontEndV1_4.Helper_Classes
                             result = _transaction.RunGiftReturn(tDue, tDue, "", "", refStr, DocNum);
                         }
                         else
-                            result = _transaction.RunGiftSale(tDue, refStr, DocNum);
+                            result = _transaction.RunGiftSale(openAmount.Amount, refStr, DocNum);
 
                         if (result == null)
                         {
