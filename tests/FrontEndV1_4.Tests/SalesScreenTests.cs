@@ -41,7 +41,7 @@ namespace FrontEndV1_4.Tests
             {
                 var pm = store.Central();
                 h5Store = pm.CreateEntity<InvGroup>();
-                pm.GenerateId(h5Store, InvGroupDataRow.InvGroupIdEntityColumn);
+                h5Store.InvGroupId = 9505; // a number of its own, above the ids other tests set or generate
                 h5Store.CompanyCode = StoreFixture.CompanyCode;
                 h5Store.DisplayName = "H5 Store";
                 h5Store.AddToManager();
@@ -199,6 +199,7 @@ namespace FrontEndV1_4.Tests
             var seen = new List<string>();
             var done = new HashSet<Form>();
             int next = 0;
+            Exception failed = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (o, e) =>
             {
@@ -207,13 +208,19 @@ namespace FrontEndV1_4.Tests
                 done.Add(box);
                 seen.Add(box.GetType().Name + ": " + box.Text);
                 object a = next < answers.Length ? answers[next++] : DialogResult.Cancel;
-                // worked from the box's own message loop, so that a box it opens in turn is answered too
-                if (a is Action<Form> act) box.BeginInvoke(act, box);
+                // worked from the box's own message loop, so that a box it opens in turn is answered too;
+                // a failing step closes its box and fails the test after the job instead of leaving it open
+                if (a is Action<Form> act) box.BeginInvoke((Action)(() =>
+                {
+                    try { act(box); }
+                    catch (Exception ex) { failed = failed ?? ex; if (!box.IsDisposed) box.DialogResult = DialogResult.Cancel; }
+                }));
                 else box.DialogResult = (DialogResult)a;
             };
             timer.Start();
             try { job(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
             Assert.True(next == answers.Length && seen.Count == answers.Length, "boxes shown: " + string.Join(" | ", seen));
             return seen;
         }
