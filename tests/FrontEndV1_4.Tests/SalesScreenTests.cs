@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -40,7 +41,7 @@ namespace FrontEndV1_4.Tests
             {
                 var pm = store.Central();
                 h5Store = pm.CreateEntity<InvGroup>();
-                pm.GenerateId(h5Store, InvGroupDataRow.InvGroupIdEntityColumn);
+                h5Store.InvGroupId = 9505; // a number of its own, above the ids other tests set or generate
                 h5Store.CompanyCode = StoreFixture.CompanyCode;
                 h5Store.DisplayName = "H5 Store";
                 h5Store.AddToManager();
@@ -94,6 +95,7 @@ namespace FrontEndV1_4.Tests
             e.UserName = name;
             e.Inactive = false;
             e.IsSysadmin = sysadmin;
+            e.IsClockedIn = true;
             e.Password = cEmployee.EncryptPassword(password);
             e.AddToManager();
             var a = pm.CreateEntity<EmployeeAssignStore>();
@@ -197,6 +199,7 @@ namespace FrontEndV1_4.Tests
             var seen = new List<string>();
             var done = new HashSet<Form>();
             int next = 0;
+            Exception failed = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (o, e) =>
             {
@@ -205,12 +208,19 @@ namespace FrontEndV1_4.Tests
                 done.Add(box);
                 seen.Add(box.GetType().Name + ": " + box.Text);
                 object a = next < answers.Length ? answers[next++] : DialogResult.Cancel;
-                if (a is Action<Form> act) act(box);
+                // worked from the box's own message loop, so that a box it opens in turn is answered too;
+                // a failing step closes its box and fails the test after the job instead of leaving it open
+                if (a is Action<Form> act) box.BeginInvoke((Action)(() =>
+                {
+                    try { act(box); }
+                    catch (Exception ex) { failed = failed ?? ex; if (!box.IsDisposed) box.DialogResult = DialogResult.Cancel; }
+                }));
                 else box.DialogResult = (DialogResult)a;
             };
             timer.Start();
             try { job(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
             Assert.True(next == answers.Length && seen.Count == answers.Length, "boxes shown: " + string.Join(" | ", seen));
             return seen;
         }
@@ -506,6 +516,327 @@ namespace FrontEndV1_4.Tests
             Assert.Equal("Garden gnome", line.Description);
             Assert.Equal(14.25m, line.Price);
             Assert.Equal(14.25m, Total(screen));
+        }
+        private static void Focus(object form, string bindingSource, Func<object, bool> row)
+        {
+            var bs = (BindingSource)Field(form, bindingSource);
+            bs.Position = bs.List.Cast<object>().ToList().FindIndex(x => row(x));
+        }
+
+        // An item sold in units of measure asks which one; the line is the unit picked, at its price.
+        [Fact]
+        public void AUomItemIsSoldInTheUnitPicked()
+        {
+            var each = Item("H5UOM", 2m, 50, i => { i.UseUOMPrompt = true; i.UOMQtyMultiplyer = 1; });
+            Item("H5UOMCASE", 20m, 5, i => { i.StyleParentItemNum = each.ItemNum; i.UOMQtyMultiplyer = 10; });
+            var screen = Open();
+            Answering(() => Scan(screen, "H5UOM"), (Action<Form>)(f =>
+            {
+                var list = (EntityList<Inventory>)Field(f, "mInventory");
+                ((GridView)Field(f, "mInventoryGV")).FocusedRowHandle = list.IndexOf(list.First(x => x.Sku == "H5UOMCASE"));
+                Call(f, "buttonSelect_Click", f, EventArgs.Empty);
+            }));
+            var line = Assert.Single(Doc(screen).DetailList);
+            Assert.Equal("H5UOMCASE", line.Sku);
+            Assert.Equal(20m, line.Price);
+        }
+
+        // A style's main item opens its size matrix; each size given a quantity becomes a line.
+        [Fact]
+        public void AStyleItemRingsUpTheSizesPickedFromItsMatrix()
+        {
+            var main = Item("H5STYLE", 30m, 0, i => i.IsStyleMainItem = true);
+            Item("H5STYLE-M", 30m, 5, i => i.StyleParentItemNum = main.ItemNum);
+            Item("H5STYLE-L", 32m, 5, i => i.StyleParentItemNum = main.ItemNum);
+            var screen = Open();
+            Answering(() => Scan(screen, "H5STYLE"), (Action<Form>)(f =>
+            {
+                Focus(f, "mInventoryBS", x => ((Inventory)x).Sku == "H5STYLE-M");
+                Call(f, "mAddButton_Click", f, EventArgs.Empty);
+                Call(f, "mAddButton_Click", f, EventArgs.Empty);
+                Focus(f, "mInventoryBS", x => ((Inventory)x).Sku == "H5STYLE-L");
+                Call(f, "mAddButton_Click", f, EventArgs.Empty);
+                Call(f, "mSelectButton_Click", f, EventArgs.Empty);
+            }));
+            var lines = Doc(screen).DetailList.OrderBy(x => x.Sku).ToList();
+            Assert.Equal(new[] { "H5STYLE-L", "H5STYLE-M" }, lines.Select(x => x.Sku));
+            Assert.Equal(new[] { 1m, 2m }, lines.Select(x => x.Quantity));
+            Assert.Equal(92m, Total(screen));
+        }
+
+        // An item sold by serial number is rung up only with one of the store's unsold serials picked.
+        [Fact]
+        public void ASerializedItemCarriesTheSerialNumberPicked()
+        {
+            var item = Item("H5SERIAL", 500m, 2, i => i.EnforceSN = true);
+            var pm = store.Central();
+            var q = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(InvStoreQuantity));
+            q.AddClause(InvStoreQuantity.ItemNumEntityColumn, EntityQueryOp.EQ, item.ItemNum);
+            var storeQty = pm.GetEntity<InvStoreQuantity>(q);
+            foreach (var sn in new[] { "H5SN-1", "H5SN-2", "H5SN-0" })
+            {
+                var e = pm.CreateEntity<InvSN>();
+                pm.GenerateId(e, InvSNDataRow.InvSNIdEntityColumn);
+                e.CompanyCode = StoreFixture.CompanyCode;
+                e.ItemNum = item.ItemNum;
+                e.InvStoreQtyId = storeQty.Id;
+                e.Sn = sn;
+                e.IsSold = sn == "H5SN-0";
+                e.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+
+            var screen = Open();
+            Answering(() => Scan(screen, "H5SERIAL"), (Action<Form>)(f =>
+            {
+                Assert.DoesNotContain(((EntityList<InvSN>)Field(f, "mInvSNfull")).Cast<InvSN>(), x => x.Sn == "H5SN-0");
+                Focus(f, "mInvSNfullBS", x => ((InvSN)x).Sn == "H5SN-2");
+                Call(f, "gridView3_DoubleClick", f, EventArgs.Empty);
+                Call(f, "mAcceptButton_Click", f, EventArgs.Empty);
+            }));
+            var line = Assert.Single(Doc(screen).DetailList);
+            Assert.Equal("H5SN-2", Assert.Single(line.SnList).Sn);
+
+            Answering(() => Scan(screen, "H5SERIAL"), (Action<Form>)(f => Call(f, "mCancelButton_Click", f, EventArgs.Empty)));
+            Assert.Single(Doc(screen).DetailList);
+        }
+
+        // A package is rung up with the first item of each of its groups; clicking its barcode opens
+        // its contents, where another item of a group can be chosen.
+        [Fact]
+        public void APackagesContentsCanBeChangedFromItsLine()
+        {
+            var pack = Item("H5PACK", 40m, 5, i => i.IsPackage = true);
+            var a = Item("H5PACK-A", 25m, 5);
+            var b = Item("H5PACK-B", 25m, 5);
+            var pm = store.Central();
+            var group = pm.CreateEntity<PackagesGroup>();
+            pm.GenerateId(group, PackagesGroupDataRow.IdEntityColumn);
+            group.CompanyCode = StoreFixture.CompanyCode;
+            group.GroupName = "Shirt";
+            group.ItemNum = pack.ItemNum;
+            group.AddToManager();
+            foreach (var choice in new[] { a, b })
+            {
+                var pi = pm.CreateEntity<PackagesItem>();
+                pm.GenerateId(pi, PackagesItemDataRow.IdEntityColumn);
+                pi.PackagesGroupId = group.Id;
+                pi.ItemNum = choice.ItemNum;
+                pi.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+
+            var screen = Open();
+            Scan(screen, "H5PACK");
+            var line = Assert.Single(Doc(screen).DetailList);
+            var content = Assert.Single(line.PackItems);
+            Assert.Equal("Shirt", content.GroupName);
+            Assert.Equal(a.ItemNum, content.ItemNum);
+
+            var gv = Grid(screen);
+            var click = new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, (GridColumn)Field(screen, "colBarcode"), "H5PACK");
+            Answering(() => Call(screen, "mDocDetailGV_RowCellClick", gv, click),
+                (Action<Form>)(f =>
+                {
+                    Call(f, "mDocPackItemGV_RowCellClick", Field(f, "mDocPackItemGV"), new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, null, null));
+                    Call(f, "buttonClose_Click", f, EventArgs.Empty);
+                }),
+                (Action<Form>)(f =>
+                {
+                    var items = (EntityList<PackagesItem>)content.PackagesItems;
+                    ((GridView)Field(f, "mPackItemGV")).FocusedRowHandle = items.IndexOf(items.First(x => x.ItemNum == b.ItemNum));
+                    Call(f, "mPackItemGV_DoubleClick", f, EventArgs.Empty);
+                }));
+            Assert.Equal(b.ItemNum, content.ItemNum);
+            Assert.Equal("H5PACK-B", content.currentItem.ItemNumber);
+        }
+        // Item Notes (F10) writes a note on the focused line; Options > Receipt Notes writes the receipt's notes.
+        [Fact]
+        public void ItemAndReceiptNotesAreWrittenOnTheLineAndTheReceipt()
+        {
+            Item("H5NOTE1", 1m, 5);
+            Item("H5NOTE2", 1m, 5);
+            var screen = Open();
+            Scan(screen, "H5NOTE1");
+            Scan(screen, "H5NOTE2");
+            Grid(screen).FocusedRowHandle = 1;
+            Answering(() => screen.ItemNotes(), (Action<Form>)(f => { Type(f, "textNotes", "gift wrap"); Press(f, "Save"); }));
+            Assert.Equal(new[] { null, "gift wrap" }, Doc(screen).DetailList.Select(x => x.Notes));
+
+            Answering(() => screen.tileOptions_ItemClick(screen, new TileItemEventArgs()),
+                (Action<Form>)(f => Call(f, "tileDocNotes_ItemClick", f, new TileItemEventArgs())),
+                (Action<Form>)(f =>
+                {
+                    ((TextBox[])Field(f, "notes"))[0].Text = "deliver Friday";
+                    Type(f, "notesLong", "side door");
+                    Press(f, "Save");
+                }));
+            Assert.Equal("deliver Friday", Doc(screen).Notes1);
+            Assert.Equal("side door", Doc(screen).NotesLong);
+        }
+
+        // Add Salesperson (F12) puts another clocked-in clerk of the store on the receipt beside
+        // the one selling, and shows the employee column.
+        [Fact]
+        public void ASalespersonIsAddedToTheReceiptsStaff()
+        {
+            var helper = Clerk("h5helper", false);
+            var screen = Open();
+            Answering(() => screen.AddSalesPerson(), (Action<Form>)(f =>
+            {
+                var list = (EntityList<Employee>)Field(f, "employeeList");
+                var gv = (GridView)Field(f, "mAvailableEmployeesGV");
+                gv.FocusedRowHandle = list.IndexOf(list.First(x => x.EmployeeId == helper.EmployeeId));
+                Call(f, "mAvailableEmployeesGV_DoubleClick", gv, EventArgs.Empty);
+                Call(f, "btnOK_Click", f, EventArgs.Empty);
+            }));
+            Assert.Equal(new[] { cEmployee.EmployeeId, helper.EmployeeId }, Doc(screen).StaffList.Select(x => x.EmployeeId));
+            Assert.True(((GridColumn)Field(screen, "colEmployee")).Visible);
+        }
+        // Create Return (F2) finds a recent receipt of the store; Quick Return takes back all of it
+        // still returnable, as negative lines tied to the original receipt and its lines.
+        [Fact]
+        public void AReturnWithReceiptTakesBackTheOriginalLines()
+        {
+            var item = Item("H5RWR", 15m, 5);
+            var pm = store.Central();
+            var sale = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H5STORE", 9001, ReceiptType.SALE, cEmployee.EmployeeId);
+            sale.ReceiptDateTime = DateTime.Now.AddDays(-2);
+            sale.InvGroupId = Group;
+            var sold = ReceiptDetail.Create(pm, StoreFixture.CompanyCode, Group, "H5STORE", 9001);
+            sold.ItemNum = item.ItemNum;
+            sold.Barcode = "H5RWR";
+            sold.Price = 15m;
+            sold.Quantity = 3;
+            sold.ReturnQty = 2;
+            Assert.True(pm.SaveChanges().Ok);
+
+            var screen = Open();
+            Answering(() => screen.tileCreateReturn_ItemClick(screen, new TileItemEventArgs()),
+                (Action<Form>)(f =>
+                {
+                    var list = (EntityList<ReceiptHeader>)Field(f, "mReceiptHeader");
+                    ((GridView)Field(f, "mReceiptHeaderGV")).FocusedRowHandle = list.IndexOf(list.First(x => x.Id == sale.Id));
+                    Call(f, "buttonQuickReturn_Click", f, EventArgs.Empty);
+                }), DialogResult.Yes);
+            var doc = Doc(screen);
+            var line = Assert.Single(doc.DetailList);
+            Assert.Equal(-2m, line.Quantity);
+            Assert.Equal(15m, line.Price);
+            Assert.Equal(sold.Id, line.OrigRecDetId);
+            Assert.Equal(sale.Id, doc.OrigRecId);
+            Assert.Equal(ReceiptType.RETURN, doc.DocType);
+            Assert.Equal(-30m, Total(screen));
+        }
+        // Coupon (F7) lists the store's coupons; one asking for a validation code applies only with
+        // the right code, and a whole-receipt coupon takes its percent off the receipt.
+        [Fact]
+        public void ACouponWithItsValidationCodeTakesItsPercentOffTheReceipt()
+        {
+            Item("H5COUP", 50m, 5);
+            var pm = store.Central();
+            var coupon = pm.CreateEntity<SaleCouponHeader>();
+            pm.GenerateId(coupon, SaleCouponHeaderDataRow.IdEntityColumn);
+            coupon.CompanyCode = StoreFixture.CompanyCode;
+            coupon.IsEnabled = true;
+            coupon.IsAutoApply = false;
+            coupon.IsWholeReceipt = true;
+            coupon.Amount = 10;
+            coupon.MinAmt = 0;
+            coupon.UseValidation = true;
+            coupon.ValidationCode = "H5CODE";
+            coupon.AllowPrice = true;
+            coupon.AllowSunday = coupon.AllowMonday = coupon.AllowTuesday = coupon.AllowWednesday = true;
+            coupon.AllowThursday = coupon.AllowFriday = coupon.AllowSaturday = true;
+            coupon.AddToManager();
+            var where = pm.CreateEntity<SaleCouponStore>();
+            pm.GenerateId(where, SaleCouponStoreDataRow.IdEntityColumn);
+            where.CouponId = coupon.Id;
+            where.InvGroupId = Group;
+            where.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            var screen = Open();
+            Scan(screen, "H5COUP");
+            Func<string, Action> apply = code => () => Answering(() => screen.tileCoupon_ItemClick(screen, new TileItemEventArgs()),
+                (Action<Form>)(f =>
+                {
+                    var list = (EntityList<SaleCouponHeader>)Field(f, "mSaleCoupon");
+                    ((GridView)Field(f, "gridView1")).FocusedRowHandle = list.IndexOf(list.First(x => x.Id == coupon.Id));
+                    Call(f, "mSelectButton_Click", f, EventArgs.Empty);
+                }),
+                (Action<Form>)(f => { Type(f, "mValidationCode_TE", code); Call(f, "mContinueButton_Click", f, EventArgs.Empty); }));
+
+            apply("WRONG")();
+            Assert.Null(Doc(screen).SaleCouponId);
+            Assert.Equal(50m, Total(screen));
+
+            apply("H5CODE")();
+            Assert.Equal(coupon.Id, Doc(screen).SaleCouponId);
+            Assert.Equal(45m, Total(screen));
+        }
+        // Item List (F3) searches the inventory; each item given a quantity there is rung up.
+        [Fact]
+        public void ItemsPickedFromTheItemListAreRungUp()
+        {
+            Item("H5LOOK-1", 4m, 5);
+            Item("H5LOOK-2", 6m, 5);
+            bool v2Was = Settings.TestSettings.Default.InventoryListV2;
+            Settings.TestSettings.Default.InventoryListV2 = true;
+            try
+            {
+                var screen = Open();
+                Answering(() => screen.tileItemList_ItemClick(screen, new TileItemEventArgs()), (Action<Form>)(f =>
+                {
+                    Type(f, "textSearch", "H5LOOK");
+                    Press(f, "Search");
+                    var rows = (BindingList<InvForms.xInvSearch.Row>)Field(f, "rows");
+                    Assert.Equal(2, rows.Count);
+                    rows.First(x => x.Sku == "H5LOOK-2").Qty = 3;
+                    Press(f, "Select");
+                }));
+                var line = Assert.Single(Doc(screen).DetailList);
+                Assert.Equal("H5LOOK-2", line.Sku);
+                Assert.Equal(3m, line.Quantity);
+                Assert.Equal(18m, Total(screen));
+            }
+            finally { Settings.TestSettings.Default.InventoryListV2 = v2Was; }
+        }
+        // The first version of the item list: a filter narrows it to the item, Add gives it a quantity.
+        [Fact]
+        public void AnItemFilteredAndAddedInTheFirstItemListIsRungUp()
+        {
+            Item("H5LIST-1", 4m, 5);
+            Item("H5LIST-2", 6m, 5);
+            bool v2Was = Settings.TestSettings.Default.InventoryListV2;
+            Settings.TestSettings.Default.InventoryListV2 = false;
+            try
+            {
+                var screen = Open();
+                Answering(() => screen.tileItemList_ItemClick(screen, new TileItemEventArgs()),
+                    (Action<Form>)(f =>
+                    {
+                        Call(f, "tileChangeFilter_ItemClick", f, new TileItemEventArgs());
+                        var list = Field(f, "mInvList");
+                        var items = (EntityList<Inventory>)Field(list, "mInventory");
+                        Assert.Equal("H5LIST-2", Assert.Single(items).Sku);
+                        Call(f, "tileAdd_ItemClick", f, new TileItemEventArgs());
+                        Call(f, "tileAdd_ItemClick", f, new TileItemEventArgs());
+                        Call(f, "tileSelect_ItemClick", f, new TileItemEventArgs());
+                    }),
+                    (Action<Form>)(f =>
+                    {
+                        Type(f, "textSku", "H5LIST-2");
+                        ((CheckEdit)Field(f, "checkSku")).Checked = true;
+                        ((ComboBoxEdit)Field(f, "comboSku")).EditValue = "Exact";
+                        Call(f, "buttonUseFilter_Click", f, EventArgs.Empty);
+                    }));
+                var line = Assert.Single(Doc(screen).DetailList);
+                Assert.Equal("H5LIST-2", line.Sku);
+                Assert.Equal(2m, line.Quantity);
+                Assert.Equal(12m, Total(screen));
+            }
+            finally { Settings.TestSettings.Default.InventoryListV2 = v2Was; }
         }
     }
 }

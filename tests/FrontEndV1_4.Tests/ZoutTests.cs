@@ -8,10 +8,11 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class ZoutTests
+    public class ZoutTests : System.IDisposable
     {
         private readonly StoreFixture store;
         public ZoutTests(StoreFixture store) { this.store = store; }
+        public void Dispose() { H6.Restore(); }
 
         [Fact]
         public void TheDrawerStartsWithTheCarryOverOfThisRegistersNewestZout()
@@ -34,7 +35,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6AZoutFromTheSalesOptionsSavesTheCountAndClosesTheDrawer()
         {
-            var pm = H6.Store(store, "H6ZO", 599); // below OrderTests' 601: generated store ids follow the highest one
+            var pm = H6.Store(store, "H6ZO");
             var sale = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H6ZO", 1, ReceiptType.SALE, 1);
             sale.SubTotal = sale.Total = 30m; sale.Tax = 0m; sale.ReceiptDiscAmt = 0m; sale.ReceiptDateTime = DateTime.Now.AddMinutes(-1);
             var line = pm.CreateEntity<ReceiptDetail>();
@@ -83,6 +84,73 @@ namespace FrontEndV1_4.Tests
                 Assert.Contains("30.00", H6.Printed("H6ZOPRN"));
             }
             finally { Settings.PrintingSettings.Default.ReceiptPrinterName = printer; Form1.drawerMustBeOpen = Form1.checkCashDrawer = Form1.startLogout = false; }
+        }
+
+        // Options -> Till Adjust -> Paid Out: the keyed amount leaves the till as a negative till
+        // tender with its reason, and its slip is printed.
+        [Fact]
+        public void H6APaidOutFromTheSalesOptionsIsSavedAsANegativeTillTenderAndPrinted()
+        {
+            H6.Store(store, "H6TA");
+            string printer = Settings.PrintingSettings.Default.ReceiptPrinterName;
+            Settings.PrintingSettings.Default.ReceiptPrinterName = "H6TAPRN";
+            try
+            {
+                using (var form = new Form1())
+                    H6.Answer(() =>
+                    {
+                        var screen = H6.SalesScreen(form);
+                        screen.tileOptions_ItemClick(screen, null);
+                    },
+                    ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tileTillAdjust")).PerformItemClick()),
+                    ("xTillAdjustPrompt", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tilePaidOut")).PerformItemClick()),
+                    ("xTillAdjustAmount", f =>
+                    {
+                        foreach (var key in new[] { "1", "2", "5", "0" }) H6.Press(key)(f);
+                        ((System.Windows.Forms.Control)H6.Get(f, "memoReason")).Text = "H6 window cleaner";
+                        H6.Press("Accept")(f);
+                    }));
+
+                var paid = store.Central().GetEntities<ReceiptTender>(new RdbQuery(typeof(ReceiptTender))).Single(t => t.LocationId == "H6TA");
+                Assert.Equal("Paid Out", paid.TenderType);
+                Assert.Equal(-12.50m, paid.Amount);
+                Assert.Equal("H6 window cleaner", paid.Reason);
+                string slip = H6.Printed("H6TAPRN");
+                Assert.Contains("12.50", slip);
+                Assert.Contains("H6 window cleaner", slip);
+            }
+            finally { Settings.PrintingSettings.Default.ReceiptPrinterName = printer; }
+        }
+
+        // Options -> Review Sales lists this store's receipts of the day, not older ones nor another store's.
+        [Fact]
+        public void H6ReviewSalesListsTheStoresReceiptsOfTheDayOnly()
+        {
+            var pm = H6.Store(store, "H6RV");
+            long here = cCompany.currentInvGroupId.Value;
+            foreach (var (num, group, when) in new[] { (1L, here, DateTime.Now), (2L, here, DateTime.Now.AddDays(-1)), (3L, here + 1, DateTime.Now) })
+            {
+                var r = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H6RV", num, ReceiptType.SALE, 1);
+                r.InvGroupId = group;
+                r.ReceiptDateTime = when;
+            }
+            Assert.True(pm.SaveChanges().Ok);
+
+            var listed = new System.Collections.Generic.List<long>();
+            using (var form = new Form1())
+                H6.Answer(() =>
+                {
+                    var screen = H6.SalesScreen(form);
+                    screen.tileOptions_ItemClick(screen, null);
+                },
+                ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tileReviewSales")).PerformItemClick()),
+                ("xReviewSales", f =>
+                {
+                    var grid = (DevExpress.XtraGrid.GridControl)typeof(Setup.xSimpleList).GetField("grid", H6.Any).GetValue(f);
+                    listed.AddRange(((System.Collections.IEnumerable)grid.DataSource).Cast<ReceiptHeader>().Select(r => r.ReceiptNum));
+                    f.Close();
+                }));
+            Assert.Equal(new long[] { 1 }, listed);
         }
     }
 }

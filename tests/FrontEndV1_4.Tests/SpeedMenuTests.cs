@@ -1,0 +1,120 @@
+using System;
+using System.Linq;
+using DevExpress.XtraEditors;
+using FrontEndV1_4.SalesForms;
+using Model;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("store")]
+    public class SpeedMenuTests : System.IDisposable
+    {
+        private readonly StoreFixture store;
+        public SpeedMenuTests(StoreFixture store) { this.store = store; }
+        public void Dispose() { H6.Restore(); }
+
+        // Options -> Switch to Speed Menu shows the workstation's speed menu, a tab a page in order and
+        // a button an item; a button rings its item up on the sale.
+        [Fact]
+        public void H6TheSpeedMenuShowsTheWorkstationsPagesAndAButtonRingsItsItemUp()
+        {
+            var pm = H6.Store(store, "H6SM");
+            var coffee = H6.Item(pm, "H6COFFEE", 2.5m);
+            cCompany.currentWkst.SpeedMenuId = 6604;
+            var drinks = Page(pm, "H6 Drinks", 2);
+            var food = Page(pm, "H6 Food", 1);
+            Assert.True(pm.SaveChanges().Ok);
+            InvStoreQuantity.Create(pm, "H6SM", cCompany.currentInvGroupId.Value, coffee.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            foreach (var (page, caption, sku, seq) in new[] { (drinks, "Tea", "H6TEA", 2), (drinks, "Coffee", "H6COFFEE", 1), (food, "Bagel", "H6BAGEL", 1) })
+            {
+                var item = pm.CreateEntity<SpeedPageItem>();
+                pm.GenerateId(item, SpeedPageItemDataRow.IdEntityColumn);
+                item.SpeedPageId = page.Id; item.Caption = caption; item.Sku = sku; item.Sequence = seq;
+                item.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+
+            try
+            {
+                using (var form = new Form1())
+                {
+                    H6.Answer(() =>
+                    {
+                        var screen = H6.SalesScreen(form);
+                        screen.tileOptions_ItemClick(screen, null);
+                    },
+                    ("xSalesOptions", f => ((TileItem)H6.Get(f, "tileSwitchLayout")).PerformItemClick()));
+                    H6.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+
+                    var speed = (xSpeedMenu)H6.Get(H6.Get(form, "tabSpeedMenu"), "mTabPage");
+                    var tabs = H6.All(speed).OfType<DevExpress.XtraTab.XtraTabControl>().Single();
+                    Assert.Equal(new[] { "H6 Food", "H6 Drinks" }, tabs.TabPages.Cast<System.Windows.Forms.TabPage>().Select(t => t.Text));
+                    var buttons = H6.All(tabs.TabPages[1]).OfType<SimpleButton>().ToList();
+                    Assert.Equal(new[] { "Coffee", "Tea" }, buttons.Select(b => b.Text));
+                    // Form1 is not on screen here, so the click is raised directly
+                    H6.Answer(() => typeof(System.Windows.Forms.Control).GetMethod("OnClick", H6.Any).Invoke(buttons[0], new object[] { EventArgs.Empty }));
+
+                    var line = Assert.Single(H6.Doc(speed).DetailList);
+                    Assert.Equal("H6COFFEE", line.Barcode);
+                    Assert.Equal(2.5m, H6.Doc(speed).Total);
+                }
+            }
+            finally { Form1.useSpeedMenu = false; }
+        }
+
+        // With a screen-type customer display, the sales screen opens it and shows each rung-up line
+        // with its price and the running total.
+        [Fact]
+        public void H6TheCustomerDisplayShowsTheSalesLinesAndTotal()
+        {
+            var pm = H6.Store(store, "H6CD");
+            var items = new[] { H6.Item(pm, "H6JUICE", 3m), H6.Item(pm, "H6MUFFIN", 2.25m) };
+            Assert.True(pm.SaveChanges().Ok);
+            foreach (var item in items) InvStoreQuantity.Create(pm, "H6CD", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(pm.SaveChanges().Ok);
+
+            var printing = Settings.PrintingSettings.Default;
+            string type = printing.PoleDisplayType, screenId = printing.PoleDisplayScreenId;
+            printing.PoleDisplayType = cCompanyConstants.PoleDisplayType_Screen;
+            printing.PoleDisplayScreenId = "1";
+            try
+            {
+                using (var form = new Form1())
+                    H6.Answer(() =>
+                    {
+                        var screen = H6.SalesScreen(form);
+                        var barcode = (System.Windows.Forms.Control)typeof(xSalesScreen).GetField("textBarcode", H6.Any).GetValue(screen);
+                        foreach (var sku in new[] { "H6JUICE", "H6MUFFIN" })
+                        {
+                            barcode.Text = sku;
+                            typeof(xSalesScreen).GetMethod("textBarcode_KeyPress", H6.Any).Invoke(screen, new object[] { barcode, new System.Windows.Forms.KeyPressEventArgs('\r') });
+                        }
+                    });
+
+                var display = cPoleDisplayScreen.aForm;
+                Assert.True(display.Visible);
+                Assert.Equal(new[] { "H6JUICE 3.00", "H6MUFFIN 2.25" }, display.lineData.Select(l => l.TextToDisplay + " " + l.ExtPrice.ToString("0.00")));
+                Assert.Contains("5.25", ((System.Windows.Forms.Control)H6.Get(display, "textTotal")).Text);
+            }
+            finally
+            {
+                cPoleDisplayScreen.CloseForm();
+                printing.PoleDisplayType = type;
+                printing.PoleDisplayScreenId = screenId;
+            }
+        }
+
+        static SpeedPage Page(IdeaBlade.Persistence.PersistenceManager pm, string caption, int sequence)
+        {
+            var page = pm.CreateEntity<SpeedPage>();
+            pm.GenerateId(page, SpeedPageDataRow.IdEntityColumn);
+            page.CompanyCode = StoreFixture.CompanyCode;
+            page.SpeedMenuId = 6604;
+            page.Caption = caption;
+            page.Sequence = sequence;
+            page.AddToManager();
+            return page;
+        }
+    }
+}
