@@ -148,7 +148,7 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(2, previews.Count);
             Assert.Contains("8801", previews[0]);
             Assert.Contains("*****Reprinted*****", previews[0]);
-            Assert.Matches(@"Total:\s+21\.40*\s", previews[0]);
+            Assert.Matches(@"Total:\s+\D?21\.40*\s", previews[0]);
             Assert.Contains("Service Order Num:", previews[1]);
             string order = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(dir).OrderBy(x => x).Last());
             Assert.Contains("Jo H8History", order);
