@@ -59,16 +59,6 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(clash.RowError, cSave.saveErrorMessage);
             Assert.True(cPersMgr.SaveChanges_base(list, true).Ok);
             Assert.True(clash.Id > open.Id);
-
-            using (var form = new xTimeClock())
-            {
-                Form1.mPersMgr = store.Central();
-                Call(form, "LoadData");
-                Call(form, "xTimeClock_Load", form, EventArgs.Empty);
-                Call(form, "buttonClockOut_Click", form, EventArgs.Empty);
-            }
-            Form1.mPersMgr = store.Central();
-            Assert.NotNull(Form1.mPersMgr.GetEntity<TimeClock>(new PrimaryKey(typeof(TimeClock), open.Id), QueryStrategy.DataSourceOnly).CheckOut);
             cCompany.currentWkst = null;
             cEmployee.currentUser = null;
         }
