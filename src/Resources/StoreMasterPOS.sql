@@ -1924,6 +1924,9 @@ CREATE TRIGGER IF NOT EXISTS `ReceiptHeader_ModifyDate_ins` BEFORE INSERT ON `Re
 GO
 CREATE TRIGGER IF NOT EXISTS `ReceiptHeader_ModifyDate_upd` BEFORE UPDATE ON `ReceiptHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
 GO
+-- the receipt's full number is the database's: its location and number
+CREATE TRIGGER IF NOT EXISTS `ReceiptHeader_ReceiptNumFull_ins` BEFORE INSERT ON `ReceiptHeader` FOR EACH ROW SET NEW.`ReceiptNumFull` = CONCAT(NEW.`LocationId`, '-', NEW.`ReceiptNum`);
+GO
 CREATE TRIGGER IF NOT EXISTS `ReceivingHeader_ModifyDate_ins` BEFORE INSERT ON `ReceivingHeader` FOR EACH ROW SET NEW.`ModifyDate` = COALESCE(NEW.`ModifyDate`, NOW(3));
 GO
 CREATE TRIGGER IF NOT EXISTS `ReceivingHeader_ModifyDate_upd` BEFORE UPDATE ON `ReceivingHeader` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);

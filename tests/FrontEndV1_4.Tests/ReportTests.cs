@@ -262,7 +262,7 @@ namespace FrontEndV1_4.Tests
             var h = pm.CreateEntity<ReceiptHeader>();
             pm.GenerateId(h, ReceiptHeaderDataRow.IdEntityColumn);
             decimal sub = lines.Sum(l => l.ext);
-            h.CompanyCode = StoreFixture.CompanyCode; h.LocationId = loc; h.ReceiptNum = num; h.ReceiptNumFull = loc + "-" + num; h.ReceiptType = ReceiptType.SALE;
+            h.CompanyCode = StoreFixture.CompanyCode; h.LocationId = loc; h.ReceiptNum = num; h.ReceiptType = ReceiptType.SALE;
             h.SubTotal = sub; h.SubTotalAdj = sub; h.Tax = 0m; h.Total = sub; h.ReceiptDiscAmt = 0m; h.ReceiptDateTime = when;
             h.InvGroupId = Group; h.StoreName = "H2 Store"; h.WkstName = loc; h.CreatedBy = staff?.EmployeeId;
             h.AddToManager();
