@@ -12,21 +12,22 @@ namespace FrontEndV1_4.Helper_Classes
         {
             SOHeader = header;
             SetStore(header.StoreName, header.CompanyLocation);
-            SONum = header.SoNumFull ?? cConvert.ToString(header.SONum);
+            SONum = header.SoNumFull ?? header.LocationId + "-" + header.SONum;
             OrderDate = header.OrderDate.HasValue ? header.OrderDate.Value.ToShortDateString() : "";
             OrderDueBy = header.OrderDueDate.HasValue ? header.OrderDueDate.Value.ToShortDateString() : "";
             Cashier = header.CashierUsername ?? "";
-            SubTotal = Money(header.SubTotalAdj);
+            SubTotal = Money((header.SubTotal ?? 0m) - header.SoDiscAmt);
             Tax = Money(header.Tax ?? 0m);
             Total = Money(header.Total ?? 0m);
-            TotalDeposits = Money(header.TotalDeposits);
-            TotalDue = Money(header.TotalDue);
+            decimal deposits = header.SOPayments.Where(p => p.IsVoided != true).Sum(p => p.Amount ?? 0m);
+            TotalDeposits = Money(deposits);
+            TotalDue = Money((header.Total ?? 0m) - deposits);
             AmountDue = TotalDue;
             ArCharge = Money(header.SOPayments.Where(p => p.IsVoided != true && p.TenderType == "AR Charge").Sum(p => p.Amount ?? 0m));
             IsVoided = header.IsVoided ?? false;
             FulfillText = header.OrderComplete == true ? "Order Complete"
                 : (header.FillThroughPO ?? false) ? "Fill through purchase order"
-                : (header.RequestFill ?? false) ? "Fill by store transfer" : "Fill from stock";
+                : (header.RequestFill ?? false) ? "Fill from stock" : "Fill by store transfer";
             CustNotes = header.CustNotes ?? "";
             CustTerms = header.CustTerms ?? "";
             SetNotes(header.Notes1, header.Notes2, header.Notes3, header.Notes4, header.NotesLong);

@@ -251,6 +251,12 @@ namespace FrontEndV1_4.Tests
             string print = H6.Printed("H6SOPRN");
             Assert.Contains("40.00", print);
             Assert.Contains("4.00", print);
+            Assert.Contains("SO Num: H6SO-" + so.SONum, print);
+            Assert.Matches(@"H6SOITEM\s+H6SOITEM\s+1\s+40\.00", print);
+            Assert.Matches(@"Sub Total:\s+\S?40\.00", print);
+            Assert.Matches(@"Total Payments:\s+\S?4\.00", print);
+            Assert.Matches(@"Total Due:\s+\S?36\.00", print);
+            Assert.Contains("Fill from stock", print);
         }
 
         // An estimate made from the main menu is saved with its lines; opened again and converted to a

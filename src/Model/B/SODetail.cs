@@ -44,7 +44,7 @@ namespace Model
         public virtual decimal? Cost { get { return (decimal?)GetColumnValue(CostEntityColumn); } set { SetColumnValue(CostEntityColumn, value); } }
         public virtual DateTime? CreateDate { get { return (DateTime?)GetColumnValue(CreateDateEntityColumn); } set { SetColumnValue(CreateDateEntityColumn, value); } }
         public virtual string DepartmentName { get { return (string)GetColumnValue(DepartmentNameEntityColumn); } set { SetColumnValue(DepartmentNameEntityColumn, value); } }
-        public virtual string Description { get { return (string)GetColumnValue(DescriptionEntityColumn); } set { SetColumnValue(DescriptionEntityColumn, value); } }
+        public virtual string Description { get { return (string)GetColumnValue(DescriptionEntityColumn) ?? FlashDescription ?? Inventory?.Description; } set { SetColumnValue(DescriptionEntityColumn, value); } }
         public virtual decimal? DiscAmt { get { return (decimal?)GetColumnValue(DiscAmtEntityColumn); } set { SetColumnValue(DiscAmtEntityColumn, value); } }
         public virtual decimal? DiscPerc { get { return (decimal?)GetColumnValue(DiscPercEntityColumn); } set { SetColumnValue(DiscPercEntityColumn, value); } }
         public virtual long? EmployeeId { get { return (long?)GetColumnValue(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
@@ -67,7 +67,7 @@ namespace Model
         public virtual long? Quantity { get { return (long?)GetColumnValue(QuantityEntityColumn); } set { SetColumnValue(QuantityEntityColumn, value); } }
         public virtual decimal? ReturnQty { get { return (decimal?)GetColumnValue(ReturnQtyEntityColumn); } set { SetColumnValue(ReturnQtyEntityColumn, value); } }
         public virtual long? SaleCouponId { get { return (long?)GetColumnValue(SaleCouponIdEntityColumn); } set { SetColumnValue(SaleCouponIdEntityColumn, value); } }
-        public virtual string Sku { get { return (string)GetColumnValue(SkuEntityColumn); } set { SetColumnValue(SkuEntityColumn, value); } }
+        public virtual string Sku { get { return (string)GetColumnValue(SkuEntityColumn) ?? Inventory?.Sku; } set { SetColumnValue(SkuEntityColumn, value); } }
         public virtual long? SOId { get { return (long?)GetColumnValue(SOIdEntityColumn); } set { SetColumnValue(SOIdEntityColumn, value); } }
         public virtual string TaxRateItems { get { return (string)GetColumnValue(TaxRateItemsEntityColumn); } set { SetColumnValue(TaxRateItemsEntityColumn, value); } }
         public virtual SOHeader SOHeader { get { return GetParent<SOHeader>(EntityRelations.SOHeader_SODetail); } }
