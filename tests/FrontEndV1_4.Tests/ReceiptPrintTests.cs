@@ -155,13 +155,13 @@ namespace FrontEndV1_4.Tests
             Assert.DoesNotContain("30.78", text);
         }
     
-        // A bike taken in for service: brake pads (2 x 10.00) and a tune-up (1 h at 40.00), 4.80 tax, 25.00 paid: 39.80 due.
+        // A bike taken in for service on 3/14/2026 by the cashier: brake pads (2 x 10.00) and a tune-up (1 h at 40.00), 4.80 tax, 25.00 paid: 39.80 due.
         private ServiceHeader H9Service(string num)
         {
             var pm = store.Central();
             var c = pm.CreateEntity<Customer>();
             pm.GenerateId(c, CustomerDataRow.CustomerCodeEntityColumn);
-            c.CompanyCode = StoreFixture.CompanyCode; c.FirstName = "Hana"; c.LastName = "H9Rider"; c.Email = "h9rider@example.com";
+            c.CompanyCode = StoreFixture.CompanyCode; c.FirstName = "Hana"; c.LastName = "H9Rider"; c.Email = "h9rider@example.com"; c.Phone = "555-0199";
             c.AddToManager();
             var o = pm.CreateEntity<ServiceObject>();
             pm.GenerateId(o, ServiceObjectDataRow.IdEntityColumn);
@@ -170,6 +170,7 @@ namespace FrontEndV1_4.Tests
             var h = ServiceHeader.Create(pm, StoreFixture.CompanyCode, store.Store.InvGroupId, "FX1", 9);
             h.ServiceNum_Wkst = num; h.CustomerCode = c.CustomerCode; h.ServiceObjectId = o.Id;
             h.SubTotalActual = 60m; h.TaxActual = 4.8m; h.TotalActual = 64.8m;
+            h.StartDate = new DateTime(2026, 3, 14); h.EmployeeId = store.Cashier.EmployeeId;
             var intake = pm.CreateEntity<ServiceIntake>();
             pm.GenerateId(intake, ServiceIntakeDataRow.IdEntityColumn);
             intake.ServiceHeaderId = h.Id;
@@ -232,6 +233,9 @@ namespace FrontEndV1_4.Tests
                 Assert.Contains("H9 Tune-up", text);
                 Assert.Contains("64.80", text);
                 Assert.Contains("39.80", text);
+                Assert.Contains("555-0199", text);
+                Assert.Contains(new DateTime(2026, 3, 14).ToShortDateString(), text);
+                Assert.Contains("fx-cashier", text);
             }
             if (letter)
             {

@@ -112,6 +112,9 @@ namespace Model
         }
 
         public string CustomerLast_FirstName { get { return Customer.Last_FirstName; } }
+        public string CustomerPhone { get { return Customer.Phone; } }
+        public string StartDate_ToShortDate { get { return StartDate.HasValue ? StartDate.Value.ToShortDateString() : ""; } }
+        public string EmployeeName { get { return Employee.UserName; } }
         public string ItemDescriptor1 { get { return ServiceObject.ItemDescriptor1; } }
         public string ItemDescriptor2 { get { return ServiceObject.ItemDescriptor2; } }
         public string ItemDescriptor3 { get { return ServiceObject.ItemDescriptor3; } }
