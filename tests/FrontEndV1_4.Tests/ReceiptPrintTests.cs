@@ -155,7 +155,7 @@ namespace FrontEndV1_4.Tests
             Assert.DoesNotContain("30.78", text);
         }
     
-        // A bike taken in for service on 3/14/2026 by the cashier: brake pads (2 x 10.00) and a tune-up (1 h at 40.00), 4.80 tax, 25.00 paid: 39.80 due.
+        // A bike taken in for service on 3/14/2026 by the cashier: brake pads (2 x 10.00, 20% off 12.50) and a tune-up (1 h at 40.00), 4.80 tax, 25.00 paid: 39.80 due.
         private ServiceHeader H9Service(string num)
         {
             var pm = store.Central();
@@ -171,6 +171,7 @@ namespace FrontEndV1_4.Tests
             h.ServiceNum_Wkst = num; h.CustomerCode = c.CustomerCode; h.ServiceObjectId = o.Id;
             h.SubTotalActual = 60m; h.TaxActual = 4.8m; h.TotalActual = 64.8m;
             h.StartDate = new DateTime(2026, 3, 14); h.EmployeeId = store.Cashier.EmployeeId;
+            var pads = H6.Item(pm, "H9-PADS", 12.5m);
             var intake = pm.CreateEntity<ServiceIntake>();
             pm.GenerateId(intake, ServiceIntakeDataRow.IdEntityColumn);
             intake.ServiceHeaderId = h.Id;
@@ -180,6 +181,7 @@ namespace FrontEndV1_4.Tests
             pm.GenerateId(d, ServiceDetailDataRow.IdEntityColumn);
             d.CompanyCode = StoreFixture.CompanyCode; d.ServiceHeaderId = h.Id; d.ServiceIntakeId = intake.Id;
             d.Description = "H9 Brake pads"; d.Quantity = 2; d.Price = 10m; d.ExtPrice = 20m;
+            d.ItemNum = pads.ItemNum; d.DiscPerc = 20m; d.PriceOriginal = 12.5m;
             d.AddToManager();
             var w = pm.CreateEntity<ServiceWork>();
             pm.GenerateId(w, ServiceWorkDataRow.IdEntityColumn);
@@ -236,10 +238,11 @@ namespace FrontEndV1_4.Tests
                 Assert.Contains("555-0199", text);
                 Assert.Contains(new DateTime(2026, 3, 14).ToShortDateString(), text);
                 Assert.Contains("fx-cashier", text);
+                Assert.Contains("20% Disc   12.50 Orig Price", text);
             }
             if (letter)
             {
-                Assert.Matches(@"\b2(\.0+)?\s+H9 Brake pads\s+10\.00\s+20\.00", texts[0]);
+                Assert.Matches(@"\b2(\.0+)?\s+H9-PADS\s+H9 Brake pads\s+10\.00\s+20\.00", texts[0]);
                 Assert.Matches(@"1\.00\s+H9 Tune-up\s+40\.00\s+40\.00", texts[0]);
                 Assert.DoesNotMatch(@"SubTotal\s+0\.00", texts[0]);
             }

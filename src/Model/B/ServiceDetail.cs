@@ -59,6 +59,9 @@ namespace Model
             e.AddToManager();
             return e;
         }
+
+        public string ItemNumber { get { return Inventory.Sku; } }
+        public string DiscPercAndOrigAmount { get { return (DiscPerc ?? 0) == 0 ? "" : String.Format("{0:0.##}% Disc   {1:f} Orig Price", DiscPerc, PriceOriginal ?? 0); } }
     }
 
     public static class ServiceDetailDT
