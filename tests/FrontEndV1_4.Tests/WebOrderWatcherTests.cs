@@ -38,6 +38,7 @@ namespace FrontEndV1_4.Tests
                 d.AddToManager();
             }
             string folder = Path.Combine(Path.GetTempPath(), "h9-web-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder); // the PDF action writes into the folder its parameters name, and never makes it
             var auto = AutoAction.Create(pm, StoreFixture.CompanyCode, "FX1", 1);
             auto.Action = (int)eAutoActionType.NewWebOrders; auto.PrintAction = (int)action; auto.ActionParams = eActionParam.Serialize(new eActionParam());
             auto.PrintParams = action == ePrintAction.Print ? ePrintAction_Print.Serialize(new ePrintAction_Print { PrinterName = "H9 Web Orders" })
@@ -65,6 +66,7 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(printed + (action == ePrintAction.Print ? 1 : 0), Directory.Exists(spool) ? Directory.GetFiles(spool).Length : 0);
             var pdfs = Directory.GetFiles(folder, "*.Pdf");
             Assert.Equal(action == ePrintAction.Pdf ? 1 : 0, pdfs.Length);
+            Assert.All(pdfs, f => Assert.Matches(@"^WebOrderOrder\d{4}(-\d{1,2}){5}\.Pdf$", Path.GetFileName(f)));
             var mails = Directory.GetFiles(Path.Combine(folder, "mail"));
             Assert.Equal(action == ePrintAction.email ? 1 : 0, mails.Length);
             string text = action == ePrintAction.Print ? File.ReadAllText(Directory.GetFiles(spool).OrderBy(f => f).Last())
