@@ -9,7 +9,7 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class CustomerTests
+    public class CustomerTests : H8Test
     {
         private readonly StoreFixture store;
         public CustomerTests(StoreFixture store) { this.store = store; }

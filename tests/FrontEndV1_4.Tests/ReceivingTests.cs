@@ -13,7 +13,7 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class ReceivingTests
+    public class ReceivingTests : H8Test
     {
         private readonly StoreFixture store;
         public ReceivingTests(StoreFixture store) { this.store = store; }
@@ -104,7 +104,7 @@ namespace FrontEndV1_4.Tests
                 H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(form, "checkPickTicket").Checked = true;
                 H8Dialogs.Call(form, "buttonAccept_Click", null, EventArgs.Empty);
             }
-            finally { timer.Stop(); cEmployee.currentUser = null; }
+            finally { timer.Stop(); }
 
             Assert.Equal(1 + 3 + 1 + 24, OnHand(each, g));
             Assert.Equal(2, OnHand(sizes[0], g));
@@ -179,7 +179,7 @@ namespace FrontEndV1_4.Tests
                 return false;
             });
             try { H8Dialogs.Call(list, "buttonReceive_Click", null, EventArgs.Empty); }
-            finally { timer.Stop(); styles.Stop(); cEmployee.currentUser = null; }
+            finally { timer.Stop(); styles.Stop(); }
 
             Assert.Equal("V-100", vendorItem);
             Assert.Equal(1 + 5 + 2 * 6, OnHand(each, g));

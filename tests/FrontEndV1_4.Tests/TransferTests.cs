@@ -32,8 +32,25 @@ namespace FrontEndV1_4.Tests
         public static bool IsMessageBox(Form f) { return f.GetType().Name.Contains("MessageBox"); }
     }
 
+    // The program state these tests change, put back after each test.
+    public abstract class H8Test : IDisposable
+    {
+        readonly long invGroup = Settings.CompanySettings.Default.InvGroupId;
+        readonly string storeName = Settings.CompanySettings.Default.StoreName, location = cCompany.LocationId;
+        readonly CompanyLocation wkst = cCompany.currentWkst;
+        readonly InvGroup group = cCompany.currentInvGroup;
+        readonly Employee user = cEmployee.currentUser;
+        readonly PersistenceManager manager = Form1.mPersMgr;
+        public void Dispose()
+        {
+            Settings.CompanySettings.Default.InvGroupId = invGroup; Settings.CompanySettings.Default.StoreName = storeName;
+            cCompany.LocationId = location; cCompany.currentWkst = wkst; cCompany.currentInvGroup = group;
+            cEmployee.currentUser = user; Form1.mPersMgr = manager;
+        }
+    }
+
     [Collection("store")]
-    public class TransferTests
+    public class TransferTests : H8Test
     {
         private readonly StoreFixture store;
         public TransferTests(StoreFixture store) { this.store = store; }
