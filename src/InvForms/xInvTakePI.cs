@@ -124,7 +124,7 @@ namespace FrontEndV1_4.InvForms
                     mCountManual_GV.RefreshData();
                 }
 
-                item.PhysCount = item.PhysCount + 1;
+                item.PhysCount = (item.PhysCount ?? 0) + 1;
 
                 this.textSearch.Text = String.Empty;
                 this.textSearch.Focus();

@@ -1,12 +1,15 @@
 using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Persistence;
+using System;
+using System.Linq;
+using System.Windows.Forms;
 using Model;
 using Xunit;
 
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class InventoryTests
+    public class InventoryTests : H8Test
     {
         private readonly StoreFixture store;
         public InventoryTests(StoreFixture store) { this.store = store; }
@@ -141,5 +144,48 @@ namespace FrontEndV1_4.Tests
             var page = cPersMgr.GetEntities<Customer>(cCustomer.BuildPagedQuery(filter, 0), QueryStrategy.DataSourceThenCache);
             return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(page, c => c.LastName));
         }
-    }
+    
+        // Physical inventory: scanned and manually counted items take their counts as on hand when
+        // the counts are submitted; items not counted keep theirs.
+        [Fact]
+        public void SubmittedPhysicalCountsReplaceTheOnHandOfTheCountedItems()
+        {
+            var pm = store.Central();
+            var g = TransferTests.NewStore(pm, "H8 Counting");
+            Assert.True(pm.SaveChanges().Ok);
+            var a = TransferTests.NewItem(pm, "H8-PI-A", (g, 5));
+            var b = TransferTests.NewItem(pm, "H8-PI-B", (g, 3));
+            var c = TransferTests.NewItem(pm, "H8-PI-C", (g, 7));
+            Form1.mPersMgr = store.Central();
+            Settings.CompanySettings.Default.InvGroupId = g.InvGroupId;
+
+            bool online = Form1.HasInternectConnection, connected = Settings.TerminalSettings.Default.Connected;
+            Form1.HasInternectConnection = Settings.TerminalSettings.Default.Connected = true;
+            var timer = H8Dialogs.Answer(f => { if (!H8Dialogs.IsMessageBox(f)) return false; f.DialogResult = DialogResult.Yes; return true; });
+            try
+            {
+                using (var form = new InvForms.xInvTakePI())
+                {
+                    form.Show();
+                    var list = H8Dialogs.Field<System.Collections.Generic.List<InvForms.cPIModel>>(form, "mInventory");
+                    for (int i = 0; i < 100 && list.Count < 3; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Assert.Equal(new[] { "H8-PI-A", "H8-PI-B", "H8-PI-C" }, list.Select(x => x.ItemNumber).OrderBy(x => x));
+                    foreach (var sku in new[] { "H8-PI-A", "H8-PI-A", "H8-PI-B" })
+                    {
+                        if (sku == "H8-PI-B")
+                            H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "tabMain").SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabManual");
+                        H8Dialogs.Field<Control>(form, "textSearch").Text = sku;
+                        H8Dialogs.Call(form, "buttonSearch_Click", null, EventArgs.Empty);
+                    }
+                    Assert.Equal(new[] { "H8-PI-B" }, H8Dialogs.Field<System.Collections.Generic.List<InvForms.cPIModel>>(form, "mCountManual").Select(x => x.ItemNumber));
+                    H8Dialogs.Call(form, "buttonSubmitCounts_Click", null, EventArgs.Empty);
+                }
+            }
+            finally { timer.Stop(); Form1.HasInternectConnection = online; Settings.TerminalSettings.Default.Connected = connected; }
+            var check = store.Central().GetEntities<InvStoreQuantity>(QueryStrategy.Normal).Where(q => q.InvGroupId == g.InvGroupId).ToDictionary(q => q.ItemNum, q => q.LocationOHQty);
+            Assert.Equal(2L, check[a.ItemNum]);
+            Assert.Equal(1L, check[b.ItemNum]);
+            Assert.Equal(7L, check[c.ItemNum]);
+        }
+}
 }
