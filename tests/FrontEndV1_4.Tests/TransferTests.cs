@@ -209,5 +209,34 @@ namespace FrontEndV1_4.Tests
             finally { timer.Stop(); }
             Assert.True(store.Central().GetEntities<RequestStockHeader>(QueryStrategy.Normal).Single(h => h.Id == saved[0].Id).IsCancelled);
         }
-    }
+    
+        // The defective-transfer store choice offers only the stores that take defective stock, by name.
+        [Fact]
+        public void TheDefectiveTransferOffersOnlyStoresThatTakeDefectiveStock()
+        {
+            var pm = store.Central();
+            var zed = NewStore(pm, "H8 Zed Returns", true);
+            NewStore(pm, "H8 Abe Repairs", true);
+            NewStore(pm, "H8 Plain Shop");
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            var cache = store.Central();
+            cache.GetEntities<InvGroup>(QueryStrategy.Normal);
+
+            string[] offered = null;
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (!(f is xTransferDefectStoreSelect)) return false;
+                offered = H8Dialogs.Field<EntityList<InvGroup>>(f, "mInvGroup").Select(g => g.DisplayName).Where(n => n.StartsWith("H8")).ToArray();
+                H8Dialogs.Field<DevExpress.XtraEditors.BaseEdit>(f, "lookupStoreSelect").EditValue = zed.InvGroupId;
+                H8Dialogs.Call(f, "mSelectButton_Click", null, EventArgs.Empty);
+                return true;
+            });
+            long? chosen;
+            try { chosen = xTransferDefectStoreSelect.ShowForm(cache); }
+            finally { timer.Stop(); }
+            Assert.Equal(new[] { "H8 Abe Repairs", "H8 Zed Returns" }, offered);
+            Assert.Equal(zed.InvGroupId, chosen);
+        }
+}
 }
