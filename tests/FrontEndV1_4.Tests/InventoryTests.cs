@@ -187,5 +187,64 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(1L, check[b.ItemNum]);
             Assert.Equal(7L, check[c.ItemNum]);
         }
+
+        // The inventory list loads the items its filter selects with this store's on hand; from the
+        // list, company quantities show (and print) the other stores' stock and the notes show.
+        [Fact]
+        public void TheInventoryListShowsTheFilteredItemsWithTheirStockAndNotes()
+        {
+            var pm = store.Central();
+            var here = TransferTests.NewStore(pm, "H8 List Here");
+            var there = TransferTests.NewStore(pm, "H8 List There");
+            var shortStore = TransferTests.NewStore(pm, "H8 List Short");
+            Assert.True(pm.SaveChanges().Ok);
+            var lamp = TransferTests.NewItem(pm, "H8-IL-1", (here, 4), (there, 6), (shortStore, -2));
+            lamp.NotesInternal = "fragile glass";
+            TransferTests.NewItem(pm, "H8-IL-2", (here, 1));
+            TransferTests.NewItem(pm, "H8-XX-9", (here, 8));
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            Settings.CompanySettings.Default.InvGroupId = here.InvGroupId;
+            string printer = Settings.PrintingSettings.Default.ReceiptPrinterName;
+            bool standard = Settings.TerminalSettings.Default.standardSale;
+            Settings.PrintingSettings.Default.ReceiptPrinterName = "H8 Slips";
+            Settings.TerminalSettings.Default.standardSale = true;
+            string notes = null;
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (f is InvForms.xStoreQtys) { H8Dialogs.Call(f, "btnPrint_Click", null, EventArgs.Empty); f.Close(); }
+                if (f is InvForms.xInvNotesInternalPrompt) { notes = H8Dialogs.Field<Control>(f, "memoNotesInternal").Text; f.Close(); }
+                return false;
+            });
+            try
+            {
+                var filter = new InvForms.cInvBuildFilter { Sku = "H8-IL", Sku_Type = InvForms.cInvBuildFilterTypes.typeStartsWith, Sku_Check = true };
+                using (var host = new Form())
+                {
+                    var list = new InvForms.xInvSelectListGridUC(true, filter, Form1.mPersMgr);
+                    host.Controls.Add(list);
+                    host.Show();
+                    list.LoadData(0);
+                    var rows = H8Dialogs.Field<EntityList<Inventory>>(list, "mInventory").OrderBy(i => i.Sku).ToList();
+                    Assert.Equal(new[] { "H8-IL-1", "H8-IL-2" }, rows.Select(i => i.Sku));
+                    Assert.Equal(new decimal?[] { 4, 1 }, rows.Select(i => i.LocationOHQty));
+                    list.CompanyQty();
+                    list.ShowNotesInternal();
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                Settings.PrintingSettings.Default.ReceiptPrinterName = printer;
+                Settings.TerminalSettings.Default.standardSale = standard;
+            }
+            Assert.Equal("fragile glass", notes);
+            string dir = System.IO.Path.Combine(DevExpress.XtraPrinting.PrinterSpool.Folder, "H8 Slips");
+            string slip = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(dir).OrderBy(x => x).Last());
+            Assert.Contains("H8-IL-1", slip);
+            Assert.Matches(@"H8 List There\s+6\b", slip);
+            Assert.DoesNotContain("H8 List Here", slip);
+            Assert.DoesNotContain("H8 List Short", slip);
+        }
 }
 }
