@@ -35,7 +35,7 @@ namespace FrontEndV1_4.Tests
             cCompany.LocationId = loc;
             Settings.CompanySettings.Default.InvGroupId = g.InvGroupId;
             cEmployee.currentUser = Form1.mPersMgr.CreateEntity<Employee>();
-            cEmployee.currentUser.IsSysadmin = true;
+            cEmployee.currentUser.IsSysadmin = true; cEmployee.currentUser.CompanyCode = StoreFixture.CompanyCode;
             return g;
         }
 

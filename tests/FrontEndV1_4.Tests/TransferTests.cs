@@ -238,5 +238,75 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(new[] { "H8 Abe Repairs", "H8 Zed Returns" }, offered);
             Assert.Equal(zed.InvGroupId, chosen);
         }
+
+        // "Send to ShipStation" registers an outgoing transfer as an order shipped to the receiving
+        // store and marks it shipped; tracking asks ShipStation for the fulfilment and stores no
+        // tracking number while there is none.
+        [Fact]
+        public void AnOutgoingTransferSentToShipStationIsRegisteredAndMarkedShipped()
+        {
+            var pm = store.Central();
+            var a = NewStore(pm, "H8 Ship From");
+            var b = NewStore(pm, "H8 Ship To");
+            b.Address1 = "9 Pier Rd"; b.Address2 = "Dock 2"; b.City = "Easton"; b.State = "PA"; b.Zip = "18042"; b.Country = "US"; b.Phone = "5550100";
+            var lead = pm.CreateEntity<Employee>();
+            pm.GenerateId(lead, EmployeeDataRow.EmployeeIdEntityColumn);
+            lead.CompanyCode = StoreFixture.CompanyCode; lead.UserName = "h8-lead"; lead.FullName = "H8 Dock Lead";
+            lead.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            var assign = pm.CreateEntity<EmployeeAssignStore>();
+            pm.GenerateId(assign, EmployeeAssignStoreDataRow.IdEntityColumn);
+            assign.CompanyCode = StoreFixture.CompanyCode; assign.EmployeeId = lead.EmployeeId; assign.InvGroupId = b.InvGroupId;
+            assign.AddToManager();
+            var company = pm.GetEntities<CompanyInfo>(QueryStrategy.Normal).Single(c => c.CompanyCode == StoreFixture.CompanyCode);
+            company.ShipStationApiKey = "h8key"; company.ShipStationApiSecret = "h8secret";
+            Assert.True(pm.SaveChanges().Ok);
+            var item = NewItem(pm, "H8-SS-1", (a, 5), (b, 0));
+            Settings.TerminalSettings.Default.TransferVerifyQtyShip = false;
+            var t = SavedTransfer(a, b, item, 2);
+            cEmployee.currentUser = Form1.mPersMgr.CreateEntity<Employee>();
+            cEmployee.currentUser.IsSysadmin = true; cEmployee.currentUser.CompanyCode = StoreFixture.CompanyCode;
+            bool online = Form1.HasInternectConnection, connected = Settings.TerminalSettings.Default.Connected;
+            Form1.HasInternectConnection = Settings.TerminalSettings.Default.Connected = true;
+            string url = Settings.ShipStationSettings.Default.BaseUrl;
+            Settings.ShipStationSettings.Default.BaseUrl = "http://127.0.0.1:18288/";
+            int boxes = 0;
+            var timer = H8Dialogs.Answer(f => { if (H8Dialogs.IsMessageBox(f)) { boxes++; f.Close(); } return false; });
+            try
+            {
+                using (var ship = new ShipStation.ShipStationHost("http://127.0.0.1:18288/"))
+                using (var form = new xTransferEdit(t.TransferHeader, eTransType.Outgoing))
+                {
+                    form.Show();
+                    foreach (int expected in new[] { 1, 2 })
+                    {
+                        H8Dialogs.Call(form, "buttonSendToShipment_Click", null, EventArgs.Empty);
+                        for (int i = 0; i < 200 && boxes < expected; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
+                        if (expected == 1)
+                        {
+                            var sent = ship.Orders.Single();
+                            Assert.Equal("h8key", sent.Value.Key);
+                            Assert.Equal(t.DocName, (string)sent.Value.Value["orderNumber"]);
+                            Assert.Equal("H8 Dock Lead", (string)sent.Value.Value["shipTo"]["name"]);
+                            Assert.Equal("Easton", (string)sent.Value.Value["shipTo"]["city"]);
+                            Assert.Equal(sent.Key.ToString(), t.TransferHeader.ShipStationRefId);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                Settings.ShipStationSettings.Default.BaseUrl = url;
+                Form1.HasInternectConnection = online; Settings.TerminalSettings.Default.Connected = connected;
+                company.ShipStationApiKey = null; company.ShipStationApiSecret = null;
+                pm.SaveChanges();
+            }
+            var saved = store.Central().GetEntities<TransferHeader>(QueryStrategy.Normal).Single(h => h.TransferId == t.TransferHeader.TransferId);
+            Assert.True(saved.IsShipped);
+            Assert.False(string.IsNullOrEmpty(saved.ShipStationRefId));
+            Assert.True(string.IsNullOrEmpty(saved.ShipStationTrackingNum));
+            Assert.Equal(b.InvGroupId, saved.InvGroupIdDest);
+        }
 }
 }
