@@ -75,6 +75,8 @@ namespace FrontEndV1_4.CustForms {
             if (mCustomer.Company != textCompany.Text) {
                 mCustomer.Company = textCompany.Text;
             }
+            if (mCustomer.ParentCustCode != parentCustCode)
+                mCustomer.ParentCustCode = parentCustCode;
 
 
             SaveFields_Address();

@@ -156,5 +156,56 @@ namespace FrontEndV1_4.Tests
             Assert.Matches(@"H8 garden bench\s+2\s+27\.50*\s+55\.00*\s", order);
             Assert.Matches(@"Total Due:\s+\D?55\.00", order);
         }
+
+        // The parent picked from the customer list (parents only, never the customer itself) is
+        // saved with the customer.
+        [Fact]
+        public void AParentPickedFromTheCustomerListIsSavedWithTheCustomer()
+        {
+            var pm = store.Central();
+            Customer New(string last)
+            {
+                var c = pm.CreateEntity<Customer>();
+                pm.GenerateId(c, CustomerDataRow.CustomerCodeEntityColumn);
+                c.CompanyCode = StoreFixture.CompanyCode; c.FirstName = "Kit"; c.LastName = last; c.Inactive = false;
+                c.AddToManager();
+                return c;
+            }
+            var parent = New("H8Parent");
+            var child = New("H8PChild");
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            cEmployee.currentUser = Form1.mPersMgr.CreateEntity<Employee>();
+            cEmployee.currentUser.IsSysadmin = true; cEmployee.currentUser.CompanyCode = StoreFixture.CompanyCode;
+            string[] offered = null;
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (!(f is xCustomerList)) return false;
+                var filter = H8Dialogs.Field<cCustBuildFilter>(f, "invFilter");
+                filter.LastName = "H8P"; filter.LastName_Check = true;
+                ((xCustomerList)f).LoadData();
+                var listed = H8Dialogs.Field<EntityList<Customer>>(f, "mCustomer");
+                offered = listed.Select(c => c.LastName).ToArray();
+                ((DevExpress.XtraGrid.Views.Grid.GridView)H8Dialogs.Field<object>(f, "mCustomerGV")).FocusedRowHandle = listed.IndexOf(listed.First(c => c.CustomerCode == parent.CustomerCode));
+                H8Dialogs.Call(f, "buttonSelect_Click", null, EventArgs.Empty);
+                return true;
+            });
+            try
+            {
+                var mine = Form1.mPersMgr.GetEntities<Customer>(QueryStrategy.Normal).Single(x => x.CustomerCode == child.CustomerCode);
+                using (var form = new xCustEdit(mine))
+                {
+                    form.Show();
+                    H8Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
+                    H8Dialogs.Call(form, "buttonParentCustSet_Click", null, EventArgs.Empty);
+                    Assert.Equal("Kit H8Parent", H8Dialogs.Field<Control>(form, "textParentCustomer").Text);
+                    H8Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
+                }
+            }
+            finally { timer.Stop(); }
+            Assert.Equal(new[] { "H8Parent" }, offered);
+            Assert.Equal(parent.CustomerCode, Saved(child.CustomerCode).ParentCustCode);
+        }
 }
 }
