@@ -200,6 +200,7 @@ namespace FrontEndV1_4.Tests
             Assert.True(pm.SaveChanges().Ok);
             var lamp = TransferTests.NewItem(pm, "H8-IL-1", (here, 4), (there, 6), (shortStore, -2));
             lamp.NotesInternal = "fragile glass";
+            lamp.ImageUrl = "[{\"s3ImageKey\":\"h8/lamp.jpg\",\"imagePublicUrl\":\"http://127.0.0.1/h8/lamp.jpg\"}]";
             TransferTests.NewItem(pm, "H8-IL-2", (here, 1));
             TransferTests.NewItem(pm, "H8-XX-9", (here, 8));
             Assert.True(pm.SaveChanges().Ok);
@@ -230,6 +231,20 @@ namespace FrontEndV1_4.Tests
                     Assert.Equal(new decimal?[] { 4, 1 }, rows.Select(i => i.LocationOHQty));
                     list.CompanyQty();
                     list.ShowNotesInternal();
+                    var grid = H8Dialogs.Field<DataGridView>(list, "mInventoryGC");
+                    var sku = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == H8Dialogs.Field<object>(list, "colSku"));
+                    // the pointer over an item's sku shows the item's first image, and no image over one without
+                    var panel = H8Dialogs.Field<Panel>(list, "toolTipPanel");
+                    foreach (var pointed in new[] { "H8-IL-1", "H8-IL-2" })
+                    {
+                        var cell = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[sku.Index]).Single(c => (c.Value as string) == pointed);
+                        var box = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                        var hover = new DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventArgs(grid, new System.Drawing.Point(box.X + 2, box.Y + 2));
+                        H8Dialogs.Call(list, "toolTipController1_GetActiveObjectInfo", null, hover);
+                        Assert.Equal(pointed, hover.Info.Text);
+                        Assert.Equal(pointed == "H8-IL-1", panel.Visible);
+                        if (pointed == "H8-IL-1") Assert.Equal("http://127.0.0.1/h8/lamp.jpg", H8Dialogs.Field<System.ComponentModel.BindingList<Model.S3.S3Image>>(list, "_s3Images").First().imagePublicUrl);
+                    }
                 }
             }
             finally
