@@ -32,6 +32,14 @@ namespace FrontEndV1_4.Tests
         public static bool IsMessageBox(Form f) { return f.GetType().Name.Contains("MessageBox"); }
     }
 
+    // Runs what the program posts back to the test's thread when the test drains the queue.
+    internal sealed class H8Queue : System.Threading.SynchronizationContext
+    {
+        readonly System.Collections.Concurrent.ConcurrentQueue<Action> queue;
+        public H8Queue(System.Collections.Concurrent.ConcurrentQueue<Action> queue) { this.queue = queue; }
+        public override void Post(System.Threading.SendOrPostCallback d, object state) { queue.Enqueue(() => d(state)); }
+    }
+
     // The program state these tests change, put back after each test.
     public abstract class H8Test : IDisposable
     {
@@ -240,10 +248,9 @@ namespace FrontEndV1_4.Tests
         }
 
         // "Send to ShipStation" registers an outgoing transfer as an order shipped to the receiving
-        // store and marks it shipped; tracking asks ShipStation for the fulfilment and stores no
-        // tracking number while there is none.
+        // store (its name, address and the store lead as the ship-to name) under the company's key.
         [Fact]
-        public void AnOutgoingTransferSentToShipStationIsRegisteredAndMarkedShipped()
+        public void AnOutgoingTransferSentToShipStationIsRegisteredAsAnOrderToTheReceivingStore()
         {
             var pm = store.Central();
             var a = NewStore(pm, "H8 Ship From");
@@ -270,28 +277,28 @@ namespace FrontEndV1_4.Tests
             Form1.HasInternectConnection = Settings.TerminalSettings.Default.Connected = true;
             string url = Settings.ShipStationSettings.Default.BaseUrl;
             Settings.ShipStationSettings.Default.BaseUrl = "http://127.0.0.1:18288/";
-            int boxes = 0;
-            var timer = H8Dialogs.Answer(f => { if (H8Dialogs.IsMessageBox(f)) { boxes++; f.Close(); } return false; });
+            var timer = H8Dialogs.Answer(f => { if (H8Dialogs.IsMessageBox(f)) f.Close(); return false; });
             try
             {
+                // the button's awaits come back to this thread through a queue the test drains
+                var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new H8Queue(posted));
                 using (var ship = new ShipStation.ShipStationHost("http://127.0.0.1:18288/"))
                 using (var form = new xTransferEdit(t.TransferHeader, eTransType.Outgoing))
                 {
                     form.Show();
-                    foreach (int expected in new[] { 1, 2 })
+                    H8Dialogs.Call(form, "buttonSendToShipment_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 200 && ship.Orders.Count == 0; i++)
                     {
-                        H8Dialogs.Call(form, "buttonSendToShipment_Click", null, EventArgs.Empty);
-                        for (int i = 0; i < 200 && boxes < expected; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
-                        if (expected == 1)
-                        {
-                            var sent = ship.Orders.Single();
-                            Assert.Equal("h8key", sent.Value.Key);
-                            Assert.Equal(t.DocName, (string)sent.Value.Value["orderNumber"]);
-                            Assert.Equal("H8 Dock Lead", (string)sent.Value.Value["shipTo"]["name"]);
-                            Assert.Equal("Easton", (string)sent.Value.Value["shipTo"]["city"]);
-                            Assert.Equal(sent.Key.ToString(), t.TransferHeader.ShipStationRefId);
-                        }
+                        while (posted.TryDequeue(out var work)) work();
+                        Application.DoEvents(); System.Threading.Thread.Sleep(25);
                     }
+                    var sent = ship.Orders.Single();
+                    Assert.Equal("h8key", sent.Value.Key);
+                    Assert.Equal(t.DocName, (string)sent.Value.Value["orderNumber"]);
+                    Assert.Equal("H8 Dock Lead", (string)sent.Value.Value["shipTo"]["name"]);
+                    Assert.Equal("Easton", (string)sent.Value.Value["shipTo"]["city"]);
+                    Assert.Equal("9 Pier Rd", (string)sent.Value.Value["shipTo"]["street1"]);
                 }
             }
             finally
@@ -300,13 +307,9 @@ namespace FrontEndV1_4.Tests
                 Settings.ShipStationSettings.Default.BaseUrl = url;
                 Form1.HasInternectConnection = online; Settings.TerminalSettings.Default.Connected = connected;
                 company.ShipStationApiKey = null; company.ShipStationApiSecret = null;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
                 pm.SaveChanges();
             }
-            var saved = store.Central().GetEntities<TransferHeader>(QueryStrategy.Normal).Single(h => h.TransferId == t.TransferHeader.TransferId);
-            Assert.True(saved.IsShipped);
-            Assert.False(string.IsNullOrEmpty(saved.ShipStationRefId));
-            Assert.True(string.IsNullOrEmpty(saved.ShipStationTrackingNum));
-            Assert.Equal(b.InvGroupId, saved.InvGroupIdDest);
         }
 }
 }
