@@ -1,12 +1,15 @@
 using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Persistence;
+using System;
+using System.Linq;
+using System.Windows.Forms;
 using Model;
 using Xunit;
 
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class InventoryTests
+    public class InventoryTests : H8Test
     {
         private readonly StoreFixture store;
         public InventoryTests(StoreFixture store) { this.store = store; }
@@ -141,5 +144,122 @@ namespace FrontEndV1_4.Tests
             var page = cPersMgr.GetEntities<Customer>(cCustomer.BuildPagedQuery(filter, 0), QueryStrategy.DataSourceThenCache);
             return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(page, c => c.LastName));
         }
-    }
+    
+        // Physical inventory: scanned and manually counted items take their counts as on hand when
+        // the counts are submitted; items not counted keep theirs.
+        [Fact]
+        public void SubmittedPhysicalCountsReplaceTheOnHandOfTheCountedItems()
+        {
+            var pm = store.Central();
+            var g = TransferTests.NewStore(pm, "H8 Counting");
+            Assert.True(pm.SaveChanges().Ok);
+            var a = TransferTests.NewItem(pm, "H8-PI-A", (g, 5));
+            var b = TransferTests.NewItem(pm, "H8-PI-B", (g, 3));
+            var c = TransferTests.NewItem(pm, "H8-PI-C", (g, 7));
+            Form1.mPersMgr = store.Central();
+            Settings.CompanySettings.Default.InvGroupId = g.InvGroupId;
+
+            bool online = Form1.HasInternectConnection, connected = Settings.TerminalSettings.Default.Connected;
+            Form1.HasInternectConnection = Settings.TerminalSettings.Default.Connected = true;
+            var timer = H8Dialogs.Answer(f => { if (!H8Dialogs.IsMessageBox(f)) return false; f.DialogResult = DialogResult.Yes; return true; });
+            try
+            {
+                using (var form = new InvForms.xInvTakePI())
+                {
+                    form.Show();
+                    var list = H8Dialogs.Field<System.Collections.Generic.List<InvForms.cPIModel>>(form, "mInventory");
+                    for (int i = 0; i < 100 && list.Count < 3; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Assert.Equal(new[] { "H8-PI-A", "H8-PI-B", "H8-PI-C" }, list.Select(x => x.ItemNumber).OrderBy(x => x));
+                    foreach (var sku in new[] { "H8-PI-A", "H8-PI-A", "H8-PI-B" })
+                    {
+                        if (sku == "H8-PI-B")
+                            H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "tabMain").SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabManual");
+                        H8Dialogs.Field<Control>(form, "textSearch").Text = sku;
+                        H8Dialogs.Call(form, "buttonSearch_Click", null, EventArgs.Empty);
+                    }
+                    Assert.Equal(new[] { "H8-PI-B" }, H8Dialogs.Field<System.Collections.Generic.List<InvForms.cPIModel>>(form, "mCountManual").Select(x => x.ItemNumber));
+                    H8Dialogs.Call(form, "buttonSubmitCounts_Click", null, EventArgs.Empty);
+                }
+            }
+            finally { timer.Stop(); Form1.HasInternectConnection = online; Settings.TerminalSettings.Default.Connected = connected; }
+            var check = store.Central().GetEntities<InvStoreQuantity>(QueryStrategy.Normal).Where(q => q.InvGroupId == g.InvGroupId).ToDictionary(q => q.ItemNum, q => q.LocationOHQty);
+            Assert.Equal(2L, check[a.ItemNum]);
+            Assert.Equal(1L, check[b.ItemNum]);
+            Assert.Equal(7L, check[c.ItemNum]);
+        }
+
+        // The inventory list loads the items its filter selects with this store's on hand; from the
+        // list, company quantities show (and print) the other stores' stock and the notes show.
+        [Fact]
+        public void TheInventoryListShowsTheFilteredItemsWithTheirStockAndNotes()
+        {
+            var pm = store.Central();
+            var here = TransferTests.NewStore(pm, "H8 List Here");
+            var there = TransferTests.NewStore(pm, "H8 List There");
+            var shortStore = TransferTests.NewStore(pm, "H8 List Short");
+            Assert.True(pm.SaveChanges().Ok);
+            var lamp = TransferTests.NewItem(pm, "H8-IL-1", (here, 4), (there, 6), (shortStore, -2));
+            lamp.NotesInternal = "fragile glass";
+            lamp.ImageUrl = "[{\"s3ImageKey\":\"h8/lamp.jpg\",\"imagePublicUrl\":\"http://127.0.0.1/h8/lamp.jpg\"}]";
+            TransferTests.NewItem(pm, "H8-IL-2", (here, 1));
+            TransferTests.NewItem(pm, "H8-XX-9", (here, 8));
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            Settings.CompanySettings.Default.InvGroupId = here.InvGroupId;
+            string printer = Settings.PrintingSettings.Default.ReceiptPrinterName;
+            bool standard = Settings.TerminalSettings.Default.standardSale;
+            Settings.PrintingSettings.Default.ReceiptPrinterName = "H8 Slips";
+            Settings.TerminalSettings.Default.standardSale = true;
+            string notes = null;
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (f is InvForms.xStoreQtys) { H8Dialogs.Call(f, "btnPrint_Click", null, EventArgs.Empty); f.Close(); }
+                if (f is InvForms.xInvNotesInternalPrompt) { notes = H8Dialogs.Field<Control>(f, "memoNotesInternal").Text; f.Close(); }
+                return false;
+            });
+            try
+            {
+                var filter = new InvForms.cInvBuildFilter { Sku = "H8-IL", Sku_Type = InvForms.cInvBuildFilterTypes.typeStartsWith, Sku_Check = true };
+                using (var host = new Form())
+                {
+                    var list = new InvForms.xInvSelectListGridUC(true, filter, Form1.mPersMgr);
+                    host.Controls.Add(list);
+                    host.Show();
+                    list.LoadData(0);
+                    var rows = H8Dialogs.Field<EntityList<Inventory>>(list, "mInventory").OrderBy(i => i.Sku).ToList();
+                    Assert.Equal(new[] { "H8-IL-1", "H8-IL-2" }, rows.Select(i => i.Sku));
+                    Assert.Equal(new decimal?[] { 4, 1 }, rows.Select(i => i.LocationOHQty));
+                    list.CompanyQty();
+                    list.ShowNotesInternal();
+                    var grid = H8Dialogs.Field<DataGridView>(list, "mInventoryGC");
+                    var sku = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == H8Dialogs.Field<object>(list, "colSku"));
+                    // the pointer over an item's sku shows the item's first image, and no image over one without
+                    var panel = H8Dialogs.Field<Panel>(list, "toolTipPanel");
+                    foreach (var pointed in new[] { "H8-IL-1", "H8-IL-2" })
+                    {
+                        var cell = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[sku.Index]).Single(c => (c.Value as string) == pointed);
+                        var box = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                        var hover = new DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventArgs(grid, new System.Drawing.Point(box.X + 2, box.Y + 2));
+                        H8Dialogs.Call(list, "toolTipController1_GetActiveObjectInfo", null, hover);
+                        Assert.Equal(pointed, hover.Info.Text);
+                        Assert.Equal(pointed == "H8-IL-1", panel.Visible);
+                        if (pointed == "H8-IL-1") Assert.Equal("http://127.0.0.1/h8/lamp.jpg", H8Dialogs.Field<System.ComponentModel.BindingList<Model.S3.S3Image>>(list, "_s3Images").First().imagePublicUrl);
+                    }
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                Settings.PrintingSettings.Default.ReceiptPrinterName = printer;
+                Settings.TerminalSettings.Default.standardSale = standard;
+            }
+            Assert.Equal("fragile glass", notes);
+            string dir = System.IO.Path.Combine(DevExpress.XtraPrinting.PrinterSpool.Folder, "H8 Slips");
+            string slip = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(dir).OrderBy(x => x).Last());
+            Assert.Contains("H8-IL-1", slip);
+            Assert.Matches(@"H8 List There\s+6\b", slip);
+            Assert.DoesNotContain("H8 List Here", slip);
+            Assert.DoesNotContain("H8 List Short", slip);
+        }
+}
 }

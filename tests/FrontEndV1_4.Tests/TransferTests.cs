@@ -32,8 +32,33 @@ namespace FrontEndV1_4.Tests
         public static bool IsMessageBox(Form f) { return f.GetType().Name.Contains("MessageBox"); }
     }
 
+    // Runs what the program posts back to the test's thread when the test drains the queue.
+    internal sealed class H8Queue : System.Threading.SynchronizationContext
+    {
+        readonly System.Collections.Concurrent.ConcurrentQueue<Action> queue;
+        public H8Queue(System.Collections.Concurrent.ConcurrentQueue<Action> queue) { this.queue = queue; }
+        public override void Post(System.Threading.SendOrPostCallback d, object state) { queue.Enqueue(() => d(state)); }
+    }
+
+    // The program state these tests change, put back after each test.
+    public abstract class H8Test : IDisposable
+    {
+        readonly long invGroup = Settings.CompanySettings.Default.InvGroupId;
+        readonly string storeName = Settings.CompanySettings.Default.StoreName, location = cCompany.LocationId;
+        readonly CompanyLocation wkst = cCompany.currentWkst;
+        readonly InvGroup group = cCompany.currentInvGroup;
+        readonly Employee user = cEmployee.currentUser;
+        readonly PersistenceManager manager = Form1.mPersMgr;
+        public void Dispose()
+        {
+            Settings.CompanySettings.Default.InvGroupId = invGroup; Settings.CompanySettings.Default.StoreName = storeName;
+            cCompany.LocationId = location; cCompany.currentWkst = wkst; cCompany.currentInvGroup = group;
+            cEmployee.currentUser = user; Form1.mPersMgr = manager;
+        }
+    }
+
     [Collection("store")]
-    public class TransferTests
+    public class TransferTests : H8Test
     {
         private readonly StoreFixture store;
         public TransferTests(StoreFixture store) { this.store = store; }
@@ -192,5 +217,99 @@ namespace FrontEndV1_4.Tests
             finally { timer.Stop(); }
             Assert.True(store.Central().GetEntities<RequestStockHeader>(QueryStrategy.Normal).Single(h => h.Id == saved[0].Id).IsCancelled);
         }
-    }
+    
+        // The defective-transfer store choice offers only the stores that take defective stock, by name.
+        [Fact]
+        public void TheDefectiveTransferOffersOnlyStoresThatTakeDefectiveStock()
+        {
+            var pm = store.Central();
+            var zed = NewStore(pm, "H8 Zed Returns", true);
+            NewStore(pm, "H8 Abe Repairs", true);
+            NewStore(pm, "H8 Plain Shop");
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            var cache = store.Central();
+            cache.GetEntities<InvGroup>(QueryStrategy.Normal);
+
+            string[] offered = null;
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (!(f is xTransferDefectStoreSelect)) return false;
+                offered = H8Dialogs.Field<EntityList<InvGroup>>(f, "mInvGroup").Select(g => g.DisplayName).Where(n => n.StartsWith("H8")).ToArray();
+                H8Dialogs.Field<DevExpress.XtraEditors.BaseEdit>(f, "lookupStoreSelect").EditValue = zed.InvGroupId;
+                H8Dialogs.Call(f, "mSelectButton_Click", null, EventArgs.Empty);
+                return true;
+            });
+            long? chosen;
+            try { chosen = xTransferDefectStoreSelect.ShowForm(cache); }
+            finally { timer.Stop(); }
+            Assert.Equal(new[] { "H8 Abe Repairs", "H8 Zed Returns" }, offered);
+            Assert.Equal(zed.InvGroupId, chosen);
+        }
+
+        // "Send to ShipStation" registers an outgoing transfer as an order shipped to the receiving
+        // store (its name, address and the store lead as the ship-to name) under the company's key.
+        [Fact]
+        public void AnOutgoingTransferSentToShipStationIsRegisteredAsAnOrderToTheReceivingStore()
+        {
+            var pm = store.Central();
+            var a = NewStore(pm, "H8 Ship From");
+            var b = NewStore(pm, "H8 Ship To");
+            b.Address1 = "9 Pier Rd"; b.Address2 = "Dock 2"; b.City = "Easton"; b.State = "PA"; b.Zip = "18042"; b.Country = "US"; b.Phone = "5550100";
+            var lead = pm.CreateEntity<Employee>();
+            pm.GenerateId(lead, EmployeeDataRow.EmployeeIdEntityColumn);
+            lead.CompanyCode = StoreFixture.CompanyCode; lead.UserName = "h8-lead"; lead.FullName = "H8 Dock Lead";
+            lead.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            var assign = pm.CreateEntity<EmployeeAssignStore>();
+            pm.GenerateId(assign, EmployeeAssignStoreDataRow.IdEntityColumn);
+            assign.CompanyCode = StoreFixture.CompanyCode; assign.EmployeeId = lead.EmployeeId; assign.InvGroupId = b.InvGroupId;
+            assign.AddToManager();
+            var company = pm.GetEntities<CompanyInfo>(QueryStrategy.Normal).Single(c => c.CompanyCode == StoreFixture.CompanyCode);
+            company.ShipStationApiKey = "h8key"; company.ShipStationApiSecret = "h8secret";
+            Assert.True(pm.SaveChanges().Ok);
+            var item = NewItem(pm, "H8-SS-1", (a, 5), (b, 0));
+            Settings.TerminalSettings.Default.TransferVerifyQtyShip = false;
+            var t = SavedTransfer(a, b, item, 2);
+            cEmployee.currentUser = Form1.mPersMgr.CreateEntity<Employee>();
+            cEmployee.currentUser.IsSysadmin = true; cEmployee.currentUser.CompanyCode = StoreFixture.CompanyCode;
+            bool online = Form1.HasInternectConnection, connected = Settings.TerminalSettings.Default.Connected;
+            Form1.HasInternectConnection = Settings.TerminalSettings.Default.Connected = true;
+            string url = Settings.ShipStationSettings.Default.BaseUrl;
+            Settings.ShipStationSettings.Default.BaseUrl = "http://127.0.0.1:18288/";
+            var timer = H8Dialogs.Answer(f => { if (H8Dialogs.IsMessageBox(f)) f.Close(); return false; });
+            try
+            {
+                // the button's awaits come back to this thread through a queue the test drains
+                var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new H8Queue(posted));
+                using (var ship = new ShipStation.ShipStationHost("http://127.0.0.1:18288/"))
+                using (var form = new xTransferEdit(t.TransferHeader, eTransType.Outgoing))
+                {
+                    form.Show();
+                    H8Dialogs.Call(form, "buttonSendToShipment_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 200 && ship.Orders.Count == 0; i++)
+                    {
+                        while (posted.TryDequeue(out var work)) work();
+                        Application.DoEvents(); System.Threading.Thread.Sleep(25);
+                    }
+                    var sent = ship.Orders.Single();
+                    Assert.Equal("h8key", sent.Value.Key);
+                    Assert.Equal(t.DocName, (string)sent.Value.Value["orderNumber"]);
+                    Assert.Equal("H8 Dock Lead", (string)sent.Value.Value["shipTo"]["name"]);
+                    Assert.Equal("Easton", (string)sent.Value.Value["shipTo"]["city"]);
+                    Assert.Equal("9 Pier Rd", (string)sent.Value.Value["shipTo"]["street1"]);
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                Settings.ShipStationSettings.Default.BaseUrl = url;
+                Form1.HasInternectConnection = online; Settings.TerminalSettings.Default.Connected = connected;
+                company.ShipStationApiKey = null; company.ShipStationApiSecret = null;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                pm.SaveChanges();
+            }
+        }
+}
 }
