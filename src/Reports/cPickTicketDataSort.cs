@@ -9,7 +9,7 @@ namespace FrontEndV1_4.Reports
         {
             var aLoc = a.ItemLoc1 ?? "";
             var bLoc = b.ItemLoc1 ?? "";
-            return SafeNativeMethods.StrCmpLogical(aLoc, bLoc);
+            return SafeNativeMethods.StrCmpLogicalW(aLoc, bLoc);
         }
 
 
