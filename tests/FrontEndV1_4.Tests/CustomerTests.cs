@@ -207,5 +207,49 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(new[] { "H8Parent" }, offered);
             Assert.Equal(parent.CustomerCode, Saved(child.CustomerCode).ParentCustCode);
         }
+
+        // Email on the customer's receipts tab mails the focused receipt, with its lines and total, to the address confirmed.
+        [Fact]
+        public void EmailOnTheHistoryMailsTheFocusedReceipt()
+        {
+            var pm = store.Central();
+            var c = pm.CreateEntity<Customer>();
+            pm.GenerateId(c, CustomerDataRow.CustomerCodeEntityColumn);
+            c.CompanyCode = StoreFixture.CompanyCode; c.FirstName = "Lu"; c.LastName = "HdMail"; c.Email = "hdlu@example.com";
+            c.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            var h = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "HDMAIL", 41, ReceiptType.SALE, 1);
+            h.CustomerCode = c.CustomerCode; h.SubTotal = 30m; h.Tax = 2.1m; h.Total = 32.1m; h.ReceiptDiscAmt = 0m;
+            var d = ReceiptDetail.Create(pm, StoreFixture.CompanyCode, null, "HDMAIL", 41);
+            d.Description = "HD Copper Kettle"; d.Quantity = 3; d.Price = 10m; d.ExtPrice = 30m;
+            Assert.True(pm.SaveChanges().Ok);
+
+            Form1.mPersMgr = store.Central();
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "hd-mail-" + Guid.NewGuid().ToString("N"));
+            var mail = Settings.EmailSettings.Default;
+            string host = mail.SmtpHost, from = mail.SmtpEmailAddress; int port = mail.SmtpPort;
+            mail.SmtpHost = "127.0.0.1"; mail.SmtpPort = 18190; mail.SmtpEmailAddress = "hdstore@example.com";
+            var mine = Form1.mPersMgr.GetEntities<Customer>(QueryStrategy.Normal).Single(x => x.CustomerCode == c.CustomerCode);
+            try
+            {
+                using (new Smtp.SmtpServer(18190, folder))
+                using (var form = new xCustEdit(mine))
+                {
+                    form.Show();
+                    var tabs = H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                    tabs.SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabReciepts");
+                    H7Ui.Run(() => H8Dialogs.Call(form, "buttonEmail_Click", null, EventArgs.Empty),
+                        f => { H7Ui.Type(f, "textEmailAddress", "hdlu@example.com"); H7Ui.Click(f, "buttonAccept"); });
+                }
+                string eml = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(folder).Single());
+                Assert.Contains("X-Envelope-To: hdlu@example.com", eml);
+                string body = eml.Substring(eml.IndexOf("\r\n\r\n") + 4);
+                if (eml.Contains("Content-Transfer-Encoding: base64")) body = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(body.Replace("\r\n", "")));
+                Assert.Contains("HD Copper Kettle", body);
+                Assert.Matches(@"\s3\.0*\s+10\.0*\s+30\.0*\s", body);
+                Assert.Matches(@"Total:\s+\D?32\.10*\s", body);
+            }
+            finally { mail.SmtpHost = host; mail.SmtpPort = port; mail.SmtpEmailAddress = from; }
+        }
 }
 }
