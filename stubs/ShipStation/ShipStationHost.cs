@@ -1,4 +1,4 @@
-// Stand-in for the ShipStation order API on this machine: creates orders for a caller with API key and secret, keeps them, and refuses a malformed order.
+// Stand-in for the ShipStation order API on this machine: creates orders for a caller with API key and secret, keeps them, lists their fulfillments, and refuses a malformed order.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,6 +16,9 @@ namespace ShipStation
         int nextId = 1000;
         // the orders created, by orderId: the key they were sent with and the order as sent
         public readonly Dictionary<int, KeyValuePair<string, JObject>> Orders = new Dictionary<int, KeyValuePair<string, JObject>>();
+
+        // the fulfillments (shipments made) of the orders kept, in the order they were made
+        readonly List<JObject> fulfillments = new List<JObject>();
 
         public ShipStationHost(string prefix)
         {
@@ -38,6 +41,7 @@ namespace ShipStation
                 string path = ctx.Request.Url.AbsolutePath.TrimEnd('/').ToLowerInvariant();
                 if (apiKey == null) { status = 401; body = new { Message = "Authorization has been denied for this request." }; }
                 else if (path == "/orders/createorder" && ctx.Request.HttpMethod == "POST") body = CreateOrder(apiKey, input, ref status);
+                else if (path == "/fulfillments" && ctx.Request.HttpMethod == "GET") body = Fulfillments(apiKey, ctx.Request.QueryString["orderId"]);
                 else { status = 404; body = new { Message = "No HTTP resource was found that matches the request URI." }; }
             }
             catch (Exception ex) { status = 500; body = new { Message = ex.Message }; }
@@ -57,6 +61,24 @@ namespace ShipStation
             try { pair = Encoding.UTF8.GetString(Convert.FromBase64String(header.Substring(6).Trim())); } catch { return null; }
             int i = pair.IndexOf(':');
             return i > 0 && i < pair.Length - 1 ? pair.Substring(0, i) : null;
+        }
+
+        // The warehouse ships a kept order with a carrier's tracking number.
+        public void Ship(int orderId, string carrierCode, string trackingNumber)
+        {
+            lock (Orders)
+                fulfillments.Add(new JObject { ["orderId"] = orderId, ["orderNumber"] = Orders[orderId].Value["orderNumber"], ["carrierCode"] = carrierCode,
+                    ["trackingNumber"] = trackingNumber, ["shipDate"] = DateTime.Today.ToString("yyyy-MM-dd"), ["shipTo"] = Orders[orderId].Value["shipTo"] });
+        }
+
+        // the fulfillments of the caller's orders, of one order when orderId is given
+        object Fulfillments(string apiKey, string orderId)
+        {
+            lock (Orders)
+            {
+                var found = fulfillments.Where(f => Orders[(int)f["orderId"]].Key == apiKey && (string.IsNullOrEmpty(orderId) || (string)f["orderId"] == orderId)).ToList();
+                return new { fulfillments = found, total = found.Count, page = 1, pages = found.Count > 0 ? 1 : 0 };
+            }
         }
 
         object CreateOrder(string apiKey, string input, ref int status)

@@ -311,5 +311,65 @@ namespace FrontEndV1_4.Tests
                 pm.SaveChanges();
             }
         }
+
+        // "Track Shipment" on a transfer ShipStation has shipped brings the carrier's tracking number and link into the transfer.
+        [Fact]
+        public void TrackShipmentBringsShipStationsTrackingNumberIntoTheTransfer()
+        {
+            var pm = store.Central();
+            var a = NewStore(pm, "HD Track From"); var b = NewStore(pm, "HD Track To");
+            var company = pm.GetEntities<CompanyInfo>(QueryStrategy.Normal).Single(c => c.CompanyCode == StoreFixture.CompanyCode);
+            company.ShipStationApiKey = "hdkey"; company.ShipStationApiSecret = "hdsecret";
+            Assert.True(pm.SaveChanges().Ok);
+            var item = NewItem(pm, "HD-TRK-1", (a, 5), (b, 0));
+            Settings.TerminalSettings.Default.TransferVerifyQtyShip = false;
+            var t = SavedTransfer(a, b, item, 1);
+            cEmployee.currentUser = Form1.mPersMgr.CreateEntity<Employee>();
+            cEmployee.currentUser.IsSysadmin = true; cEmployee.currentUser.CompanyCode = StoreFixture.CompanyCode;
+            bool online = Form1.HasInternectConnection, connected = Settings.TerminalSettings.Default.Connected;
+            Form1.HasInternectConnection = Settings.TerminalSettings.Default.Connected = true;
+            string url = Settings.ShipStationSettings.Default.BaseUrl;
+            Settings.ShipStationSettings.Default.BaseUrl = "http://127.0.0.1:18191/";
+            int boxes = 0; // the box that ends the click: its result, or why not
+            var timer = H8Dialogs.Answer(f => { if (H8Dialogs.IsMessageBox(f)) { boxes++; f.Close(); } return false; });
+            var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            try
+            {
+                using (var ship = new ShipStation.ShipStationHost("http://127.0.0.1:18191/"))
+                {
+                    var to = new BackOfficeV1_4.ShipStation.ShipStationAddressBody { name = "HD Lead", street1 = "1 Quay St", city = "Easton", state = "PA", postalCode = "18042", country = "US" };
+                    var order = new BackOfficeV1_4.ShipStation.ShipStationOrderBody { orderNumber = t.DocName, orderDate = "2026-12-18 10:00:00", orderStatus = "awaiting_shipment", billTo = to, shipTo = to, amountPaid = "0", tagIds = new int[0] };
+                    string id = System.Threading.Tasks.Task.Run(() => BackOfficeV1_4.ShipStation.cShipStation.SendOrderToShipStation("hdkey", "hdsecret", order)).Result;
+                    ship.Ship(int.Parse(id), "USPS", "9400HD0001");
+                    t.TransferHeader.ShipStationRefId = id;
+                    Assert.True(cPersMgr.SaveChanges_base(new Entity[] { t.TransferHeader }, true).Ok);
+                    using (var form = new xTransferEdit(t.TransferHeader, eTransType.Outgoing))
+                    {
+                        form.Show();
+                        Assert.Equal("Track Shipment", H8Dialogs.Field<Control>(form, "buttonSendToShipment").Text);
+                        // the button's awaits come back to this thread through a queue the test drains
+                        System.Threading.SynchronizationContext.SetSynchronizationContext(new H8Queue(posted));
+                        H8Dialogs.Call(form, "buttonSendToShipment_Click", null, EventArgs.Empty);
+                        for (int i = 0; i < 400 && boxes == 0; i++)
+                        {
+                            while (posted.TryDequeue(out var work)) work();
+                            Application.DoEvents(); System.Threading.Thread.Sleep(25);
+                        }
+                    }
+                }
+                var saved = new PersistenceManager(false); saved.Connect();
+                var header = saved.GetEntities<TransferHeader>(QueryStrategy.Normal).Single(h => h.TransferId == t.TransferHeader.TransferId);
+                Assert.Equal(("9400HD0001", "https://tools.usps.com/go/TrackConfirmAction.action?tLabels=9400HD0001", true), (header.ShipStationTrackingNum, header.ShipStationUrl, header.IsShipped));
+            }
+            finally
+            {
+                timer.Stop();
+                Settings.ShipStationSettings.Default.BaseUrl = url;
+                Form1.HasInternectConnection = online; Settings.TerminalSettings.Default.Connected = connected;
+                company.ShipStationApiKey = null; company.ShipStationApiSecret = null;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                pm.SaveChanges();
+            }
+        }
 }
 }
