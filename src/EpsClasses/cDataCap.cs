@@ -28,7 +28,7 @@ namespace FrontEndV1_4.EpsClasses
             }
         }
 
-        // Starts the client controls and gives each its server list.
+        // Starts the client controls and gives each its server list; each request names its servers again (IpAddress, IpPort).
         public static void Initialize()
         {
             DataCapSettings s = DataCapSettings.Default;
@@ -41,10 +41,12 @@ namespace FrontEndV1_4.EpsClasses
         static DSIClientXLib.DSIClientX NewClient(string s1, string s2, string s3, string name)
         {
             DSIClientXLib.DSIClientX c = new DSIClientXLib.DSIClientX();
-            string hosts = string.Join(";", new[] { s1, s2, s3 }).Trim(';', ' ');
+            string hosts = Hosts(s1, s2, s3);
             cEpsLogging.WriteLogEntry("DataCap " + name + " servers: " + hosts + " " + cXmlHelper.ParseXMLResponse(c.ServerIPConfig(hosts, 0))["CmdStatus"]);
             return c;
         }
+
+        static string Hosts(string s1, string s2, string s3) { return string.Join(";", new[] { s1, s2, s3 }).Trim(';', ' '); }
 
         // ---- credit (DSIClientX) ----
         public static cCardResponse Process_CreditSale(decimal amount) { return Process_CreditSale(amount, null); }
@@ -166,6 +168,10 @@ namespace FrontEndV1_4.EpsClasses
                 { "InvoiceNo", invoice }, { "RefNo", invoice }, { "Memo", cMercurySettings.Memo }, { "OperatorID", cEmployee.Username ?? "" },
                 { "RecordNo", "RecordNumberRequested" }, { "Frequency", "OneTime" }
             };
+            DataCapSettings s = DataCapSettings.Default;
+            if (tranType == "Loyalty") { req.Add("IpAddress", s.Loyalty_Server1); req.Add("IpPort", s.Loyalty_IpPort.ToString()); }
+            else if (tranType == "PrePaid") { req.Add("IpAddress", Hosts(s.PrePaid_Server1, s.PrePaid_Server2, s.PrePaid_Server3)); req.Add("IpPort", s.PrePaid_IpPort.ToString()); }
+            else if (tranType != "") { req.Add("IpAddress", Hosts(s.Server1, s.Server2, s.Server3)); req.Add("IpPort", s.IpPort.ToString()); }
             if (DataCapSettings.Default.useLaneId) req.Add("LaneID", DataCapSettings.Default.LaneId);
             if (amount != null) req.Add("Amount", new Dictionary<string, object> { { "Purchase", Math.Abs(amount.Value).ToString("0.00", CultureInfo.InvariantCulture) } });
             return req;

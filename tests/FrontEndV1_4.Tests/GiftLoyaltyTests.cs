@@ -61,5 +61,39 @@ namespace FrontEndV1_4.Tests
             }
             finally { d.Loyalty_MerchantId = m; d.Loyalty_Server1 = s1; eps.LoyaltyCard_Processor = proc; cDataCap.Initialize(); }
         }
+
+        // EPS Setup saved once with DataCap for credit, gift and loyalty and the loyalty server: the loyalty card is
+        // served at once, not only after a second save (each request names its servers).
+        [Fact]
+        public void H6LoyaltyIsServedRightAfterTheFirstEpsSetupSave()
+        {
+            var d = DataCapSettings.Default; var eps = EpsSettings.Default;
+            string m = d.MerchantId, s1 = d.Server1, gm = d.PrePaid_MerchantId, gs = d.PrePaid_Server1, lm = d.Loyalty_MerchantId, ls = d.Loyalty_Server1, proc = eps.LoyaltyCard_Processor;
+            d.Loyalty_Server1 = "";
+            cDataCap.Initialize(); // the register started before the loyalty server was set up
+            const string card = "8800665544";
+            using (TenderTests.Eps("DataCap"))
+            try
+            {
+                H7Ui.Run(() => xEPSSetup.ShowForm(), f =>
+                {
+                    foreach (var cb in new[] { "mProcessorCB", "mGCProcessorCB", "mLCProcessorCB" }) ((DevExpress.XtraEditors.ComboBoxEdit)H7Ui.Find(f, cb)).SelectedItem = "DataCap";
+                    H7Ui.Type(f, "textDataCapMerchantId", "H6MERCH"); H7Ui.Type(f, "textDataCapServer1", "127.0.0.1");
+                    H7Ui.Type(f, "textDataCapMerchantId_PrePaid", "H6GIFT"); H7Ui.Type(f, "textDataCapServer1_PrePaid", "127.0.0.1");
+                    H7Ui.Type(f, "textDCLoyMerchantId", "H6LOYAL"); H7Ui.Type(f, "textDCLoyServer1", "127.0.0.1");
+                    H7Ui.Click(f, "mSaveButton");
+                });
+                var seen = H7Ui.Run(() => LoyaltyForms.xLoyaltyDc.ShowForm(),
+                    f => H7Ui.Click(f, "buttonIssue"), Amount("12"), H7Ui.Card(card), Ok,
+                    f => H7Ui.Click(f, "buttonBalanceCheck"), H7Ui.Card(card), Ok,
+                    f => H7Ui.Click(f, "buttonClose"));
+                Assert.Equal(2, seen.Count(s => s.Contains("CmdStatus: Approved") && s.Contains("Balance: 12.00")));
+            }
+            finally
+            {
+                d.MerchantId = m; d.Server1 = s1; d.PrePaid_MerchantId = gm; d.PrePaid_Server1 = gs; d.Loyalty_MerchantId = lm; d.Loyalty_Server1 = ls;
+                eps.LoyaltyCard_Processor = proc; d.Save(); eps.Save(); cDataCap.Initialize();
+            }
+        }
     }
 }
