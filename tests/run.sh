@@ -6,6 +6,7 @@ cd "$(dirname "$0")/.."
 dotnet build tests/FrontEndV1_4.Tests/FrontEndV1_4.Tests.csproj -c Release -nologo -v q -clp:NoSummary
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 export MONO_IOMAP=all
+tools/https-cert.sh 18186   # the Mercury web-service test's HTTPS port
 # each run starts from the settings' defaults, in a user-settings folder of its own
 export XDG_DATA_HOME=$(mktemp -d)
 DLL=tests/FrontEndV1_4.Tests/bin/Release/net48/FrontEndV1_4.Tests.dll

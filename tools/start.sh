@@ -4,6 +4,7 @@
 set -e
 cd "$(dirname "$0")/.."
 tools/mariadb.sh
+tools/https-cert.sh 8443   # Mercury's web service (CardProcessor.exe) on https://127.0.0.1:8443/
 dotnet build src/FrontEndV1_4.csproj -c Release -nologo -v q -clp:NoSummary
 export MONO_IOMAP=all
 cd src/bin/Release/net48

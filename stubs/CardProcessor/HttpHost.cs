@@ -1,4 +1,5 @@
-// Stand-in for the processors' web services on this machine (eConduit cloud API and its terminal, Authorize.net gateway, Valutec SOAP service), over Host.
+// Stand-in for the processors' web services on this machine (eConduit cloud API and its terminal, Authorize.net gateway, Valutec SOAP service,
+// Mercury's SOAP web service over HTTPS), over Host.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -13,7 +14,7 @@ namespace CardProcessor
 {
     public static class HttpHost
     {
-        public const string DefaultPrefix = "http://127.0.0.1:8091/";
+        public const string DefaultPrefix = "http://127.0.0.1:8091/", MercuryPrefix = "https://127.0.0.1:8443/";
         static HttpListener listener;
         static readonly object sync = new object();
         class Terminal { public string Id, Key, Password, Serial, Card; }
@@ -21,13 +22,14 @@ namespace CardProcessor
         static readonly Dictionary<string, string> econduitRefs = new Dictionary<string, string>();
         static readonly Dictionary<string, decimal[]> valutecTotals = new Dictionary<string, decimal[]>();
 
-        public static void Start(string prefix = DefaultPrefix)
+        // An https prefix takes the certificate and key that Mono's HttpListener keeps for its port (~/.config/.mono/httplistener/PORT.cer, .pvk).
+        public static void Start(params string[] prefixes)
         {
             lock (sync)
             {
                 if (listener != null) return;
                 listener = new HttpListener();
-                listener.Prefixes.Add(prefix);
+                foreach (string prefix in prefixes) listener.Prefixes.Add(prefix);
                 listener.Start();
                 listener.BeginGetContext(OnContext, null);
             }
@@ -57,6 +59,7 @@ namespace CardProcessor
                 if (path.StartsWith("/econduit/")) { body = EConduit(path.Substring(path.LastIndexOf('/') + 1), ctx.Request.QueryString); type = "application/json"; }
                 else if (path.StartsWith("/authnet/")) body = AuthNet(FormFields(input));
                 else if (path.StartsWith("/valutec/")) { body = Valutec(input); type = "text/xml; charset=utf-8"; }
+                else if (path == "/ws/ws.asmx") { body = Mercury(input); type = "text/xml; charset=utf-8"; }
                 else { ctx.Response.StatusCode = 404; body = "not found"; }
             }
             catch (Exception ex) { ctx.Response.StatusCode = 500; body = ex.Message; }
@@ -159,10 +162,26 @@ namespace CardProcessor
             return string.Join("|", o);
         }
 
+        static readonly XNamespace env = "http://schemas.xmlsoap.org/soap/envelope/";
+        static XElement SoapCall(string soap) => XElement.Parse(soap).Descendants(env + "Body").Elements().First();
+        static string SoapReply(XElement response) =>
+            new XDocument(new XElement(env + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", env.NamespaceName), new XElement(env + "Body", response))).ToString();
+
+        // Mercury's web service: CreditTransaction and GiftTransaction take a TStream request (tran) and answer its RStream.
+        static string Mercury(string soap)
+        {
+            XNamespace ns = "http://www.mercurypay.com";
+            XElement call = SoapCall(soap);
+            string op = call.Name.LocalName;
+            if (op != "CreditTransaction" && op != "GiftTransaction") throw new ArgumentException("Unknown operation " + op);
+            string reply = TStream.Process((string)call.Element(ns + "tran") ?? "", false, null);
+            return SoapReply(new XElement(ns + (op + "Response"), new XElement(ns + (op + "Result"), reply)));
+        }
+
         static string Valutec(string soap)
         {
-            XNamespace ns = "https://www.valutec.net/", env = "http://schemas.xmlsoap.org/soap/envelope/";
-            XElement call = XElement.Parse(soap).Descendants(env + "Body").Elements().First();
+            XNamespace ns = "https://www.valutec.net/";
+            XElement call = SoapCall(soap);
             string op = call.Name.LocalName;
             Func<string, string> arg = n => (string)call.Element(ns + n) ?? "";
             string program = arg("programType"), terminal = arg("terminalId"), card = arg("cardNumber"), pre = program == "Loyalty" ? "Loyalty" : "Gift";
@@ -206,8 +225,7 @@ namespace CardProcessor
                 new XElement(ns + "PointBalance", pre == "Loyalty" ? r.Balance.ToString("0.00", CultureInfo.InvariantCulture) : "0"));
             resp.Add(fields);
             resp.Name = ns + (op + "Result");
-            return new XDocument(new XElement(env + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", env.NamespaceName),
-                new XElement(env + "Body", new XElement(ns + (op + "Response"), resp)))).ToString();
+            return SoapReply(new XElement(ns + (op + "Response"), resp));
         }
 
         static void Count(decimal[] tot, int i, Result r, decimal amount) { if (r.Approved) { tot[i]++; tot[i + 1] += amount; } }

@@ -1,4 +1,4 @@
-// Stand-in for the processors' web services: runs HttpHost on this machine until Enter (or forever without a console).
+// Stand-in for the processors' web services: runs HttpHost on this machine (the prefixes given, else the plain services' and Mercury's).
 using System;
 using System.Threading;
 
@@ -8,8 +8,9 @@ namespace CardProcessor
     {
         public static void Main(string[] args)
         {
-            HttpHost.Start(args.Length > 0 ? args[0] : HttpHost.DefaultPrefix);
-            Console.WriteLine("Card processor stand-in listening on " + (args.Length > 0 ? args[0] : HttpHost.DefaultPrefix));
+            string[] prefixes = args.Length > 0 ? args : new[] { HttpHost.DefaultPrefix, HttpHost.MercuryPrefix };
+            HttpHost.Start(prefixes);
+            Console.WriteLine("Card processor stand-in listening on " + string.Join(" ", prefixes));
             Thread.Sleep(Timeout.Infinite);
         }
     }

@@ -19,11 +19,11 @@ namespace FrontEndV1_4.Tests
 
         const string Host = "http://127.0.0.1:18170/";
 
-        // The processors' web services (stubs/CardProcessor) on a port of this helper's own.
-        static IDisposable Processors()
+        // The processors' web services (stubs/CardProcessor) on a port of this helper's own, and on the other prefixes given.
+        static IDisposable Processors(params string[] more)
         {
             CardProcessor.HttpHost.Stop();
-            CardProcessor.HttpHost.Start(Host);
+            CardProcessor.HttpHost.Start(new[] { Host }.Concat(more).ToArray());
             return new TenderTests.Restore(CardProcessor.HttpHost.Stop);
         }
 
@@ -54,6 +54,29 @@ namespace FrontEndV1_4.Tests
                 Assert.NotEqual("Approved", new cCardTransaction().RunVoid(charge, 42.50m, "Receipt").CmdStatus);
             }
             finally { eps.AuthNet_Url = url; eps.x_login = login; eps.x_tran_key = key; }
+        }
+
+        // With Mercury TranSentry a 64-bit register sends the sale to Mercury's web service over HTTPS (the certificate of
+        // tools/https-cert.sh): a keyed card is approved for its amount, a malformed card number is declined.
+        [Fact]
+        public void H6MercuryWebServiceApprovesAKeyedSaleAndDeclinesABadCard()
+        {
+            var ms = MercurySettings.Default;
+            string merchant = ms.MerchantId, server = ms.ServerPri;
+            ms.MerchantId = "H6MERCURY"; ms.ServerPri = "127.0.0.1:18186";
+            using (Processors("https://127.0.0.1:18186/"))
+            using (TenderTests.Eps("Mercury TranSentry"))
+            try
+            {
+                Action<Form>[] keyed(string pan) => new Action<Form>[] { f => H7Ui.Click(f, "mAcceptButton"), f => H7Ui.Click(f, "buttonManual"),
+                    f => { H7Ui.Type(f, "mCardNumTB", pan); H7Ui.Type(f, "mExpDateTB", "1230"); H7Ui.Click(f, "mAcceptButton"); }, f => f.Close() };
+                cCardResponse sale = null, bad = null;
+                H7Ui.Run(() => sale = new cCardTransaction().RunSale(27.40m, "Receipt", 9), keyed("4111111111111111"));
+                H7Ui.Run(() => bad = new cCardTransaction().RunSale(8m, "Receipt", 10), keyed("4111111111111112"));
+                Assert.Equal(("Approved", "1", 27.40m), (sale.CmdStatus, sale.Code, decimal.Parse(sale.Amount)));
+                Assert.Equal(("Declined", "INVALID ACCOUNT"), (bad.CmdStatus, bad.ReasonText));
+            }
+            finally { ms.MerchantId = merchant; ms.ServerPri = server; }
         }
 
         // The card slip printed for a card tender shows the store, the masked card, the amount and the approval code.
