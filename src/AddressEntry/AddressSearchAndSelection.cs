@@ -1,26 +1,34 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Prompts;
 using IdeaBlade.Persistence;
 using Model;
 
 namespace FrontEndV1_4.AddressEntry
 {
-    // enters or edits one of a customer's addresses (CustomerAddress with its Addresses row); the caller saves
+    // enters or edits one of a customer's addresses (CustomerAddress with its Addresses row); the caller saves.
+    // Search looks the typed words up in the Places text search (GoogleApiService); the address picked from the list fills the fields.
     public class AddressSearchAndSelection : xPromptForm
     {
-        readonly TextBox textNickname = new TextBox(), textAddress1 = new TextBox(), textAddress2 = new TextBox(),
+        readonly TextBox textSearch = new TextBox { Name = "textSearch" }, textNickname = new TextBox(), textAddress1 = new TextBox(), textAddress2 = new TextBox(),
             textCity = new TextBox(), textState = new TextBox(), textZip = new TextBox();
+        readonly ListBox listFound = new ListBox { Name = "listFound", Height = 64 };
+        readonly SimpleButton buttonSearch = new SimpleButton { Name = "buttonSearch", Text = "Search" };
         bool accepted;
 
-        AddressSearchAndSelection(string title) : base(title, "", 420, 300)
+        AddressSearchAndSelection(string title) : base(title, "", 420, 390)
         {
             var table = AddBody(new TableLayoutPanel { ColumnCount = 2 });
+            Add(table, "Search", textSearch); table.Controls.Add(buttonSearch); Add(table, null, listFound);
             Add(table, "Name", textNickname); Add(table, "Address", textAddress1); Add(table, "", textAddress2);
             Add(table, "City", textCity); Add(table, "State", textState); Add(table, "Zip", textZip);
+            buttonSearch.Click += buttonSearch_Click;
+            listFound.SelectedIndexChanged += listFound_SelectedIndexChanged;
             CancelButton = AddButton("Cancel", (s, e) => Close());
-            AcceptButton = AddButton("Save", (s, e) =>
+            IButtonControl save = AcceptButton = AddButton("Save", (s, e) =>
             {
                 if (textAddress1.Text.Trim() == "" || textCity.Text.Trim() == "")
                 {
@@ -30,13 +38,40 @@ namespace FrontEndV1_4.AddressEntry
                 accepted = true;
                 Close();
             });
+            // Enter in the search box searches
+            textSearch.Enter += (s, e) => AcceptButton = buttonSearch;
+            textSearch.Leave += (s, e) => AcceptButton = save;
         }
 
-        static void Add(TableLayoutPanel table, string label, TextBox box)
+        static void Add(TableLayoutPanel table, string label, Control box)
         {
             box.Width = 260;
-            table.Controls.Add(new Label { Text = label, AutoSize = true });
+            if (label != null) table.Controls.Add(new Label { Text = label, AutoSize = true });
             table.Controls.Add(box);
+        }
+
+        async void buttonSearch_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrWhiteSpace(textSearch.Text)) return;
+            listFound.Items.Clear();
+            try
+            {
+                foreach (object place in await GoogleApiService.Service.QueryAsync(textSearch.Text, CancellationToken.None)) listFound.Items.Add(place);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("The address search failed: " + ex.Message);
+                return;
+            }
+            if (listFound.Items.Count == 0) XtraMessageBox.Show("No address was found for \"" + textSearch.Text.Trim() + "\".");
+        }
+
+        void listFound_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (listFound.SelectedItem == null) return;
+            AddressSimple a = AddressParser_Lite.GetAddressFromString(listFound.SelectedItem.ToString());
+            textAddress1.Text = a.Address1; textAddress2.Text = a.Address2;
+            textCity.Text = a.City; textState.Text = a.State; textZip.Text = a.Zip;
         }
 
         void CopyTo(CustomerAddress ca)

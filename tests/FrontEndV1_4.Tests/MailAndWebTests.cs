@@ -99,5 +99,38 @@ namespace FrontEndV1_4.Tests
             }
             finally { GoogleApi.Default.BaseUrl = url; GoogleApi.Default.ApiKey = key; }
         }
+        // Add Shipping Address finds the address by the words searched and fills the fields from the one picked.
+        [Fact]
+        public void H6TheAddressDialogSearchesAndFillsThePickedAddress()
+        {
+            string url = GoogleApi.Default.BaseUrl, key = GoogleApi.Default.ApiKey;
+            GoogleApi.Default.BaseUrl = "http://127.0.0.1:18176/"; // the same as the look-up test's: the service keeps the first address and key
+            GoogleApi.Default.ApiKey = "h7-places-key";
+            var pm = store.Central();
+            Form1.mPersMgr = pm;
+            var customer = pm.CreateEntity<Customer>();
+            pm.GenerateId(customer, CustomerDataRow.CustomerCodeEntityColumn);
+            try
+            {
+                using (var places = new GooglePlaces.PlacesHost("http://127.0.0.1:18176/"))
+                {
+                    places.Add("H6 Bakery", "12 Ferry St, Suite 3, Easton, PA 18042, USA", 40.68, -75.20);
+                    places.Add("H6 Hardware", "500 Main St, Easton, PA 18042, USA", 40.69, -75.21);
+                    CustomerAddress address = null;
+                    H7Ui.Run(() => address = AddressEntry.AddressSearchAndSelection.CreateNewAddress(customer, false), f =>
+                    {
+                        H7Ui.Type(f, "textSearch", "Ferry Easton");
+                        H7Ui.Click(f, "buttonSearch");
+                        var found = (System.Windows.Forms.ListBox)H7Ui.Find(f, "listFound");
+                        for (int i = 0; i < 250 && found.Items.Count == 0; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(20); }
+                        found.SelectedIndex = 0;
+                        H7Ui.Click(f, "Save");
+                    });
+                    Assert.Equal(new[] { "Shipping Address", "12 Ferry St", "Suite 3", "Easton", "PA", "18042", "Easton" },
+                        new[] { address.Nickname, address.Address1, address.Address2, address.City, address.State, address.Zip, address.Addresses.City });
+                }
+            }
+            finally { GoogleApi.Default.BaseUrl = url; GoogleApi.Default.ApiKey = key; }
+        }
     }
 }
