@@ -188,6 +188,7 @@ namespace FrontEndV1_4
 				}
 
 				mPersMgr.Connect();
+				if (IsLocalDbMounted && !isRestoreRunning) _ = RestoreLocalDataAndSave();
 			}
 			else
 			{
@@ -334,6 +335,7 @@ namespace FrontEndV1_4
 									}
 								}
 							}
+							if (Ids.Count == 0) break;
 
 							foreach (var secretId in Ids)
 							{

@@ -36,6 +36,8 @@ namespace FrontEndV1_4
         string aPingIpAddress = "";
 
         int pingCountdownDef = 20;
+        int autoActionCountdown = 0;
+        int autoActionCountdownDef = 600;
 
         bool aNetAdapterAvailable = true;
         int aNetReconnectedCountDown = 0;

@@ -174,8 +174,8 @@ namespace FrontEndV1_4 {
 				Prompts.cProgressBox.UpdateProgress(vProg, vTotal, "Validating Wkst Info");
 				List<Model.CompanyLocation> vWkstSearch = vWkst.FindAll(x => x.LocationId.Trim() == Settings.CompanySettings.Default.CurrentStoreNum);
 				if (vWkstSearch.Count > 0) {
-					long? vCompanyCode = vWkst[0].CompanyCode;
-					string vLocId = vWkst[0].LocationId;
+					long? vCompanyCode = vWkstSearch[0].CompanyCode;
+					string vLocId = vWkstSearch[0].LocationId;
 
 					if (!Form1.HasInternectConnection && !string.IsNullOrEmpty(Settings.CompanySettings.Default.LastOnline_LocationId)) {
 						vLocId = Settings.CompanySettings.Default.LastOnline_LocationId;
@@ -201,7 +201,7 @@ namespace FrontEndV1_4 {
 						Helper_Classes.cDebug.log(true, "Workstation record identified on Data Server.");
 						ConfirmWkstData(vwkst);
 					} else {
-						string vValidationKeyHO = vWkst[0].ValidationKeyHO;
+						string vValidationKeyHO = vWkstSearch[0].ValidationKeyHO;
 						mPersMgr.ImportEntities(vWkst, MergeStrategy.PreserveChanges);
 						vwkst = mPersMgr.GetEntity<Model.CompanyLocation>(vQuery, QueryStrategy.CacheOnly);
 						try {
@@ -246,8 +246,10 @@ namespace FrontEndV1_4 {
 					vLst.ReplaceRange(cPersMgr.mPersMgr.GetEntities<Model.SecurityRights>(vQuery, QueryStrategy.CacheOnly));
 					if (vLst.Count == 0) {
 						//It doesn't exist so add it to this list and once the loop is finished save the changes
-						vNewRecords.Add(vSecRight);
-						vSecRight.SetAdded();
+						mPersMgr.ImportEntities(new[] { vSecRight }, MergeStrategy.PreserveChanges);
+						Model.SecurityRights vNewRight = mPersMgr.GetEntity<Model.SecurityRights>(vQuery, QueryStrategy.CacheOnly);
+						vNewRecords.Add(vNewRight);
+						vNewRight.SetAdded();
 					}
 				}
 

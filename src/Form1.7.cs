@@ -235,7 +235,7 @@ namespace FrontEndV1_4
             DateTime start = DateTime.Now;
 
             bool doChange = false;
-            CompanyLocation tmpWkst = vWkst[0];
+            CompanyLocation tmpWkst = vWkst.Find(x => x.LocationId.Trim() == Settings.CompanySettings.Default.CurrentStoreNum);
 
             if (pWkst.ActiveFromDate != tmpWkst.ActiveFromDate)
             {
@@ -432,6 +432,7 @@ namespace FrontEndV1_4
                 step++;
                 cProgressBox.UpdateProgress(step, maxStep, "Logging In - Loading Permissions");
                 cRole.getCurrent();
+                mAutoActions = cAutoAction.getList(cWkst.LocationId);
 
                 step++;
                 cProgressBox.UpdateProgress(step, maxStep, "Logging In - Loading Sales Screen");

@@ -117,6 +117,7 @@ namespace FrontEndV1_4
             tabMainMenu = null; tabSalesScreen = null; tabSpeedMenu = null; tabTransferList = null; tabReports = null; tabReceive = null;
             cEmployee.currentUser = null;
             cEmployee.EmployeeId = null;
+            mAutoActions = null;
             textUsername.Focus();
         }
 
@@ -165,12 +166,35 @@ namespace FrontEndV1_4
                 bgPing.RunWorkerAsync();
             }
 
+            if (mAutoActions != null && mPersMgr.IsConnected && --autoActionCountdown <= 0)
+            {
+                autoActionCountdown = autoActionCountdownDef;
+                RunAutoActions();
+            }
+
             if (mAsyncFirstRun && mPersMgr != null && IsLocalDbMounted && localPersMgr != null && mPersMgr.IsConnected)
             {
                 mAsyncFirstRun = false;
                 asyncQueries.StartupQueries(localPersMgr, remotePersMgr);
                 StartAsyncTimers();
             }
+        }
+
+        // The workstation's active auto actions (new web orders, new transfers) run while a user is signed
+        // in, each from its last run time; the audit rows they collect are saved with them.
+        private void RunAutoActions()
+        {
+            var changed = new EntityList<Entity>();
+            foreach (AutoAction action in mAutoActions)
+            {
+                DateTime started = DateTime.Now;
+                cAutoAction.RunAction(mPersMgr, action, action.LastRunTime);
+                action.LastRunTime = started;
+                changed.Add(action);
+            }
+            foreach (var audit in autoActionAuditList) changed.Add(cAutoActionAudit.createNew(audit.ActionId, audit.Description, audit.Result));
+            autoActionAuditList.Clear();
+            if (changed.Count > 0) cPersMgr.SaveChanges_base(changed);
         }
 
         private void BgPing_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -253,7 +277,7 @@ namespace FrontEndV1_4
 
         private void async_getCutoff(string table)
         {
-            GetType().GetMethod("async_" + table + "_getCutoff", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            typeof(Form1).GetMethod("async_" + table + "_getCutoff", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 
         // The table is done: the next table of its set starts, or the set waits its delay.

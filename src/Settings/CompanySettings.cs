@@ -18,7 +18,8 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("False")] public bool isLAN { get => (bool)this["isLAN"]; set => this["isLAN"] = value; }
         [UserScopedSetting, DefaultSettingValue("0")] public long LastOnline_InvGroupId { get => (long)this["LastOnline_InvGroupId"]; set => this["LastOnline_InvGroupId"] = value; }
         [UserScopedSetting, DefaultSettingValue("")] public string LastOnline_LocationId { get => (string)this["LastOnline_LocationId"]; set => this["LastOnline_LocationId"] = value; }
-        [UserScopedSetting, DefaultSettingValue("")] public string LocalDBPath { get => (string)this["LocalDBPath"]; set => this["LocalDBPath"] = value; }
+        // the local database's file in the data folder of tools/mariadb.sh (DB_DIR); the register uses the local database when it is there
+        [UserScopedSetting, DefaultSettingValue("/tmp/frontend-mariadb/data/storemasterpos_local/db.opt")] public string LocalDBPath { get => (string)this["LocalDBPath"]; set => this["LocalDBPath"] = value; }
         [UserScopedSetting, DefaultSettingValue("")] public string LogoFile { get => (string)this["LogoFile"]; set => this["LogoFile"] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool LogoFile_Use { get => (bool)this["LogoFile_Use"]; set => this["LogoFile_Use"] = value; }
         [UserScopedSetting, DefaultSettingValue("0")] public long mStartingTransferNum { get => (long)this["mStartingTransferNum"]; set => this["mStartingTransferNum"] = value; }
