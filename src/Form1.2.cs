@@ -37,7 +37,7 @@ namespace FrontEndV1_4
 
         int pingCountdownDef = 20;
         int autoActionCountdown = 0;
-        int autoActionCountdownDef = 600;
+        int autoActionCountdownDef = 30;
 
         bool aNetAdapterAvailable = true;
         int aNetReconnectedCountDown = 0;

@@ -166,12 +166,6 @@ namespace FrontEndV1_4
                 bgPing.RunWorkerAsync();
             }
 
-            if (mAutoActions != null && mPersMgr.IsConnected && --autoActionCountdown <= 0)
-            {
-                autoActionCountdown = autoActionCountdownDef;
-                RunAutoActions();
-            }
-
             if (mAsyncFirstRun && mPersMgr != null && IsLocalDbMounted && localPersMgr != null && mPersMgr.IsConnected)
             {
                 mAsyncFirstRun = false;
@@ -181,7 +175,8 @@ namespace FrontEndV1_4
         }
 
         // The workstation's active auto actions (new web orders, new transfers) run while a user is signed
-        // in, each from its last run time; the audit rows they collect are saved with them.
+        // in and the data server answers the ping, every autoActionCountdownDef good pings, each from its
+        // last run time; the audit rows they collect are saved with them.
         private void RunAutoActions()
         {
             var changed = new EntityList<Entity>();
@@ -205,6 +200,7 @@ namespace FrontEndV1_4
             IsNetworkAvailable = good;
             if (good && !mConnected) { ChangeConnection(true); Settings.TerminalSettings.Default.Connected = true; labelConnectionStatus.Text = ""; }
             else if (!good && mConnected) ChangeConnectionLost("Ping to " + aPingAddress + " failed");
+            if (good && mAutoActions != null && --autoActionCountdown <= 0) { autoActionCountdown = autoActionCountdownDef; RunAutoActions(); }
             tabMainMenu?.SetNetworkState(good ? ConnectionState.Open : ConnectionState.Closed);
         }
 

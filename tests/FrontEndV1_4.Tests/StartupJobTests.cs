@@ -41,8 +41,8 @@ namespace FrontEndV1_4.Tests
             finally { Form1.HasInternectConnection = online; }
         }
 
-        // The local database is mounted when it answers with its company row, and the tables only it
-        // keeps (layaways, vouchers) are made again when missing.
+        // At start the local database is found by its file (LocalDBPath) and mounted when it answers with
+        // its company row, and the tables only it keeps (layaways, vouchers) are made again when missing.
         [Fact]
         public void TheLocalDatabaseIsMountedAndItsOwnTablesAreMade()
         {
@@ -64,6 +64,7 @@ namespace FrontEndV1_4.Tests
                 {
                     Form1.IsLocalDbMounted = false;
                     Form1.localPersMgr = new PersistenceManager(false, "Local", PersistenceServiceOption.Local);
+                    Assert.True((bool)Call(form, "CheckLocalDBExists"));
                     form.TryConnectToLocalDB(5);
                     Call(form, "CheckManagedTables");
                     Assert.True(Form1.IsLocalDbMounted && Form1.UseLocalDB);
@@ -81,7 +82,7 @@ namespace FrontEndV1_4.Tests
         }
 
         // The register answers a lost ping by leaving the central database for the filled local one,
-        // and a good ping brings it back.
+        // and a good ping brings it back, with the saves kept locally meanwhile.
         [Fact]
         public void ALostConnectionSwitchesToTheLocalDatabaseAndAGoodPingBringsTheCentreBack()
         {
@@ -106,11 +107,18 @@ namespace FrontEndV1_4.Tests
                     Assert.False(Settings.TerminalSettings.Default.Connected);
                     Assert.True(Form1.UseLocalDB);
                     Assert.Same(Form1.localPersMgr, cPersMgr.mPersMgr);
+                    var comment = DocComment.Create_So(Form1.mPersMgr, StoreFixture.CompanyCode, 941078, 5, DateTime.Now);
+                    comment.CommentLong = "H4 kept while offline";
+                    cPersMgr.SaveChanges_base(new Entity[] { comment });
+                    var q = new RdbQuery(typeof(DocComment));
+                    q.AddClause(DocCommentDataRow.SoHeaderIdEntityColumn, EntityQueryOp.EQ, 941078L);
+                    Assert.Empty(store.Central().GetEntities<DocComment>(q, QueryStrategy.DataSourceOnly));
 
                     Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(true, null, false));
                     Assert.True(Form1.mPersMgr.IsConnected);
                     Assert.True(Settings.TerminalSettings.Default.Connected);
                     Assert.Same(Form1.mPersMgr, cPersMgr.mPersMgr);
+                    Assert.True(Pump(() => store.Central().GetEntities<DocComment>(q, QueryStrategy.DataSourceOnly).Count == 1 && !(bool)Field(form, "isRestoreRunning")));
                 }
             }
             finally
@@ -225,7 +233,8 @@ namespace FrontEndV1_4.Tests
         // The validation's bootstrap set (company, address, store, workstation, rights, tenders, schema
         // upgrades) is brought into the central database at start: a missing address, store or right
         // is added, a differing company, workstation or tender is updated, and the upgrade scripts
-        // run when the database is behind. A workstation that the centre doesn't know is added.
+        // run when the database is behind. A workstation that the centre doesn't know is added; the
+        // register's own workstation is the one confirmed, though the set holds another one first.
         [Theory]
         [InlineData("H3-WKST", true)]
         [InlineData("H3-WKST2", false)]
@@ -251,6 +260,7 @@ namespace FrontEndV1_4.Tests
             Boot<CompanyInfo>(boot, c => { c.ItemArray = company.ItemArray; c.AllowMultiVendor = company.AllowMultiVendor != true; });
             Boot<Addresses>(boot, a => { a.AddressId = 931601; a.CompanyCode = StoreFixture.CompanyCode; a.Address1 = "H3 1 Main St"; a.Address2 = ""; });
             Boot<InvGroup>(boot, g => { g.InvGroupId = 931; g.AddressId = 931601; g.CompanyCode = StoreFixture.CompanyCode; g.DisplayName = "H3 Store"; });
+            Boot<CompanyLocation>(boot, w => { w.LocationId = "H4-OTHER"; w.CompanyCode = StoreFixture.CompanyCode; w.Phone = "555-0400"; }); // another workstation, first
             Boot<CompanyLocation>(boot, w => { w.ItemArray = wkst.ItemArray; w.InvGroupId = 931; w.Phone = "555-0931"; });
             Boot<SecurityRights>(boot, r => { r.RightsId = 931701; r.Name = "H3 - Open The Safe"; });
             Boot<Tenders>(boot, t => { t.Id = 931801; t.Tender = "H3 Coupon"; });

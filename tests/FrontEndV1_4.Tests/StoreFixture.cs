@@ -31,6 +31,8 @@ namespace FrontEndV1_4.Tests
                 con.Open();
                 foreach (var db in new[] { CentralDb, LocalDb })
                     new SqlCommand("DROP DATABASE IF EXISTS " + db, con).ExecuteNonQuery();
+                // the register finds its local database by that database's file in the server's data folder
+                Settings.CompanySettings.Default.LocalDBPath = System.IO.Path.Combine((string)new SqlCommand("SELECT @@datadir", con).ExecuteScalar(), LocalDb.ToLower(), "db.opt");
             }
             foreach (var db in new[] { CentralDb, LocalDb })
                 if (!UiHelper.CreateDatabase("root", "", host, db)) CreateError += db + ": " + UiHelper.CreateDatabaseError;

@@ -3,8 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using DevExpress.XtraPrinting;
+using IdeaBlade.Persistence;
 using Model;
 using Xunit;
+using static FrontEndV1_4.Tests.AsyncCopyTests;
 
 namespace FrontEndV1_4.Tests
 {
@@ -76,6 +78,53 @@ namespace FrontEndV1_4.Tests
             Assert.Contains(order.OrderNumber, text);
             Assert.Matches(@"H9-TENT\s+H9 Dome tent\s+1\s+129\.99", text.Replace(") Tj T*\n(", "\n"));
             Assert.Matches(@"H9-STAKE\s+H9 Stakes set\s+2\s+7\.25", text.Replace(") Tj T*\n(", "\n"));
+        }
+
+        // Signed in, the register runs its workstation's active auto actions when the data server answers its
+        // ping, with no call from outside: a new web order is printed; the action's last run time and audit row are kept.
+        [Fact]
+        public void ANewWebOrderIsPrintedByTheWorkstationsAutoActionWhileAUserIsSignedIn()
+        {
+            var pm = store.Central();
+            var auto = AutoAction.Create(pm, StoreFixture.CompanyCode, "H4-WEB", 1);
+            auto.Action = (int)eAutoActionType.NewWebOrders; auto.PrintAction = (int)ePrintAction.Print; auto.LastRunTime = DateTime.Now.AddMinutes(-1);
+            auto.ActionParams = eActionParam.Serialize(new eActionParam());
+            auto.PrintParams = ePrintAction_Print.Serialize(new ePrintAction_Print { PrinterName = "H4 Web Orders" });
+            var order = pm.CreateEntity<WebOrderHeader>();
+            pm.GenerateId(order, WebOrderHeaderDataRow.IdEntityColumn);
+            order.CompanyCode = StoreFixture.CompanyCode; order.InvGroupId = store.Store.InvGroupId;
+            order.OrderNumber = "H4-WEB-1"; order.StartDate = order.OrderDate = DateTime.Now.AddSeconds(-5);
+            order.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            string spool = Path.Combine(PrinterSpool.Folder, "H4 Web Orders");
+            int printed = Directory.Exists(spool) ? Directory.GetFiles(spool).Length : 0;
+
+            Form1.mPersMgr = store.Central();
+            Form1.remotePersMgr = Form1.mPersMgr;
+            Form1.checkCashDrawer = Form1.useSpeedMenu = false;
+            var was = Tuple.Create(cCompany.currentWkst, cCompany.LocationId, Settings.CompanySettings.Default.InvGroupId);
+            cCompany.currentWkst = null;
+            cCompany.LocationId = "H4-WEB";
+            Settings.CompanySettings.Default.InvGroupId = store.Store.InvGroupId;
+            try
+            {
+                using (var form = new Form1())
+                {
+                    ((DevExpress.XtraEditors.TextEdit)Field(form, "textUsername")).Text = "fx-cashier";
+                    ((DevExpress.XtraEditors.TextEdit)Field(form, "textPassword")).Text = StoreFixture.Password;
+                    Call(form, "buttonLogin_Click", form, EventArgs.Empty);
+                    Call(form, "BgPing_RunWorkerCompleted", form, new System.ComponentModel.RunWorkerCompletedEventArgs(true, null, false));
+                    Form1.startLogout = true;
+                    Call(form, "timerMain_Tick", form, EventArgs.Empty);
+                }
+            }
+            finally { cCompany.currentWkst = was.Item1; cCompany.LocationId = was.Item2; Settings.CompanySettings.Default.InvGroupId = was.Item3; }
+
+            Assert.Equal(printed + 1, Directory.GetFiles(spool).Length);
+            Assert.Contains("H4-WEB-1", File.ReadAllText(Directory.GetFiles(spool).OrderBy(File.GetLastWriteTime).Last()));
+            var check = store.Central();
+            Assert.True(check.GetEntities<AutoAction>(QueryStrategy.DataSourceOnly).Single(a => a.Id == auto.Id).LastRunTime > auto.LastRunTime);
+            Assert.Contains(check.GetEntities<AutoActionAudit>(QueryStrategy.DataSourceOnly), a => a.ActionId == auto.Id && a.Result == "Success");
         }
 
         // the PDF attached to a mail, as text
