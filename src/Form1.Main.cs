@@ -117,6 +117,7 @@ namespace FrontEndV1_4
             tabMainMenu = null; tabSalesScreen = null; tabSpeedMenu = null; tabTransferList = null; tabReports = null; tabReceive = null;
             cEmployee.currentUser = null;
             cEmployee.EmployeeId = null;
+            mAutoActions = null;
             textUsername.Focus();
         }
 
@@ -173,6 +174,24 @@ namespace FrontEndV1_4
             }
         }
 
+        // The workstation's active auto actions (new web orders, new transfers) run while a user is signed
+        // in and the data server answers the ping, every autoActionCountdownDef good pings, each from its
+        // last run time; the audit rows they collect are saved with them.
+        private void RunAutoActions()
+        {
+            var changed = new EntityList<Entity>();
+            foreach (AutoAction action in mAutoActions)
+            {
+                DateTime started = DateTime.Now;
+                cAutoAction.RunAction(mPersMgr, action, action.LastRunTime);
+                action.LastRunTime = started;
+                changed.Add(action);
+            }
+            foreach (var audit in autoActionAuditList) changed.Add(cAutoActionAudit.createNew(audit.ActionId, audit.Description, audit.Result));
+            autoActionAuditList.Clear();
+            if (changed.Count > 0) cPersMgr.SaveChanges_base(changed);
+        }
+
         private void BgPing_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pingRunning = false;
@@ -181,6 +200,7 @@ namespace FrontEndV1_4
             IsNetworkAvailable = good;
             if (good && !mConnected) { ChangeConnection(true); Settings.TerminalSettings.Default.Connected = true; labelConnectionStatus.Text = ""; }
             else if (!good && mConnected) ChangeConnectionLost("Ping to " + aPingAddress + " failed");
+            if (good && mAutoActions != null && --autoActionCountdown <= 0) { autoActionCountdown = autoActionCountdownDef; RunAutoActions(); }
             tabMainMenu?.SetNetworkState(good ? ConnectionState.Open : ConnectionState.Closed);
         }
 
@@ -253,7 +273,7 @@ namespace FrontEndV1_4
 
         private void async_getCutoff(string table)
         {
-            GetType().GetMethod("async_" + table + "_getCutoff", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            typeof(Form1).GetMethod("async_" + table + "_getCutoff", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
         }
 
         // The table is done: the next table of its set starts, or the set waits its delay.
