@@ -51,13 +51,15 @@ namespace IdeaBlade.Persistence
             if (!isNull && RowState == DataRowState.Detached) Table.Rows.Add(this);
         }
 
+        // A removed entity is detached but keeps its values (its key, its fields), as one never added.
         public void RemoveFromManager()
         {
             if (RowState == DataRowState.Detached) return;
             var t = Table;
-            if (RowState == DataRowState.Added) { t.Rows.Remove(this); return; }
-            AcceptChanges();
+            var values = RowState == DataRowState.Deleted ? null : ItemArray;
+            if (RowState != DataRowState.Added) AcceptChanges();
             if (RowState != DataRowState.Detached) t.Rows.Remove(this);
+            if (values != null) { BeginEdit(); ItemArray = values; EndEdit(); }
         }
 
         protected T GetParent<T>(EntityRelation relation) where T : Entity
