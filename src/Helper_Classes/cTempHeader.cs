@@ -2362,6 +2362,10 @@ namespace FrontEndV1_4.Helper_Classes
 
                         detail.ReceiptDetail = aReceiptDetail;
 
+                        cCardResponse gc = detail.giftCardResponse;
+                        if (gc != null)
+                            list.Add(ReceiptGiftCard.Create(Form1.mPersMgr, aReceiptDetail.Id, null, gc.CardNum, gc.AuthCode, gc.InvoiceNumber, gc.TransId, cConvert.ToDecimal(gc.Amount), cConvert.ToDecimal(gc.Balance)));
+
                         if (detail.OrigRecDetId != null)
                         {
                             ReceiptDetail origDetail = cReceiptDetail.getSingle(Form1.mPersMgr, detail.OrigRecDetId);
@@ -2387,6 +2391,7 @@ namespace FrontEndV1_4.Helper_Classes
                     aReceiptDetail.ReceiptType = DocType;
                     aReceiptDetail.Tax = detail.Tax;
                     aReceiptDetail.TaxRateItems = detail.TaxRateItems;
+                    aReceiptDetail.IsGCActivation = detail.isGCActivate;
 
                     if (detail.OrigRecDetId != null)
                         aReceiptDetail.ReturnDetailId = detail.OrigRecDetId;
@@ -2423,7 +2428,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                     try
                     {
-                        if (detail.Inventory.EnforceSN == true)
+                        if (detail.Inventory?.EnforceSN == true)
                         {
                             foreach (InvSN sn in detail.SnList)
                             {
@@ -2476,6 +2481,9 @@ namespace FrontEndV1_4.Helper_Classes
                             decimal newOnAccountBalance = prevOnAccountBalance + tTotal;
                             Customer.onAccountBalance = newOnAccountBalance;
                         }
+
+                        if (mTender.TenderType == "Gift Card")
+                            list.Add(ReceiptGiftCard.Create(Form1.mPersMgr, null, rt.Id, mTender.CardNum, mTender.AuthCode, mTender.InvoiceNumber, mTender.TransId, mTender.Amount, cConvert.ToDecimal(mTender.Balance)));
 
                         if (mTender.TenderType == "Credit Card")
                         {
@@ -3083,7 +3091,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                 result.TimeStamp = DateTime.Now;
 
-                if (pTender.TenderType == "Credit Card")
+                if (pTender.TenderType == "Credit Card" || pTender.TenderType == "Gift Card")
                 {
                     result.SetEpsFields(openAmount);
                 }

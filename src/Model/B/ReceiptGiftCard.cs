@@ -34,5 +34,24 @@ namespace Model
     public partial class ReceiptGiftCard : ReceiptGiftCardDataRow
     {
         public ReceiptGiftCard(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+
+        // the gift card's charge for a receipt line (activation, added value) or a receipt tender, as the processor approved it
+        public static ReceiptGiftCard Create(PersistenceManager pm, long? receiptDetailId, long? receiptTenderId, string maskedCardNum, string authorizationCode, string invoiceNum, string transId, decimal? authAmount, decimal? balance)
+        {
+            var e = pm.CreateEntity<ReceiptGiftCard>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.ReceiptDetailId = receiptDetailId;
+            e.ReceiptTenderId = receiptTenderId;
+            e.MaskedCardNum = maskedCardNum;
+            e.AuthorizationCode = authorizationCode;
+            e.InvoiceNum = invoiceNum;
+            e.TransId = transId;
+            e.AuthAmount = authAmount;
+            e.Balance = balance;
+            e.TransTime = DateTime.Now;
+            e.Voided = false;
+            e.AddToManager();
+            return e;
+        }
     }
 }
