@@ -1932,14 +1932,6 @@ namespace FrontEndV1_4.Helper_Classes
                     sPayment.OfflineCardType = mTender.CardType;
                     sPayment.PaymentDate = mTender.TimeStamp;
 
-                    if (mTender.TenderType == "AR Charge")
-                    {
-                        decimal tTotal = mTender.Amount;
-                        decimal prevOnAccountBalance = cConvert.ToDecimal(Customer.onAccountBalance);
-                        decimal newOnAccountBalance = prevOnAccountBalance + tTotal;
-                        Customer.onAccountBalance = newOnAccountBalance;
-                    }
-
                     if (mTender.TenderType == "Credit Card")
                     {
                         if (mTender.AuthCode != "")
@@ -2473,14 +2465,6 @@ namespace FrontEndV1_4.Helper_Classes
                         rt.DateTime = DateTime.Now;
                         rt.OfflineCardType = mTender.CardType;
                         rt.CheckNumber = mTender.CheckNumber;
-
-                        if (mTender.TenderType == "AR Charge")
-                        {
-                            decimal tTotal = mTender.Amount;
-                            decimal prevOnAccountBalance = cConvert.ToDecimal(Customer.onAccountBalance);
-                            decimal newOnAccountBalance = prevOnAccountBalance + tTotal;
-                            Customer.onAccountBalance = newOnAccountBalance;
-                        }
 
                         if (mTender.TenderType == "Gift Card")
                             list.Add(ReceiptGiftCard.Create(Form1.mPersMgr, null, rt.Id, mTender.CardNum, mTender.AuthCode, mTender.InvoiceNumber, mTender.TransId, mTender.Amount, cConvert.ToDecimal(mTender.Balance)));
