@@ -19,7 +19,7 @@ namespace FrontEndV1_4.Helper_Classes
             SubTotal = Money((header.SubTotal ?? 0m) - header.SoDiscAmt);
             Tax = Money(header.Tax ?? 0m);
             Total = Money(header.Total ?? 0m);
-            decimal deposits = header.SOPayments.Where(p => p.IsVoided != true).Sum(p => p.Amount ?? 0m);
+            decimal deposits = header.SOPayments.Sum(p => p.Amount ?? 0m); // a refunded (voided) deposit and its refund cancel out
             TotalDeposits = Money(deposits);
             TotalDue = Money((header.Total ?? 0m) - deposits);
             AmountDue = TotalDue;
