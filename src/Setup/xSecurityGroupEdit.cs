@@ -128,6 +128,7 @@ namespace FrontEndV1_4.Setup
         {
             if( dataLoaded )
             {
+                ProcessRights(  ); // the ticks of the category left are kept in the group's rights
                 FilterRights(  );
             }
         }
