@@ -79,7 +79,7 @@ namespace FrontEndV1_4.Reports
     {
       this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-      mReportDataBS.DataSource = mReportData;
+      mReportDataBS.DataSource = System.Linq.Enumerable.ToList(mReportData); // a list: Mono's BindingSource resets the enumerator of a lazy sequence
       RestoreSavedLayout();
 
       this.Cursor = System.Windows.Forms.Cursors.Default;
