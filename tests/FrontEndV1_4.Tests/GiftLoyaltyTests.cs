@@ -38,6 +38,29 @@ namespace FrontEndV1_4.Tests
             }
         }
 
+        // A gift card sold on a sale is saved as an activation line with the card's charge, and a gift card
+        // tender with its own charge, each with the balance the processor left on the card.
+        [Fact]
+        public void AGiftCardSoldAndTenderedIsSavedWithItsCharges()
+        {
+            using (TenderTests.DataCap())
+            {
+                EpsSettings.Default.GiftCard_Processor = "DataCap"; EpsSettings.Default.GiftCard_Online = true;
+                var h = TenderTests.Sale(store, 20m);
+                const string card = "6000200030005000";
+                H7Ui.Run(() => h.ShowGiftCardSalePrompt(), f => H7Ui.Click(f, "mActivateCardButton"), Amount("20.00"), H7Ui.Card(card));
+                TenderTests.Pay(h, f => H7Ui.Tile(f, "Gift Card"), f => { H7Ui.Type(f, "textAmount", "15.00"); H7Ui.Click(f, "buttonAccept"); },
+                    H7Ui.Card(card), H7Ui.Accept, f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+                Assert.True(cPersMgr.SaveChanges_base(h.GenerateReceipt()).Ok);
+
+                var charges = store.Central().GetEntities<Model.ReceiptGiftCard>(IdeaBlade.Persistence.QueryStrategy.DataSourceOnly).Where(g => g.MaskedCardNum.EndsWith("5000")).ToList();
+                var line = Assert.Single(h.DetailList).ReceiptDetail;
+                Assert.True(line.IsGCActivation);
+                Assert.Equal((20m, 20m), charges.Where(g => g.ReceiptDetailId == line.Id).Select(g => (g.AuthAmount.Value, g.Balance.Value)).Single());
+                Assert.Equal((15m, 5m), charges.Where(g => g.ReceiptTenderId != null).Select(g => (g.AuthAmount.Value, g.Balance.Value)).Single());
+            }
+        }
+
         // Loyalty points are issued to a card, added and subtracted (at most 5 at a time), and the balance follows.
         [Fact]
         public void H7LoyaltyPointsAreIssuedAddedAndSubtracted()

@@ -259,6 +259,20 @@ namespace FrontEndV1_4.Tests
             Assert.Contains("Fill from stock", print);
         }
 
+        // A deposit refunded on a sales order (the deposit voided, its refund a negative payment) leaves the
+        // printed order's payments at nothing and its whole total due.
+        [Fact]
+        public void ARefundedDepositLeavesTheOrdersWholeTotalDue()
+        {
+            var pm = store.Central();
+            var so = SOHeader.Create(pm, StoreFixture.CompanyCode, null, null, "H5SO");
+            so.Total = 19.75m;
+            SOPayment.Create(pm, 5m, StoreFixture.CompanyCode, "H5SO", so.Id, null, "Cash", 1);
+            SOPayment.Create(pm, -5m, StoreFixture.CompanyCode, "H5SO", so.Id, null, "Cash", 0);
+            var info = new cSOHeaderInfo(pm, so);
+            Assert.Equal((0m.ToString("C"), 19.75m.ToString("C")), (info.TotalDeposits, info.TotalDue));
+        }
+
         // An estimate made from the main menu is saved with its lines; opened again and converted to a
         // sales order, it comes up on the sales screen as that order with the same lines.
         [Fact]

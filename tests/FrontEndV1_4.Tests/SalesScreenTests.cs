@@ -355,6 +355,35 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(ReceiptType.CancelSale, store.Central().GetEntity<ReceiptHeader>(new PrimaryKey(typeof(ReceiptHeader), held.Id)).ReceiptType);
         }
 
+        // A held sale recalled and paid in cash is saved as a sale with its tender, and each of its items leaves stock.
+        [Fact]
+        public void AHeldSaleRecalledAndPaidIsSavedAsASale()
+        {
+            var items = new[] { Item("H5RCA", 4m, 5), Item("H5RCB", 6m, 5) };
+            var screen = Open();
+            Scan(screen, "H5RCA");
+            Scan(screen, "H5RCB");
+            long num = Doc(screen).DocNum;
+            screen.tileRecallSale_ItemClick(screen, new TileItemEventArgs());
+            Answering(() => screen.tileRecallSale_ItemClick(screen, new TileItemEventArgs()), (Action<Form>)(f =>
+            {
+                var list = (EntityList<ReceiptHeader>)Field(f, "mReceiptHeader");
+                ((GridView)Field(f, "mReceiptHeaderGV")).FocusedRowHandle = list.IndexOf(list.First(x => x.ReceiptNum == num && x.LocationId == "H5STORE"));
+                Call(f, "buttonRecall_Click", f, EventArgs.Empty);
+            }));
+            Answering(() => screen.tileTenders_ItemClick(screen, new TileItemEventArgs()),
+                (Action<Form>)(f => { H7Ui.Tile(f, "Cash"); H7Ui.Click(f, "buttonAccept"); }), (Action<Form>)H7Ui.Accept, DialogResult.No);
+
+            var pm = store.Central();
+            var q = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(ReceiptHeader));
+            q.AddClause(ReceiptHeader.LocationIdEntityColumn, EntityQueryOp.EQ, "H5STORE");
+            q.AddClause(ReceiptHeader.ReceiptNumEntityColumn, EntityQueryOp.EQ, num);
+            var saved = pm.GetEntity<ReceiptHeader>(q);
+            Assert.Equal(ReceiptType.SALE, saved.ReceiptType);
+            Assert.Equal(10m, cReceiptTender.getList(saved).Single(t => t.TenderType == "Cash").Amount);
+            Assert.All(items, i => Assert.Equal(4, pm.GetEntities<InvStoreQuantity>(QueryStrategy.Normal).Single(x => x.ItemNum == i.ItemNum).LocationOHQty));
+        }
+
         // Cancel on a new sale drops its lines and keeps its number.
         [Fact]
         public void CancelReceiptDropsANewSalesLines()

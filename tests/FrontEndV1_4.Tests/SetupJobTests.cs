@@ -108,6 +108,43 @@ namespace FrontEndV1_4.Tests
         }
     
 
+        // Rights ticked under two categories of a new security group are all saved, not only those of the
+        // category on screen at Save.
+        [Fact]
+        public void ASecurityGroupKeepsTheRightsTickedUnderEachCategory()
+        {
+            var pm = store.Central();
+            Form1.mPersMgr = pm;
+            var rights = new[] { "FrontEnd - H5 Sales - Give Discount", "FrontEnd - H5 Setup - Change Terminal Settings" }.Select(name =>
+            {
+                var right = pm.CreateEntity<SecurityRights>();
+                pm.GenerateId(right, SecurityRightsDataRow.RightsIdEntityColumn);
+                right.Name = name;
+                right.AddToManager();
+                return right;
+            }).ToList();
+            Assert.True(pm.SaveChanges().Ok);
+            cSecRights.Reload();
+
+            Role role;
+            using (var edit = new xSecurityGroupEdit(null))
+            {
+                Call(edit, "xSecurityGroupEdit_Load");
+                ((TextEdit)Field(edit, "textName")).Text = "H5 Leads";
+                var cats = (List<cSecCategory>)Field(edit, "mSecCatg");
+                foreach (var cat in new[] { "H5 Sales", "H5 Setup" })
+                {
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)Field(edit, "mSecCatgGV")).FocusedRowHandle = cats.FindIndex(c => c.Name == cat);
+                    Assert.Single((List<cSecRightItem>)Field(edit, "mSecRight")).isEnabled = true;
+                }
+                Call(edit, "buttonSave_Click");
+                role = (Role)Field(edit, "mRole");
+            }
+            var q = new RdbQuery(typeof(RoleRights));
+            q.AddClause(RoleRightsDataRow.RoleIdEntityColumn, EntityQueryOp.EQ, role.Id);
+            Assert.Equal(rights.Select(r => (long?)r.RightsId), store.Central().GetEntities<RoleRights>(q).Where(r => r.Authorized).Select(r => r.RightsId).OrderBy(id => id));
+        }
+
         // Lines the program logs are read back by the log viewer that the file picker opens, each
         // with its text and source, and one entry's detail shows its fields.
         [Fact]

@@ -114,7 +114,7 @@ namespace FrontEndV1_4.Tests
             Sale(pm, "H2AP", 1, day, null, 0, (vise, 1, 61m));
             Save(pm);
 
-            var rows = cAvgPerTransReport.RunReport(new cDateRange(day.Date, day.Date)).ToList();
+            var rows = cAvgPerTransReport.RunReport(new cDateRange(day.Date, day.Date)); // handed on as the report list does: a lazy sequence
             Assert.Single(rows);
             var shown = Answer(() => xAvgPerTrans.ShowForm(rows), PivotPrint);
 

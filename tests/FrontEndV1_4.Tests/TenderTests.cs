@@ -195,7 +195,7 @@ namespace FrontEndV1_4.Tests
         }
 
         // Store credit pays at most the customer's credit and lowers it; an AR charge is capped by what the
-        // account has left and raises its balance. Each change is saved with an audit row.
+        // account has left and raises its balance once, not again when the receipt is saved. Each change is saved with an audit row.
         [Fact]
         public void H7StoreCreditAndArChargeMoveTheCustomersBalances()
         {
@@ -207,6 +207,7 @@ namespace FrontEndV1_4.Tests
             var a = Customer("H7Account", 0m, 120m, 150m);
             ar.Customer = a; ar.CustomerCode = a.CustomerCode;
             Pay(ar, f => H7Ui.Tile(f, "AR Charge"), f => H7Ui.Click(f, "buttonAccept"), f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+            Assert.True(cPersMgr.SaveChanges_base(ar.GenerateReceipt()).Ok);
 
             Assert.Equal(new[] { ("Store Credit", 30m), ("Cash", 70m) }, credit.TenderList.Select(t => (t.TenderType, t.Amount)));
             Assert.Equal(new[] { ("AR Charge", 30m), ("Cash", 70m) }, ar.TenderList.Select(t => (t.TenderType, t.Amount)));
