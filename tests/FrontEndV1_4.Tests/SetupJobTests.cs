@@ -41,14 +41,15 @@ namespace FrontEndV1_4.Tests
             return timer;
         }
 
-        // A security group made in the editor keeps the right ticked there (and not the others of its
-        // category) under its saved id, and that right opens the manager menu's tile for its members.
+        // A security group made in the editor keeps the rights ticked there, under each category chosen in
+        // turn (and not the others of their category), under its saved id, and a right opens the manager
+        // menu's tile for its members.
         [Fact]
         public void ANewSecurityGroupsGrantedRightEnablesItsMenuTile()
         {
             var pm = store.Central();
             Form1.mPersMgr = pm;
-            var rights = new[] { "FrontEnd - General - Receive Misc", "FrontEnd - General - Run Reports" }.Select(name =>
+            var rights = new[] { "FrontEnd - General - Receive Misc", "FrontEnd - General - Run Reports", "FrontEnd - H4 Setup - Layout" }.Select(name =>
             {
                 var right = pm.CreateEntity<SecurityRights>();
                 pm.GenerateId(right, SecurityRightsDataRow.RightsIdEntityColumn);
@@ -68,6 +69,8 @@ namespace FrontEndV1_4.Tests
                 ((DevExpress.XtraGrid.Views.Grid.GridView)Field(edit, "mSecCatgGV")).FocusedRowHandle = cats.FindIndex(c => c.Name == "General");
                 foreach (var item in (List<cSecRightItem>)Field(edit, "mSecRight"))
                     item.isEnabled = item.RightId == rights[0].RightsId;
+                ((DevExpress.XtraGrid.Views.Grid.GridView)Field(edit, "mSecCatgGV")).FocusedRowHandle = cats.FindIndex(c => c.Name == "H4 Setup");
+                Assert.Single((List<cSecRightItem>)Field(edit, "mSecRight")).isEnabled = true;
                 Call(edit, "buttonSave_Click");
                 role = (Role)Field(edit, "mRole");
             }
@@ -77,7 +80,7 @@ namespace FrontEndV1_4.Tests
             q.AddClause(RoleRightsDataRow.RoleIdEntityColumn, EntityQueryOp.EQ, role.Id);
             var granted = fresh.GetEntities<RoleRights>(q);
             Assert.Contains(granted, r => r.RightsId == rights[1].RightsId && !r.Authorized);
-            Assert.Equal(new long?[] { rights[0].RightsId }, granted.Where(r => r.Authorized).Select(r => r.RightsId));
+            Assert.Equal(new long?[] { rights[0].RightsId, rights[2].RightsId }, granted.Where(r => r.Authorized).Select(r => r.RightsId).OrderBy(id => id));
 
             pm = fresh;
             var clerk = pm.CreateEntity<Employee>();
@@ -107,43 +110,6 @@ namespace FrontEndV1_4.Tests
             cEmployee.secRights = null;
         }
     
-
-        // Rights ticked under two categories of a new security group are all saved, not only those of the
-        // category on screen at Save.
-        [Fact]
-        public void ASecurityGroupKeepsTheRightsTickedUnderEachCategory()
-        {
-            var pm = store.Central();
-            Form1.mPersMgr = pm;
-            var rights = new[] { "FrontEnd - H5 Sales - Give Discount", "FrontEnd - H5 Setup - Change Terminal Settings" }.Select(name =>
-            {
-                var right = pm.CreateEntity<SecurityRights>();
-                pm.GenerateId(right, SecurityRightsDataRow.RightsIdEntityColumn);
-                right.Name = name;
-                right.AddToManager();
-                return right;
-            }).ToList();
-            Assert.True(pm.SaveChanges().Ok);
-            cSecRights.Reload();
-
-            Role role;
-            using (var edit = new xSecurityGroupEdit(null))
-            {
-                Call(edit, "xSecurityGroupEdit_Load");
-                ((TextEdit)Field(edit, "textName")).Text = "H5 Leads";
-                var cats = (List<cSecCategory>)Field(edit, "mSecCatg");
-                foreach (var cat in new[] { "H5 Sales", "H5 Setup" })
-                {
-                    ((DevExpress.XtraGrid.Views.Grid.GridView)Field(edit, "mSecCatgGV")).FocusedRowHandle = cats.FindIndex(c => c.Name == cat);
-                    Assert.Single((List<cSecRightItem>)Field(edit, "mSecRight")).isEnabled = true;
-                }
-                Call(edit, "buttonSave_Click");
-                role = (Role)Field(edit, "mRole");
-            }
-            var q = new RdbQuery(typeof(RoleRights));
-            q.AddClause(RoleRightsDataRow.RoleIdEntityColumn, EntityQueryOp.EQ, role.Id);
-            Assert.Equal(rights.Select(r => (long?)r.RightsId), store.Central().GetEntities<RoleRights>(q).Where(r => r.Authorized).Select(r => r.RightsId).OrderBy(id => id));
-        }
 
         // Lines the program logs are read back by the log viewer that the file picker opens, each
         // with its text and source, and one entry's detail shows its fields.
