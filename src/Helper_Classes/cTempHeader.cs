@@ -1932,14 +1932,6 @@ namespace FrontEndV1_4.Helper_Classes
                     sPayment.OfflineCardType = mTender.CardType;
                     sPayment.PaymentDate = mTender.TimeStamp;
 
-                    if (mTender.TenderType == "AR Charge")
-                    {
-                        decimal tTotal = mTender.Amount;
-                        decimal prevOnAccountBalance = cConvert.ToDecimal(Customer.onAccountBalance);
-                        decimal newOnAccountBalance = prevOnAccountBalance + tTotal;
-                        Customer.onAccountBalance = newOnAccountBalance;
-                    }
-
                     if (mTender.TenderType == "Credit Card")
                     {
                         if (mTender.AuthCode != "")
@@ -2362,6 +2354,10 @@ namespace FrontEndV1_4.Helper_Classes
 
                         detail.ReceiptDetail = aReceiptDetail;
 
+                        cCardResponse gc = detail.giftCardResponse;
+                        if (gc != null)
+                            list.Add(ReceiptGiftCard.Create(Form1.mPersMgr, aReceiptDetail.Id, null, gc.CardNum, gc.AuthCode, gc.InvoiceNumber, gc.TransId, cConvert.ToDecimal(gc.Amount), cConvert.ToDecimal(gc.Balance)));
+
                         if (detail.OrigRecDetId != null)
                         {
                             ReceiptDetail origDetail = cReceiptDetail.getSingle(Form1.mPersMgr, detail.OrigRecDetId);
@@ -2387,6 +2383,7 @@ namespace FrontEndV1_4.Helper_Classes
                     aReceiptDetail.ReceiptType = DocType;
                     aReceiptDetail.Tax = detail.Tax;
                     aReceiptDetail.TaxRateItems = detail.TaxRateItems;
+                    aReceiptDetail.IsGCActivation = detail.isGCActivate;
 
                     if (detail.OrigRecDetId != null)
                         aReceiptDetail.ReturnDetailId = detail.OrigRecDetId;
@@ -2423,7 +2420,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                     try
                     {
-                        if (detail.Inventory.EnforceSN == true)
+                        if (detail.Inventory?.EnforceSN == true)
                         {
                             foreach (InvSN sn in detail.SnList)
                             {
@@ -2469,13 +2466,8 @@ namespace FrontEndV1_4.Helper_Classes
                         rt.OfflineCardType = mTender.CardType;
                         rt.CheckNumber = mTender.CheckNumber;
 
-                        if (mTender.TenderType == "AR Charge")
-                        {
-                            decimal tTotal = mTender.Amount;
-                            decimal prevOnAccountBalance = cConvert.ToDecimal(Customer.onAccountBalance);
-                            decimal newOnAccountBalance = prevOnAccountBalance + tTotal;
-                            Customer.onAccountBalance = newOnAccountBalance;
-                        }
+                        if (mTender.TenderType == "Gift Card")
+                            list.Add(ReceiptGiftCard.Create(Form1.mPersMgr, null, rt.Id, mTender.CardNum, mTender.AuthCode, mTender.InvoiceNumber, mTender.TransId, mTender.Amount, cConvert.ToDecimal(mTender.Balance)));
 
                         if (mTender.TenderType == "Credit Card")
                         {
@@ -3083,7 +3075,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                 result.TimeStamp = DateTime.Now;
 
-                if (pTender.TenderType == "Credit Card")
+                if (pTender.TenderType == "Credit Card" || pTender.TenderType == "Gift Card")
                 {
                     result.SetEpsFields(openAmount);
                 }

@@ -41,14 +41,15 @@ namespace FrontEndV1_4.Tests
             return timer;
         }
 
-        // A security group made in the editor keeps the right ticked there (and not the others of its
-        // category) under its saved id, and that right opens the manager menu's tile for its members.
+        // A security group made in the editor keeps the rights ticked there, under each category chosen in
+        // turn (and not the others of their category), under its saved id, and a right opens the manager
+        // menu's tile for its members.
         [Fact]
         public void ANewSecurityGroupsGrantedRightEnablesItsMenuTile()
         {
             var pm = store.Central();
             Form1.mPersMgr = pm;
-            var rights = new[] { "FrontEnd - General - Receive Misc", "FrontEnd - General - Run Reports" }.Select(name =>
+            var rights = new[] { "FrontEnd - General - Receive Misc", "FrontEnd - General - Run Reports", "FrontEnd - H4 Setup - Layout" }.Select(name =>
             {
                 var right = pm.CreateEntity<SecurityRights>();
                 pm.GenerateId(right, SecurityRightsDataRow.RightsIdEntityColumn);
@@ -68,6 +69,8 @@ namespace FrontEndV1_4.Tests
                 ((DevExpress.XtraGrid.Views.Grid.GridView)Field(edit, "mSecCatgGV")).FocusedRowHandle = cats.FindIndex(c => c.Name == "General");
                 foreach (var item in (List<cSecRightItem>)Field(edit, "mSecRight"))
                     item.isEnabled = item.RightId == rights[0].RightsId;
+                ((DevExpress.XtraGrid.Views.Grid.GridView)Field(edit, "mSecCatgGV")).FocusedRowHandle = cats.FindIndex(c => c.Name == "H4 Setup");
+                Assert.Single((List<cSecRightItem>)Field(edit, "mSecRight")).isEnabled = true;
                 Call(edit, "buttonSave_Click");
                 role = (Role)Field(edit, "mRole");
             }
@@ -77,7 +80,7 @@ namespace FrontEndV1_4.Tests
             q.AddClause(RoleRightsDataRow.RoleIdEntityColumn, EntityQueryOp.EQ, role.Id);
             var granted = fresh.GetEntities<RoleRights>(q);
             Assert.Contains(granted, r => r.RightsId == rights[1].RightsId && !r.Authorized);
-            Assert.Equal(new long?[] { rights[0].RightsId }, granted.Where(r => r.Authorized).Select(r => r.RightsId));
+            Assert.Equal(new long?[] { rights[0].RightsId, rights[2].RightsId }, granted.Where(r => r.Authorized).Select(r => r.RightsId).OrderBy(id => id));
 
             pm = fresh;
             var clerk = pm.CreateEntity<Employee>();
