@@ -33,6 +33,7 @@ namespace DevExpress.XtraTab
         internal XtraTabControl owner;
         public new void Add(XtraTabPage p) { base.Add(p); owner.SyncPages(); }
         public void AddRange(XtraTabPage[] pages) { base.AddRange(pages); owner.SyncPages(); }
+        public new void Remove(XtraTabPage p) { if (base.Remove(p)) owner.SyncPages(); }
     }
 
     public class XtraTabControl : TabControl, ISupportInitialize
@@ -57,21 +58,23 @@ namespace DevExpress.XtraTab
                 else { base.Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; ItemSize = new Size(58, 18); }
             }
         }
-        // Puts the visible pages, in order, on the underlying TabControl.
+        // Puts the visible pages, in order, on the underlying TabControl, adding and removing only the
+        // pages that differ. Nothing is selected while pages leave: Mono reads the selected page by its
+        // old index while a page is removed.
         internal void SyncPages()
         {
             var sel = SelectedTabPage;
+            var want = TabPages.Where(p => p.PageVisible).ToList();
+            foreach (var p in TabPages) p.owner = this;
+            var gone = base.TabPages.Cast<TabPage>().Except(want).ToList();
             syncing = true;
             try
             {
-                var want = TabPages.Where(p => p.PageVisible).ToList();
-                foreach (var p in TabPages) p.owner = this;
-                if (!want.SequenceEqual(base.TabPages.Cast<TabPage>()))
-                {
-                    base.TabPages.Clear();
-                    foreach (var p in want) base.TabPages.Add(p);
-                }
-                if (sel != null && want.Contains(sel)) base.SelectedTab = sel;
+                if (gone.Count > 0) base.SelectedIndex = -1;
+                foreach (var p in gone) base.TabPages.Remove(p);
+                for (int i = 0; i < want.Count; i++)
+                    if (base.TabPages.IndexOf(want[i]) != i) base.TabPages.Insert(i, want[i]);
+                base.SelectedTab = want.Contains(sel) ? sel : want.FirstOrDefault();
             }
             finally { syncing = false; }
             Changed();

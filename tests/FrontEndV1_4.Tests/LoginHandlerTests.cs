@@ -55,6 +55,33 @@ namespace FrontEndV1_4.Tests
             cCompany.currentWkst = null;
         }
 
+        // On the shown register the manager and the cashier take turns: each login after a logout opens
+        // that employee's screen, and F1 on the manager menu opens the sales screen.
+        [Fact]
+        public void EmployeesLogInAndOutInTurnsAndF1LeavesTheManagerMenuForTheSalesScreen()
+        {
+            using (var form = LoginForm("fx-manager", StoreFixture.Password))
+            {
+                form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "Form1_Load"); // shown behind the licence check
+                form.Show();
+                var tabs = (XtraTabControl)Field(form, "xtraTabControl1");
+                foreach (var (user, page) in new[] { ("fx-manager", "tabMainMenu"), ("fx-cashier", "tabSalesScreen"), ("fx-manager", "tabMainMenu") })
+                {
+                    if (tabs.SelectedTabPage != Field(form, "tabLogin")) { Form1.startLogout = true; Call(form, "timerMain_Tick"); }
+                    ((TextEdit)Field(form, "textUsername")).Text = user;
+                    ((TextEdit)Field(form, "textPassword")).Text = StoreFixture.Password;
+                    Call(form, "buttonLogin_Click");
+                    Assert.Same(Field(form, page), tabs.SelectedTabPage);
+                }
+                typeof(Form1).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), Keys.F1 });
+                Assert.Same(Field(form, "tabSalesScreen"), tabs.SelectedTabPage);
+                Form1.startLogout = true;
+                Call(form, "timerMain_Tick");
+                Assert.Same(Field(form, "tabLogin"), tabs.SelectedTabPage);
+            }
+            cCompany.currentWkst = null;
+        }
+
         // A wrong password shows "Invalid Login" and leaves the register on the login page.
         [Fact]
         public void AWrongPasswordIsRefusedWithAMessageAndStaysOnTheLoginPage()
