@@ -213,13 +213,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var c = NewCombo(false);
-            c.SelectedIndexChanged += (s, e) =>
-            {
-                if (syncing) return;
-                if (c.SelectedIndex >= 0) ChangeValue(Properties.Items[c.SelectedIndex], true);
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                SelectedValueChanged?.Invoke(this, EventArgs.Empty);
-            };
+            c.SelectedIndexChanged += (s, e) => { if (!syncing && c.SelectedIndex >= 0) ChangeValue(Properties.Items[c.SelectedIndex], true); };
             c.TextChanged += (s, e) => { if (!syncing && c.SelectedIndex < 0 && c.DropDownStyle != ComboBoxStyle.DropDownList) Typed(c.Text); };
             return c;
         }
@@ -251,6 +245,17 @@ namespace DevExpress.XtraEditors
                 SetControlText(DisplayText);
             }
             finally { syncing = false; }
+        }
+        // The selection moved to another item, by the user or by code.
+        object shownItem;
+        protected override void ShowValueChanged()
+        {
+            int i = SelectedIndex;
+            var item = i >= 0 ? Properties.Items[i] : null;
+            if (Equals(item, shownItem)) return;
+            shownItem = item;
+            SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
         }
         public int SelectedIndex
         {

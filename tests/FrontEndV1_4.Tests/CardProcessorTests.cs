@@ -99,6 +99,29 @@ namespace FrontEndV1_4.Tests
             finally { eps.x_login = login; eps.processor = proc; dc.MerchantId = merchant; eps.Save(); dc.Save(); }
         }
 
+        // DataCap chosen for loyalty cards and saved in the processor setup: opened again, the setup shows
+        // the loyalty settings, and saving it again keeps them.
+        [Fact]
+        public void TheProcessorSetupShowsTheSavedDataCapLoyaltySettingsAndASecondSaveKeepsThem()
+        {
+            var eps = EpsSettings.Default; var dc = DataCapSettings.Default;
+            string processor = eps.LoyaltyCard_Processor, merchant = dc.Loyalty_MerchantId; bool online = eps.LoyaltyCard_Online;
+            try
+            {
+                string shown = null;
+                H7Ui.Run(() => xEPSSetup.ShowForm(), f =>
+                {
+                    ((DevExpress.XtraEditors.CheckEdit)H7Ui.Find(f, "mUseLCOnline_CE")).Checked = true;
+                    ((DevExpress.XtraEditors.ComboBoxEdit)H7Ui.Find(f, "mLCProcessorCB")).SelectedItem = "DataCap";
+                    H7Ui.Type(f, "textDCLoyMerchantId", "H1-LOYALTY");
+                    H7Ui.Click(f, "mSaveButton");
+                });
+                H7Ui.Run(() => xEPSSetup.ShowForm(), f => { shown = H7Ui.Find(f, "textDCLoyMerchantId").Text; H7Ui.Click(f, "mSaveButton"); });
+                Assert.Equal(("H1-LOYALTY", "DataCap", "H1-LOYALTY"), (shown, eps.LoyaltyCard_Processor, dc.Loyalty_MerchantId));
+            }
+            finally { eps.LoyaltyCard_Processor = processor; eps.LoyaltyCard_Online = online; dc.Loyalty_MerchantId = merchant; eps.Save(); dc.Save(); }
+        }
+
         // Choosing the eConduit processor and saving pairs the terminal by its serial number; the paired
         // terminal then runs a sale. A terminal that is not paired cannot.
         [Fact]
