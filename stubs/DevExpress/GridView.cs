@@ -32,7 +32,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool RowAutoHeight { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
+        NewItemRowPosition newRow;
+        public NewItemRowPosition NewItemRowPosition { get => newRow; set { newRow = value; changed?.Invoke(); } }
         public bool ShowGroupedColumns { get; set; }
         public bool AllowCellMerge { get; set; }
     }
@@ -96,6 +97,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView() { OptionsView.changed = LayoutChanged; OptionsSelection.changed = LayoutChanged; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         internal override bool HasFilterRow => OptionsView.ShowAutoFilterRow;
+        internal override NewItemRowPosition NewRowAt => OptionsView.NewItemRowPosition;
+        protected override void OnNewRowStarted() => InitNewRow?.Invoke(this, new InitNewRowEventArgs(GridControl.NewItemRowHandle));
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();

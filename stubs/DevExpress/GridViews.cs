@@ -63,10 +63,21 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public GridColumnCollection Columns { get; }
         internal virtual bool HasFilterRow => false;
-        internal int Top => HasFilterRow ? 1 : 0;
-        internal int ToHandle(int row) => row < Top ? GridControl.AutoFilterRowHandle : row - Top;
-        internal int ToRow(int h) => h == GridControl.AutoFilterRowHandle ? 0 : h + Top;
-        bool RowShown(int h) => GridControl != null && (IsValidRowHandle(h) || h == GridControl.AutoFilterRowHandle && Top > 0) && ToRow(h) < GridControl.RowCount;
+        // The new-item row (GridView's NewItemRowPosition) holds what is typed into it until it is left or the data is refreshed.
+        internal virtual NewItemRowPosition NewRowAt => NewItemRowPosition.None;
+        readonly Dictionary<GridColumn, object> newRow = new Dictionary<GridColumn, object>();
+        bool newStarted;
+        protected virtual void OnNewRowStarted() { }
+        void StartNewRow() { if (!newStarted) { newStarted = true; OnNewRowStarted(); } }
+        void EndNewRow() { newRow.Clear(); newStarted = false; }
+        object NewRowValue(GridColumn c) => c != null && newRow.TryGetValue(c, out var v) ? v : null;
+        int FilterRows => HasFilterRow ? 1 : 0;
+        internal int Top => FilterRows + (NewRowAt == NewItemRowPosition.Top ? 1 : 0);
+        int Shown => rows.Count + Top + (NewRowAt == NewItemRowPosition.Bottom ? 1 : 0);
+        internal int ToHandle(int row) => row < FilterRows ? GridControl.AutoFilterRowHandle
+            : row < Top || row - Top == rows.Count && NewRowAt == NewItemRowPosition.Bottom ? GridControl.NewItemRowHandle : row - Top;
+        internal int ToRow(int h) => h == GridControl.AutoFilterRowHandle ? 0 : h == GridControl.NewItemRowHandle ? (NewRowAt == NewItemRowPosition.Top ? FilterRows : Top + rows.Count) : h + Top;
+        bool RowShown(int h) => GridControl != null && (IsValidRowHandle(h) || h == GridControl.AutoFilterRowHandle && FilterRows > 0 || h == GridControl.NewItemRowHandle && NewRowAt != NewItemRowPosition.None) && ToRow(h) < GridControl.RowCount;
         public GridColumnSortInfoCollection SortInfo { get; }
         public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
@@ -179,7 +190,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.Columns.Add(dc);
                 }
                 ApplyView(g);
-                if (g.Columns.Count > 0) { g.RowCount = rows.Count + Top; if (Top > 0) g.Rows[0].Frozen = true; }
+                if (g.Columns.Count > 0) { g.RowCount = Shown; if (Top > 0) g.Rows[0].Frozen = true; }
                 ShowFocus();
             }
             finally { g.building = was; }
@@ -192,6 +203,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (refreshing) return;
             refreshing = true;
+            EndNewRow();
             try
             {
                 object keep = IsValidRowHandle(focused) ? rows[focused] : null;
@@ -227,11 +239,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 int nf = keep == null ? (rows.Count > 0 && focused != GridControl.InvalidRowHandle ? Math.Min(Math.Max(focused, 0), rows.Count - 1) : (rows.Count > 0 ? 0 : GridControl.InvalidRowHandle)) : rows.IndexOf(keep);
                 if (nf < 0 && rows.Count > 0) nf = 0;
                 if (rows.Count == 0) nf = GridControl.InvalidRowHandle;
-                if (focused == GridControl.AutoFilterRowHandle && Top > 0) nf = focused;
+                if (focused == GridControl.AutoFilterRowHandle && FilterRows > 0 || focused == GridControl.NewItemRowHandle && NewRowAt != NewItemRowPosition.None) nf = focused;
                 if (Active)
                 {
                     var g = GridControl; bool was = g.building; g.building = true;
-                    try { if (g.RowCount != rows.Count + Top && g.Columns.Count > 0) { g.RowCount = rows.Count + Top; if (Top > 0) g.Rows[0].Frozen = true; } } finally { g.building = was; }
+                    try { if (g.RowCount != Shown && g.Columns.Count > 0) { g.RowCount = Shown; if (Top > 0) g.Rows[0].Frozen = true; } } finally { g.building = was; }
                     g.Invalidate();
                 }
                 SetFocus(nf, focusedColumn, true);
@@ -280,8 +292,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public DataRow GetFocusedDataRow() => GetDataRow(focused);
         public int GetDataSourceRowIndex(int h) => IsValidRowHandle(h) ? source.IndexOf(rows[h]) : -1;
         public int GetRowHandle(int dataSourceIndex) => dataSourceIndex >= 0 && dataSourceIndex < source.Count ? rows.IndexOf(source[dataSourceIndex]) : GridControl.InvalidRowHandle;
-        public object GetRowCellValue(int h, GridColumn c) => h == GridControl.AutoFilterRowHandle ? c?.FilterInfo.Value : IsValidRowHandle(h) ? Value(rows[h], c) : null;
-        public object GetRowCellValue(int h, string field) => h == GridControl.AutoFilterRowHandle ? Col(field)?.FilterInfo.Value : IsValidRowHandle(h) ? (Col(field) is GridColumn c ? Value(rows[h], c) : RepositoryItemLookUpEditBase.Field(rows[h], field)) : null;
+        public object GetRowCellValue(int h, GridColumn c) => h == GridControl.AutoFilterRowHandle ? c?.FilterInfo.Value : h == GridControl.NewItemRowHandle ? NewRowValue(c) : IsValidRowHandle(h) ? Value(rows[h], c) : null;
+        public object GetRowCellValue(int h, string field) => h == GridControl.AutoFilterRowHandle ? Col(field)?.FilterInfo.Value : h == GridControl.NewItemRowHandle ? NewRowValue(Col(field)) : IsValidRowHandle(h) ? (Col(field) is GridColumn c ? Value(rows[h], c) : RepositoryItemLookUpEditBase.Field(rows[h], field)) : null;
         public object GetFocusedRowCellValue(GridColumn c) => GetRowCellValue(focused, c);
         public object GetFocusedRowCellValue(string field) => GetRowCellValue(focused, field);
         public string GetRowCellDisplayText(int h, GridColumn c)
@@ -298,6 +310,15 @@ namespace DevExpress.XtraGrid.Views.Base
             if (h == GridControl.AutoFilterRowHandle && c != null)
             {
                 c.FilterInfo = v == null || v is DBNull || v as string == "" ? null : new ColumnFilterInfo(ColumnFilterType.AutoFilter, v, null, Convert.ToString(v));
+                RefreshRow(h);
+                return;
+            }
+            if (h == GridControl.NewItemRowHandle && c != null && NewRowAt != NewItemRowPosition.None)
+            {
+                StartNewRow();
+                var was = NewRowValue(c);
+                newRow[c] = v;
+                if (!BaseEdit.Same(was, v)) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(h, c, v));
                 RefreshRow(h);
                 return;
             }
@@ -347,9 +368,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 v = ce.NewValue;
             }
             EditingValue = v;
+            if (h == GridControl.NewItemRowHandle) StartNewRow();
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(h, c, v));
             SetRowCellValue(h, c, v);
             c.ColumnEdit?.RaiseEditValueChanged(this, EventArgs.Empty);
+            if (h == GridControl.NewItemRowHandle) return; // nothing is posted from the new-item row: the program adds the line
             var vr = new ValidateRowEventArgs(h, GetRow(h));
             ValidateRow?.Invoke(this, vr);
             RowUpdated?.Invoke(this, new RowObjectEventArgs(h, GetRow(h)));
@@ -365,6 +388,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (h != GridControl.InvalidRowHandle && h != GridControl.NewItemRowHandle && h != GridControl.AutoFilterRowHandle)
                 h = rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(h, rows.Count - 1));
             int prev = focused; var prevCol = focusedColumn;
+            if (prev == GridControl.NewItemRowHandle && h != prev) EndNewRow();
             focused = h; focusedColumn = c;
             ShowFocus();
             if (cm != null && IsValidRowHandle(h))
@@ -390,6 +414,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (g.CurrentCell == null || g.CurrentCell.RowIndex != r || g.CurrentCell.ColumnIndex != ci) g.CurrentCell = g.Rows[r].Cells[ci];
                     if (!g.MultiSelect && r >= Top) { g.ClearSelection(); g.Rows[r].Selected = true; }
                 }
+                else if (focused == GridControl.InvalidRowHandle && g.CurrentCell != null) g.CurrentCell = null; // a click on the new-item row of an empty view focuses it
+
             }
             catch (InvalidOperationException) { }
             finally { g.building = was; }

@@ -247,8 +247,9 @@ namespace FrontEndV1_4.Tests
             Answering(() => Scan(screen, "H5NOSUCH"), DialogResult.OK);
             Assert.Single(doc.DetailList);
         }
-        // An item number typed into the grid's new-item row is rung up; editing that line's
-        // quantity afterwards changes the line and adds no other.
+        // An item number typed into the grid's new-item row (shown below the lines) is rung up, and the
+        // new-item row stays focused and empty for the next; editing that line's quantity afterwards
+        // changes the line and adds no other.
         [Fact]
         public void AnItemTypedIntoTheGridsNewRowIsRungUp()
         {
@@ -256,11 +257,12 @@ namespace FrontEndV1_4.Tests
             var screen = Open();
             var gv = Grid(screen);
             var col = (GridColumn)Field(screen, "colBarcode");
-            Call(screen, "mDocDetailGV_CellValueChanging", gv, new CellValueChangedEventArgs(GridControl.NewItemRowHandle, col, "H5GRID"));
-            Call(screen, "mDocDetailGV_ValidatingEditor", gv, new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs("H5GRID"));
-            Call(screen, "mDocDetailGV_CellValueChanged", gv, new CellValueChangedEventArgs(GridControl.NewItemRowHandle, col, "H5GRID"));
+            gv.FocusedRowHandle = GridControl.NewItemRowHandle;
+            gv.FocusedColumn = col;
+            Invoke(gv, "EditCell", GridControl.NewItemRowHandle, col, "H5GRID");
             var line = Assert.Single(Doc(screen).DetailList);
             Assert.Equal("H5GRID", line.Sku);
+            Assert.Equal((2, GridControl.NewItemRowHandle, null), (gv.GridControl.RowCount, gv.FocusedRowHandle, gv.GetRowCellValue(GridControl.NewItemRowHandle, col)));
 
             Edit(screen, 0, "colQuantity", 3m);
             Assert.Equal(3m, Assert.Single(Doc(screen).DetailList).Quantity);
