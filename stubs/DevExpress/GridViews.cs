@@ -206,6 +206,8 @@ namespace DevExpress.XtraGrid.Views.Base
             EndNewRow();
             try
             {
+                // A plain list behind a BindingSource grows or empties unannounced: its CurrencyManager reads it again.
+                if (cm != null && !((DataSource as BindingSource)?.List is IBindingList)) cm.Refresh();
                 object keep = IsValidRowHandle(focused) ? rows[focused] : null;
                 props = null;
                 var list = new List<object>();

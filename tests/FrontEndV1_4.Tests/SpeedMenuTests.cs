@@ -64,12 +64,12 @@ namespace FrontEndV1_4.Tests
         }
 
         // With a screen-type customer display, the sales screen opens it and shows each rung-up line
-        // with its price and the running total.
+        // with its price, in its grid too, and the running total.
         [Fact]
         public void H6TheCustomerDisplayShowsTheSalesLinesAndTotal()
         {
             var pm = H6.Store(store, "H6CD");
-            var items = new[] { H6.Item(pm, "H6JUICE", 3m), H6.Item(pm, "H6MUFFIN", 2.25m) };
+            var items = new[] { H6.Item(pm, "H6JUICE", 3m), H6.Item(pm, "H6MUFFIN", 2.25m), H6.Item(pm, "H6BAGEL", 1.5m) };
             Assert.True(pm.SaveChanges().Ok);
             foreach (var item in items) InvStoreQuantity.Create(pm, "H6CD", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
             Assert.True(pm.SaveChanges().Ok);
@@ -85,7 +85,7 @@ namespace FrontEndV1_4.Tests
                     {
                         var screen = H6.SalesScreen(form);
                         var barcode = (System.Windows.Forms.Control)typeof(xSalesScreen).GetField("textBarcode", H6.Any).GetValue(screen);
-                        foreach (var sku in new[] { "H6JUICE", "H6MUFFIN" })
+                        foreach (var sku in new[] { "H6JUICE", "H6MUFFIN", "H6BAGEL" })
                         {
                             barcode.Text = sku;
                             typeof(xSalesScreen).GetMethod("textBarcode_KeyPress", H6.Any).Invoke(screen, new object[] { barcode, new System.Windows.Forms.KeyPressEventArgs('\r') });
@@ -94,8 +94,9 @@ namespace FrontEndV1_4.Tests
 
                 var display = cPoleDisplayScreen.aForm;
                 Assert.True(display.Visible);
-                Assert.Equal(new[] { "H6JUICE 3.00", "H6MUFFIN 2.25" }, display.lineData.Select(l => l.TextToDisplay + " " + l.ExtPrice.ToString("0.00")));
-                Assert.Contains("5.25", ((System.Windows.Forms.Control)H6.Get(display, "textTotal")).Text);
+                Assert.Equal(new[] { "H6JUICE 3.00", "H6MUFFIN 2.25", "H6BAGEL 1.50" }, display.lineData.Select(l => l.TextToDisplay + " " + l.ExtPrice.ToString("0.00")));
+                Assert.Equal(3, ((DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(display, "gridView1")).RowCount);
+                Assert.Contains("6.75", ((System.Windows.Forms.Control)H6.Get(display, "textTotal")).Text);
             }
             finally
             {
