@@ -417,7 +417,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (!g.MultiSelect && r >= Top) { g.ClearSelection(); g.Rows[r].Selected = true; }
                 }
                 else if (focused == GridControl.InvalidRowHandle && g.CurrentCell != null) g.CurrentCell = null; // a click on the new-item row of an empty view focuses it
-
             }
             catch (InvalidOperationException) { }
             finally { g.building = was; }
