@@ -95,7 +95,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnDataSourceChanged()
         {
             if (!Active) return;
-            if (initCount > 0) { pendingSource = true; return; }
+            if (initCount > 0 || GridControl.Waiting) { pendingSource = true; return; }
             pendingSource = false;
             var ds = GridControl.DataSource;
             if (cm != null) cm.PositionChanged -= OnPosition;
@@ -111,10 +111,12 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshData();
             if (rows.Count > 0 && focused < 0) SetFocus(0, focusedColumn, true);
         }
+        internal void TakeUpSource() { if (pendingSource && initCount == 0) OnDataSourceChanged(); }
         bool refreshing;
         void OnListChanged(object s, ListChangedEventArgs e)
         {
             if (refreshing) return;
+            if (GridControl != null && GridControl.Waiting) { pendingSource = true; return; }
             if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < source.Count) { GridControl?.Invalidate(); return; }
             RefreshData();
         }

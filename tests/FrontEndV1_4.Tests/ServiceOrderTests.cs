@@ -15,7 +15,8 @@ namespace FrontEndV1_4.Tests
         public void Dispose() { H6.Restore(); }
 
         // A service order (Shift+F3) gets its services from the list, the customer's object, a status
-        // and a deposit, and is saved and printed with them.
+        // and a deposit, and is saved with its intake (which its lines carry) and printed with them
+        // in both ticket layouts.
         [Fact]
         public void H6AServiceOrderIsSavedWithItsServicesObjectStatusAndDeposit()
         {
@@ -32,19 +33,23 @@ namespace FrontEndV1_4.Tests
             bike.CustomerCode = owner.CustomerCode;
             bike.ItemDescriptor1 = "H6 red bike";
             bike.AddToManager();
-            var tuneUp = pm.CreateEntity<ServiceItem>();
-            pm.GenerateId(tuneUp, ServiceItemDataRow.IdEntityColumn);
-            tuneUp.CompanyCode = StoreFixture.CompanyCode;
-            tuneUp.ServiceNum = "H6TUNE";
-            tuneUp.Description = "H6 tune-up";
-            tuneUp.PriceEstimate = 60m;
-            tuneUp.TempHours = 1;
-            tuneUp.AddToManager();
+            foreach (var (num, what, price, hours) in new[] { ("H6TUNE", "H6 tune-up", 120m, 2), ("H6WHEEL", "H6 wheel true", 75m, 1) })
+            {
+                var service = pm.CreateEntity<ServiceItem>();
+                pm.GenerateId(service, ServiceItemDataRow.IdEntityColumn);
+                service.CompanyCode = StoreFixture.CompanyCode;
+                service.ServiceNum = num;
+                service.Description = what;
+                service.PriceEstimate = price;
+                service.TempHours = hours;
+                service.AddToManager();
+            }
             Assert.True(pm.SaveChanges().Ok);
             long ownerCode = owner.CustomerCode, bikeId = bike.Id;
 
-            string printer = Settings.PrintingSettings.Default.ServiceOrderPrinter;
-            Settings.PrintingSettings.Default.ServiceOrderPrinter = "H6SVPRN";
+            var printing = Settings.PrintingSettings.Default;
+            var (printer, layout) = (printing.ServiceOrderPrinter, printing.ServiceOrderLayout);
+            (printing.ServiceOrderPrinter, printing.ServiceOrderLayout) = ("H6SVPRN", "Letter");
             try
             {
                 using (var form = new Form1())
@@ -62,7 +67,7 @@ namespace FrontEndV1_4.Tests
                     ("xServiceItemListSimple", f =>
                     {
                         var list = H6.All(f).OfType<CheckedListBox>().Single();
-                        list.SetItemChecked(list.Items.Cast<ServiceItem>().ToList().FindIndex(i => i.ServiceNum == "H6TUNE"), true);
+                        foreach (var num in new[] { "H6TUNE", "H6WHEEL" }) list.SetItemChecked(list.Items.Cast<ServiceItem>().ToList().FindIndex(i => i.ServiceNum == num), true);
                         H6.Press("Add")(f);
                     }),
                     ("xServiceObjectSearch", f =>
@@ -72,21 +77,86 @@ namespace FrontEndV1_4.Tests
                         H6.Press("OK")(f);
                     }),
                     ("xTenderForm", tenders => { H6.Call(tenders, "PerformTenderClick", "Cash"); H6.Press("Save")(tenders); }),
-                    ("xCashAmtPrompt", H6.Type("6.00", "OK")));
-            }
-            finally { Settings.PrintingSettings.Default.ServiceOrderPrinter = printer; }
+                    ("xCashAmtPrompt", H6.Type("50.00", "OK")));
+                string letter = H6.Printed("H6SVPRN");
 
-            var check = store.Central();
-            var order = check.GetEntities<ServiceHeader>(new RdbQuery(typeof(ServiceHeader))).Single(h => h.CustomerCode == ownerCode);
-            Assert.Equal(bikeId, order.ServiceObjectId);
-            Assert.Equal("In Repair", order.Status);
-            Assert.Equal(60m, order.TotalEstimate);
-            var work = Assert.Single(check.GetEntities<ServiceWork>(new RdbQuery(typeof(ServiceWork))).Where(w => w.ServiceHeaderId == order.Id));
-            Assert.Equal("H6 tune-up", work.Description);
-            Assert.Equal(60m, work.PriceEstimate);
-            Assert.Equal(6m, cServiceTender.getList(order).Sum(t => t.Amount));
-            string print = H6.Printed("H6SVPRN");
-            Assert.Matches(@"Total Services\s+60\.00", print);
+                var check = store.Central();
+                var order = check.GetEntities<ServiceHeader>(new RdbQuery(typeof(ServiceHeader))).Single(h => h.CustomerCode == ownerCode);
+                Assert.Equal(bikeId, order.ServiceObjectId);
+                Assert.Equal("In Repair", order.Status);
+                Assert.Equal(315m, order.TotalEstimate);
+                var intake = Assert.Single(order.ServiceIntakes);
+                var works = check.GetEntities<ServiceWork>(new RdbQuery(typeof(ServiceWork))).Where(w => w.ServiceHeaderId == order.Id).ToList();
+                Assert.Equal(new[] { "H6 tune-up 240", "H6 wheel true 75" }, works.Select(w => w.Description + " " + w.ExtPrice.Value.ToString("0")).OrderBy(x => x));
+                Assert.All(works, w => Assert.Equal(intake.Id, w.ServiceIntakeId));
+                Assert.Equal(50m, cServiceTender.getList(order).Sum(t => t.Amount));
+
+                printing.ServiceOrderLayout = "40col";
+                cServiceOrder.PrintServiceOrder(order, false);
+                foreach (var print in new[] { letter, H6.Printed("H6SVPRN") })
+                {
+                    Assert.Contains("Owner", print);
+                    Assert.Contains("Service Order Num: " + order.ServiceNum_Wkst, print);
+                    Assert.Matches(@"240\.00\s+H6 tune-up|H6 tune-up\s+120\.00\s+240\.00", print);
+                    Assert.Matches(@"75\.00\s+H6 wheel true|H6 wheel true\s+75\.00\s+75\.00", print);
+                    Assert.Matches(@"Total Services\s+315\.00", print);
+                    Assert.Matches(@"Total\s+315\.00\s+Total Payments\s+50\.00\s+Total Due\s+265\.00", print);
+                }
+            }
+            finally { (printing.ServiceOrderPrinter, printing.ServiceOrderLayout) = (printer, layout); }
+        }
+
+        // Service Orders -> View lists the store's open service order with its lines; Edit recalls it on
+        // the sales screen, the rest is paid and the order is closed as complete.
+        [Fact]
+        public void H6TheOpenServiceOrderIsViewedRecalledPaidInFullAndCompleted()
+        {
+            var pm = H6.Store(store, "H6SR");
+            var order = ServiceHeader.Create(pm, StoreFixture.CompanyCode, cCompany.currentInvGroupId, "H6SR", 41);
+            var owner = pm.CreateEntity<Customer>();
+            pm.GenerateId(owner, CustomerDataRow.CustomerCodeEntityColumn);
+            owner.CompanyCode = StoreFixture.CompanyCode; owner.CustomerId = "H6RIDER"; owner.LastName = "Rider";
+            owner.AddToManager();
+            order.CustomerCode = owner.CustomerCode;
+            order.Status = "In Repair";
+            order.SubTotalActual = order.TotalActual = order.TotalEstimate = 315m;
+            order.TaxActual = 0m;
+            foreach (var (what, hours, price) in new[] { ("H6 overhaul", 2, 120m), ("H6 brakes", 1, 75m) })
+            {
+                var w = ServiceWork.Create(pm, StoreFixture.CompanyCode);
+                w.ServiceHeaderId = order.Id; w.Description = what; w.HoursEstimate = hours; w.PriceEstimate = price; w.ExtPrice = hours * price;
+            }
+            ServiceTender.Create(pm, 50m, StoreFixture.CompanyCode, cEmployee.EmployeeId, "H6SR", order.Id, null, "Cash", System.DateTime.Now);
+            Assert.True(pm.SaveChanges().Ok);
+
+            var printing = Settings.PrintingSettings.Default;
+            string printer = printing.ServiceOrderPrinter;
+            printing.ServiceOrderPrinter = "H6SVPRN";
+            try
+            {
+                using (var form = new Form1())
+                    H6.Answer(() =>
+                    {
+                        var screen = H6.SalesScreen(form);
+                        screen.RecallSale(2);
+                        Assert.Equal(new[] { "H6 brakes", "H6 overhaul" }, H6.Doc(screen).DetailList.Select(d => d.Description).OrderBy(x => x));
+                        screen.tileTenders_ItemClick(screen, null);
+                    },
+                    ("xRecallSale", f =>
+                    {
+                        Assert.Equal("41", ((DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mServiceHeader_GV")).GetRowCellDisplayText(0, "ServiceNum"));
+                        Assert.Equal(2, ((DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mServiceWork_GV")).RowCount);
+                        H6.Press("Edit")(f);
+                    }),
+                    ("xTenderForm", tenders => { H6.Call(tenders, "PerformTenderClick", "Cash"); H6.Press("Complete")(tenders); }),
+                    ("xCashAmtPrompt", H6.Type("265.00", "OK")),
+                    ("close this Service Order", H6.Yes));
+            }
+            finally { printing.ServiceOrderPrinter = printer; }
+
+            var done = store.Central().GetEntities<ServiceHeader>(new RdbQuery(typeof(ServiceHeader))).Single(h => h.Id == order.Id);
+            Assert.True(done.IsComplete);
+            Assert.Equal(315m, cServiceTender.getList(done).Sum(t => t.Amount));
         }
     }
 }
