@@ -2061,9 +2061,14 @@ namespace FrontEndV1_4.Helper_Classes
             //Add the service header to the phyiscal list of records to save
             list.Add(this.ServiceHeader);
 
+            //The order's intake: its lines carry its id, by which the service ticket prints them
+            ServiceIntake intake = this.ServiceHeader.ServiceIntakes.FirstOrDefault() ?? ServiceIntake.Create(Form1.mPersMgr, this.ServiceHeader.Id);
+            list.Add(intake);
+
             //Go through all detail objects
             foreach (cTempReceiptDetail detail in this.DetailList)
             {
+                detail.ServiceIntakeId = intake.Id;
                 //If its a labor item, aka service work item
                 if (detail.IsLabor)
                 {

@@ -42,6 +42,17 @@ namespace FrontEndV1_4.Tests
         }
 
         [Fact]
+        public void ServiceOrderCurrentStatusOfAStoreWithNoOpenOrdersCountsNone()
+        {
+            Settings.CompanySettings.Default.InvGroupId = 9299;
+
+            string text = Printed(Printer, () => xrServiceOrderCurrentStatus.PrintReport());
+
+            Assert.Matches(@"Open orders:\s+0\s+0\.00", text);
+            Assert.DoesNotMatch(@"Orders:\s+[1-9]", text);
+        }
+
+        [Fact]
         public void OpenServiceOrderSummaryCountsAndTotalsTheOpenOrdersOfEachStatus()
         {
             var pm = store.Central();

@@ -24,6 +24,7 @@ namespace FrontEndV1_4.Tests
             var item = Item(pm, "H2-COM", "Ladder", 92018, null);
             Sale(pm, "H2CM", 1, day, cal, 5m, (item, 1, 100m));
             Sale(pm, "H2CM", 2, day.AddHours(2), cal, 2.5m, (item, 1, 50m));
+            Sale(pm, "H2CM", 3, day.AddHours(3), Employee(pm, "h2dan"), 2m, (item, 1, 40m));
             Save(pm);
 
             var range = new cDateRange(day.Date, day.Date);
@@ -32,9 +33,8 @@ namespace FrontEndV1_4.Tests
             report.SetDataSourceAndBindings(rows, "Commission Earned Report", range.StartDate, range.EndDate);
             string text = Printed(Printer, () => report.Print(Settings.PrintingSettings.Default.mReportPrinterName));
 
-            Assert.Contains("h2cal", text);
-            Assert.Matches(@"150\.00", text);
-            Assert.Matches(@"\b7\.50", text);
+            // each salesperson's footer shows the running total of the report up to that point
+            Assert.Matches(@"h2cal[\s\S]*?-{5,}\s+150\.00\s+7\.50\s+h2dan[\s\S]*?-{5,}\s+190\.00\s+9\.50", text);
         }
 
         [Fact]

@@ -16,6 +16,16 @@ namespace Model
     public partial class ServiceIntake : ServiceIntakeDataRow
     {
         public ServiceIntake(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+
+        public static ServiceIntake Create(PersistenceManager pm, long serviceHeaderId)
+        {
+            var e = pm.CreateEntity<ServiceIntake>();
+            pm.GenerateId(e, IdEntityColumn);
+            e.ServiceHeaderId = serviceHeaderId;
+            e.AddToManager();
+            return e;
+        }
+
         // the item taken in: its order's service object, as the intake ticket shows it
         public string ItemDescriptor1 { get { return ServiceHeader.ItemDescriptor1; } }
         public string ItemDescriptor2 { get { return ServiceHeader.ItemDescriptor2; } }

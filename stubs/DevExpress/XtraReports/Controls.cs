@@ -139,7 +139,6 @@ namespace DevExpress.XtraReports.UI
         public event SummaryGetResultHandler SummaryGetResult;
         internal void OnSummaryReset() => SummaryReset?.Invoke(this, EventArgs.Empty);
         internal void OnSummaryRowChanged() => SummaryRowChanged?.Invoke(this, EventArgs.Empty);
-        internal bool CountsRows => SummaryRowChanged != null;
         internal SummaryGetResultEventArgs OnSummaryGetResult(object result)
         { var e = new SummaryGetResultEventArgs { Result = result, CalculatedValues = new object[0] }; SummaryGetResult?.Invoke(this, e); return e; }
     }

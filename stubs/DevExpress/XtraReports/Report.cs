@@ -146,6 +146,10 @@ namespace DevExpress.XtraReports.UI
 
         class Groups { public List<int> Levels; public List<GroupHeaderBand> Headers; public List<GroupFooterBand> Footers; public string[][] Keys; }
         readonly Dictionary<XtraReportBase, Groups> groups = new Dictionary<XtraReportBase, Groups>();
+        // levels printed once with no data: their bands show, their summaries count no record
+        readonly HashSet<XtraReportBase> blank = new HashSet<XtraReportBase>();
+        // the records each detail report printed, with the index of its master's record
+        readonly Dictionary<XtraReportBase, List<Tuple<int, object>>> printedRows = new Dictionary<XtraReportBase, List<Tuple<int, object>>>();
 
         void PrintLevel(XtraReportBase lv, object parentRow)
         {
@@ -156,6 +160,12 @@ namespace DevExpress.XtraReports.UI
             {
                 if (!top || (lv.DataSource != null && !lv.ReportPrintOptions.PrintOnEmptyDataSource)) return;
                 rows = Enumerable.Repeat<object>(null, lv.ReportPrintOptions.DetailCountOnEmptyDataSource).ToList();
+                blank.Add(lv);
+            }
+            if (!top)
+            {
+                if (!printedRows.TryGetValue(lv, out var done)) printedRows[lv] = done = new List<Tuple<int, object>>();
+                done.AddRange(rows.Select(r => Tuple.Create(lv.Parent?.Owner?.index ?? -1, r)));
             }
             var bands = lv.Bands;
             var g = new Groups
@@ -375,26 +385,30 @@ namespace DevExpress.XtraReports.UI
             int cur = Math.Max(0, Math.Min(lv.index, lv.rows.Count - 1)), s = 0, e = lv.rows.Count - 1;
             var band = label.Parent;
             while (band != null && !(band is Band)) band = band.Parent;
-            if (label.Summary.Running == SummaryRunning.Group && g != null && g.Levels.Count > 0)
+            // a group summary covers its group; a report's running one in a group band runs from the first record to the group's end
+            bool running = label.Summary.Running == SummaryRunning.Report;
+            if ((label.Summary.Running == SummaryRunning.Group || running) && g != null && g.Levels.Count > 0)
             {
                 int k = band is GroupBand gb ? g.Levels.IndexOf(gb.Level) : band is DetailBand ? g.Levels.Count - 1 : -1;
                 if (k >= 0)
                 {
                     var keys = g.Keys[k];
-                    for (s = cur; s > 0 && keys[s - 1] == keys[cur]; s--) { }
+                    if (!running) for (s = cur; s > 0 && keys[s - 1] == keys[cur]; s--) { }
                     for (e = cur; e < keys.Length - 1 && keys[e + 1] == keys[cur]; e++) { }
                 }
             }
             if (band is DetailBand) e = cur;
-            // a custom summary counted row by row starts here; one that other controls' BeforePrint fed starts again after its result
-            bool countsRows = label.CountsRows;
-            if (countsRows) label.OnSummaryReset();
+            if (blank.Contains(lv)) e = s - 1;
+            // bound to a detail report's field: the records that detail report printed for these records of its master
+            var detail = b?.DataSource == null || ReferenceEquals(b.DataSource, lv.DataSource) ? null
+                : lv.Bands.OfType<DetailReportBand>().FirstOrDefault(d => ReferenceEquals(d.DataSource, b.DataSource));
             var values = new List<object>();
             for (int i = s; i <= e; i++)
             {
                 lv.index = i;
-                var v = b == null ? null : Resolve(label, b);
-                if (!(label.Summary.IgnoreNullValues && (v == null || v is DBNull))) values.Add(v);
+                var vs = detail == null ? new[] { b == null ? null : Resolve(label, b) }
+                    : (printedRows.TryGetValue(detail, out var done) ? done : new List<Tuple<int, object>>()).Where(p => p.Item1 == i).Select(p => Field(p.Item2, Strip(b.DataMember, detail.DataMember), out _));
+                foreach (var v in vs) if (!(label.Summary.IgnoreNullValues && (v == null || v is DBNull))) values.Add(v);
                 label.OnSummaryRowChanged();
             }
             lv.index = cur;
@@ -415,7 +429,8 @@ namespace DevExpress.XtraReports.UI
                     result = o.Count == 0 ? (object)null : o.Count % 2 == 1 ? o[o.Count / 2] : (o[o.Count / 2 - 1] + o[o.Count / 2]) / 2; break;
             }
             var args = label.OnSummaryGetResult(result);
-            if (!countsRows) label.OnSummaryReset();
+            // the next range starts after this result: what its rows or other controls' BeforePrint feed counts from here
+            label.OnSummaryReset();
             return args.Handled || label.Summary.Func == SummaryFunc.Custom ? args.Result : result;
         }
 
