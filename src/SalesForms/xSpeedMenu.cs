@@ -12,7 +12,12 @@ namespace FrontEndV1_4.SalesForms
     {
         public xSpeedMenu()
         {
+            // the screen's own controls are anchored to its whole width: a panel that fills what the pages leave holds them
+            var screen = new Panel { Size = Size };
+            screen.Controls.AddRange(Controls.Cast<Control>().ToArray());
+            screen.Dock = DockStyle.Fill;
             var pages = new XtraTabControl { Dock = DockStyle.Right, Width = 420 };
+            Controls.Add(screen);
             Controls.Add(pages);
             if (!cCompany.SpeedMenuAssigned) return;
             foreach (var page in cSpeedPage.getCurrentMenu().OrderBy(p => p.Sequence))

@@ -14,8 +14,8 @@ namespace FrontEndV1_4.Tests
         public SpeedMenuTests(StoreFixture store) { this.store = store; }
         public void Dispose() { H6.Restore(); }
 
-        // Options -> Switch to Speed Menu shows the workstation's speed menu, a tab a page in order and
-        // a button an item; a button rings its item up on the sale.
+        // Options -> Switch to Speed Menu shows the workstation's speed menu beside the document, a tab a
+        // page in order and a button an item; a button rings its item up on the sale.
         [Fact]
         public void H6TheSpeedMenuShowsTheWorkstationsPagesAndAButtonRingsItsItemUp()
         {
@@ -50,6 +50,15 @@ namespace FrontEndV1_4.Tests
                     var speed = (xSpeedMenu)H6.Get(H6.Get(form, "tabSpeedMenu"), "mTabPage");
                     var tabs = H6.All(speed).OfType<DevExpress.XtraTab.XtraTabControl>().Single();
                     Assert.Equal(new[] { "H6 Food", "H6 Drinks" }, tabs.TabPages.Cast<System.Windows.Forms.TabPage>().Select(t => t.Text));
+                    // the pages lie beside the document and the screen's keys, none of which covers them
+                    foreach (var name in new[] { "panelDetailGrid", "panelControl3", "panelHeader" })
+                    {
+                        var c = (System.Windows.Forms.Control)typeof(xSalesScreen).GetField(name, H6.Any).GetValue(speed);
+                        var r = c.Bounds;
+                        for (var p = c.Parent; p != speed; p = p.Parent) r.Offset(p.Location);
+                        Assert.False(r.IntersectsWith(tabs.Bounds), name);
+                    }
+                    Assert.True(speed.ClientRectangle.Contains(tabs.Bounds));
                     var buttons = H6.All(tabs.TabPages[1]).OfType<SimpleButton>().ToList();
                     Assert.Equal(new[] { "Coffee", "Tea" }, buttons.Select(b => b.Text));
                     // Form1 is not on screen here, so the click is raised directly
