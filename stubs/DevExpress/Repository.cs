@@ -274,7 +274,7 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var part in field.Split('.'))
             {
                 if (cur == null) return null;
-                if (cur is System.Data.DataRow dr) { cur = dr.Table.Columns.Contains(part) ? dr[part] : null; continue; }
+                if (cur is System.Data.DataRow dr && dr.Table.Columns.Contains(part)) { cur = dr[part]; continue; }
                 var pd = TypeDescriptor.GetProperties(cur).Find(part, true);
                 cur = pd?.GetValue(cur);
             }

@@ -144,7 +144,9 @@ namespace FrontEndV1_4.Tests
                     },
                     ("xRecallSale", f =>
                     {
-                        Assert.Equal("41", ((DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mServiceHeader_GV")).GetRowCellDisplayText(0, "ServiceNum"));
+                        var list = (DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mServiceHeader_GV");
+                        Assert.Equal("41", list.GetRowCellDisplayText(0, "ServiceNum"));
+                        Assert.StartsWith("Rider", list.GetRowCellDisplayText(0, "CustomerLast_FirstName"));
                         Assert.Equal(2, ((DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mServiceWork_GV")).RowCount);
                         H6.Press("Edit")(f);
                     }),
