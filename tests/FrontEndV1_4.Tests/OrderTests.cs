@@ -259,8 +259,8 @@ namespace FrontEndV1_4.Tests
             Assert.Contains("Fill from stock", print);
         }
 
-        // A deposit refunded on a sales order (the deposit voided, its refund a negative payment) leaves the
-        // printed order's payments at nothing and its whole total due.
+        // A deposit refunded on a sales or service order (the deposit voided, its refund a negative payment)
+        // leaves the printed order's payments at nothing and its whole total due.
         [Fact]
         public void ARefundedDepositLeavesTheOrdersWholeTotalDue()
         {
@@ -270,6 +270,13 @@ namespace FrontEndV1_4.Tests
             SOPayment.Create(pm, 5m, StoreFixture.CompanyCode, "H5SO", so.Id, null, "Cash", 1);
             SOPayment.Create(pm, -5m, StoreFixture.CompanyCode, "H5SO", so.Id, null, "Cash", 0);
             var info = new cSOHeaderInfo(pm, so);
+            Assert.Equal((0m.ToString("C"), 19.75m.ToString("C")), (info.TotalDeposits, info.TotalDue));
+
+            var service = ServiceHeader.Create(pm, StoreFixture.CompanyCode, cCompany.currentInvGroupId, "H5SO", 51);
+            service.TotalActual = 19.75m;
+            ServiceTender.Create(pm, 5m, StoreFixture.CompanyCode, cEmployee.EmployeeId, "H5SO", service.Id, null, "Cash", System.DateTime.Now).IsVoided = true;
+            ServiceTender.Create(pm, -5m, StoreFixture.CompanyCode, cEmployee.EmployeeId, "H5SO", service.Id, null, "Cash", System.DateTime.Now);
+            info = new cSOHeaderInfo(service);
             Assert.Equal((0m.ToString("C"), 19.75m.ToString("C")), (info.TotalDeposits, info.TotalDue));
         }
 

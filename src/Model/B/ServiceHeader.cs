@@ -124,7 +124,7 @@ namespace Model
         public decimal SubTotalActualAdj { get { return (SubTotalActual ?? 0) - (ReceiptDiscAmt ?? 0); } }
         public int DaysIn { get { return StartDate.HasValue ? (DateTime.Now.Date - StartDate.Value.Date).Days : 0; } }
         public bool ServicesComplete { get { return ServiceWorks.All(w => w.IsCompleted == true); } }
-        public decimal TotalPayments { get { return ServiceTenders.Where(t => t.IsVoided != true).Sum(t => t.Amount ?? 0); } }
+        public decimal TotalPayments { get { return ServiceTenders.Sum(t => t.Amount ?? 0); } } // a refunded (voided) payment and its refund cancel out
         public decimal TotalDue { get { return (TotalActual ?? 0) - TotalPayments; } }
         public string TechnicianUsername { get { return GetParent<Employee>(EntityRelations.Employee_ServiceHeader_1).UserName; } }
     }
