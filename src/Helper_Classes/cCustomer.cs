@@ -134,7 +134,7 @@ namespace FrontEndV1_4.Helper_Classes
             q.AddOrderBy(CustomerDataRow.LastNameEntityColumn);
             q.AddOrderBy(CustomerDataRow.FirstNameEntityColumn);
             PagedRdbQuery p = new PagedRdbQuery(q);
-            p.CurrentPage = pageId < 0 ? 0 : pageId;
+            p.CurrentPage = pageId;
             return p;
         }
     }

@@ -154,7 +154,7 @@ namespace FrontEndV1_4.Helper_Classes
         {
             PagedRdbQuery q = new PagedRdbQuery((pFilter ?? new cInvBuildFilter()).BuildQuery());
             if (pUseSettingsPageSize) q.PageSize = Settings.InvSettings.Default.InvPageSize;
-            q.CurrentPage = pageId < 0 ? 0 : pageId;
+            q.CurrentPage = pageId;
             return q;
         }
     }

@@ -307,7 +307,7 @@ namespace FrontEndV1_4.InvForms
                     mInvList.invFilter.isContinue = false;
                     pageId = 1;
                     ClearOrderQty();
-                    LoadData(0);
+                    LoadData(0, pageId);
                     UpdateButtons();
                 }
             }

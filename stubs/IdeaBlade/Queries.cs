@@ -244,12 +244,14 @@ namespace IdeaBlade.Persistence.Rdb
         public Type EntityType { get { return Query.EntityType; } }
         public int PageSize { get; set; }
         public bool PagesShouldOverlap { get; set; }
-        public int CurrentPage { get; set; }
-        public bool IsFirstPage { get { return CurrentPage <= 0; } }
+        // pages count from 1; a page below 1 is the first
+        int currentPage = 1;
+        public int CurrentPage { get { return currentPage; } set { currentPage = Math.Max(1, value); } }
+        public bool IsFirstPage { get { return CurrentPage == 1; } }
         public bool IsLastPage { get; internal set; }
         public void NextPage() { CurrentPage++; }
-        public void PrevPage() { if (CurrentPage > 0) CurrentPage--; }
-        internal int Offset { get { return Math.Max(0, CurrentPage * (PagesShouldOverlap && PageSize > 1 ? PageSize - 1 : PageSize)); } }
+        public void PrevPage() { CurrentPage--; }
+        internal int Offset { get { return (CurrentPage - 1) * (PagesShouldOverlap && PageSize > 1 ? PageSize - 1 : PageSize); } }
     }
 
     public class PassthruRdbQuery : IEntityQuery

@@ -208,6 +208,51 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(parent.CustomerCode, Saved(child.CustomerCode).ParentCustCode);
         }
 
+        // The customer list counts its pages from 1: Next shows the second page, Prev the first again, and a
+        // filter set on the second page shows its matches from page 1.
+        [Fact]
+        public void TheCustomerListPagesFromOneAndAFilterStartsAtTheFirstPage()
+        {
+            var pm = store.Central();
+            foreach (var last in Enumerable.Range(0, 21).Select(i => "H3Pg" + i.ToString("00")).Concat(new[] { "H3PgLov" }))
+            {
+                var c = pm.CreateEntity<Customer>();
+                pm.GenerateId(c, CustomerDataRow.CustomerCodeEntityColumn);
+                c.CompanyCode = StoreFixture.CompanyCode; c.LastName = last; c.Inactive = false;
+                c.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            cEmployee.currentUser = Form1.mPersMgr.CreateEntity<Employee>();
+            cEmployee.currentUser.IsSysadmin = true; cEmployee.currentUser.CompanyCode = StoreFixture.CompanyCode;
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (!(f is xCustBuildFilter) || !f.Visible) return false;
+                Type(f, "textLastName", "H3PgLov");
+                H8Dialogs.Call(f, "buttonUseFilter_Click", null, EventArgs.Empty);
+                return true;
+            });
+            using (var list = new xCustomerList())
+            {
+                string Shown() => H8Dialogs.Field<Control>(list, "labelControl1").Text + " " + string.Join(",", H8Dialogs.Field<EntityList<Customer>>(list, "mCustomer").Select(c => c.LastName));
+                var filter = H8Dialogs.Field<cCustBuildFilter>(list, "invFilter");
+                filter.LastName = "H3Pg"; filter.LastName_Check = true;
+                try
+                {
+                    list.LoadData();
+                    Assert.StartsWith("Page: 1 H3Pg00,H3Pg01,", Shown());
+                    H8Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
+                    Assert.Equal("Page: 2 H3Pg20,H3PgLov", Shown());
+                    H8Dialogs.Call(list, "buttonPagePrev_Click", null, EventArgs.Empty);
+                    Assert.StartsWith("Page: 1 H3Pg00,", Shown());
+                    H8Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
+                    H8Dialogs.Call(list, "buttonChangeFilter_Click", null, EventArgs.Empty);
+                    Assert.Equal("Page: 1 H3PgLov", Shown());
+                }
+                finally { timer.Stop(); }
+            }
+        }
+
         // Email on the customer's receipts tab mails the focused receipt, with its lines and total, to the address confirmed.
         [Fact]
         public void EmailOnTheHistoryMailsTheFocusedReceipt()

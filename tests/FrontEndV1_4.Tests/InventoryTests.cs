@@ -145,6 +145,51 @@ namespace FrontEndV1_4.Tests
             return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(page, c => c.LastName));
         }
     
+        // The inventory list counts its pages from 1: Next shows the second page, Jump to Page the page asked
+        // for, and a filter set there shows its items from page 1.
+        [Fact]
+        public void TheInventoryListPagesFromOneAndAFilterStartsAtTheFirstPage()
+        {
+            var pm = store.Central();
+            foreach (var sku in new[] { "H3PG-A1", "H3PG-A2", "H3PG-A3", "H3PG-A4", "H3PG-A5", "H3PG-B1" }) NewItem(pm, sku);
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            int size = Settings.InvSettings.Default.InvPageSize;
+            Settings.InvSettings.Default.InvPageSize = 2;
+            var answered = new System.Collections.Generic.HashSet<Form>();
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (!f.Visible || !answered.Add(f)) return false;
+                if (f is Prompts.xJumpToPage) { H8Dialogs.Field<DevExpress.XtraEditors.SpinEdit>(f, "spinPage").EditValue = 3; f.DialogResult = DialogResult.OK; }
+                else if (f is InvForms.xInvBuildFilter)
+                {
+                    H8Dialogs.Field<Control>(f, "textSku").Text = "H3PG-B";
+                    H8Dialogs.Call(f, "buttonUseFilter_Click", null, EventArgs.Empty);
+                }
+                else answered.Remove(f);
+                return false;
+            });
+            try
+            {
+                using (var list = new InvForms.xInvSelectList(true))
+                {
+                    var filter = H8Dialogs.Field<InvForms.cInvBuildFilter>(list, "invFilter");
+                    filter.Sku = "H3PG-A"; filter.Sku_Type = InvForms.cInvBuildFilterTypes.typeStartsWith; filter.Sku_Check = true;
+                    string Shown() => H8Dialogs.Field<Control>(list, "lblInvCount").Text + " " + string.Join(",",
+                        H8Dialogs.Field<EntityList<Inventory>>(H8Dialogs.Field<object>(list, "mInvList"), "mInventory").Select(i => i.Sku));
+                    list.Show();
+                    Assert.Equal("Page: 1 H3PG-A1,H3PG-A2", Shown());
+                    H8Dialogs.Call(list, "tileNextPage_ItemClick", null, null);
+                    Assert.Equal("Page: 2 H3PG-A3,H3PG-A4", Shown());
+                    H8Dialogs.Call(list, "tileJumpToPage_ItemClick", null, null);
+                    Assert.Equal("Page: 3 H3PG-A5", Shown());
+                    H8Dialogs.Call(list, "tileChangeFilter_ItemClick", null, null);
+                    Assert.Equal("Page: 1 H3PG-B1", Shown());
+                }
+            }
+            finally { timer.Stop(); Settings.InvSettings.Default.InvPageSize = size; }
+        }
+
         // Physical inventory: scanned and manually counted items take their counts as on hand when
         // the counts are submitted; items not counted keep theirs.
         [Fact]
