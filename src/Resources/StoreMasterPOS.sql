@@ -2089,6 +2089,77 @@ CREATE TABLE IF NOT EXISTS `LayawayDownpaymentCalculation` (
   PRIMARY KEY (`Guid`)
 );
 
+-- vouchers: their kinds, states, the vouchers issued, their audit rows and the customers' provider accounts
+-- (Model.Unmapped.Vouchers), written and read by VoucherManagementService on the central database
+CREATE TABLE IF NOT EXISTS `VoucherType` (
+  `Guid` CHAR(36) NOT NULL,
+  `CompanyCode` BIGINT NULL,
+  `DisplayName` VARCHAR(100) NULL,
+  `Description` VARCHAR(500) NULL,
+  `DefaultValue` DECIMAL(19,4) NULL,
+  `Inactive` TINYINT(1) NULL,
+  `CreateDate` DATETIME(3) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Provider_Guid` CHAR(36) NULL,
+  PRIMARY KEY (`Guid`)
+);
+
+CREATE TABLE IF NOT EXISTS `VoucherState` (
+  `Guid` CHAR(36) NOT NULL,
+  `DisplayName` VARCHAR(100) NULL,
+  `CreateDate` DATETIME(3) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Guid`)
+);
+
+CREATE TABLE IF NOT EXISTS `VoucherDoc` (
+  `Guid` CHAR(36) NOT NULL,
+  `CompanyCode` BIGINT NULL,
+  `VoucherNumber` VARCHAR(50) NULL,
+  `VoucherBarcode` VARCHAR(100) NULL,
+  `VoucherType_Guid` CHAR(36) NULL,
+  `VoucherState_Guid` CHAR(36) NULL,
+  `CustomerCode` BIGINT NULL,
+  `EmployeeId` BIGINT NULL,
+  `Value` DECIMAL(19,4) NULL,
+  `ExpireDate` DATETIME(3) NULL,
+  `CreateDate` DATETIME(3) NULL,
+  `ModifyDate` DATETIME(3) NULL,
+  `Provider_Guid` CHAR(36) NULL,
+  PRIMARY KEY (`Guid`)
+);
+
+CREATE TABLE IF NOT EXISTS `VoucherAudit` (
+  `Guid` CHAR(36) NOT NULL,
+  `CompanyCode` BIGINT NULL,
+  `LocationID` VARCHAR(50) NULL,
+  `EmployeeId` BIGINT NULL,
+  `CustomerCode` BIGINT NULL,
+  `VoucherDoc_Guid` CHAR(36) NULL,
+  `VoucherType_Guid` CHAR(36) NULL,
+  `VoucherState_Guid` CHAR(36) NULL,
+  `VoucherNumber` VARCHAR(50) NULL,
+  `VoucherBarcode` VARCHAR(100) NULL,
+  `RedeemedValue` DECIMAL(19,4) NULL,
+  `ItemsPurchased` LONGTEXT NULL,
+  `TransactionNotes` LONGTEXT NULL,
+  `ManagerApprovalReq` TINYINT(1) NULL,
+  `ApprovingManager` BIGINT NULL,
+  `CreateDate` DATETIME(3) NULL,
+  PRIMARY KEY (`Guid`)
+);
+
+CREATE TABLE IF NOT EXISTS `CustomerVoucherProvider` (
+  `Guid` CHAR(36) NOT NULL,
+  `CompanyCode` BIGINT NULL,
+  `CustomerCode` BIGINT NULL,
+  `Provider_Id` BIGINT NULL,
+  `CreateDate` DATETIME(3) NULL,
+  `Provider_Guid` CHAR(36) NULL,
+  PRIMARY KEY (`Guid`)
+);
+GO
+
 -- layaway interest rates of a company (Model.Unmapped.CompanyInterestRate)
 CREATE TABLE IF NOT EXISTS `CompanyInterestRate` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,

@@ -9,10 +9,29 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class VoucherTests
+    public class VoucherTests : H8Test
     {
         private readonly StoreFixture store;
         public VoucherTests(StoreFixture store) { this.store = store; }
+
+        // A voucher type saved by the register goes to the central database and its own; a voucher the back
+        // office issues there reaches the register's database with the voucher sync.
+        [Fact]
+        public void AVoucherTypeIsSavedCentrallyAndTheSyncBringsTheCentralVouchersHere()
+        {
+            Form1.mPersMgr = store.Central();
+            int failed = VoucherManagementService.FailedSaves.Count;
+            var type = new VoucherType { DisplayName = "H3 Birthday", DefaultValue = 10m, CreateDate = DateTime.Now, ModifyDate = DateTime.Now };
+            Guid guid = VoucherManagementService.InsertVoucherType(type);
+            Assert.Equal(failed, VoucherManagementService.FailedSaves.Count);
+            Assert.Contains(VoucherManagementService.GetRemoteVoucherTypes(Form1.mPersMgr), t => t.Guid == guid && t.DisplayName == "H3 Birthday");
+            var doc = new VoucherDoc { Guid = Guid.NewGuid(), CompanyCode = StoreFixture.CompanyCode, VoucherNumber = "H3-V7", VoucherType_Guid = guid, Value = 10m, CreateDate = DateTime.Now, ModifyDate = DateTime.Now };
+            cSqlConnection.RunSQlRemote(VoucherDoc.BuildInsertStatement(doc));
+
+            VoucherManagementService.GetAllRemoteVoucherDocsAndInsertOrUpdateThemLocally(Form1.mPersMgr);
+            Assert.Equal(10m, VoucherManagementService.GetVoucherDocByGuid(doc.Guid).Value);
+            Assert.Equal("H3 Birthday", VoucherManagementService.GetVoucherTypeByGuid(guid).DisplayName);
+        }
 
         // A rejection, a manager's authorisation and the redemption of a voucher each leave an audit
         // row of that voucher, here and on the central database, that survives the start-up clean-up;
@@ -20,11 +39,6 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void RejectAuthoriseAndRedeemEachLeaveAnAuditRowOfTheVoucher()
         {
-            foreach (var ddl in new[] { VoucherState.CREATE_TABLE, VoucherDoc.CREATE_TABLE, VoucherAudit.CREATE_TABLE })
-            {
-                SqlLocalDbService.RunScript_Local(ddl);
-                cSqlConnection.RunSQlRemote(ddl);
-            }
             var issued = new VoucherState { Guid = Guid.NewGuid(), DisplayName = "H4 Issued" };
             var authorised = new VoucherState { Guid = Guid.NewGuid(), DisplayName = "H4 Authorised" };
             var redeemed = new VoucherState { Guid = Guid.NewGuid(), DisplayName = "H4 Redeemed" };

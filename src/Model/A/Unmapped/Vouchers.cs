@@ -7,7 +7,7 @@ namespace Model.Unmapped.Vouchers
     public class VoucherType
     {
         static readonly string[] Columns = { "Guid", "CompanyCode", "DisplayName", "Description", "DefaultValue", "Inactive", "CreateDate", "ModifyDate" };
-        public const string CREATE_TABLE = "CREATE TABLE VoucherType (Guid UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, CompanyCode BIGINT NULL, DisplayName NVARCHAR(100) NULL, Description NVARCHAR(500) NULL, DefaultValue DECIMAL(19,4) NULL, Inactive BIT NULL, CreateDate DATETIME NULL, ModifyDate DATETIME NULL)";
+        public const string CREATE_TABLE = "CREATE TABLE VoucherType (Guid UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, CompanyCode BIGINT NULL, DisplayName NVARCHAR(100) NULL, Description NVARCHAR(500) NULL, DefaultValue DECIMAL(19,4) NULL, Inactive BIT NULL, CreateDate DATETIME NULL, ModifyDate DATETIME NULL, Provider_Guid UNIQUEIDENTIFIER NULL)";
         public const string DROP_TABLE = "DROP TABLE VoucherType";
         public static readonly string SELECT_ALL = Select("VoucherType", Columns);
 
@@ -61,7 +61,7 @@ namespace Model.Unmapped.Vouchers
     public class VoucherDoc
     {
         static readonly string[] Columns = { "Guid", "CompanyCode", "VoucherNumber", "VoucherBarcode", "VoucherType_Guid", "VoucherState_Guid", "CustomerCode", "EmployeeId", "Value", "ExpireDate", "CreateDate", "ModifyDate" };
-        public const string CREATE_TABLE = "CREATE TABLE VoucherDoc (Guid UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, CompanyCode BIGINT NULL, VoucherNumber NVARCHAR(50) NULL, VoucherBarcode NVARCHAR(100) NULL, VoucherType_Guid UNIQUEIDENTIFIER NULL, VoucherState_Guid UNIQUEIDENTIFIER NULL, CustomerCode BIGINT NULL, EmployeeId BIGINT NULL, Value DECIMAL(19,4) NULL, ExpireDate DATETIME NULL, CreateDate DATETIME NULL, ModifyDate DATETIME NULL)";
+        public const string CREATE_TABLE = "CREATE TABLE VoucherDoc (Guid UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, CompanyCode BIGINT NULL, VoucherNumber NVARCHAR(50) NULL, VoucherBarcode NVARCHAR(100) NULL, VoucherType_Guid UNIQUEIDENTIFIER NULL, VoucherState_Guid UNIQUEIDENTIFIER NULL, CustomerCode BIGINT NULL, EmployeeId BIGINT NULL, Value DECIMAL(19,4) NULL, ExpireDate DATETIME NULL, CreateDate DATETIME NULL, ModifyDate DATETIME NULL, Provider_Guid UNIQUEIDENTIFIER NULL)";
         public const string DROP_TABLE = "DROP TABLE VoucherDoc";
         public static readonly string SELECT_ALL = Select("VoucherDoc", Columns);
 
@@ -138,7 +138,7 @@ namespace Model.Unmapped.Vouchers
     public class CustomerVoucherProvider
     {
         static readonly string[] Columns = { "Guid", "CompanyCode", "CustomerCode", "Provider_Id", "CreateDate" };
-        public const string CREATE_TABLE = "CREATE TABLE CustomerVoucherProvider (Guid UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, CompanyCode BIGINT NULL, CustomerCode BIGINT NULL, Provider_Id BIGINT NULL, CreateDate DATETIME NULL)";
+        public const string CREATE_TABLE = "CREATE TABLE CustomerVoucherProvider (Guid UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, CompanyCode BIGINT NULL, CustomerCode BIGINT NULL, Provider_Id BIGINT NULL, CreateDate DATETIME NULL, Provider_Guid UNIQUEIDENTIFIER NULL)";
         public const string DROP_TABLE = "DROP TABLE CustomerVoucherProvider";
         public static readonly string SELECT_ALL = Select("CustomerVoucherProvider", Columns);
 
