@@ -149,6 +149,41 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(0, OnHand(item, b));
         }
 
+        // A sales order filled by transfer: the transfer from the store picked carries the order's line with the quantity sent.
+        [Fact]
+        public void ASalesOrderFilledByTransferSavesItsLineWithTheQuantity()
+        {
+            var pm = store.Central();
+            var here = NewStore(pm, "H3 Counter"); var there = NewStore(pm, "H3 Depot");
+            Assert.True(pm.SaveChanges().Ok);
+            var item = NewItem(pm, "H3-SOTO-1", (here, 0), (there, 5));
+            var so = SOHeader.Create(pm, StoreFixture.CompanyCode, null, here.InvGroupId, "H3TO");
+            so.SONum = 1;
+            var line = SODetail.Create(pm, StoreFixture.CompanyCode, item.ItemNum, 3);
+            line.SOId = so.Id;
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = pm;
+            Settings.CompanySettings.Default.InvGroupId = here.InvGroupId;
+            cCompany.currentWkst = pm.CreateEntity<CompanyLocation>();
+            cCompany.currentWkst.StoreNum = "H3TO";
+            var employee = cEmployee.EmployeeId;
+            cEmployee.EmployeeId = store.Cashier.EmployeeId;
+            var timer = H8Dialogs.Answer(f =>
+            {
+                if (!(f is SalesForms.xSO_TO) || !f.Visible) return false;
+                H8Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookupInvGroup").EditValue = there.InvGroupId;
+                H8Dialogs.Call(f, "mAcceptButton_Click", null, EventArgs.Empty);
+                return true;
+            });
+            try { SalesForms.xSO_TO.ShowForm(pm, new[] { line }); }
+            finally { timer.Stop(); cEmployee.EmployeeId = employee; }
+
+            var check = store.Central();
+            var sent = check.GetEntities<TransferHeader>(QueryStrategy.Normal).Single(t => t.SOId == so.Id);
+            var d = Assert.Single(check.GetEntities<TransferDetail>(QueryStrategy.Normal), x => x.TransferId == sent.TransferId);
+            Assert.Equal((item.ItemNum, 3L), (d.ItemNum ?? 0, d.Quantity ?? 0));
+        }
+
         // Receiving with scan verification takes in only what was scanned.
         [Fact]
         public void AVerifiedReceiptTakesInOnlyTheScannedCount()

@@ -46,7 +46,7 @@ namespace FrontEndV1_4.InvForms.Transfer
                 foreach (cTransDefectItem i in mItems)
                 {
                     if (i.Quantity <= 0) continue;
-                    TransferDetail d = TransferDetail.Create(h.PersistenceManager, cCompany.CompanyCode, i.ItemNum, h.TransferId);
+                    TransferDetail d = TransferDetail.Create(h.PersistenceManager, cCompany.CompanyCode, i.ItemNum, new long?(h.TransferId));
                     d.Quantity = i.Quantity;
                     d.OrigQuantity = i.Quantity;
                     Inventory inv = i.InvStoreQuantity.Inventory;

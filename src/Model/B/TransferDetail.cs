@@ -44,6 +44,14 @@ namespace Model
             e.AddToManager();
             return e;
         }
+        // a new line of the quantity sent (a sales order filled by transfer); the caller sets its transfer
+        public static TransferDetail Create(PersistenceManager pm, long? companyCode, long? itemNum, long quantity)
+        {
+            var e = Create(pm, companyCode, itemNum, (long?)null);
+            e.Quantity = quantity;
+            e.OrigQuantity = quantity;
+            return e;
+        }
     }
 
     public static class TransferDetailDT
