@@ -46,8 +46,8 @@ namespace FrontEndV1_4.Settings
         [UserScopedSetting, DefaultSettingValue("True")] public bool SellBelowOnHand { get => (bool)this["SellBelowOnHand"]; set => this["SellBelowOnHand"] = value; }
         [UserScopedSetting, DefaultSettingValue("True")] public bool ShowAllItems { get => (bool)this["ShowAllItems"]; set => this["ShowAllItems"] = value; }
         [UserScopedSetting, DefaultSettingValue("True")] public bool standardSale { get => (bool)this["standardSale"]; set => this["standardSale"] = value; }
-        [UserScopedSetting, DefaultSettingValue("0")] public long StartingDocNumReceipt { get => (long)this["StartingDocNumReceipt"]; set => this["StartingDocNumReceipt"] = value; }
-        [UserScopedSetting, DefaultSettingValue("0")] public long StartingDocNumSalesOrder { get => (long)this["StartingDocNumSalesOrder"]; set => this["StartingDocNumSalesOrder"] = value; }
+        [UserScopedSetting, DefaultSettingValue("1")] public long StartingDocNumReceipt { get => (long)this["StartingDocNumReceipt"]; set => this["StartingDocNumReceipt"] = value; }
+        [UserScopedSetting, DefaultSettingValue("1")] public long StartingDocNumSalesOrder { get => (long)this["StartingDocNumSalesOrder"]; set => this["StartingDocNumSalesOrder"] = value; }
         [UserScopedSetting, DefaultSettingValue("0")] public long StartingDocNumService { get => (long)this["StartingDocNumService"]; set => this["StartingDocNumService"] = value; }
         [UserScopedSetting, DefaultSettingValue("0")] public int TimeClockReportFormat { get => (int)this["TimeClockReportFormat"]; set => this["TimeClockReportFormat"] = value; }
         [UserScopedSetting, DefaultSettingValue("False")] public bool TransferVerifyQtyShip { get => (bool)this["TransferVerifyQtyShip"]; set => this["TransferVerifyQtyShip"] = value; }

@@ -259,6 +259,31 @@ namespace FrontEndV1_4.Tests
             Assert.Contains("Fill from stock", print);
         }
 
+        // A new register at the settings' starting numbers opens its first sale as receipt 1 and its first sales
+        // order as order 1; 0 is the number of held receipts and till adjustments.
+        [Fact]
+        public void H3ANewRegistersFirstReceiptAndSalesOrderAreNumberOne()
+        {
+            var ts = Settings.TerminalSettings.Default;
+            long receipt = ts.StartingDocNumReceipt, order = ts.StartingDocNumSalesOrder;
+            ts.StartingDocNumReceipt = Convert.ToInt64(ts.Properties["StartingDocNumReceipt"].DefaultValue);
+            ts.StartingDocNumSalesOrder = Convert.ToInt64(ts.Properties["StartingDocNumSalesOrder"].DefaultValue);
+            try
+            {
+                H6.Store(store, "H3NUM");
+                using (var form = new Form1())
+                {
+                    var screen = H6.SalesScreen(form);
+                    Assert.Equal(1L, H6.Doc(screen).DocNum);
+                    Form1.markSalesOrder = true;
+                    Form1.markSalesOrderPrompt = false;
+                    form.ShowSalesScreen();
+                    Assert.Equal((101L, 1L), (H6.Doc(screen).DocType, H6.Doc(screen).DocNum));
+                }
+            }
+            finally { ts.StartingDocNumReceipt = receipt; ts.StartingDocNumSalesOrder = order; }
+        }
+
         // An estimate made from the main menu is saved with its lines; opened again and converted to a
         // sales order, it comes up on the sales screen as that order with the same lines.
         [Fact]
