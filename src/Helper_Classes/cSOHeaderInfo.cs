@@ -12,7 +12,7 @@ namespace FrontEndV1_4.Helper_Classes
         {
             SOHeader = header;
             SetStore(header.StoreName, header.CompanyLocation);
-            SONum = header.SoNumFull ?? header.LocationId + "-" + header.SONum;
+            SONum = header.SoNumFull;
             OrderDate = header.OrderDate.HasValue ? header.OrderDate.Value.ToShortDateString() : "";
             OrderDueBy = header.OrderDueDate.HasValue ? header.OrderDueDate.Value.ToShortDateString() : "";
             Cashier = header.CashierUsername ?? "";

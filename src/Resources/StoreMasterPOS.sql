@@ -2035,6 +2035,237 @@ CREATE TRIGGER IF NOT EXISTS `Zout_ModifyDate_ins` BEFORE INSERT ON `Zout` FOR E
 GO
 CREATE TRIGGER IF NOT EXISTS `Zout_ModifyDate_upd` BEFORE UPDATE ON `Zout` FOR EACH ROW SET NEW.`ModifyDate` = IF(NEW.`ModifyDate` <=> OLD.`ModifyDate`, NOW(3), NEW.`ModifyDate`);
 GO
+-- values the readers take from a document's row and the rows it names, set by the database as the row is
+-- written (the persistence layer reads them back after a save): full numbers and the names of the store,
+-- workstation, cashier and customer are filled where the program leaves them empty; amounts, quantities
+-- and totals that follow other columns are worked out again as those change.
+CREATE FUNCTION IF NOT EXISTS `fnStoreName`(pInvGroupId BIGINT) RETURNS VARCHAR(255) READS SQL DATA
+RETURN (SELECT TRIM(g.`DisplayName`) FROM `InvGroup` g WHERE g.`InvGroupId` = pInvGroupId)
+GO
+CREATE FUNCTION IF NOT EXISTS `fnWkstName`(pLocationId VARCHAR(255)) RETURNS VARCHAR(255) READS SQL DATA
+RETURN (SELECT TRIM(l.`StoreNum`) FROM `CompanyLocation` l WHERE l.`LocationId` = pLocationId)
+GO
+CREATE FUNCTION IF NOT EXISTS `fnWkstInvGroupId`(pLocationId VARCHAR(255)) RETURNS BIGINT READS SQL DATA
+RETURN (SELECT l.`InvGroupId` FROM `CompanyLocation` l WHERE l.`LocationId` = pLocationId)
+GO
+CREATE FUNCTION IF NOT EXISTS `fnUserName`(pEmployeeId BIGINT) RETURNS VARCHAR(255) READS SQL DATA
+RETURN (SELECT TRIM(e.`UserName`) FROM `Employee` e WHERE e.`EmployeeId` = pEmployeeId)
+GO
+-- "Last, First", as Customer.Last_FirstName
+CREATE FUNCTION IF NOT EXISTS `fnCustomerName`(pCustomerCode BIGINT) RETURNS VARCHAR(255) READS SQL DATA
+RETURN (SELECT CONCAT_WS(', ', NULLIF(c.`LastName`, ''), NULLIF(c.`FirstName`, '')) FROM `Customer` c WHERE c.`CustomerCode` = pCustomerCode)
+GO
+-- "City, State Zip", as cAddress.CityStateZip
+CREATE FUNCTION IF NOT EXISTS `fnCityStateZip`(pCity VARCHAR(255), pState VARCHAR(255), pZip VARCHAR(255)) RETURNS VARCHAR(255) DETERMINISTIC
+RETURN CONCAT_WS(', ', NULLIF(TRIM(pCity), ''), NULLIF(TRIM(CONCAT_WS(' ', NULLIF(TRIM(pState), ''), NULLIF(TRIM(pZip), ''))), ''))
+GO
+-- a receipt's discounts: its own and each line's (cTempHeader.TotalDiscounts)
+CREATE FUNCTION IF NOT EXISTS `fnReceiptDiscounts`(pLocationId VARCHAR(255), pReceiptNum BIGINT, pReceiptDiscAmt DECIMAL(19,4)) RETURNS DECIMAL(19,4) READS SQL DATA
+RETURN COALESCE(pReceiptDiscAmt, 0) + (SELECT COALESCE(SUM(COALESCE(d.`OrigPrice`, 0) - COALESCE(d.`Price`, 0)), 0) FROM `ReceiptDetail` d
+  WHERE d.`LocationId` = pLocationId AND d.`ReceiptNum` = pReceiptNum)
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptHeader_Derived_ins` BEFORE INSERT ON `ReceiptHeader` FOR EACH ROW
+BEGIN
+  SET NEW.`InvGroupId` = COALESCE(NEW.`InvGroupId`, fnWkstInvGroupId(NEW.`LocationId`));
+  SET NEW.`WkstName` = COALESCE(NEW.`WkstName`, fnWkstName(NEW.`LocationId`));
+  SET NEW.`StoreName` = COALESCE(NEW.`StoreName`, fnStoreName(NEW.`InvGroupId`));
+  SET NEW.`Address1` = COALESCE(NEW.`Address1`, (SELECT g.`Address1` FROM `InvGroup` g WHERE g.`InvGroupId` = NEW.`InvGroupId`));
+  SET NEW.`CityStateZip` = COALESCE(NEW.`CityStateZip`, (SELECT fnCityStateZip(g.`City`, g.`State`, g.`Zip`) FROM `InvGroup` g WHERE g.`InvGroupId` = NEW.`InvGroupId`));
+  SET NEW.`TaxGroupId` = COALESCE(NEW.`TaxGroupId`, (SELECT g.`TaxGroupId` FROM `InvGroup` g WHERE g.`InvGroupId` = NEW.`InvGroupId`));
+  SET NEW.`IsTaxInclusive` = COALESCE(NEW.`IsTaxInclusive`, (SELECT t.`IsTaxInclusive` FROM `TaxGroups` t WHERE t.`TaxGroupId` = NEW.`TaxGroupId`));
+  SET NEW.`CashierUserName` = COALESCE(NEW.`CashierUserName`, fnUserName(NEW.`CreatedBy`));
+  SET NEW.`CustomerName` = COALESCE(NEW.`CustomerName`, fnCustomerName(NEW.`CustomerCode`));
+  SET NEW.`SubTotalAdj` = COALESCE(NEW.`SubTotal`, 0) - COALESCE(NEW.`ReceiptDiscAmt`, 0);
+  SET NEW.`TotalItemCount` = NEW.`TotalRecQty`;
+  SET NEW.`TenderAmount` = COALESCE(NEW.`Total`, 0) - COALESCE(NEW.`ChangeDue`, 0);
+  SET NEW.`TotalDiscounts` = fnReceiptDiscounts(NEW.`LocationId`, NEW.`ReceiptNum`, NEW.`ReceiptDiscAmt`);
+END
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptHeader_Derived_upd` BEFORE UPDATE ON `ReceiptHeader` FOR EACH ROW
+BEGIN
+  IF NOT (NEW.`CustomerCode` <=> OLD.`CustomerCode`) THEN SET NEW.`CustomerName` = fnCustomerName(NEW.`CustomerCode`); END IF;
+  SET NEW.`SubTotalAdj` = COALESCE(NEW.`SubTotal`, 0) - COALESCE(NEW.`ReceiptDiscAmt`, 0);
+  SET NEW.`TotalItemCount` = NEW.`TotalRecQty`;
+  SET NEW.`TenderAmount` = COALESCE(NEW.`Total`, 0) - COALESCE(NEW.`ChangeDue`, 0);
+  SET NEW.`TotalDiscounts` = fnReceiptDiscounts(NEW.`LocationId`, NEW.`ReceiptNum`, NEW.`ReceiptDiscAmt`);
+END
+GO
+-- a line's item details, its discount and its share of the receipt's discount (cTempReceiptDetail.PriceAdj)
+CREATE PROCEDURE IF NOT EXISTS `procReceiptDetailDerive`(IN pItemNum BIGINT, IN pLocationId VARCHAR(255), IN pReceiptNum BIGINT, IN pOrigPrice DECIMAL(19,4),
+  IN pPrice DECIMAL(19,4), IN pQuantity DECIMAL(19,4), INOUT pAttribute VARCHAR(255), INOUT pSize VARCHAR(255), INOUT pDescription2 VARCHAR(255),
+  INOUT pDescription3 VARCHAR(255), INOUT pDescription4 VARCHAR(255), INOUT pDepartmentName VARCHAR(255), OUT pDiscAmount DECIMAL(19,4),
+  OUT pDiscPerc DECIMAL(19,4), OUT pPriceAdj DECIMAL(19,4), OUT pExtPriceAdj DECIMAL(19,4))
+BEGIN
+  DECLARE vAvgDisc DECIMAL(19,4);
+  SELECT COALESCE(pAttribute, i.`Attribute`), COALESCE(pSize, i.`Size`), COALESCE(pDescription2, i.`Description2`), COALESCE(pDescription3, i.`Description3`),
+    COALESCE(pDescription4, i.`Description4`), COALESCE(pDepartmentName, i.`DepartmentName`)
+    INTO pAttribute, pSize, pDescription2, pDescription3, pDescription4, pDepartmentName FROM `Inventory` i WHERE i.`ItemNum` = pItemNum;
+  SELECT COALESCE(h.`ReceiptDiscAmt`, 0) / NULLIF(h.`TotalRecQty`, 0) INTO vAvgDisc FROM `ReceiptHeader` h
+    WHERE h.`LocationId` = pLocationId AND h.`ReceiptNum` = pReceiptNum ORDER BY h.`Id` DESC LIMIT 1;
+  SET pDiscAmount = COALESCE(pOrigPrice, 0) - COALESCE(pPrice, 0);
+  SET pDiscPerc = IF(COALESCE(pOrigPrice, 0) = 0, 0, pDiscAmount / pOrigPrice * 100);
+  SET pPriceAdj = COALESCE(pPrice, 0) - COALESCE(vAvgDisc, 0);
+  SET pExtPriceAdj = pPriceAdj * COALESCE(pQuantity, 0);
+END
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptDetail_Derived_ins` BEFORE INSERT ON `ReceiptDetail` FOR EACH ROW
+CALL procReceiptDetailDerive(NEW.`ItemNum`, NEW.`LocationId`, NEW.`ReceiptNum`, NEW.`OrigPrice`, NEW.`Price`, NEW.`Quantity`, NEW.`Attribute`, NEW.`Size`,
+  NEW.`Description2`, NEW.`Description3`, NEW.`Description4`, NEW.`DepartmentName`, NEW.`DiscAmount`, NEW.`DiscPerc`, NEW.`PriceAdj`, NEW.`ExtPriceAdj`)
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptDetail_Derived_upd` BEFORE UPDATE ON `ReceiptDetail` FOR EACH ROW
+CALL procReceiptDetailDerive(NEW.`ItemNum`, NEW.`LocationId`, NEW.`ReceiptNum`, NEW.`OrigPrice`, NEW.`Price`, NEW.`Quantity`, NEW.`Attribute`, NEW.`Size`,
+  NEW.`Description2`, NEW.`Description3`, NEW.`Description4`, NEW.`DepartmentName`, NEW.`DiscAmount`, NEW.`DiscPerc`, NEW.`PriceAdj`, NEW.`ExtPriceAdj`)
+GO
+-- the receipt's discounts follow its lines
+CREATE PROCEDURE IF NOT EXISTS `procReceiptDiscountsUpdate`(IN pLocationId VARCHAR(255), IN pReceiptNum BIGINT)
+UPDATE `ReceiptHeader` SET `TotalDiscounts` = fnReceiptDiscounts(`LocationId`, `ReceiptNum`, `ReceiptDiscAmt`) WHERE `LocationId` = pLocationId AND `ReceiptNum` = pReceiptNum
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptDetail_Discounts_ins` AFTER INSERT ON `ReceiptDetail` FOR EACH ROW CALL procReceiptDiscountsUpdate(NEW.`LocationId`, NEW.`ReceiptNum`)
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptDetail_Discounts_upd` AFTER UPDATE ON `ReceiptDetail` FOR EACH ROW CALL procReceiptDiscountsUpdate(NEW.`LocationId`, NEW.`ReceiptNum`)
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptDetail_Discounts_del` AFTER DELETE ON `ReceiptDetail` FOR EACH ROW CALL procReceiptDiscountsUpdate(OLD.`LocationId`, OLD.`ReceiptNum`)
+GO
+-- a card charge: the amount of the tender, payment or service tender it belongs to, the card's last four digits, store and workstation
+CREATE TRIGGER IF NOT EXISTS `ReceiptCharge_Derived_ins` BEFORE INSERT ON `ReceiptCharge` FOR EACH ROW
+BEGIN
+  SET NEW.`Amount` = COALESCE(NULLIF(NEW.`Amount`, 0), (SELECT t.`Amount` FROM `ReceiptTender` t WHERE t.`Id` = NEW.`TenderID`),
+    (SELECT p.`Amount` FROM `SOPayment` p WHERE p.`Id` = NEW.`SOPaymentId`), (SELECT s.`Amount` FROM `ServiceTender` s WHERE s.`Id` = NEW.`ServiceTenderId`), NEW.`Amount`);
+  SET NEW.`CardLast4` = COALESCE(NEW.`CardLast4`, RIGHT(NEW.`MaskedCardNumber`, 4));
+  SET NEW.`WkstName` = COALESCE(NEW.`WkstName`, fnWkstName(NEW.`LocationId`));
+  SET NEW.`StoreName` = COALESCE(NEW.`StoreName`, fnStoreName(fnWkstInvGroupId(NEW.`LocationId`)));
+END
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptStaff_Derived_ins` BEFORE INSERT ON `ReceiptStaff` FOR EACH ROW SET NEW.`Username` = COALESCE(NEW.`Username`, fnUserName(NEW.`EmployeeId`))
+GO
+CREATE TRIGGER IF NOT EXISTS `ReceiptStaff_Derived_upd` BEFORE UPDATE ON `ReceiptStaff` FOR EACH ROW
+SET NEW.`Username` = IF(NEW.`EmployeeId` <=> OLD.`EmployeeId`, COALESCE(NEW.`Username`, fnUserName(NEW.`EmployeeId`)), fnUserName(NEW.`EmployeeId`))
+GO
+-- a sales order: its full number (location and number, as a receipt's, where the program gives none), store, workstation, users and customer
+CREATE PROCEDURE IF NOT EXISTS `procSOHeaderCustomer`(IN pCustomerCode BIGINT, INOUT pName VARCHAR(255), INOUT pAddress1 VARCHAR(255), INOUT pAddress2 VARCHAR(255),
+  INOUT pCityStateZip VARCHAR(255))
+SELECT COALESCE(pName, fnCustomerName(c.`CustomerCode`)), COALESCE(pAddress1, c.`Address1`), COALESCE(pAddress2, c.`Address2`),
+  COALESCE(pCityStateZip, fnCityStateZip(c.`City`, c.`State`, c.`Zip`)) INTO pName, pAddress1, pAddress2, pCityStateZip
+  FROM `Customer` c WHERE c.`CustomerCode` = pCustomerCode
+GO
+CREATE TRIGGER IF NOT EXISTS `SOHeader_Derived_ins` BEFORE INSERT ON `SOHeader` FOR EACH ROW
+BEGIN
+  SET NEW.`SoNumFull` = COALESCE(NEW.`SoNumFull`, CONCAT(NEW.`LocationId`, '-', NEW.`SONum`));
+  SET NEW.`WkstName` = COALESCE(NEW.`WkstName`, fnWkstName(NEW.`LocationId`));
+  SET NEW.`Workstation` = COALESCE(NEW.`Workstation`, NEW.`WkstName`);
+  SET NEW.`StoreName` = COALESCE(NEW.`StoreName`, fnStoreName(NEW.`InvGroupId`));
+  SET NEW.`InvGroupName` = COALESCE(NEW.`InvGroupName`, NEW.`StoreName`);
+  SET NEW.`EmployeeUsername` = COALESCE(NEW.`EmployeeUsername`, fnUserName(NEW.`EmployeeId`));
+  SET NEW.`CashierUsername` = COALESCE(NEW.`CashierUsername`, fnUserName(COALESCE(NEW.`CashierId`, NEW.`EmployeeId`)));
+  SET NEW.`IsTaxInclusive` = COALESCE(NEW.`IsTaxInclusive`, (SELECT t.`IsTaxInclusive` FROM `TaxGroups` t WHERE t.`TaxGroupId` = NEW.`TaxGroupId`));
+  CALL procSOHeaderCustomer(NEW.`CustomerCode`, NEW.`CustomerName`, NEW.`CustomerAddress1`, NEW.`CustomerAddress2`, NEW.`CustomerCityStateZip`);
+  SET NEW.`SubTotalAdj` = COALESCE(NEW.`SubTotal`, 0) - COALESCE(NEW.`ReceiptDiscAmt`, 0);
+END
+GO
+CREATE TRIGGER IF NOT EXISTS `SOHeader_Derived_upd` BEFORE UPDATE ON `SOHeader` FOR EACH ROW
+BEGIN
+  IF NOT (NEW.`SONum` <=> OLD.`SONum` AND NEW.`LocationId` <=> OLD.`LocationId`) THEN SET NEW.`SoNumFull` = CONCAT(NEW.`LocationId`, '-', NEW.`SONum`); END IF;
+  IF NOT (NEW.`CustomerCode` <=> OLD.`CustomerCode`) THEN
+    SET NEW.`CustomerName` = NULL, NEW.`CustomerAddress1` = NULL, NEW.`CustomerAddress2` = NULL, NEW.`CustomerCityStateZip` = NULL;
+  END IF;
+  CALL procSOHeaderCustomer(NEW.`CustomerCode`, NEW.`CustomerName`, NEW.`CustomerAddress1`, NEW.`CustomerAddress2`, NEW.`CustomerCityStateZip`);
+  SET NEW.`SubTotalAdj` = COALESCE(NEW.`SubTotal`, 0) - COALESCE(NEW.`ReceiptDiscAmt`, 0);
+END
+GO
+-- a sales order line: its item's details, its order's store, its price before discounts
+CREATE TRIGGER IF NOT EXISTS `SODetail_Derived_ins` BEFORE INSERT ON `SODetail` FOR EACH ROW
+BEGIN
+  SET NEW.`Sku` = COALESCE(NEW.`Sku`, (SELECT i.`Sku` FROM `Inventory` i WHERE i.`ItemNum` = NEW.`ItemNum`));
+  SET NEW.`Description` = COALESCE(NEW.`Description`, NULLIF(NEW.`FlashDescription`, ''), (SELECT i.`Description` FROM `Inventory` i WHERE i.`ItemNum` = NEW.`ItemNum`));
+  SET NEW.`DepartmentName` = COALESCE(NEW.`DepartmentName`, (SELECT i.`DepartmentName` FROM `Inventory` i WHERE i.`ItemNum` = NEW.`ItemNum`));
+  SET NEW.`Category` = COALESCE(NEW.`Category`, (SELECT c.`Description` FROM `Inventory` i JOIN `Categories` c ON c.`CategoryCode` = i.`CategoryCode` WHERE i.`ItemNum` = NEW.`ItemNum` LIMIT 1));
+  SET NEW.`InvGroupId` = COALESCE(NEW.`InvGroupId`, (SELECT h.`InvGroupId` FROM `SOHeader` h WHERE h.`Id` = NEW.`SOId`));
+  SET NEW.`OrigExtPrice` = COALESCE(NEW.`OrigPrice`, 0) * COALESCE(NEW.`Quantity`, 0);
+END
+GO
+CREATE TRIGGER IF NOT EXISTS `SODetail_Derived_upd` BEFORE UPDATE ON `SODetail` FOR EACH ROW
+SET NEW.`OrigExtPrice` = COALESCE(NEW.`OrigPrice`, 0) * COALESCE(NEW.`Quantity`, 0)
+GO
+CREATE TRIGGER IF NOT EXISTS `SOPayment_Derived_ins` BEFORE INSERT ON `SOPayment` FOR EACH ROW
+SET NEW.`StoreName` = COALESCE(NEW.`StoreName`, fnStoreName(fnWkstInvGroupId(NEW.`LocationId`)))
+GO
+-- a purchase order: its workstation and the store's address it is shipped to; a line's due quantity is what is not yet received,
+-- and the order's due quantity and share follow its lines
+CREATE TRIGGER IF NOT EXISTS `POHeader_Derived_ins` BEFORE INSERT ON `POHeader` FOR EACH ROW
+BEGIN
+  SET NEW.`StationName` = COALESCE(NEW.`StationName`, fnWkstName(NEW.`LocationId`));
+  IF NEW.`Address1` IS NULL THEN
+    SET NEW.`Address1` = (SELECT g.`Address1` FROM `InvGroup` g WHERE g.`InvGroupId` = fnWkstInvGroupId(NEW.`LocationId`)),
+      NEW.`Address2` = (SELECT g.`Address2` FROM `InvGroup` g WHERE g.`InvGroupId` = fnWkstInvGroupId(NEW.`LocationId`)),
+      NEW.`CityStateZip` = (SELECT fnCityStateZip(g.`City`, g.`State`, g.`Zip`) FROM `InvGroup` g WHERE g.`InvGroupId` = fnWkstInvGroupId(NEW.`LocationId`));
+  END IF;
+END
+GO
+CREATE TRIGGER IF NOT EXISTS `PODetail_QtyDue_ins` BEFORE INSERT ON `PODetail` FOR EACH ROW SET NEW.`QtyDue` = COALESCE(NEW.`Quantity`, 0) - COALESCE(NEW.`QtyFullfiled`, 0)
+GO
+CREATE TRIGGER IF NOT EXISTS `PODetail_QtyDue_upd` BEFORE UPDATE ON `PODetail` FOR EACH ROW SET NEW.`QtyDue` = COALESCE(NEW.`Quantity`, 0) - COALESCE(NEW.`QtyFullfiled`, 0)
+GO
+CREATE PROCEDURE IF NOT EXISTS `procPOHeaderQtyDueUpdate`(IN pPOId BIGINT)
+UPDATE `POHeader` h JOIN (SELECT SUM(d.`QtyDue`) AS `Due`, SUM(d.`Quantity`) AS `Qty` FROM `PODetail` d WHERE d.`POId` = pPOId) s
+SET h.`QtyDue` = COALESCE(s.`Due`, 0), h.`QtyDuePerc` = ROUND(COALESCE(s.`Due` / NULLIF(s.`Qty`, 0), 0) * 100, 2) WHERE h.`Id` = pPOId
+GO
+CREATE TRIGGER IF NOT EXISTS `PODetail_QtyDue_ains` AFTER INSERT ON `PODetail` FOR EACH ROW CALL procPOHeaderQtyDueUpdate(NEW.`POId`)
+GO
+CREATE TRIGGER IF NOT EXISTS `PODetail_QtyDue_aupd` AFTER UPDATE ON `PODetail` FOR EACH ROW CALL procPOHeaderQtyDueUpdate(NEW.`POId`)
+GO
+-- a receiving: its vendor's name, address and phone
+CREATE TRIGGER IF NOT EXISTS `ReceivingHeader_Derived_ins` BEFORE INSERT ON `ReceivingHeader` FOR EACH ROW
+BEGIN
+  IF NEW.`VendorName` IS NULL THEN
+    SET NEW.`VendorName` = (SELECT v.`Company` FROM `Vendor` v WHERE v.`VendorCode` = NEW.`VendorCode` ORDER BY v.`Id` LIMIT 1),
+      NEW.`VendorAddress1` = (SELECT v.`Address1` FROM `Vendor` v WHERE v.`VendorCode` = NEW.`VendorCode` ORDER BY v.`Id` LIMIT 1),
+      NEW.`VendorAddress2` = (SELECT v.`Address2` FROM `Vendor` v WHERE v.`VendorCode` = NEW.`VendorCode` ORDER BY v.`Id` LIMIT 1),
+      NEW.`VendorPhone` = (SELECT v.`Phone` FROM `Vendor` v WHERE v.`VendorCode` = NEW.`VendorCode` ORDER BY v.`Id` LIMIT 1);
+  END IF;
+END
+GO
+-- a service order: its full number (location and number, where the program gives none), store, workstation, address and user; a line's store; labor's cost
+CREATE TRIGGER IF NOT EXISTS `ServiceHeader_Derived_ins` BEFORE INSERT ON `ServiceHeader` FOR EACH ROW
+BEGIN
+  SET NEW.`ServiceNum_Wkst` = COALESCE(NEW.`ServiceNum_Wkst`, CONCAT(NEW.`LocationId`, '-', NEW.`ServiceNum`));
+  SET NEW.`WkstName` = COALESCE(NEW.`WkstName`, fnWkstName(NEW.`LocationId`));
+  SET NEW.`StoreName` = COALESCE(NEW.`StoreName`, fnStoreName(NEW.`InvGroupId`));
+  SET NEW.`Address1` = COALESCE(NEW.`Address1`, (SELECT g.`Address1` FROM `InvGroup` g WHERE g.`InvGroupId` = NEW.`InvGroupId`));
+  SET NEW.`CityStateZip` = COALESCE(NEW.`CityStateZip`, (SELECT fnCityStateZip(g.`City`, g.`State`, g.`Zip`) FROM `InvGroup` g WHERE g.`InvGroupId` = NEW.`InvGroupId`));
+  SET NEW.`EmployeeUserName` = COALESCE(NEW.`EmployeeUserName`, fnUserName(NEW.`EmployeeId`));
+END
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceHeader_Derived_upd` BEFORE UPDATE ON `ServiceHeader` FOR EACH ROW
+SET NEW.`ServiceNum_Wkst` = IF(NEW.`ServiceNum` <=> OLD.`ServiceNum` AND NEW.`LocationId` <=> OLD.`LocationId`, NEW.`ServiceNum_Wkst`, CONCAT(NEW.`LocationId`, '-', NEW.`ServiceNum`))
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceDetail_Derived_ins` BEFORE INSERT ON `ServiceDetail` FOR EACH ROW
+SET NEW.`InvGroupId_ServiceHeader` = COALESCE(NEW.`InvGroupId_ServiceHeader`, (SELECT h.`InvGroupId` FROM `ServiceHeader` h WHERE h.`Id` = NEW.`ServiceHeaderId`))
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceWork_Derived_ins` BEFORE INSERT ON `ServiceWork` FOR EACH ROW
+SET NEW.`LaborCostExt` = COALESCE(NEW.`LaborCostExt`, COALESCE(NEW.`LaborCost`, 0) * COALESCE(NEW.`HoursActual`, 0))
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceWork_Derived_upd` BEFORE UPDATE ON `ServiceWork` FOR EACH ROW
+SET NEW.`LaborCostExt` = IF(NEW.`LaborCost` <=> OLD.`LaborCost` AND NEW.`HoursActual` <=> OLD.`HoursActual`, NEW.`LaborCostExt`, COALESCE(NEW.`LaborCost`, 0) * COALESCE(NEW.`HoursActual`, 0))
+GO
+-- the customer's name on a service object and an estimate
+CREATE TRIGGER IF NOT EXISTS `ServiceObject_Derived_ins` BEFORE INSERT ON `ServiceObject` FOR EACH ROW
+SET NEW.`CustomerLast_FirstName` = COALESCE(NEW.`CustomerLast_FirstName`, fnCustomerName(NEW.`CustomerCode`))
+GO
+CREATE TRIGGER IF NOT EXISTS `ServiceObject_Derived_upd` BEFORE UPDATE ON `ServiceObject` FOR EACH ROW
+SET NEW.`CustomerLast_FirstName` = IF(NEW.`CustomerCode` <=> OLD.`CustomerCode`, COALESCE(NEW.`CustomerLast_FirstName`, fnCustomerName(NEW.`CustomerCode`)), fnCustomerName(NEW.`CustomerCode`))
+GO
+CREATE TRIGGER IF NOT EXISTS `EstimateHeader_Derived_ins` BEFORE INSERT ON `EstimateHeader` FOR EACH ROW
+SET NEW.`CustomerName` = COALESCE(NEW.`CustomerName`, fnCustomerName(NEW.`CustomerCode`))
+GO
+CREATE TRIGGER IF NOT EXISTS `EstimateHeader_Derived_upd` BEFORE UPDATE ON `EstimateHeader` FOR EACH ROW
+SET NEW.`CustomerName` = IF(NEW.`CustomerCode` <=> OLD.`CustomerCode`, COALESCE(NEW.`CustomerName`, fnCustomerName(NEW.`CustomerCode`)), fnCustomerName(NEW.`CustomerCode`))
+GO
+CREATE TRIGGER IF NOT EXISTS `Zout_Derived_ins` BEFORE INSERT ON `Zout` FOR EACH ROW
+BEGIN
+  SET NEW.`WkstName` = COALESCE(NEW.`WkstName`, fnWkstName(NEW.`LocationId`));
+  SET NEW.`StoreName` = COALESCE(NEW.`StoreName`, fnStoreName(NEW.`InvGroupId`));
+END
+GO
 -- the local database's copy of changes not yet saved to the central one (cLocalTempChanges, Form1.16)
 CREATE TABLE IF NOT EXISTS `LocalDataCopy` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,

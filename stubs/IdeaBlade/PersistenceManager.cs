@@ -381,7 +381,7 @@ namespace IdeaBlade.Persistence
         }
 
         // runs the SQL and merges its rows into the cache; entity types without columns (dynamic) get a table of their own per result
-        List<Entity> Fetch(Type type, string sql, IEnumerable<KeyValuePair<string, object>> ps, MergeStrategy ms)
+        List<Entity> Fetch(Type type, string sql, IEnumerable<KeyValuePair<string, object>> ps, MergeStrategy ms, bool changedOnly = false)
         {
             var dynamic = Meta.Columns(type).Count == 0;
             var t = dynamic ? new EntityTable(this, type) : Table(type);
@@ -425,7 +425,7 @@ namespace IdeaBlade.Persistence
             }
             var present = new bool[t.Columns.Count];
             foreach (var m in map) if (m >= 0) present[m] = true;
-            return Merge(t, data, present, ms);
+            return Merge(t, data, present, ms, changedOnly);
         }
 
         static bool Overwrites(MergeStrategy ms)
@@ -453,8 +453,8 @@ namespace IdeaBlade.Persistence
             return d;
         }
 
-        // database rows into the cache: unchanged rows take the database values, pending changes follow the merge strategy
-        List<Entity> Merge(EntityTable t, List<object[]> data, bool[] present, MergeStrategy ms)
+        // database rows into the cache: unchanged rows take the database values (with changedOnly, those that differ), pending changes follow the merge strategy
+        List<Entity> Merge(EntityTable t, List<object[]> data, bool[] present, MergeStrategy ms, bool changedOnly = false)
         {
             var result = new List<Entity>();
             var deleted = DeletedRows(t);
@@ -471,7 +471,7 @@ namespace IdeaBlade.Persistence
                 {
                     if (e.RowState == DataRowState.Deleted) e.RejectChanges();
                     var cur = e.ItemArray;
-                    for (int i = 0; i < vals.Length; i++) if (present[i]) cur[i] = vals[i];
+                    for (int i = 0; i < vals.Length; i++) if (present[i] && !(changedOnly && Meta.Compare(cur[i], vals[i]) == 0)) cur[i] = vals[i];
                     e.ItemArray = cur; e.AcceptChanges(); e.ClearErrors();
                     tempIds.Remove(e);
                 }
@@ -748,6 +748,7 @@ namespace IdeaBlade.Persistence
                     }
                 }
                 foreach (var e in saved) { tempIds.Remove(e); e.AcceptChanges(); }
+                ReadBack(saved);
                 // what is saved stays saved: checkpoints take the saved rows as they are now
                 var savedSet = new HashSet<Entity>(saved);
                 foreach (var cp in checkpoints)
@@ -765,6 +766,29 @@ namespace IdeaBlade.Persistence
                     Ok = errors.Count == 0, SaveOperation = saved.Count > 0 ? SaveOperation.Normal : SaveOperation.None,
                     EntitiesWithErrors = errors.Count > 0 ? errors : null, SavedEntities = new EntityList<Entity>(saved), Exception = first
                 };
+            }
+        }
+
+        // the saved rows as the database holds them: what its triggers set (full numbers, names, totals) comes into the cache
+        void ReadBack(List<Entity> saved)
+        {
+            foreach (var g in saved.Where(e => e.RowState == DataRowState.Unchanged).GroupBy(e => (EntityTable)e.Table))
+            {
+                var t = g.Key;
+                if (t.PrimaryKey.Length == 0) continue;
+                var queries = t.PrimaryKey.Length > 1 ? g.Select(e => KeyQuery(t, t.PrimaryKey.Select(c => e[c]).ToArray())).ToList()
+                    : g.Select((e, i) => new { e, i }).GroupBy(x => x.i / 500).Select(chunk =>
+                    {
+                        var q = new RdbQuery(t.EntityType);
+                        q.AddClause(t.PrimaryKey[0].ColumnName, EntityQueryOp.In, chunk.Select(x => x.e[t.PrimaryKey[0]]).ToList());
+                        return q;
+                    }).ToList();
+                foreach (var q in queries)
+                {
+                    var ctx = new SqlCtx();
+                    try { Fetch(t.EntityType, "SELECT t0.* FROM " + SqlCtx.Q(t.EntityType.Name) + " t0" + q.WhereSql(ctx, "t0"), ctx.Params, MergeStrategy.PreserveChanges, true); }
+                    catch (PersistenceServerException) { } // the save stands; the cache keeps the values it sent
+                }
             }
         }
 

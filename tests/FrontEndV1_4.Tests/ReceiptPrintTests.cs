@@ -155,6 +155,44 @@ namespace FrontEndV1_4.Tests
             Assert.DoesNotContain("30.78", text);
         }
     
+        // A sale to a customer paid by card, saved as the register saves it: the database gives the receipt the
+        // customer's name, store and workstation, and the card charge its tender's amount (which a void sends);
+        // the printed receipt names the customer.
+        [Fact]
+        public void ASaleToACustomerPaidByCardTakesTheNamesAndAmountTheDatabaseSets()
+        {
+            var pm = store.Central();
+            var c = pm.CreateEntity<Customer>();
+            pm.GenerateId(c, CustomerDataRow.CustomerCodeEntityColumn);
+            c.CompanyCode = StoreFixture.CompanyCode; c.FirstName = "Ann"; c.LastName = "H3Lovell";
+            c.AddToManager();
+            var h = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "FX1", 9405, ReceiptType.SALE, store.Cashier.EmployeeId);
+            h.CustomerCode = c.CustomerCode; h.SubTotal = 28.5m; h.Tax = 2.28m; h.Total = 30.78m; h.ReceiptDiscAmt = 0m; h.TotalRecQty = 3;
+            var d = ReceiptDetail.Create(pm, StoreFixture.CompanyCode, store.Store.InvGroupId, "FX1", 9405);
+            d.Description = "H3 Claw hammer"; d.Quantity = 3; d.OrigPrice = d.Price = 9.5m; d.ExtPrice = 28.5m;
+            var t = pm.CreateEntity<ReceiptTender>();
+            pm.GenerateId(t, ReceiptTenderDataRow.IdEntityColumn);
+            t.CompanyCode = StoreFixture.CompanyCode; t.LocationId = "FX1"; t.ReceiptNum = 9405; t.TenderType = "Credit Card"; t.Amount = 30.78m; t.DateTime = DateTime.Now;
+            t.AddToManager();
+            var charge = ReceiptCharge.Create(pm, StoreFixture.CompanyCode, "FX1");
+            charge.TenderID = t.Id; charge.MaskedCardNumber = "XXXXXXXXXXXX1111"; charge.ApprovalCode = "H3OK";
+            Assert.True(pm.SaveChanges().Ok);
+            Form1.mPersMgr = pm;
+            cCompany.LocationId = "FX1";
+
+            Assert.Equal("FX1-9405", h.ReceiptNumFull);
+            Assert.Equal("H3Lovell, Ann", h.CustomerName);
+            Assert.Equal(("Main Street", "1", "fx-cashier"), (h.StoreName, h.WkstName, h.CashierUserName));
+            Assert.Equal((30.78m, "1111"), (charge.Amount, charge.CardLast4));
+            var printing = Settings.PrintingSettings.Default;
+            string wasLayout = printing.ReceiptLayout, wasPrinter = printing.ReceiptPrinterName;
+            printing.ReceiptLayout = "40col"; printing.ReceiptPrinterName = "H3 Receipts";
+            string text;
+            try { text = H9Printed("H3 Receipts", () => cReceipt.PrintReceipt(h, true)); }
+            finally { printing.ReceiptLayout = wasLayout; printing.ReceiptPrinterName = wasPrinter; }
+            Assert.Contains("Customer: H3Lovell, Ann", text);
+        }
+
         // A bike taken in for service on 3/14/2026 by the cashier: brake pads (2 x 10.00, 20% off 12.50) and a tune-up (1 h at 40.00), 4.80 tax, 25.00 paid: 39.80 due.
         private ServiceHeader H9Service(string num)
         {

@@ -77,6 +77,7 @@ namespace FrontEndV1_4.Tests
             var pm = store.Central();
             var g = Dock(pm, "H8RM", "H8V1");
             var each = TransferTests.NewItem(pm, "H8-RM-1", (g, 1));
+            each.Cost = 2.5m;
             var style = TransferTests.NewItem(pm, "H8-RM-S");
             style.IsStyleMainItem = true;
             var sizes = new[] { "M", "L" }.Select(s =>
@@ -107,6 +108,7 @@ namespace FrontEndV1_4.Tests
             finally { timer.Stop(); }
 
             Assert.Equal(1 + 3 + 1 + 24, OnHand(each, g));
+            Assert.Equal(10m, store.Central().GetEntities<ReceivingDetail>(QueryStrategy.Normal).Single(d => d.ItemNum == each.ItemNum).ExtCost); // 3 + 1 scanned at 2.50
             Assert.Equal(2, OnHand(sizes[0], g));
             Assert.Equal(3, OnHand(sizes[1], g));
             string ticket = Assert.Single(previews);
@@ -125,6 +127,50 @@ namespace FrontEndV1_4.Tests
             d.Quantity = qty; d.QtyDue = qty; d.QtyFullfiled = 0; d.Cost = cost; d.printPickTicket = true; d.printLabel = false;
             d.AddToManager();
             return d;
+        }
+
+        // A PO of five received in part (two) keeps three due; opened again, Receive Due takes in those
+        // three and no more.
+        [Fact]
+        public void APartReceivedPoKeepsTheRestDueForReceiveDue()
+        {
+            var pm = store.Central();
+            var g = Dock(pm, "H3RP", "H3V1");
+            var bolt = TransferTests.NewItem(pm, "H3-RP-1", (g, 0));
+            var po = pm.CreateEntity<POHeader>();
+            pm.GenerateId(po, POHeaderDataRow.IdEntityColumn);
+            po.CompanyCode = StoreFixture.CompanyCode; po.LocationId = "H3RP"; po.PONum = 3; po.PoNumFull = "H3RP-3";
+            po.VendorCode = "H3V1"; po.Status = "Open"; po.Inactive = false; po.OrderDateTime = DateTime.Now;
+            po.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+            Line(pm, po, g, bolt, 5, 2m);
+            Assert.True(pm.SaveChanges().Ok);
+            cCompany.currentInvGroup = null;
+
+            var due = new List<decimal?>();
+            foreach (var partial in new[] { true, false })
+            {
+                bool opened = false;
+                var timer = H8Dialogs.Answer(f =>
+                {
+                    if (H8Dialogs.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return false; }
+                    if (!(f is xReceiveEdit) || !f.Visible || opened) return false;
+                    opened = true;
+                    var line = H8Dialogs.Field<EntityList<PODetail>>(f, "mPoDetail").Single();
+                    due.Add(line.QtyDue);
+                    H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPrintOnReceive").Checked = false;
+                    if (partial) line.TempQty = 2; else H8Dialogs.Call(f, "buttonReceiveDue_Click", null, EventArgs.Empty);
+                    f.BeginInvoke((Action)(() => H8Dialogs.Call(f, partial ? "buttonReceivePartial_Click" : "buttonReceiveClose_Click", null, EventArgs.Empty)));
+                    return false;
+                });
+                var list = new xReceivePoList();
+                list.LoadData();
+                try { H8Dialogs.Call(list, "buttonReceive_Click", null, EventArgs.Empty); }
+                finally { timer.Stop(); }
+            }
+
+            Assert.Equal(new decimal?[] { 5, 3 }, due);
+            Assert.Equal(5, OnHand(bolt, g));
         }
 
         [Fact]

@@ -46,6 +46,9 @@ namespace Model
     public partial class ReceivingDetail : ReceivingDetailDataRow
     {
         public ReceivingDetail(System.Data.DataRowBuilder rowBuilder) : base(rowBuilder) { }
+        // the line's extended cost follows its quantity and cost, as a line consolidated from several scans grows
+        public override decimal? Quantity { get { return base.Quantity; } set { base.Quantity = value; ExtCost = (Cost ?? 0m) * (value ?? 0m); } }
+        public override decimal? Cost { get { return base.Cost; } set { base.Cost = value; ExtCost = (value ?? 0m) * (Quantity ?? 0m); } }
         public string ItemNumber { get { return Inventory.Sku; } }
         public string Description { get { return Inventory.Description; } }
         public string Attribute { get { return Inventory.Attribute; } }
