@@ -2094,18 +2094,22 @@ GO
 CREATE PROCEDURE IF NOT EXISTS `procReceiptDetailDerive`(IN pItemNum BIGINT, IN pLocationId VARCHAR(255), IN pReceiptNum BIGINT, IN pOrigPrice DECIMAL(19,4),
   IN pPrice DECIMAL(19,4), IN pQuantity DECIMAL(19,4), INOUT pAttribute VARCHAR(255), INOUT pSize VARCHAR(255), INOUT pDescription2 VARCHAR(255),
   INOUT pDescription3 VARCHAR(255), INOUT pDescription4 VARCHAR(255), INOUT pDepartmentName VARCHAR(255), OUT pDiscAmount DECIMAL(19,4),
-  OUT pDiscPerc DECIMAL(19,4), OUT pPriceAdj DECIMAL(19,4), OUT pExtPriceAdj DECIMAL(19,4))
+  OUT pDiscPerc DECIMAL(19,4), INOUT pPriceAdj DECIMAL(19,4), INOUT pExtPriceAdj DECIMAL(19,4))
 BEGIN
   DECLARE vAvgDisc DECIMAL(19,4);
+  DECLARE vHeader INT DEFAULT 0;
   SELECT COALESCE(pAttribute, i.`Attribute`), COALESCE(pSize, i.`Size`), COALESCE(pDescription2, i.`Description2`), COALESCE(pDescription3, i.`Description3`),
     COALESCE(pDescription4, i.`Description4`), COALESCE(pDepartmentName, i.`DepartmentName`)
     INTO pAttribute, pSize, pDescription2, pDescription3, pDescription4, pDepartmentName FROM `Inventory` i WHERE i.`ItemNum` = pItemNum;
-  SELECT COALESCE(h.`ReceiptDiscAmt`, 0) / NULLIF(h.`TotalRecQty`, 0) INTO vAvgDisc FROM `ReceiptHeader` h
+  SELECT COALESCE(h.`ReceiptDiscAmt`, 0) / NULLIF(h.`TotalRecQty`, 0), 1 INTO vAvgDisc, vHeader FROM `ReceiptHeader` h
     WHERE h.`LocationId` = pLocationId AND h.`ReceiptNum` = pReceiptNum ORDER BY h.`Id` DESC LIMIT 1;
   SET pDiscAmount = COALESCE(pOrigPrice, 0) - COALESCE(pPrice, 0);
   SET pDiscPerc = IF(COALESCE(pOrigPrice, 0) = 0, 0, pDiscAmount / pOrigPrice * 100);
-  SET pPriceAdj = COALESCE(pPrice, 0) - COALESCE(vAvgDisc, 0);
-  SET pExtPriceAdj = pPriceAdj * COALESCE(pQuantity, 0);
+  -- a line written before its receipt (a copy to the local database) keeps the share it was given
+  IF vHeader = 1 OR pPriceAdj IS NULL THEN
+    SET pPriceAdj = COALESCE(pPrice, 0) - COALESCE(vAvgDisc, 0);
+    SET pExtPriceAdj = pPriceAdj * COALESCE(pQuantity, 0);
+  END IF;
 END
 GO
 CREATE TRIGGER IF NOT EXISTS `ReceiptDetail_Derived_ins` BEFORE INSERT ON `ReceiptDetail` FOR EACH ROW
