@@ -85,6 +85,7 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal(bikeId, order.ServiceObjectId);
                 Assert.Equal("In Repair", order.Status);
                 Assert.Equal(315m, order.TotalEstimate);
+                Assert.EndsWith("-" + order.ServiceNum, order.ServiceNum_Wkst);
                 var intake = Assert.Single(order.ServiceIntakes);
                 var works = check.GetEntities<ServiceWork>(new RdbQuery(typeof(ServiceWork))).Where(w => w.ServiceHeaderId == order.Id).ToList();
                 Assert.Equal(new[] { "H6 tune-up 240", "H6 wheel true 75" }, works.Select(w => w.Description + " " + w.ExtPrice.Value.ToString("0")).OrderBy(x => x));

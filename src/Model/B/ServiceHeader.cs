@@ -105,7 +105,6 @@ namespace Model
             e.InvGroupId = invGroupId ?? 0;
             e.LocationId = locationId;
             e.ServiceNum = serviceNum;
-            e.ServiceNum_Wkst = locationId + "-" + serviceNum;
             e.StartDate = DateTime.Now;
             e.ModifyDate = DateTime.Now;
             e.AddToManager();
