@@ -65,6 +65,7 @@ namespace CardProcessor
             catch (Exception ex) { ctx.Response.StatusCode = 500; body = ex.Message; }
             byte[] bytes = Encoding.UTF8.GetBytes(body);
             ctx.Response.ContentType = type;
+            ctx.Response.KeepAlive = false; // each request on a connection of its own: Mono's listener can stall a second request on a kept TLS connection
             ctx.Response.ContentLength64 = bytes.Length;
             ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
             ctx.Response.Close();
