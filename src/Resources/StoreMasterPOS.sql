@@ -2195,14 +2195,13 @@ SET NEW.`StoreName` = COALESCE(NEW.`StoreName`, fnStoreName(fnWkstInvGroupId(NEW
 GO
 -- a purchase order: its workstation and the store's address it is shipped to; a line's due quantity is what is not yet received,
 -- and the order's due quantity and share follow its lines
+CREATE PROCEDURE IF NOT EXISTS `procStoreAddress`(IN pInvGroupId BIGINT, INOUT pAddress1 VARCHAR(255), INOUT pAddress2 VARCHAR(255), INOUT pCityStateZip VARCHAR(255))
+SELECT g.`Address1`, g.`Address2`, fnCityStateZip(g.`City`, g.`State`, g.`Zip`) INTO pAddress1, pAddress2, pCityStateZip FROM `InvGroup` g WHERE g.`InvGroupId` = pInvGroupId
+GO
 CREATE TRIGGER IF NOT EXISTS `POHeader_Derived_ins` BEFORE INSERT ON `POHeader` FOR EACH ROW
 BEGIN
   SET NEW.`StationName` = COALESCE(NEW.`StationName`, fnWkstName(NEW.`LocationId`));
-  IF NEW.`Address1` IS NULL THEN
-    SET NEW.`Address1` = (SELECT g.`Address1` FROM `InvGroup` g WHERE g.`InvGroupId` = fnWkstInvGroupId(NEW.`LocationId`)),
-      NEW.`Address2` = (SELECT g.`Address2` FROM `InvGroup` g WHERE g.`InvGroupId` = fnWkstInvGroupId(NEW.`LocationId`)),
-      NEW.`CityStateZip` = (SELECT fnCityStateZip(g.`City`, g.`State`, g.`Zip`) FROM `InvGroup` g WHERE g.`InvGroupId` = fnWkstInvGroupId(NEW.`LocationId`));
-  END IF;
+  IF NEW.`Address1` IS NULL THEN CALL procStoreAddress(fnWkstInvGroupId(NEW.`LocationId`), NEW.`Address1`, NEW.`Address2`, NEW.`CityStateZip`); END IF;
 END
 GO
 CREATE TRIGGER IF NOT EXISTS `PODetail_QtyDue_ins` BEFORE INSERT ON `PODetail` FOR EACH ROW SET NEW.`QtyDue` = COALESCE(NEW.`Quantity`, 0) - COALESCE(NEW.`QtyFullfiled`, 0)
@@ -2218,15 +2217,14 @@ GO
 CREATE TRIGGER IF NOT EXISTS `PODetail_QtyDue_aupd` AFTER UPDATE ON `PODetail` FOR EACH ROW CALL procPOHeaderQtyDueUpdate(NEW.`POId`)
 GO
 -- a receiving: its vendor's name, address and phone
+CREATE PROCEDURE IF NOT EXISTS `procVendorContact`(IN pVendorCode VARCHAR(255), INOUT pName VARCHAR(255), INOUT pAddress1 VARCHAR(255), INOUT pAddress2 VARCHAR(255),
+  INOUT pPhone VARCHAR(255))
+SELECT v.`Company`, v.`Address1`, v.`Address2`, v.`Phone` INTO pName, pAddress1, pAddress2, pPhone FROM `Vendor` v WHERE v.`VendorCode` = pVendorCode ORDER BY v.`Id` LIMIT 1
+GO
 CREATE TRIGGER IF NOT EXISTS `ReceivingHeader_Derived_ins` BEFORE INSERT ON `ReceivingHeader` FOR EACH ROW
-BEGIN
-  IF NEW.`VendorName` IS NULL THEN
-    SET NEW.`VendorName` = (SELECT v.`Company` FROM `Vendor` v WHERE v.`VendorCode` = NEW.`VendorCode` ORDER BY v.`Id` LIMIT 1),
-      NEW.`VendorAddress1` = (SELECT v.`Address1` FROM `Vendor` v WHERE v.`VendorCode` = NEW.`VendorCode` ORDER BY v.`Id` LIMIT 1),
-      NEW.`VendorAddress2` = (SELECT v.`Address2` FROM `Vendor` v WHERE v.`VendorCode` = NEW.`VendorCode` ORDER BY v.`Id` LIMIT 1),
-      NEW.`VendorPhone` = (SELECT v.`Phone` FROM `Vendor` v WHERE v.`VendorCode` = NEW.`VendorCode` ORDER BY v.`Id` LIMIT 1);
-  END IF;
-END
+IF NEW.`VendorName` IS NULL THEN
+  CALL procVendorContact(NEW.`VendorCode`, NEW.`VendorName`, NEW.`VendorAddress1`, NEW.`VendorAddress2`, NEW.`VendorPhone`);
+END IF
 GO
 -- a service order: its full number (location and number, where the program gives none), store, workstation, address and user; a line's store; labor's cost
 CREATE TRIGGER IF NOT EXISTS `ServiceHeader_Derived_ins` BEFORE INSERT ON `ServiceHeader` FOR EACH ROW
