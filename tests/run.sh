@@ -9,6 +9,8 @@ export MONO_IOMAP=all
 tools/https-cert.sh 18186   # the Mercury web-service test's HTTPS port
 # each run starts from the settings' defaults, in a user-settings folder of its own
 export XDG_DATA_HOME=$(mktemp -d)
+# and without the folder Mono's file dialogs remember from the last run: one whose checkout is gone is refused
+rm -f ~/.mono/mwf_config
 DLL=tests/FrontEndV1_4.Tests/bin/Release/net48/FrontEndV1_4.Tests.dll
 if [ -z "$DISPLAY" ]; then X="xvfb-run -a"; else X=""; fi
 set +e
