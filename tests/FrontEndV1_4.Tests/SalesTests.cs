@@ -1,5 +1,7 @@
+using System;
 using System.Linq;
 using FrontEndV1_4.Helper_Classes;
+using IdeaBlade.Persistence;
 using Model;
 using Xunit;
 
@@ -103,6 +105,43 @@ namespace FrontEndV1_4.Tests
         public void OnlyCashDropsAndPaidInsOrOutsAreTillAdjustments(string tenderType, bool tillAdjust)
         {
             Assert.Equal(tillAdjust, cTenders.isTillAdjust(tenderType));
+        }
+
+        // Main menu -> Estimates: an estimate opened from the list and converted to a sales order closes the
+        // list, and the sales screen shows the order with the estimate's lines.
+        [Fact]
+        public void AnEstimateConvertedFromTheListClosesItAndShowsTheOrder()
+        {
+            try
+            {
+                var pm = H6.Store(store, "H27EL");
+                var item = H6.Item(pm, "H27ESTITEM", 7m);
+                Assert.True(pm.SaveChanges().Ok);
+                InvStoreQuantity.Create(pm, "H27EL", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+                Assert.True(pm.SaveChanges().Ok);
+                H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null), ("xEstimateEdit", f =>
+                {
+                    ((SalesForms.Estimates.xEstimateEdit)f).AddDetail("H27ESTITEM", QueryStrategy.Normal, 3, false);
+                    H6.Call(f, "tileSaveEstimate_ItemClick", f, null);
+                }));
+
+                bool listStayed = false;
+                using (var form = new Form1())
+                {
+                    H6.Answer(() => SalesForms.Estimates.xEstimateList.ShowForm(),
+                        ("xEstimateList", f => { H6.Press("Open")(f); listStayed = f.Visible; if (listStayed) f.Close(); }),
+                        ("xEstimateEdit", f => H6.Call(f, "tileConvert_ItemClick", f, null)),
+                        ("xEstimateConvertTo", H6.Press("Sales Order")));
+                    Form1.useSpeedMenu = false;
+                    H6.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+
+                    Assert.False(listStayed);
+                    var doc = H6.Doc((SalesForms.xSalesScreen)H6.Get(H6.Get(form, "tabSalesScreen"), "mTabPage"));
+                    Assert.Equal(101L, doc.DocType);
+                    Assert.Equal(("H27ESTITEM", 3m), (Assert.Single(doc.DetailList).Barcode, doc.DetailList[0].Quantity));
+                }
+            }
+            finally { H6.Restore(); }
         }
     }
 }

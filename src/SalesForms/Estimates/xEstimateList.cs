@@ -32,8 +32,8 @@ namespace FrontEndV1_4.SalesForms.Estimates
 
         protected override void OpenRow(object row)
         {
-            xEstimateEdit.ShowForm((EstimateHeader)row);
-            Reload();
+            if (xEstimateEdit.ShowForm((EstimateHeader)row) != eEstimateConvertTo.Cancel) Close();
+            else Reload();
         }
     }
 }
