@@ -96,7 +96,7 @@ namespace FrontEndV1_4
             if (rslt != null)
             {
                 if (rslt.PrintReceipt)
-                    PrintReceipt(pHeader, false);
+                    PrintReceipt(pHeader, isReprint);
                 if (rslt.EmailReceipt)
                     EmailReceipt(pHeader);
             }

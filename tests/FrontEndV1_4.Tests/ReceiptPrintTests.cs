@@ -133,6 +133,27 @@ namespace FrontEndV1_4.Tests
             Assert.DoesNotContain("Approval", text);
         }
 
+        // End of Day -> Review Sales -> Reprint: the receipt asked for and printed is marked reprinted.
+        [Fact]
+        public void AReceiptReprintedFromReviewSalesIsMarkedReprinted()
+        {
+            var h = H9Sale(9406);
+            h.InvGroupId = cCompany.currentInvGroupId;
+            Assert.True(Form1.mPersMgr.SaveChanges().Ok);
+            var printing = Settings.PrintingSettings.Default;
+            string wasPrinter = printing.ReceiptPrinterName;
+            printing.ReceiptPrinterName = "H9 Receipts";
+            string text;
+            try
+            {
+                text = H9Printed("H9 Receipts", () => H6.Answer(() => SalesForms.xReviewSales.ShowForm(),
+                    ("xReviewSales", f => { H6.Press("Reprint")(f); f.Close(); }), ("Print Receipt?", H6.Yes)));
+            }
+            finally { printing.ReceiptPrinterName = wasPrinter; }
+            Assert.Contains("*****Reprinted*****", text);
+            Assert.Contains("H9 Claw hammer", text);
+        }
+
         [Theory]
         [InlineData("40col")]
         [InlineData("Letter")]
