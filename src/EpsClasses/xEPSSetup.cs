@@ -355,18 +355,21 @@ namespace FrontEndV1_4.EpsClasses
                     mEPS_TabControl.SelectedTabPage = tabMercuryCredit;
                     LoadSettings_Mercury();
                     ChangeOptionEnabled(false);
+                    Settings.EpsSettings.Default.useOnline = true;
                 }
                 else if (mProcessorCB.SelectedItem.ToString() == "DataCap")
                 {
                     mEPS_TabControl.SelectedTabPage = tabDataCap;
                     LoadSettings_DataCap();
                     ChangeOptionEnabled(false);
+                    Settings.EpsSettings.Default.useOnline = true;
                 }
                 else if (mProcessorCB.SelectedItem.ToString() == "EConduit")
                 {
                     mEPS_TabControl.SelectedTabPage = tabEConduit;
                     LoadSettings_EConduit();
                     ChangeOptionEnabled(false);
+                    Settings.EpsSettings.Default.useOnline = true;
                 }
                 else
                 {

@@ -145,6 +145,32 @@ namespace FrontEndV1_4.Tests
             finally { eps.LoyaltyCard_Processor = processor; eps.LoyaltyCard_Online = online; dc.Loyalty_MerchantId = merchant; eps.Save(); dc.Save(); }
         }
 
+        // A register set up for the first time: DataCap chosen in the processor setup and saved once, a
+        // Credit Card tender goes to the DataCap reader and host and is approved.
+        [Fact]
+        public void AfterTheFirstSetupSaveWithDataCapACardTenderGoesToTheProcessor()
+        {
+            try
+            {
+                using (TenderTests.DataCap())
+                {
+                    EpsSettings.Default.processor = "None"; EpsSettings.Default.useOnline = false;
+                    H7Ui.Run(() => xEPSSetup.ShowForm(), f =>
+                    {
+                        ((DevExpress.XtraEditors.ComboBoxEdit)H7Ui.Find(f, "mProcessorCB")).SelectedItem = "DataCap";
+                        H7Ui.Click(f, "mSaveButton");
+                    });
+                    var h = TenderTests.Sale(store, 16.40m);
+                    TenderTests.Pay(h, f => H7Ui.Tile(f, "Credit Card"), f => H7Ui.Click(f, "mAcceptButton"), H7Ui.Card("4111111111111111"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+                    var t = Assert.Single(h.TenderList);
+                    Assert.EndsWith("1111", t.CardNum);
+                    Assert.Equal(16.40m, t.Amount);
+                    Assert.False(string.IsNullOrEmpty(t.AuthCode));
+                }
+            }
+            finally { EpsSettings.Default.Save(); DataCapSettings.Default.Save(); }
+        }
+
         // Choosing the eConduit processor and saving pairs the terminal by its serial number; the paired
         // terminal then runs a sale. A terminal that is not paired cannot.
         [Fact]
