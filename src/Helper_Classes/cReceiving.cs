@@ -36,6 +36,13 @@ namespace FrontEndV1_4.Helper_Classes
             return e;
         }
 
+        // The vendor's company, address and phone from the Vendor the receiving names, for its document printed before the save.
+        public static void SetVendorContact(ReceivingHeader pItem)
+        {
+            Vendor v = pItem.Vendor;
+            pItem.VendorName = v.Company; pItem.VendorAddress1 = v.Address1; pItem.VendorAddress2 = v.Address2; pItem.VendorPhone = v.Phone;
+        }
+
         // Ship-to block for the form: store name and its address lines.
         public static string ShipAddress_Disp(ReceivingHeader pItem)
         {

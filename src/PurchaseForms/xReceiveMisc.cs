@@ -329,6 +329,7 @@ namespace FrontEndV1_4.PurchaseForms
         private void lookupVendor_EditValueChanged(object sender, EventArgs e)
         {
             mReceiveHeader.VendorCode = cConvert.ToString(lookupVendor.EditValue);
+            cReceivingHeader.SetVendorContact(mReceiveHeader);
 
             if(mReceiveHeader.VendorCode != null)
                 this.SetEnabled(true);

@@ -296,6 +296,7 @@ namespace FrontEndV1_4.PurchasingForms
                     vReceiveHeader.PONum = mPoHeader.PONum;
                     vReceiveHeader.POLocationId = mPoHeader.LocationId;
                     vReceiveHeader.VendorCode = mPoHeader.VendorCode;
+                    cReceivingHeader.SetVendorContact(vReceiveHeader);
                     saveList.Add(vReceiveHeader);
 
                     // update any OH qty

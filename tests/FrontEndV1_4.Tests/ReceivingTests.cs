@@ -29,6 +29,7 @@ namespace FrontEndV1_4.Tests
             var v = pm.CreateEntity<Vendor>();
             pm.GenerateId(v, VendorDataRow.IdEntityColumn);
             v.CompanyCode = StoreFixture.CompanyCode; v.VendorCode = vendorCode; v.Company = "Acme " + vendorCode; v.Inactive = false;
+            v.Address1 = "12 Quay St"; v.Phone = "555-0142";
             v.AddToManager();
             Assert.True(pm.SaveChanges().Ok);
             Form1.mPersMgr = new PersistenceManager(false); Form1.mPersMgr.Connect();
@@ -103,6 +104,7 @@ namespace FrontEndV1_4.Tests
                 Scan(form, "H8-RM-S", 5);
                 Scan(form, "H8-RM-1", 1);
                 H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(form, "checkPickTicket").Checked = true;
+                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(form, "checkPrintOnReceive").Checked = true;
                 H8Dialogs.Call(form, "buttonAccept_Click", null, EventArgs.Empty);
             }
             finally { timer.Stop(); }
@@ -111,7 +113,9 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(10m, store.Central().GetEntities<ReceivingDetail>(QueryStrategy.Normal).Single(d => d.ItemNum == each.ItemNum).ExtCost); // 3 + 1 scanned at 2.50
             Assert.Equal(2, OnHand(sizes[0], g));
             Assert.Equal(3, OnHand(sizes[1], g));
-            string ticket = Assert.Single(previews);
+            Assert.Equal(2, previews.Count);
+            string ticket = previews[0];
+            Assert.Matches(@"Acme H8V1\s+H8 Dock H8RM\s+12 Quay St\s+555-0142\s", previews[1]);
             Assert.Contains("Receiving: 1", ticket);
             Assert.Matches(@"H8-RM-1 desc\s+4\b", ticket);
             Assert.Matches(@"H8-RM-C desc\s+2\b", ticket);
@@ -235,6 +239,7 @@ namespace FrontEndV1_4.Tests
             Assert.True(check.GetEntities<POHeader>(QueryStrategy.Normal).Single(h => h.Id == po.Id).Inactive);
             string doc = Assert.Single(previews);
             Assert.Contains("Receiving Document", doc);
+            Assert.Matches(@"Acme H8V2\s+H8 Dock H8RP\s+12 Quay St\s+555-0142\s", doc); // the vendor's block, printed before the save
             Assert.Matches(@"H8-RP-1\s+5\.0+\s+2\.0+\s+10\.0+\s+H8-RP-1 desc", doc);
             Assert.Matches(@"H8-RP-1\s+12\.0+\s+2\s+24\.0+\s", doc); // two cases of six at 12.00 a case
             Assert.Matches(@"H8-RP-S-L\s+L\s+2\s", doc);
