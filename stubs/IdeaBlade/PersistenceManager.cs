@@ -319,9 +319,10 @@ namespace IdeaBlade.Persistence
                 var cacheOnly = fetch == FetchStrategy.CacheOnly || (!IsConnected && fetch != FetchStrategy.DataSourceOnly);
                 if (paged != null && cacheOnly)
                 {
-                    var page = eq.Order(CachedRows(type).Where(r => eq.Matches(r, this))).Skip(paged.Offset).Take(paged.PageSize).ToList();
-                    paged.IsLastPage = page.Count < paged.PageSize;
-                    return page;
+                    // a page is the last when no row follows it
+                    var page = eq.Order(CachedRows(type).Where(r => eq.Matches(r, this))).Skip(paged.Offset).Take(paged.PageSize + 1).ToList();
+                    paged.IsLastPage = page.Count <= paged.PageSize;
+                    return page.Take(paged.PageSize).ToList();
                 }
                 if (cacheOnly)
                     return eq.Order(CachedRows(type).Where(r => eq.Matches(r, this))).ToList();
@@ -329,10 +330,10 @@ namespace IdeaBlade.Persistence
                 var ctx = new SqlCtx();
                 var sql = "SELECT t0.* FROM " + SqlCtx.Q(type.Name) + " t0" + eq.WhereSql(ctx, "t0")
                     + eq.OrderSql("t0", paged != null ? t.PrimaryKey.Select(c => c.ColumnName) : null);
-                if (paged != null) sql += " LIMIT " + paged.PageSize + " OFFSET " + paged.Offset;
+                if (paged != null) sql += " LIMIT " + (paged.PageSize + 1) + " OFFSET " + paged.Offset;
                 var rows = Fetch(type, sql, ctx.Params, ms);
                 LoadSpans(type, rows, eq.spans, ms);
-                if (paged != null) { paged.IsLastPage = rows.Count < paged.PageSize; return rows; }
+                if (paged != null) { paged.IsLastPage = rows.Count <= paged.PageSize; return rows.Take(paged.PageSize).ToList(); }
                 if (fetch == FetchStrategy.DataSourceOnly) return rows.Where(r => r.RowState != DataRowState.Detached && r.RowState != DataRowState.Deleted).ToList();
                 // rows the source matched stay in, changed here or not, even when a subquery's rows are not in the cache
                 return eq.Order(rows.Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached).Union(CachedRows(type).Where(r => eq.Matches(r, this)))).ToList();

@@ -146,12 +146,12 @@ namespace FrontEndV1_4.Tests
         }
     
         // The inventory list counts its pages from 1: Next shows the second page, Jump to Page the page asked
-        // for, and a filter set there shows its items from page 1.
+        // for (the last, full: Next is off), and a filter set there shows its items from page 1.
         [Fact]
         public void TheInventoryListPagesFromOneAndAFilterStartsAtTheFirstPage()
         {
             var pm = store.Central();
-            foreach (var sku in new[] { "H3PG-A1", "H3PG-A2", "H3PG-A3", "H3PG-A4", "H3PG-A5", "H3PG-B1" }) NewItem(pm, sku);
+            foreach (var sku in new[] { "H3PG-A1", "H3PG-A2", "H3PG-A3", "H3PG-A4", "H3PG-A5", "H3PG-A6", "H3PG-B1" }) NewItem(pm, sku);
             Assert.True(pm.SaveChanges().Ok);
             Form1.mPersMgr = store.Central();
             int size = Settings.InvSettings.Default.InvPageSize;
@@ -182,7 +182,8 @@ namespace FrontEndV1_4.Tests
                     H8Dialogs.Call(list, "tileNextPage_ItemClick", null, null);
                     Assert.Equal("Page: 2 H3PG-A3,H3PG-A4", Shown());
                     H8Dialogs.Call(list, "tileJumpToPage_ItemClick", null, null);
-                    Assert.Equal("Page: 3 H3PG-A5", Shown());
+                    Assert.Equal("Page: 3 H3PG-A5,H3PG-A6", Shown());
+                    Assert.False(H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tileNextPage").Enabled);
                     H8Dialogs.Call(list, "tileChangeFilter_ItemClick", null, null);
                     Assert.Equal("Page: 1 H3PG-B1", Shown());
                 }
