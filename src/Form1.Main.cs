@@ -75,12 +75,13 @@ namespace FrontEndV1_4
             if (recallServiceOrder) { recallServiceOrder = false; if (useSpeedMenu) tabSpeedMenu.RecallSale(2); else tabSalesScreen.RecallSale(2); }
         }
 
-        // Back to the screen a list was opened from; a sale in progress stays as it was.
+        // Back to the screen a list was opened from; a sale in progress stays as it was. The main menu's
+        // own reports page (opened with no previous screen) gives way to the menu's blank page it showed before.
         private void ShowPrevious(string prev)
         {
             XtraTabPage sales = useSpeedMenu ? (XtraTabPage)tabSpeedMenu : tabSalesScreen;
             if (prev == "SalesScreen" && sales != null) xtraTabControl1.SelectedTabPage = sales;
-            else if (cEmployee.hasRight(rightManagerMenu)) ShowManagerMenu();
+            else if (cEmployee.hasRight(rightManagerMenu)) { ShowManagerMenu(); if (prev == "") (tabMainMenu.Controls[0] as Setup.xMainMenu)?.navBarGroup_ShowHide("Clear"); }
             else ShowSalesScreen();
         }
 

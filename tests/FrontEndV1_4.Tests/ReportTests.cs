@@ -119,6 +119,34 @@ namespace FrontEndV1_4.Tests
             Assert.Matches(@"B-200\s+4\b", text);
         }
 
+        // Close on the main menu's own report page brings the main menu back to its page shown before Reports.
+        [Fact]
+        public void CloseOnTheMainMenusReportsBringsBackTheMenu()
+        {
+            Form1.mPersMgr = Form1.remotePersMgr = store.Central();
+            Form1.checkCashDrawer = Form1.drawerMustBeOpen = Form1.useSpeedMenu = false;
+            cCompany.currentWkst = store.Workstation;
+            using (var form = new Form1())
+            {
+                H8Dialogs.Field<Control>(form, "textUsername").Text = "fx-manager";
+                H8Dialogs.Field<Control>(form, "textPassword").Text = StoreFixture.Password;
+                H8Dialogs.Call(form, "buttonLogin_Click", form, EventArgs.Empty);
+                var menuTab = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabMainMenu");
+                var menu = H8Dialogs.Field<Setup.xMainMenu>(menuTab, "mTabPage");
+                var pages = H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(menu, "xtraTabControl1");
+                H8Dialogs.Field<DevExpress.XtraBars.BarItem>(menu, "barReports").PerformClick();
+                var reports = H8Dialogs.Field<xReportTab>(menu, "tabReports");
+                Assert.Same(reports, pages.SelectedTabPage);
+                H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(H8Dialogs.Field<xReportUC>(reports, "mTabPage"), "tileClose").PerformItemClick();
+                H8Dialogs.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+                Assert.Same(menuTab, H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage);
+                Assert.Same(H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(menu, "tabBlank"), pages.SelectedTabPage);
+                Form1.startLogout = true;
+                H8Dialogs.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+            }
+            cCompany.currentWkst = null;
+        }
+
         [Fact]
         public void TimeClockReportPrintsToTheReportPrinterWithEachEmployeesHours()
         {
