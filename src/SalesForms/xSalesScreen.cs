@@ -182,7 +182,7 @@ namespace FrontEndV1_4.SalesForms {
 				this.docHeader = Form1.docHeaderTemp;
 				Form1.docHeaderTemp = null;
 			} else {
-				long NextDocNum = cReceiptHeader.GetNextReceiptNum_PassThruQuery(cCompany.LocationId);
+				long NextDocNum = cTempHeader.GenerateReceiptNum2().DocNum;
 				this.docHeader = new cTempHeader();
 				this.docHeader.StaffList.Add(new cDocStaffItem(cEmployee.currentUser));
 				this.docHeader.DocNum = NextDocNum;
