@@ -321,14 +321,7 @@ namespace FrontEndV1_4
 												{
 													mPersMgr.RestoreEntitySet(gZipStream, restoreStrategy, true);
 
-													var success = FrontEndV1_4.Helper_Classes.cSave.SaveAllChanges(mPersMgr, 5);
-
 													Ids.Add(id);
-
-													if (Ids.Count >= 10)
-													{
-														break;
-													}
 												}
 											}
 										}
@@ -336,6 +329,8 @@ namespace FrontEndV1_4
 								}
 							}
 							if (Ids.Count == 0) break;
+							// all kept copies are restored before the save: a later copy holds the newer state of an entity saved offline again (a clock-out after its clock-in)
+							var success = FrontEndV1_4.Helper_Classes.cSave.SaveAllChanges(mPersMgr, 5);
 
 							foreach (var secretId in Ids)
 							{

@@ -65,5 +65,54 @@ namespace FrontEndV1_4.Tests
                 cEmployee.EmployeeId = null;
             }
         }
+
+        // A shift clocked in and out while offline is kept twice in the local database; when the server
+        // answers it reaches the centre once, closed.
+        [Fact]
+        public void AShiftClockedInAndOutOfflineReachesTheCentreOnceClosed()
+        {
+            bool online = Form1.HasInternectConnection, filled = Settings.CompanySettings.Default.isDoneWithLocalDBFill, mounted = Form1.IsLocalDbMounted;
+            Form1.HasInternectConnection = Form1.IsLocalDbMounted = Settings.CompanySettings.Default.isDoneWithLocalDBFill = true;
+            Form1.IsCurrentlyLoggedIn = false;
+            Settings.TerminalSettings.Default.UseLocalDB = true;
+            cCompany.currentWkst = store.Workstation;
+            cEmployee.currentUser = store.Manager;
+            cEmployee.EmployeeId = store.Manager.EmployeeId;
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            try
+            {
+                using (var form = new Form1())
+                {
+                    Form1.mPersMgr = store.Central();
+                    Form1.remotePersMgr = Form1.mPersMgr;
+                    Form1.localPersMgr = store.Local();
+                    cRole.getCurrent();
+                    Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(true, null, false));
+                    Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(false, null, false));
+                    Assert.False(Form1.mPersMgr.IsConnected);
+                    using (var clock = new xTimeClock())
+                    {
+                        foreach (var step in new[] { "LoadData", "xTimeClock_Load", "buttonClockIn_Click", "buttonClockOut_Click" })
+                            typeof(xTimeClock).GetMethod(step, Any).Invoke(clock, step == "LoadData" ? new object[0] : new object[] { clock, EventArgs.Empty });
+                    }
+                    Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(true, null, false));
+                    Assert.True(Pump(() => !(bool)Field(form, "isRestoreRunning") && SqlLocalDbService.RunQuery_Local("SELECT Id FROM LocalDataCopy").Count == 0));
+                }
+                var q = new RdbQuery(typeof(TimeClock));
+                q.AddClause(TimeClockDataRow.EmployeeIdEntityColumn, EntityQueryOp.EQ, store.Manager.EmployeeId);
+                q.AddClause(TimeClockDataRow.CheckInEntityColumn, EntityQueryOp.GE, started);
+                Assert.NotNull(Assert.Single(store.Central().GetEntities<TimeClock>(q, QueryStrategy.DataSourceOnly)).CheckOut);
+            }
+            finally
+            {
+                Form1.HasInternectConnection = online;
+                Form1.IsLocalDbMounted = mounted;
+                Form1.UseLocalDB = false;
+                Settings.CompanySettings.Default.isDoneWithLocalDBFill = filled;
+                cCompany.currentWkst = null;
+                cEmployee.currentUser = null;
+                cEmployee.EmployeeId = null;
+            }
+        }
     }
 }
