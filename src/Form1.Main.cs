@@ -223,7 +223,9 @@ namespace FrontEndV1_4
         // Sends the queued real-time quantity changes while the data server is reachable.
         private void timerUpdateQtys_Tick(object sender, EventArgs e)
         {
-            if (qtyUpdates.Count == 0 || mPersMgr == null || !mPersMgr.IsConnected) return;
+            if (mPersMgr == null || !mPersMgr.IsConnected) return;
+            qtyUpdates.AddRange(cQtyUpdate.ReadQtyUpdateFromFile()); // those queued while the server was away
+            if (qtyUpdates.Count == 0) return;
             timerUpdateQtys.Stop();
             cQtyUpdate.SendUpdatesFromFile(qtyUpdates);
             timerUpdateQtys.Start();

@@ -41,7 +41,10 @@ namespace FrontEndV1_4.Helper_Classes
 
         public static void WriteQtyUpdateToFile(RealTimeQtyUpdate qtyUpdate)
         {
-            cQtyXml.WriteQtyUpdateToFile(new List<RealTimeQtyUpdate> { qtyUpdate });
+            // the file is the queue: the update joins those already waiting in it
+            List<RealTimeQtyUpdate> queued = cQtyXml.ReadQtyUpdateFromFile();
+            queued.Add(qtyUpdate);
+            cQtyXml.WriteQtyUpdateToFile(queued);
         }
 
         /// <summary>
@@ -155,6 +158,8 @@ namespace FrontEndV1_4.Helper_Classes
             {
                 return "Error " + qtye.ToString();
             }
+            // kept in the queue file until the timer finds the server again
+            foreach (RealTimeQtyUpdate queued in realtimeQtyUpdate.QtyUpdate) WriteQtyUpdateToFile(queued);
             return "Failure";
         }
 

@@ -114,5 +114,28 @@ namespace FrontEndV1_4.Tests
                 cEmployee.EmployeeId = null;
             }
         }
+
+        // Stock changes that can't be sent while offline wait in the queue file, and the timer sends
+        // them all once the server answers.
+        [Fact]
+        public void StockChangesMadeOfflineAreSentByTheTimerWhenTheServerAnswers()
+        {
+            var pm = store.Central();
+            InvStoreQuantity.Create(pm, "OFF26", 9426, 942601, 5, StoreFixture.CompanyCode, 0, 0);
+            InvStoreQuantity.Create(pm, "OFF26", 9426, 942602, 8, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(pm.SaveChanges().Ok);
+            using (var form = new Form1())
+            {
+                Form1.mPersMgr = new PersistenceManager(false);
+                cQtyUpdate.UpdateQty(942601L, 9426L, -1, "Receipt: OFF26-1", cQtyUpdateSource.Receipt);
+                cQtyUpdate.UpdateQty(942602L, 9426L, -2, "Receipt: OFF26-1", cQtyUpdateSource.Receipt);
+                Form1.mPersMgr = store.Central();
+                Call(form, "timerUpdateQtys_Tick", form, EventArgs.Empty);
+            }
+            var q = new RdbQuery(typeof(InvStoreQuantity));
+            q.AddClause(InvStoreQuantityDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, 9426L);
+            q.AddOrderBy(InvStoreQuantityDataRow.ItemNumEntityColumn);
+            Assert.Equal(new[] { 4, 6 }, store.Central().GetEntities<InvStoreQuantity>(q, QueryStrategy.DataSourceOnly).Select(x => Convert.ToInt32(x.LocationOHQty)));
+        }
     }
 }
