@@ -424,6 +424,7 @@ namespace FrontEndV1_4.SalesForms
                 aZout.AmexCount = cConvert.ToInt64(reportData.AmexCount);
                 aZout.AmexTotal = reportData.AmexTotal;
                 aZout.ArChargeTotal = reportData.ArChargeTotal;
+                aZout.CashDiscrepency = cConvert.ToDecimal(textOverShort.Text) + reportData.DrawerOpenAmount;
                 aZout.CashDrop = reportData.CashDropSum;
                 aZout.CashTotal = reportData.CashSum;
                 aZout.CheckTotal = reportData.CheckSum;
@@ -442,6 +443,7 @@ namespace FrontEndV1_4.SalesForms
                 aZout.InvValue = 0.0m;
                 aZout.MasterCount = cConvert.ToInt64(reportData.MasterCount);
                 aZout.MasterTotal = reportData.MasterTotal;
+                aZout.NetTotal = reportData.Net;
                 aZout.OneCentCount = cConvert.ToDecimal(textOneCentCount.Text);
                 aZout.OneDollarCount = cConvert.ToDecimal(textOneDollarCount.Text);
                 aZout.OneHundredDollarCount = cConvert.ToDecimal(textOneHundredDollarCount.Text);

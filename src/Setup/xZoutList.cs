@@ -11,7 +11,7 @@ namespace FrontEndV1_4.Setup
     // Past Z-outs of this workstation, newest first, to preview or print again.
     public class xZoutList : xSimpleList
     {
-        public xZoutList() : base("Past Zouts", "TimeStamp|Date", "StartTime|Day Started", "LocationId|Workstation", "ReceiptCount|Receipts", "NetTotal|Net Total", "CashDiscrepency|Cash Over/Short")
+        public xZoutList() : base("Past Zouts", "TimeStamp|Date", "StartTime|Day Started", "LocationId|Workstation", "ReceiptCount|Receipts", "NetTotal|Net Total", "CashDiscrepency|Cash Discrepancy")
         {
             AddButton("Print", () => { if (FocusedRow is Zout z) xrZout.PrintDoc(z); });
             AddButton("Preview", () => { if (FocusedRow != null) OpenRow(FocusedRow); });

@@ -48,10 +48,13 @@ namespace FrontEndV1_4.Tests
             Assert.Matches(@"# of Receipts:\s+2\b", text);
         }
 
+        // A 100.00 float and the day's 12.00 cash counted on the keypad: nothing over or short, the cash
+        // sales deposited, the float carried over; the saved Z-out holds the net and the discrepancy.
         [Fact]
         public void ZoutPrintsTheCountedDrawerAndTheTotalsSinceTheLastZout()
         {
             TodaysSales("H2ZO");
+            cCompany.currentWkst.DrawerOpenAmount = 100m;
             bool check = Form1.checkCashDrawer, logout = Form1.startLogout;
             try
             {
@@ -59,7 +62,11 @@ namespace FrontEndV1_4.Tests
                 {
                     if (!(f is SalesForms.xZoutForm)) return null;
                     var get = (Func<string, Control>)(n => (Control)f.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
-                    get("textTwentyDollarCount").Text = "2";
+                    foreach (var (denom, keys) in new[] { ("OneHundredDollar", "1"), ("OneDollar", "12") })
+                    {
+                        H8Dialogs.Call(f, "text" + denom + "Count_Enter", f, EventArgs.Empty);
+                        foreach (char key in keys) ((Button)get("button" + key)).PerformClick();
+                    }
                     ((Button)get("buttonAccept")).PerformClick();
                     return "";
                 });
@@ -67,7 +74,12 @@ namespace FrontEndV1_4.Tests
                 Assert.Matches(@"Cash:\s+12\.00", text);
                 Assert.Matches(@"Check:\s+6\.50", text);
                 Assert.Matches(@"# of Receipts:\s+2\b", text);
-                Assert.Matches(@"Total Counted:\s+40\.00", text);
+                Assert.Matches(@"Total Counted:\s+112\.00", text);
+                Assert.Matches(@"Net:\s+18\.50", text);
+                Assert.Matches(@"Over/Short:\s+0\.00", text);
+                Assert.Matches(@"Deposits:\s+12\.00", text);
+                var zout = store.Central().GetEntities<Zout>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(Zout))).Single(z => z.LocationId == "H2ZO");
+                Assert.Equal((18.50m, 100m), (zout.NetTotal, zout.CashDiscrepency));
             }
             finally { Form1.checkCashDrawer = check; Form1.startLogout = logout; }
         }
