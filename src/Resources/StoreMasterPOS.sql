@@ -2268,6 +2268,24 @@ BEGIN
   SET NEW.`StoreName` = COALESCE(NEW.`StoreName`, fnStoreName(NEW.`InvGroupId`));
 END
 GO
+-- a transfer: the names of the stores it leaves and goes to, and its status as it is saved, shipped, received or canceled
+CREATE FUNCTION IF NOT EXISTS `fnTransferStatus`(pIsCanceled TINYINT(1), pIsReceived TINYINT(1), pIsShipped TINYINT(1)) RETURNS VARCHAR(255) DETERMINISTIC
+RETURN CASE WHEN pIsCanceled THEN 'Canceled' WHEN pIsReceived THEN 'Received' WHEN pIsShipped THEN 'Shipped' ELSE 'Open' END
+GO
+CREATE TRIGGER IF NOT EXISTS `TransferHeader_Derived_ins` BEFORE INSERT ON `TransferHeader` FOR EACH ROW
+BEGIN
+  SET NEW.`StoreNameSource` = COALESCE(NEW.`StoreNameSource`, fnStoreName(NEW.`InvGroupIdSource`));
+  SET NEW.`StoreNameDest` = COALESCE(NEW.`StoreNameDest`, fnStoreName(NEW.`InvGroupIdDest`));
+  SET NEW.`CurrentStatus` = fnTransferStatus(NEW.`IsCanceled`, NEW.`IsReceived`, NEW.`IsShipped`);
+END
+GO
+CREATE TRIGGER IF NOT EXISTS `TransferHeader_Derived_upd` BEFORE UPDATE ON `TransferHeader` FOR EACH ROW
+BEGIN
+  SET NEW.`StoreNameSource` = IF(NEW.`InvGroupIdSource` <=> OLD.`InvGroupIdSource`, COALESCE(NEW.`StoreNameSource`, fnStoreName(NEW.`InvGroupIdSource`)), fnStoreName(NEW.`InvGroupIdSource`));
+  SET NEW.`StoreNameDest` = IF(NEW.`InvGroupIdDest` <=> OLD.`InvGroupIdDest`, COALESCE(NEW.`StoreNameDest`, fnStoreName(NEW.`InvGroupIdDest`)), fnStoreName(NEW.`InvGroupIdDest`));
+  SET NEW.`CurrentStatus` = fnTransferStatus(NEW.`IsCanceled`, NEW.`IsReceived`, NEW.`IsShipped`);
+END
+GO
 -- the local database's copy of changes not yet saved to the central one (cLocalTempChanges, Form1.16)
 CREATE TABLE IF NOT EXISTS `LocalDataCopy` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,

@@ -118,6 +118,7 @@ namespace FrontEndV1_4.Tests
             Settings.TerminalSettings.Default.TransferVerifyQtyShip = false;
 
             var t = SavedTransfer(a, b, item, 4);
+            Assert.Equal(("H8 North", "H8 South", "Open"), (t.TransferHeader.StoreNameSource, t.TransferHeader.StoreNameDest, t.Status));
             Assert.True(t.ShipTransfer());
             cPersMgr.SaveChanges_base(new Entity[] { t.TransferHeader }, true);
             Assert.Equal(6, OnHand(item, a));
@@ -125,8 +126,10 @@ namespace FrontEndV1_4.Tests
 
             var header = cTransferHeader.getList_Active(b.InvGroupId).Single(h => h.TransferNum == t.DocName);
             var atDest = new cTransHeaderTemp(header);
-            Assert.True(atDest.isShipped);
+            Assert.Equal(("H8 North", "H8 South", "Shipped"), (header.StoreNameSource, header.StoreNameDest, atDest.Status));
             Assert.True(atDest.ReceiveTransfer());
+            Assert.True(cPersMgr.SaveChanges_base(new Entity[] { header }, true).Ok);
+            Assert.Equal("Received", atDest.Status);
             Assert.Equal(6, OnHand(item, b));
             Assert.Equal(6, OnHand(item, a));
         }
@@ -144,7 +147,8 @@ namespace FrontEndV1_4.Tests
             Assert.True(t.ShipTransfer());
             Assert.Equal(2, OnHand(item, a));
             Assert.True(t.CancelTransfer());
-            Assert.True(t.isCancelled);
+            Assert.True(cPersMgr.SaveChanges_base(new Entity[] { t.TransferHeader }, true).Ok);
+            Assert.Equal("Canceled", t.Status);
             Assert.Equal(5, OnHand(item, a));
             Assert.Equal(0, OnHand(item, b));
         }
