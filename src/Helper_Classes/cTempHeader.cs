@@ -3282,6 +3282,7 @@ namespace FrontEndV1_4.Helper_Classes
                 {
                     if (tender.SOPayment != null)
                     {
+                        tender.SOPayment.IsVoided = tender.IsVoided; // a deposit refunded in the tender form stays voided when the list is rebuilt
                         if (tender.SOPayment.RowState == System.Data.DataRowState.Added)
                             NotCreatedYet.Add(tender);
                     }
