@@ -283,18 +283,19 @@ namespace FrontEndV1_4.SalesForms.SalesOrder
     // payments taken on a sales order
     public class xSODepositView : xPromptForm
     {
-        public xSODepositView(SOHeader pHeader) : base("Sales Order Deposits", "Sales order " + pHeader.SoNumFull, 480, 320)
+        public xSODepositView(PersistenceManager pPersMgr, SOHeader pHeader) : base("Sales Order Deposits", "Sales order " + pHeader.SoNumFull, 480, 320)
         {
             var list = AddBody(new ListBox());
             foreach (SOPayment p in cSOPayment.getList(pHeader))
                 list.Items.Add(string.Format("{0:g}  {1}  {2:C}{3}", p.PaymentDate, p.TenderType, p.Amount, p.IsVoided == true ? "  (voided)" : ""));
-            list.Items.Add(string.Format("Total deposits: {0:C}   Due: {1:C}", pHeader.TotalDeposits, pHeader.TotalDue));
+            var info = new cSOHeaderInfo(pPersMgr, pHeader);
+            list.Items.Add(string.Format("Total deposits: {0}   Due: {1}", info.TotalDeposits, info.TotalDue));
             CancelButton = AddButton("Close", (s, e) => Close());
         }
 
         public static void ShowForm(PersistenceManager pPersMgr, SOHeader pHeader)
         {
-            using (var f = new xSODepositView(pHeader)) f.ShowDialog();
+            using (var f = new xSODepositView(pPersMgr, pHeader)) f.ShowDialog();
         }
     }
 }
