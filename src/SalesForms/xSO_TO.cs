@@ -51,7 +51,7 @@ namespace FrontEndV1_4.SalesForms {
             xSO_TO frm1 = new xSO_TO(mPersMgr, aSODetail);
             DialogResult res = frm1.ShowDialog();
             frm1.Dispose();
-            return false;
+            return res == DialogResult.OK;
         }
 
         private void LoadSOTransfer(IEnumerable<SODetail> mSODetail) {
@@ -130,7 +130,7 @@ namespace FrontEndV1_4.SalesForms {
             var transferList = CreateTransfer();
 
             if(CheckRemainingQty(soDetails)) {
-                cPersMgr.SaveChanges_base(transferList, true);
+                if (cPersMgr.SaveChanges_base(transferList, true).Ok && transferList.Count > 0) this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else {
