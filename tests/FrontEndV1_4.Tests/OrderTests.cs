@@ -280,6 +280,69 @@ namespace FrontEndV1_4.Tests
             Assert.Equal((0m.ToString("C"), 19.75m.ToString("C")), (info.TotalDeposits, info.TotalDue));
         }
 
+        // A saved sales order at the signed-in store: one line at the price and a cash deposit; the
+        // store takes no minimum deposit, and sales orders and cash refunds are on.
+        static SOHeader H27Order(PersistenceManager pm, Inventory item, decimal price, decimal deposit)
+        {
+            cCompany.currentInvGroup.DepositMinPerc = 0;
+            cCompany.aCurrentCompany.EnableSalesOrders = cCompany.aCurrentCompany.AllowCashReturn = true;
+            var buyer = pm.CreateEntity<Customer>();
+            pm.GenerateId(buyer, CustomerDataRow.CustomerCodeEntityColumn);
+            buyer.CompanyCode = StoreFixture.CompanyCode;
+            buyer.AddToManager();
+            var so = SOHeader.Create(pm, StoreFixture.CompanyCode, cEmployee.EmployeeId, cCompany.currentInvGroupId, cCompany.LocationId);
+            (so.SONum, so.CustomerCode, so.OrderComplete, so.SubTotal, so.Tax, so.Total) = (1, buyer.CustomerCode, false, price, 0m, price);
+            var line = SODetail.Create(pm, StoreFixture.CompanyCode, item.ItemNum, 1);
+            (line.SOId, line.Price, line.OrigPrice, line.ExtPrice) = (so.Id, price, price, price);
+            SOPayment.Create(pm, deposit, StoreFixture.CompanyCode, cCompany.LocationId, so.Id, null, "Cash", 0);
+            Assert.True(pm.SaveChanges().Ok);
+            return so;
+        }
+
+        // A deposit refunded after a recall (Remove, Cash, Save) is saved voided beside its refund: View
+        // Deposits counts 20.00 of 97.50 paid before and nothing after, and a second refund is refused.
+        [Fact]
+        public void H27ADepositRefundedAfterARecallIsSavedVoidedAndNotRefundedTwice()
+        {
+            var pm = H6.Store(store, "H27RF");
+            var so = H27Order(pm, H6.Item(pm, "H27RFITEM", 97.50m), 97.50m, 20m);
+            var views = new List<string>();
+            Action<Form> view = f => { views.Add(string.Join(" / ", H6.All(f).OfType<ListBox>().Single().Items.Cast<object>())); f.Close(); };
+            using (var form = new Form1())
+            {
+                var screen = H6.SalesScreen(form);
+                Action recall = () => { screen.RecallSale(1); H6.Call(screen, "tileViewDeposits_ItemClick", screen, null); screen.tileTenders_ItemClick(screen, null); };
+                H6.Answer(recall, ("xRecallSale", H6.Press("Edit")), ("xSODepositView", view),
+                    ("xTenderForm", f => { H6.Press("Remove")(f); H6.Press("Save")(f); }), ("xDepositRefund", H6.Press("Cash")),
+                    ("save this Sales Order", H6.Yes), ("xSoFillPrompt", H6.Press("From Stock")), ("So Receipt", f => f.Close()));
+                var saved = cSOPayment.getList(so, QueryStrategy.DataSourceOnly).OrderByDescending(p => p.Amount).Select(p => (p.Amount, p.IsVoided));
+                Assert.Equal(new[] { ((decimal?)20m, (bool?)true), (-20m, false) }, saved);
+                H6.Answer(recall, ("xRecallSale", H6.Press("Edit")), ("xSODepositView", view),
+                    ("xTenderForm", f => { H6.Press("Remove")(f); H6.Press("Cancel")(f); }), ("already been returned", f => f.Close()));
+            }
+            Assert.Contains("Total deposits: " + 20m.ToString("C") + "   Due: " + 77.50m.ToString("C"), views[0]);
+            Assert.Contains("(voided)", views[1]);
+            Assert.Contains("Total deposits: " + 0m.ToString("C") + "   Due: " + 97.50m.ToString("C"), views[1]);
+        }
+
+        // A sales order filled by a transfer from another store (Accept) is not marked to be filled from stock.
+        [Fact]
+        public void H27ASalesOrderFilledByTransferIsNotMarkedFillFromStock()
+        {
+            var pm = H6.Store(store, "H27TO");
+            var depot = TransferTests.NewStore(pm, "H27 Depot");
+            Assert.True(pm.SaveChanges().Ok);
+            var so = H27Order(pm, TransferTests.NewItem(pm, "H27TOITEM", (cCompany.currentInvGroup, 0), (depot, 5)), 30m, 10m);
+            using (var form = new Form1())
+            {
+                var screen = H6.SalesScreen(form);
+                H6.Answer(() => { screen.RecallSale(1); screen.tileTenders_ItemClick(screen, null); },
+                    ("xRecallSale", H6.Press("Edit")), ("xTenderForm", H6.Press("Save")), ("save this Sales Order", H6.Yes), ("xSoFillPrompt", H6.Press("Transfer")),
+                    ("xSO_TO", f => { ((DevExpress.XtraEditors.LookUpEdit)H6.Get(f, "lookupInvGroup")).EditValue = depot.InvGroupId; H6.Press("Accept")(f); }), ("So Receipt", f => f.Close()));
+            }
+            Assert.NotEqual(true, store.Central().GetEntities<SOHeader>(QueryStrategy.DataSourceOnly).Single(h => h.Id == so.Id).RequestFill);
+        }
+
         // A new register at the settings' starting numbers opens its first sale as receipt 1 and its first sales
         // order as order 1; 0 is the number of held receipts and till adjustments.
         [Fact]
