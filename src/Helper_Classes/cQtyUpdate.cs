@@ -39,11 +39,11 @@ namespace FrontEndV1_4.Helper_Classes
             return cQtyXml.ReadQtyUpdateFromFile();
         }
 
-        public static void WriteQtyUpdateToFile(RealTimeQtyUpdate qtyUpdate)
+        public static void WriteQtyUpdateToFile(params RealTimeQtyUpdate[] qtyUpdate)
         {
-            // the file is the queue: the update joins those already waiting in it
+            // the file is the queue: the updates join those already waiting in it
             List<RealTimeQtyUpdate> queued = cQtyXml.ReadQtyUpdateFromFile();
-            queued.Add(qtyUpdate);
+            queued.AddRange(qtyUpdate);
             cQtyXml.WriteQtyUpdateToFile(queued);
         }
 
@@ -159,7 +159,7 @@ namespace FrontEndV1_4.Helper_Classes
                 return "Error " + qtye.ToString();
             }
             // kept in the queue file until the timer finds the server again
-            foreach (RealTimeQtyUpdate queued in realtimeQtyUpdate.QtyUpdate) WriteQtyUpdateToFile(queued);
+            WriteQtyUpdateToFile(realtimeQtyUpdate.QtyUpdate);
             return "Failure";
         }
 
