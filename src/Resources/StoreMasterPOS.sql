@@ -2216,16 +2216,6 @@ CREATE TRIGGER IF NOT EXISTS `PODetail_QtyDue_ains` AFTER INSERT ON `PODetail` F
 GO
 CREATE TRIGGER IF NOT EXISTS `PODetail_QtyDue_aupd` AFTER UPDATE ON `PODetail` FOR EACH ROW CALL procPOHeaderQtyDueUpdate(NEW.`POId`)
 GO
--- a receiving: its vendor's name, address and phone
-CREATE PROCEDURE IF NOT EXISTS `procVendorContact`(IN pVendorCode VARCHAR(255), INOUT pName VARCHAR(255), INOUT pAddress1 VARCHAR(255), INOUT pAddress2 VARCHAR(255),
-  INOUT pPhone VARCHAR(255))
-SELECT v.`Company`, v.`Address1`, v.`Address2`, v.`Phone` INTO pName, pAddress1, pAddress2, pPhone FROM `Vendor` v WHERE v.`VendorCode` = pVendorCode ORDER BY v.`Id` LIMIT 1
-GO
-CREATE TRIGGER IF NOT EXISTS `ReceivingHeader_Derived_ins` BEFORE INSERT ON `ReceivingHeader` FOR EACH ROW
-IF NEW.`VendorName` IS NULL THEN
-  CALL procVendorContact(NEW.`VendorCode`, NEW.`VendorName`, NEW.`VendorAddress1`, NEW.`VendorAddress2`, NEW.`VendorPhone`);
-END IF
-GO
 -- a service order: its full number (location and number, where the program gives none), store, workstation, address and user; a line's store; labor's cost
 CREATE TRIGGER IF NOT EXISTS `ServiceHeader_Derived_ins` BEFORE INSERT ON `ServiceHeader` FOR EACH ROW
 BEGIN
