@@ -235,6 +235,7 @@ namespace FrontEndV1_4.CustForms {
                     }
                 }
 
+                this.pageId = 1;
                 this.LoadData();
                 this.buttonFilterApply.Enabled = false;
             } catch (Exception ex) {

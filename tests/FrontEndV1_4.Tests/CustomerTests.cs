@@ -209,7 +209,7 @@ namespace FrontEndV1_4.Tests
         }
 
         // The customer list counts its pages from 1: Next shows the second page, Prev the first again, and a
-        // filter set on the second page shows its matches from page 1.
+        // filter set on the second page, by Apply Filter or Change Filter, shows its matches from page 1.
         [Fact]
         public void TheCustomerListPagesFromOneAndAFilterStartsAtTheFirstPage()
         {
@@ -244,6 +244,10 @@ namespace FrontEndV1_4.Tests
                     H8Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
                     Assert.Equal("Page: 2 H3Pg20,H3PgLov", Shown());
                     H8Dialogs.Call(list, "buttonPagePrev_Click", null, EventArgs.Empty);
+                    Assert.StartsWith("Page: 1 H3Pg00,", Shown());
+                    H8Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
+                    H8Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "mCustomerGV").SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, H8Dialogs.Field<DevExpress.XtraGrid.Columns.GridColumn>(list, "colLastName"), "H3Pg");
+                    H8Dialogs.Call(list, "buttonFilterApply_Click", null, EventArgs.Empty);
                     Assert.StartsWith("Page: 1 H3Pg00,", Shown());
                     H8Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
                     H8Dialogs.Call(list, "buttonChangeFilter_Click", null, EventArgs.Empty);
