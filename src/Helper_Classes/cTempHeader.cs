@@ -1873,6 +1873,7 @@ namespace FrontEndV1_4.Helper_Classes
             sHeader.Tax = Tax;
             sHeader.TaxGroupId = TaxGroupId;
             sHeader.Total = Total;
+            sHeader.TotalDeposits = TotalPayments; // a refunded (voided) deposit and its refund cancel out
             sHeader.UseReserved = cCompany.UseReserved;
             sHeader.VendorId = null;
 

@@ -300,7 +300,8 @@ namespace FrontEndV1_4.Tests
         }
 
         // A deposit refunded after a recall (Remove, Cash, Save) is saved voided beside its refund: View
-        // Deposits counts 20.00 of 97.50 paid before and nothing after, and a second refund is refused.
+        // Deposits and the Recall Sale list count 20.00 of 97.50 paid once the order is saved and nothing
+        // after the refund, and a second refund is refused.
         [Fact]
         public void H27ADepositRefundedAfterARecallIsSavedVoidedAndNotRefundedTwice()
         {
@@ -308,21 +309,26 @@ namespace FrontEndV1_4.Tests
             var so = H27Order(pm, H6.Item(pm, "H27RFITEM", 97.50m), 97.50m, 20m);
             var views = new List<string>();
             Action<Form> view = f => { views.Add(string.Join(" / ", H6.All(f).OfType<ListBox>().Single().Items.Cast<object>())); f.Close(); };
+            var grid = new List<(object, object)>();
+            Action<Form> edit = f => { var gv = (DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mSoHeaderGV"); grid.Add((gv.GetRowCellValue(gv.FocusedRowHandle, "TotalDeposits"), gv.GetRowCellValue(gv.FocusedRowHandle, "TotalDue"))); H6.Press("Edit")(f); };
             using (var form = new Form1())
             {
                 var screen = H6.SalesScreen(form);
                 Action recall = () => { screen.RecallSale(1); H6.Call(screen, "tileViewDeposits_ItemClick", screen, null); screen.tileTenders_ItemClick(screen, null); };
-                H6.Answer(recall, ("xRecallSale", H6.Press("Edit")), ("xSODepositView", view),
+                H6.Answer(recall, ("xRecallSale", edit), ("xSODepositView", view), ("xTenderForm", H6.Press("Save")),
+                    ("save this Sales Order", H6.Yes), ("xSoFillPrompt", H6.Press("From Stock")), ("So Receipt", f => f.Close()));
+                H6.Answer(recall, ("xRecallSale", edit), ("xSODepositView", view),
                     ("xTenderForm", f => { H6.Press("Remove")(f); H6.Press("Save")(f); }), ("xDepositRefund", H6.Press("Cash")),
                     ("save this Sales Order", H6.Yes), ("xSoFillPrompt", H6.Press("From Stock")), ("So Receipt", f => f.Close()));
                 var saved = cSOPayment.getList(so, QueryStrategy.DataSourceOnly).OrderByDescending(p => p.Amount).Select(p => (p.Amount, p.IsVoided));
                 Assert.Equal(new[] { ((decimal?)20m, (bool?)true), (-20m, false) }, saved);
-                H6.Answer(recall, ("xRecallSale", H6.Press("Edit")), ("xSODepositView", view),
+                H6.Answer(recall, ("xRecallSale", edit), ("xSODepositView", view),
                     ("xTenderForm", f => { H6.Press("Remove")(f); H6.Press("Cancel")(f); }), ("already been returned", f => f.Close()));
             }
-            Assert.Contains("Total deposits: " + 20m.ToString("C") + "   Due: " + 77.50m.ToString("C"), views[0]);
-            Assert.Contains("(voided)", views[1]);
-            Assert.Contains("Total deposits: " + 0m.ToString("C") + "   Due: " + 97.50m.ToString("C"), views[1]);
+            Assert.Equal(new (object, object)[] { (20m, 77.50m), (0m, 97.50m) }, grid.Skip(1));
+            Assert.Contains("Total deposits: " + 20m.ToString("C") + "   Due: " + 77.50m.ToString("C"), views[1]);
+            Assert.Contains("(voided)", views[2]);
+            Assert.Contains("Total deposits: " + 0m.ToString("C") + "   Due: " + 97.50m.ToString("C"), views[2]);
         }
 
         // A sales order filled by a transfer from another store (Accept) is not marked to be filled from stock.
