@@ -319,7 +319,9 @@ namespace FrontEndV1_4
 												using (var gZipStream = new System.IO.Compression.GZipStream(cryptoStream,
 																System.IO.Compression.CompressionMode.Decompress))
 												{
+													var kept = new HashSet<Entity>(mPersMgr.GetEntities(System.Data.DataRowState.Added));
 													mPersMgr.RestoreEntitySet(gZipStream, restoreStrategy, true);
+													RenumberRestoredReceipts(kept);
 
 													Ids.Add(id);
 												}
@@ -350,6 +352,20 @@ namespace FrontEndV1_4
 
 				isRestoreRunning = false;
 			});
+		}
+
+		// A receipt of the copy just restored whose number a receipt of an earlier copy holds (the program started
+		// again offline and numbered from the local database) takes the next free number, with its own lines and tenders.
+		private static void RenumberRestoredReceipts(HashSet<Entity> kept)
+		{
+			Func<Entity, Entity, bool> sameNum = (a, b) => Equals(a["LocationId"], b["LocationId"]) && Equals(a["ReceiptNum"], b["ReceiptNum"]);
+			var restored = mPersMgr.GetEntities(System.Data.DataRowState.Added).Where(e => !kept.Contains(e)).ToList();
+			foreach (var h in restored.OfType<ReceiptHeader>().Where(h => kept.OfType<ReceiptHeader>().Any(k => sameNum(k, h))).ToList())
+			{
+				var own = restored.Where(e => (e is ReceiptDetail || e is ReceiptTender) && sameNum(e, h)).ToList();
+				h.ReceiptNum = cPrimaryKey.GenerateNewReceiptNumSupport(mPersMgr, h);
+				foreach (var e in own) e["ReceiptNum"] = h.ReceiptNum;
+			}
 		}
 
 		#endregion Create Form1

@@ -1083,7 +1083,8 @@ CREATE TABLE IF NOT EXISTS `ReceiptHeader` (
   `VoidReason` VARCHAR(255) NULL,
   `VoidTime` DATETIME(3) NULL,
   `WkstName` VARCHAR(255) NULL,
-  PRIMARY KEY (`Id`)
+  PRIMARY KEY (`Id`),
+  UNIQUE KEY `IX_ReceiptHeader` (`LocationId`, `ReceiptNum`)
 );
 
 CREATE TABLE IF NOT EXISTS `ReceiptPackItem` (

@@ -909,7 +909,7 @@ namespace IdeaBlade.Persistence
             if (m.Success)
                 return m.Groups[2].Value == "PRIMARY"
                     ? string.Format("Violation of PRIMARY KEY constraint 'PK_{0}'. Cannot insert duplicate key in object 'dbo.{0}'. The duplicate key value is ({1}).", tn, m.Groups[1].Value.Replace("-", ", "))
-                    : string.Format("Cannot insert duplicate key row in object 'dbo.{0}' with unique index '{1}'. The duplicate key value is ({2}).", tn, m.Groups[2].Value, m.Groups[1].Value.Replace("-", ", "));
+                    : string.Format("Violation of UNIQUE KEY constraint '{1}'. Cannot insert duplicate key in object 'dbo.{0}'. The duplicate key value is ({2}).", tn, m.Groups[2].Value, m.Groups[1].Value.Replace("-", ", "));
             m = Regex.Match(msg, @"a foreign key constraint fails \(`([^`]*)`\.`([^`]*)`, CONSTRAINT `([^`]*)` FOREIGN KEY \(`([^`]*)`\) REFERENCES `([^`]*)` \(`([^`]*)`\)");
             if (m.Success)
                 return msg.StartsWith("Cannot delete")

@@ -115,6 +115,51 @@ namespace FrontEndV1_4.Tests
             }
         }
 
+        // A receipt number sold twice offline across a restart (two kept copies, the cache emptied in
+        // between) reaches the centre twice: the later receipt under the next free number, each with
+        // its own line and tender.
+        [Fact]
+        public void AReceiptNumberSoldTwiceOfflineAcrossARestartIsRenumberedOnReconnect()
+        {
+            bool online = Form1.HasInternectConnection, mounted = Form1.IsLocalDbMounted;
+            string location = cCompany.LocationId;
+            Form1.HasInternectConnection = Form1.IsLocalDbMounted = Settings.TerminalSettings.Default.UseLocalDB = true;
+            cCompany.LocationId = "OFF31";
+            try
+            {
+                using (var form = new Form1())
+                {
+                    Form1.localPersMgr = store.Local();
+                    foreach (var amount in new[] { 10m, 20m })
+                    {
+                        Form1.mPersMgr = new PersistenceManager(false); // the program started again offline
+                        var sale = new Entity[] { ReceiptHeader.Create(Form1.mPersMgr, StoreFixture.CompanyCode, "OFF31", 42, 0, null),
+                            ReceiptDetail.Create(Form1.mPersMgr, StoreFixture.CompanyCode, store.Store.InvGroupId, "OFF31", 42),
+                            ReceiptTender.Create(Form1.mPersMgr, StoreFixture.CompanyCode, "OFF31", 42, DateTime.Now, null) };
+                        ((ReceiptDetail)sale[1]).ExtPrice = ((ReceiptTender)sale[2]).Amount = amount;
+                        foreach (var e in sale) e["Id"] = (long)e["Id"] - (long)amount; // other temporary ids than the first run's
+                        cPersMgr.SaveChanges_base(sale, true);
+                    }
+                    Form1.mPersMgr = store.Central();
+                    Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(true, null, false));
+                    Assert.True(Pump(() => !(bool)Field(form, "isRestoreRunning") && SqlLocalDbService.RunQuery_Local("SELECT Id FROM LocalDataCopy").Count == 0));
+                }
+                var pm = store.Central();
+                Func<Type, string, string> byNum = (t, col) => string.Join(" ", pm.GetEntities(new RdbQuery(t), QueryStrategy.DataSourceOnly).Cast<Entity>()
+                    .Where(e => (string)e["LocationId"] == "OFF31").OrderBy(e => e["ReceiptNum"]).Select(e => e["ReceiptNum"] + (col == null ? "" : ":" + Convert.ToDecimal(e[col]).ToString("0"))));
+                Assert.Equal("42 43", byNum(typeof(ReceiptHeader), null));
+                Assert.Equal("42:10 43:20", byNum(typeof(ReceiptDetail), "ExtPrice"));
+                Assert.Equal("42:10 43:20", byNum(typeof(ReceiptTender), "Amount"));
+            }
+            finally
+            {
+                Form1.HasInternectConnection = online;
+                Form1.IsLocalDbMounted = mounted;
+                Form1.UseLocalDB = false;
+                cCompany.LocationId = location;
+            }
+        }
+
         // Stock changes that can't be sent while offline wait in the queue file, and the timer sends
         // them all once the server answers.
         [Fact]
