@@ -319,7 +319,7 @@ namespace FrontEndV1_4
 												using (var gZipStream = new System.IO.Compression.GZipStream(cryptoStream,
 																System.IO.Compression.CompressionMode.Decompress))
 												{
-													var kept = new HashSet<Entity>(mPersMgr.GetEntities(System.Data.DataRowState.Added));
+													var kept = mPersMgr.GetEntities(System.Data.DataRowState.Added).ToDictionary(e => e, e => e.ItemArray);
 													mPersMgr.RestoreEntitySet(gZipStream, restoreStrategy, true);
 													RenumberRestoredReceipts(kept);
 
@@ -354,17 +354,22 @@ namespace FrontEndV1_4
 			});
 		}
 
-		// A receipt of the copy just restored whose number a receipt of an earlier copy holds (the program started
-		// again offline and numbered from the local database) takes the next free number, with its own lines and tenders.
-		private static void RenumberRestoredReceipts(HashSet<Entity> kept)
+		// A receipt of the copy just restored (new or overwritten in the cache) whose number another receipt of the cache holds (the program
+		// started again offline and numbered from the local database): the later of the two takes the next free number, with its own lines and tenders.
+		private static void RenumberRestoredReceipts(Dictionary<Entity, object[]> kept)
 		{
 			Func<Entity, Entity, bool> sameNum = (a, b) => Equals(a["LocationId"], b["LocationId"]) && Equals(a["ReceiptNum"], b["ReceiptNum"]);
-			var restored = mPersMgr.GetEntities(System.Data.DataRowState.Added).Where(e => !kept.Contains(e)).ToList();
-			foreach (var h in restored.OfType<ReceiptHeader>().Where(h => kept.OfType<ReceiptHeader>().Any(k => sameNum(k, h))).ToList())
+			var added = mPersMgr.GetEntities(System.Data.DataRowState.Added).ToList();
+			var restored = added.Where(e => !kept.ContainsKey(e) || !kept[e].SequenceEqual(e.ItemArray)).ToList();
+			var others = added.Except(restored).ToList();
+			foreach (var h in restored.OfType<ReceiptHeader>().ToList())
 			{
-				var own = restored.Where(e => (e is ReceiptDetail || e is ReceiptTender) && sameNum(e, h)).ToList();
-				h.ReceiptNum = cPrimaryKey.GenerateNewReceiptNumSupport(mPersMgr, h);
-				foreach (var e in own) e["ReceiptNum"] = h.ReceiptNum;
+				var k = others.OfType<ReceiptHeader>().FirstOrDefault(x => sameNum(x, h));
+				if (k == null) continue;
+				var later = k.ReceiptDateTime > h.ReceiptDateTime ? k : h;
+				var own = (later == h ? restored : others).Where(e => (e is ReceiptDetail || e is ReceiptTender) && sameNum(e, later)).ToList();
+				later.ReceiptNum = cPrimaryKey.GenerateNewReceiptNumSupport(mPersMgr, later);
+				foreach (var e in own) e["ReceiptNum"] = later.ReceiptNum;
 			}
 		}
 

@@ -116,8 +116,8 @@ namespace FrontEndV1_4.Tests
         }
 
         // A receipt number sold twice offline across a restart (two kept copies, the cache emptied in
-        // between) reaches the centre twice: the later receipt under the next free number, each with
-        // its own line and tender.
+        // between and holding the second sale at reconnect) reaches the centre twice: the later receipt
+        // under the next free number, each with its own line and tender.
         [Fact]
         public void AReceiptNumberSoldTwiceOfflineAcrossARestartIsRenumberedOnReconnect()
         {
@@ -140,7 +140,7 @@ namespace FrontEndV1_4.Tests
                         foreach (var e in sale) e["Id"] = (long)e["Id"] - (long)amount; // other temporary ids than the first run's
                         cPersMgr.SaveChanges_base(sale, true);
                     }
-                    Form1.mPersMgr = store.Central();
+                    Form1.mPersMgr.Connect(); // the second run's sale stays in the cache, as the program keeps it
                     Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(true, null, false));
                     Assert.True(Pump(() => !(bool)Field(form, "isRestoreRunning") && SqlLocalDbService.RunQuery_Local("SELECT Id FROM LocalDataCopy").Count == 0));
                 }
