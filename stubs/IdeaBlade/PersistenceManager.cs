@@ -96,7 +96,10 @@ namespace IdeaBlade.Persistence
         readonly HashSet<string> navFetched = new HashSet<string>();
         readonly Dictionary<Entity, HashSet<string>> tempIds = new Dictionary<Entity, HashSet<string>>();
         readonly Stack<Dictionary<EntityTable, List<Snap>>> checkpoints = new Stack<Dictionary<EntityTable, List<Snap>>>();
-        long nextTempId = -1;
+        // temporary ids start in a range of this run's own (by the second it started), so that entities an earlier run kept
+        // offline, restored by primary key, are not taken for this run's
+        static readonly long runTempIdStart = -1 - DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 2000000 * 1000;
+        long nextTempId = runTempIdStart;
 
         public PersistenceManager(bool shouldConnect) : this(shouldConnect, null, PersistenceServiceOption.UseDefault) { }
         public PersistenceManager(bool shouldConnect, string dataSourceExtension) : this(shouldConnect, dataSourceExtension, PersistenceServiceOption.UseDefault) { }
