@@ -146,7 +146,7 @@ namespace FrontEndV1_4.Tests
                 }
                 var pm = store.Central();
                 Func<Type, string, string> byNum = (t, col) => string.Join(" ", pm.GetEntities(new RdbQuery(t), QueryStrategy.DataSourceOnly).Cast<Entity>()
-                    .Where(e => (string)e["LocationId"] == "OFF31").OrderBy(e => e["ReceiptNum"]).Select(e => e["ReceiptNum"] + (col == null ? "" : ":" + Convert.ToDecimal(e[col]).ToString("0"))));
+                    .Where(e => Equals(e["LocationId"], "OFF31")).OrderBy(e => e["ReceiptNum"]).Select(e => e["ReceiptNum"] + (col == null ? "" : ":" + Convert.ToDecimal(e[col]).ToString("0"))));
                 Assert.Equal("42 43", byNum(typeof(ReceiptHeader), null));
                 Assert.Equal("42:10 43:20", byNum(typeof(ReceiptDetail), "ExtPrice"));
                 Assert.Equal("42:10 43:20", byNum(typeof(ReceiptTender), "Amount"));
