@@ -161,7 +161,8 @@ namespace FrontEndV1_4.SalesForms {
 
         private TransferHeader CreateTransferHeader(IEnumerable<SODetail> passedDetails) {
             Int64 InvGroupId = ((InvGroup)lookupInvGroup.GetSelectedDataRow()).InvGroupId;
-            TransferHeader aTransferHeader = cTransferHeader.CreateNew(InvGroupId);
+            TransferHeader aTransferHeader = cTransferHeader.CreateNew((long)cCompany.currentInvGroupId);
+            aTransferHeader.InvGroupIdSource = InvGroupId; // the chosen store ships to this one
             if (passedDetails.Count() > 0) aTransferHeader.SOHeader = passedDetails.First().SOHeader;
 
             return aTransferHeader;

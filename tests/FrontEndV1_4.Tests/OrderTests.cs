@@ -331,7 +331,8 @@ namespace FrontEndV1_4.Tests
             Assert.Contains("Total deposits: " + 0m.ToString("C") + "   Due: " + 97.50m.ToString("C"), views[2]);
         }
 
-        // A sales order filled by a transfer from another store (Accept) is not marked to be filled from stock.
+        // A sales order filled by a transfer from another store (Accept) is not marked to be filled from stock;
+        // the transfer leaves the chosen store for this one.
         [Fact]
         public void H27ASalesOrderFilledByTransferIsNotMarkedFillFromStock()
         {
@@ -347,6 +348,8 @@ namespace FrontEndV1_4.Tests
                     ("xSO_TO", f => { ((DevExpress.XtraEditors.LookUpEdit)H6.Get(f, "lookupInvGroup")).EditValue = depot.InvGroupId; H6.Press("Accept")(f); }), ("So Receipt", f => f.Close()));
             }
             Assert.NotEqual(true, store.Central().GetEntities<SOHeader>(QueryStrategy.DataSourceOnly).Single(h => h.Id == so.Id).RequestFill);
+            var th = store.Central().GetEntities<TransferHeader>(QueryStrategy.DataSourceOnly).Single(t => t.SOId == so.Id);
+            Assert.Equal(((long?)depot.InvGroupId, cCompany.currentInvGroupId, "H27 Depot"), (th.InvGroupIdSource, th.InvGroupIdDest, th.StoreNameSource));
         }
 
         // A new register at the settings' starting numbers opens its first sale as receipt 1 and its first sales
