@@ -125,6 +125,7 @@ namespace FrontEndV1_4.InvForms
                 mInvList = new xInvSelectListGridUC(viewingInv, invFilter, new PersistenceManager(cPersMgr.mPersMgr), invListType);
             else
                 mInvList = new xInvSelectListGridUC(invFilter, new PersistenceManager(cPersMgr.mPersMgr), styleMainItem, invListType);
+            mInvList.FilterApplied += (s, a) => { pageId = 1; UpdateButtons(); };
             mInvList.Dock = DockStyle.Fill;
             this.tabMain.Controls.Add(mInvList);
 

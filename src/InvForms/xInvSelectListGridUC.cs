@@ -40,6 +40,7 @@ namespace FrontEndV1_4.InvForms
 
         private string _currentImage, _mousePosition;
         private DateTime _timestamp;
+        public event EventHandler FilterApplied;
         #endregion
 
         #region Initialize
@@ -769,7 +770,9 @@ namespace FrontEndV1_4.InvForms
                 }
 
 
+                pageId = 1;
                 LoadData(0);
+                FilterApplied?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception exc)
             {

@@ -184,6 +184,18 @@ namespace FrontEndV1_4.Tests
                     H8Dialogs.Call(list, "tileJumpToPage_ItemClick", null, null);
                     Assert.Equal("Page: 3 H3PG-A5,H3PG-A6", Shown());
                     Assert.False(H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tileNextPage").Enabled);
+                    // the grid's filter row: the text typed, then Enter
+                    var uc = H8Dialogs.Field<object>(list, "mInvList");
+                    var gv = H8Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(uc, "mInventoryGV");
+                    var sku = H8Dialogs.Field<DevExpress.XtraGrid.Columns.GridColumn>(uc, "colSku");
+                    gv.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle; gv.FocusedColumn = sku;
+                    gv.SetRowCellValue(gv.FocusedRowHandle, sku, "H3PG");
+                    SalesScreenTests.Invoke(gv, "EditCell", gv.FocusedRowHandle, sku, "H3PG");
+                    Assert.Equal("Page: 1 H3PG-A1,H3PG-A2", Shown());
+                    Assert.False(H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tilePrevPage").Enabled);
+                    Assert.True(H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tileNextPage").Enabled);
+                    H8Dialogs.Call(list, "tileNextPage_ItemClick", null, null);
+                    Assert.Equal("Page: 2 H3PG-A3,H3PG-A4", Shown());
                     H8Dialogs.Call(list, "tileChangeFilter_ItemClick", null, null);
                     Assert.Equal("Page: 1 H3PG-B1", Shown());
                 }
