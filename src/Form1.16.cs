@@ -356,7 +356,7 @@ namespace FrontEndV1_4
 
 		// A receipt of the copy just restored (new or overwritten in the cache) whose number another receipt of the cache holds (the program
 		// started again offline and numbered from the local database): the later of the two takes the next free number, with its own lines and tenders.
-		private static void RenumberRestoredReceipts(Dictionary<Entity, object[]> kept)
+		private void RenumberRestoredReceipts(Dictionary<Entity, object[]> kept)
 		{
 			Func<Entity, Entity, bool> sameNum = (a, b) => Equals(a["LocationId"], b["LocationId"]) && Equals(a["ReceiptNum"], b["ReceiptNum"]);
 			var added = mPersMgr.GetEntities(System.Data.DataRowState.Added).ToList();
@@ -370,6 +370,7 @@ namespace FrontEndV1_4
 				var own = (later == h ? restored : others).Where(e => (e is ReceiptDetail || e is ReceiptTender) && sameNum(e, later)).ToList();
 				later.ReceiptNum = cPrimaryKey.GenerateNewReceiptNumSupport(mPersMgr, later);
 				foreach (var e in own) e["ReceiptNum"] = later.ReceiptNum;
+				tabSalesScreen?.ReceiptRenumbered(later);
 			}
 		}
 

@@ -239,6 +239,14 @@ namespace FrontEndV1_4.SalesForms {
 			}
 		}
 
+		// A receipt restored on reconnect took the number of the receipt open here, not yet saved: this one takes the next.
+		public void ReceiptRenumbered(ReceiptHeader pHeader) {
+			if (!cReceiptHeader.isNullEntity(docHeader.ReceiptHeader) || docHeader.DocType == DocType.SalesOrder || docHeader.DocType == DocType.ServiceOrder
+				|| docHeader.LocationId != pHeader.LocationId || docHeader.DocNum != pHeader.ReceiptNum) return;
+			docHeader.DocNum = pHeader.ReceiptNum + 1;
+			if (InvokeRequired) this.BeginInvoke(new MethodInvoker(LoadHeaders)); else LoadHeaders();
+		}
+
 		#region Form Fill Methods
 
 		private void LoadHeaders() {

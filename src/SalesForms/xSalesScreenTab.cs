@@ -173,6 +173,14 @@ namespace FrontEndV1_4.SalesForms
         }
 
         /// <summary>
+        /// Point of Sale - Receipt Renumbered On Reconnect
+        /// </summary>
+        public void ReceiptRenumbered(Model.ReceiptHeader pHeader)
+        {
+            mTabPage.ReceiptRenumbered(pHeader);
+        }
+
+        /// <summary>
         /// Point of Sale - Remove Items
         /// </summary>
         public void RemoveItem()

@@ -117,14 +117,16 @@ namespace FrontEndV1_4.Tests
 
         // A receipt number sold twice offline across a restart (two kept copies, the cache emptied in
         // between and holding the second sale at reconnect) reaches the centre twice: the later receipt
-        // under the next free number, each with its own line and tender.
+        // under the next free number, each with its own line and tender; the receipt the sales screen
+        // opened offline under that number is sold after the reconnect under the next one.
         [Fact]
         public void AReceiptNumberSoldTwiceOfflineAcrossARestartIsRenumberedOnReconnect()
         {
             bool online = Form1.HasInternectConnection, mounted = Form1.IsLocalDbMounted;
-            string location = cCompany.LocationId;
+            var central = H6.Store(store, "OFF31");
+            InvStoreQuantity.Create(central, "OFF31", cCompany.currentInvGroupId.Value, H6.Item(central, "OFF31ITEM", 3m).ItemNum, 5, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(central.SaveChanges().Ok);
             Form1.HasInternectConnection = Form1.IsLocalDbMounted = Settings.TerminalSettings.Default.UseLocalDB = true;
-            cCompany.LocationId = "OFF31";
             try
             {
                 using (var form = new Form1())
@@ -140,23 +142,28 @@ namespace FrontEndV1_4.Tests
                         foreach (var e in sale) e["Id"] = (long)e["Id"] - (long)amount; // other temporary ids than the first run's
                         cPersMgr.SaveChanges_base(sale, true);
                     }
+                    var screen = H6.SalesScreen(form); // the second run's next receipt, 43
                     Form1.mPersMgr.Connect(); // the second run's sale stays in the cache, as the program keeps it
                     Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(true, null, false));
                     Assert.True(Pump(() => !(bool)Field(form, "isRestoreRunning") && SqlLocalDbService.RunQuery_Local("SELECT Id FROM LocalDataCopy").Count == 0));
+                    Assert.Equal("44", ((Control)H6.Get(screen, "textDocNum")).Text);
+                    H6.Doc(screen).AddDetail("OFF31ITEM", QueryStrategy.Normal, 1, false);
+                    SalesScreenTests.Answering(() => screen.tileTenders_ItemClick(screen, new DevExpress.XtraEditors.TileItemEventArgs()),
+                        (Action<Form>)(f => { H7Ui.Tile(f, "Cash"); H7Ui.Click(f, "buttonAccept"); }), (Action<Form>)H7Ui.Accept, DialogResult.No);
                 }
                 var pm = store.Central();
                 Func<Type, string, string> byNum = (t, col) => string.Join(" ", pm.GetEntities(new RdbQuery(t), QueryStrategy.DataSourceOnly).Cast<Entity>()
                     .Where(e => Equals(e["LocationId"], "OFF31")).OrderBy(e => e["ReceiptNum"]).Select(e => e["ReceiptNum"] + (col == null ? "" : ":" + Convert.ToDecimal(e[col]).ToString("0"))));
-                Assert.Equal("42 43", byNum(typeof(ReceiptHeader), null));
-                Assert.Equal("42:10 43:20", byNum(typeof(ReceiptDetail), "ExtPrice"));
-                Assert.Equal("42:10 43:20", byNum(typeof(ReceiptTender), "Amount"));
+                Assert.Equal("42 43 44", byNum(typeof(ReceiptHeader), null));
+                Assert.Equal("42:10 43:20 44:3", byNum(typeof(ReceiptDetail), "ExtPrice"));
+                Assert.Equal("42:10 43:20 44:3", byNum(typeof(ReceiptTender), "Amount"));
             }
             finally
             {
                 Form1.HasInternectConnection = online;
                 Form1.IsLocalDbMounted = mounted;
                 Form1.UseLocalDB = false;
-                cCompany.LocationId = location;
+                H6.Restore();
             }
         }
 
