@@ -359,11 +359,12 @@ namespace DevExpress.XtraGrid.Views.Base
                     try { v = Convert.ChangeType(d, pt); } catch (OverflowException) { }
                 else if (pt == typeof(DateTime) && DateTime.TryParse(s, out var dt)) v = dt;
             }
+            if (h == GridControl.AutoFilterRowHandle) SetRowCellValue(h, c, v); // the filter row filters as it is typed: ValidatingEditor finds the column's filter set
             var ve = new BaseContainerValidateEditorEventArgs(v);
             ValidatingEditor?.Invoke(this, ve);
             if (!ve.Valid) { if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText); return; }
+            if (h == GridControl.AutoFilterRowHandle) { if (ve.Value != v) SetRowCellValue(h, c, ve.Value); return; }
             v = ve.Value;
-            if (h == GridControl.AutoFilterRowHandle) { SetRowCellValue(h, c, v); return; }
             if (c.ColumnEdit != null)
             {
                 var ce = new ChangingEventArgs(GetRowCellValue(h, c), v);

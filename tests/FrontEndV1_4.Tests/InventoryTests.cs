@@ -151,7 +151,7 @@ namespace FrontEndV1_4.Tests
         public void TheInventoryListPagesFromOneAndAFilterStartsAtTheFirstPage()
         {
             var pm = store.Central();
-            foreach (var sku in new[] { "H3PG-A1", "H3PG-A2", "H3PG-A3", "H3PG-A4", "H3PG-A5", "H3PG-A6", "H3PG-B1" }) NewItem(pm, sku);
+            foreach (var sku in new[] { "H3PF-1", "H3PG-A1", "H3PG-A2", "H3PG-A3", "H3PG-A4", "H3PG-A5", "H3PG-A6", "H3PG-B1" }) NewItem(pm, sku);
             Assert.True(pm.SaveChanges().Ok);
             Form1.mPersMgr = store.Central();
             int size = Settings.InvSettings.Default.InvPageSize;
@@ -189,8 +189,9 @@ namespace FrontEndV1_4.Tests
                     var gv = H8Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(uc, "mInventoryGV");
                     var sku = H8Dialogs.Field<DevExpress.XtraGrid.Columns.GridColumn>(uc, "colSku");
                     gv.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle; gv.FocusedColumn = sku;
-                    gv.SetRowCellValue(gv.FocusedRowHandle, sku, "H3PG");
-                    SalesScreenTests.Invoke(gv, "EditCell", gv.FocusedRowHandle, sku, "H3PG");
+                    var gc = gv.GridControl; gc.Focus(); gc.BeginEdit(true); gc.EditingControl.Text = "H3PG";
+                    var enter = Message.Create(gc.EditingControl.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero); // WM_KEYDOWN, as the message loop hands it over
+                    Assert.True(gc.EditingControl.PreProcessMessage(ref enter));
                     Assert.Equal("Page: 1 H3PG-A1,H3PG-A2", Shown());
                     Assert.False(H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tilePrevPage").Enabled);
                     Assert.True(H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tileNextPage").Enabled);
