@@ -52,7 +52,7 @@ namespace BackOfficeV1_4.ShipStation
                     client.DefaultRequestHeaders.TryAddWithoutValidation("authorization", requestHeaderValue);
 
                     var orderJson = JsonConvert.SerializeObject(orderDetail);
-                    using (var content = new StringContent(orderJson, System.Text.Encoding.Default, "application/json"))
+                    using (var content = new StringContent(orderJson, System.Text.Encoding.UTF8, "application/json"))
                     {
                         using (var response = await client.PostAsync("orders/createorder", content))
                         {
