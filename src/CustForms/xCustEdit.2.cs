@@ -38,6 +38,7 @@ namespace FrontEndV1_4.CustForms {
                         }
                         else {
                             done = true;
+                            break;
                         }
 
                         if (long.TryParse(mCustomer.CustomerId, out long result)) {
