@@ -38,9 +38,9 @@ namespace FrontEndV1_4.CustForms
                     cServiceOrder.PreviewServiceOrder(mSH, false);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return;
+                cDebug.log_Exception(ex);
             }
         }
         #endregion
@@ -318,8 +318,9 @@ namespace FrontEndV1_4.CustForms
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                cDebug.log_Exception(ex);
             }
         }
 
@@ -406,7 +407,7 @@ namespace FrontEndV1_4.CustForms
             {
                 if (mAddress.Nickname == address.Nickname && mAddress.Id != address.Id)
                 {
-                    address.Nickname = string.Format("Alternate_{0}", i);
+                    address.Nickname = string.Format("Alternate_{0}", i++);
                 }
                 mSaveList.Add(address);
             }
@@ -422,6 +423,7 @@ namespace FrontEndV1_4.CustForms
             }
             catch (Exception ex)
             {
+                DialogResult = DialogResult.None;
                 cDebug.log_Exception(ex);
             }
 
