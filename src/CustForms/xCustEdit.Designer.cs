@@ -1473,6 +1473,7 @@ namespace FrontEndV1_4.CustForms
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dateRecEnd.Size = new System.Drawing.Size(100, 20);
             this.dateRecEnd.TabIndex = 8;
+            this.dateRecEnd.DateTimeChanged += new System.EventHandler(this.dateRec_DateTimeChanged);
             // 
             // lblTo
             // 
