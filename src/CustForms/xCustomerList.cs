@@ -82,6 +82,7 @@ namespace FrontEndV1_4.CustForms {
         public void LoadData() {
             DateTime tmpLog = DateTime.Now;
             Prompts.cProgressBox.Show();
+            try {
 
             if (mCustomer.Count > 0) {
                 cPersMgr.RemoveUnchangedEntities();
@@ -110,7 +111,9 @@ namespace FrontEndV1_4.CustForms {
 
             this.mCustomerGV.RefreshData();
 
-            FrontEndV1_4.Prompts.cProgressBox.Close();
+            } finally {
+                FrontEndV1_4.Prompts.cProgressBox.Close();
+            }
             CheckSecurity();
             // Time Log
             Helper_Classes.cDebug.log_General(cString.ToTimeDuration("Load Customer Page", tmpLog));
@@ -429,6 +432,7 @@ namespace FrontEndV1_4.CustForms {
                 this.timerUpdate = new Timer();
                 this.timerUpdate.Interval = 1000;
                 this.timerUpdate.Tick += new EventHandler(this.timerUpdate_Tick);
+                this.FormClosed += (s, ev) => { this.timerUpdate.Stop(); this.timerUpdate.Dispose(); };
             }
 
             if (_timerUpdateDictionary.Count > 0) {
@@ -456,18 +460,20 @@ namespace FrontEndV1_4.CustForms {
                         if (newValue_str != dbValue_str) {
                             int foundIndex = this.mCustListItem.IndexOf(tmpListItem);
 
-                            tmpListItem.Update(recCust);
+                            if (tmpListItem != null)
+                                tmpListItem.Update(recCust);
                             if (foundIndex > -1 && foundIndex < this.mCustListItem.Count) {
                                 this.mCustListItem[foundIndex] = tmpListItem;
                                 int rowHandle = this.mCustomerGV.GetRowHandle(foundIndex);
                                 if (rowHandle > -1)
                                     this.mCustomerGV.RefreshRow(rowHandle);
                             }
-                            _timerUpdateDictionary.Remove(id);
                         }
-                    } catch {
+                    } catch (Exception ex) {
+                        Helper_Classes.cDebug.log_Exception(ex);
                     }
                 }
+                _timerUpdateDictionary.Remove(id);
 
                 timerUpdate.Start();
             }
