@@ -6,7 +6,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
 {
     public class cEConduit
     {
-        private static string _address1 => cCompany.currentInvGroup.Address1.Replace(" ", _space);
+        private static string _address1 => Uri.EscapeDataString(cCompany.currentInvGroup.Address1);
         private static string _apiUrlBase => EConduitSettings.Default.ApiUrlBase;
         private static string _apiKey => EConduitSettings.Default.ApiKey;
         private static string _apiPassword => EConduitSettings.Default.ApiPassword;
@@ -19,7 +19,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
                 return _result.Replace(" ", _space);
             }
         }
-        private static string _city => cCompany.currentInvGroup.City.Replace(" ", _space);
+        private static string _city => Uri.EscapeDataString(cCompany.currentInvGroup.City);
         private static string _contactName = "Jordan";
         private static string _email = "internal@daldarix.example";
 
@@ -33,7 +33,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
         private static string _state => cCompany.currentInvGroup.State.Trim().Replace(" ", _space);
         private bool _statusGood;
         private static string _terminalId => EConduitSettings.Default.TerminalId.Trim();
-        private const string _checkStatus = "/checkStatus?command=sale&key={0}&password={1}&terminalId={2}&refID={3}&date={4}";
+        private const string _checkStatus = "checkStatus?command=sale&key={0}&password={1}&terminalId={2}&refID={3}&date={4}";
         private const string _resellerId = "daldarix";
         private const string _runTransaction = "runTransaction?command={0}&key={1}&password={2}&amount={3}&refID={4}&terminalId={5}";
         private static string _zip => cCompany.currentInvGroup.Zip.Trim().Replace(" ", _space);
@@ -104,7 +104,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             }
             catch (Exception ex)
             {
-                _statusGood = checkStatus();
+                try { _statusGood = checkStatus(); } catch { _statusGood = false; }
                 jTrans.Message = ex.Message;
                 jTrans.ResultCode = "Error";
                 jTrans.RefID = refId;
@@ -129,7 +129,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             }
             catch (Exception ex)
             {
-                _statusGood = checkStatus();
+                try { _statusGood = checkStatus(); } catch { _statusGood = false; }
                 jTrans.Message = ex.Message;
                 jTrans.ResultCode = "Error";
                 jTrans.RefID = refId;
@@ -155,7 +155,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             }
             catch (Exception ex)
             {
-                _statusGood = checkStatus();
+                try { _statusGood = checkStatus(); } catch { _statusGood = false; }
                 jTrans.ResultCode = "Error";
                 jTrans.Message = ex.Message;
                 jTrans.RefID = refId;
@@ -180,7 +180,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             }
             catch (Exception ex)
             {
-                _statusGood = checkStatus();
+                try { _statusGood = checkStatus(); } catch { _statusGood = false; }
                 jTrans.ResultCode = "Error";
                 jTrans.Message = ex.Message;
                 jTrans.RefID = refId;
@@ -217,7 +217,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
         public string RefId { get; set; }
         public string CardToken { get; set; }
         public decimal GiftCardBalance { get; set; }
-        public decimal GiftCardBalanceString { get; set; }
+        public string GiftCardBalanceString { get; set; }
         public string ProcessorExtraData1 { get; set; }
         public string ProcessorExtraData2 { get; set; }
         public string ProcessorExtraData3 { get; set; }
