@@ -69,6 +69,7 @@ namespace FrontEndV1_4.EpsClasses.GiftCard
 
         private void xGiftCardHist_Load(object sender, EventArgs e)
         {
+            bHeader = null;
             ConfigureBindingSources();
             LoadData();
         }
