@@ -33,6 +33,7 @@ namespace FrontEndV1_4.EpsClasses.GiftCard
         /// </summary>
         public static string ShowForm()
         {
+            mReturn = "**Cancel**";
             xGiftCardHostTotalQuestion xgifthosttotalquestion = new xGiftCardHostTotalQuestion();
             DialogResult result = xgifthosttotalquestion.ShowDialog();
             xgifthosttotalquestion.Dispose();
