@@ -209,7 +209,7 @@ namespace FrontEndV1_4.EpsClasses
                         CardResp = new cCardResponse();
                         CardResp.CmdStatus = "Error";
                     }
-                } while (CardResp.CmdStatus == "Error");
+                } while (CardResp.CmdStatus == "Error" && XtraMessageBox.Show("Card transaction failed. Retry?", "Card Transaction", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes);
             }
 
             if (processor == "EConduit")
@@ -221,7 +221,7 @@ namespace FrontEndV1_4.EpsClasses
                     try
                     {
 
-                        tranStatus = eConduit.runTransaction("GiftSale", amount);
+                        tranStatus = eConduit.runTransaction("Sale", amount);
 
                         CardResp = new cCardResponse()
                         {
@@ -250,7 +250,7 @@ namespace FrontEndV1_4.EpsClasses
                             FrontEndV1_4.Helper_Classes.cDebug.journal_Exception(ex2.Message, ex2.StackTrace);
                         }
                     }
-                } while (CardResp.CmdStatus == "Error");
+                } while (CardResp.CmdStatus == "Error" && XtraMessageBox.Show("Card transaction failed. Retry?", "Card Transaction", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes);
             }
             cDebug.journal_Eps(CardResp, docName);
             return CardResp;
@@ -446,7 +446,7 @@ namespace FrontEndV1_4.EpsClasses
                 if (amount != 0)
                 {
                     if (eConduit == null) eConduit = new FrontEndV1_4.EpsClasses.EConduit.cEConduit();
-                    FrontEndV1_4.EpsClasses.EConduit.jRunTransaction res = eConduit.ReturnTransaction(CardResp.RefNum, amount);
+                    FrontEndV1_4.EpsClasses.EConduit.jRunTransaction res = eConduit.ReturnTransaction(aReturn.Count > 0 ? Convert.ToString(aReturn[0].TransNum) : null, amount);
                     switch (res.ResultCode)
                     {
                         case "Error":
@@ -545,7 +545,7 @@ namespace FrontEndV1_4.EpsClasses
                 if (amount != 0)
                 {
                     if (eConduit == null) eConduit = new FrontEndV1_4.EpsClasses.EConduit.cEConduit();
-                    FrontEndV1_4.EpsClasses.EConduit.jRunTransaction res = eConduit.ReturnTransaction(CardResp.RefNum, amount);
+                    FrontEndV1_4.EpsClasses.EConduit.jRunTransaction res = eConduit.ReturnTransaction(aReturn.Count > 0 ? Convert.ToString(aReturn[0].TransNum) : null, amount);
                     switch (res.ResultCode)
                     {
                         case "Error":
@@ -918,10 +918,7 @@ namespace FrontEndV1_4.EpsClasses
                 DateTime transaction = cConvert.ToDateTime(aOriginal.TimeStamp);
 
                 if (DateTime.Today.Date > transaction.Date) return true;
-                if (cutoff.Hour > transaction.Hour) return true;
-                if (cutoff.Minute > transaction.Minute) return true;
-                if (cutoff.Second > transaction.Second) return true;
-                if (cutoff.Millisecond > transaction.Millisecond) return true;
+                if (cutoff.TimeOfDay > transaction.TimeOfDay) return true;
 
                 return false;
             }
