@@ -328,7 +328,7 @@ namespace FrontEndV1_4.EpsClasses
             SetupTransaction();
             if (validSwipe == true)
             {
-                Dictionary<string, object> dict = BuildTransaction(cMercurySettings.MerchantId, "PrePaid", "Return", cMercurySettings.InvoiceNumber, System.Convert.ToDecimal(pAmount));
+                Dictionary<string, object> dict = BuildTransaction(cMercurySettings.Gift_MerchantId, "PrePaid", "Return", cMercurySettings.Gift_InvoiceNumber, System.Convert.ToDecimal(pAmount));
                 try
                 {
                     Dictionary<string, string> medResponseDictionary = ProcessGiftTransaction(dict, cMercurySettings.WebPassword);
@@ -749,6 +749,8 @@ namespace FrontEndV1_4.EpsClasses
                         TransResponse = client.CreditTransaction(TransRequest, password);
                     }
                 }
+                else
+                    throw;
             }
 
             if (DebugSettings.Default.DebugMercuryXmlLog & TransResponse != "")
@@ -811,6 +813,8 @@ namespace FrontEndV1_4.EpsClasses
                         TransResponse = client.GiftTransaction(TransRequest, password);
                     }
                 }
+                else
+                    throw;
             }
 
             if (DebugSettings.Default.DebugMercuryXmlLog & TransResponse != "")
