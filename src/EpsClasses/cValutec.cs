@@ -419,6 +419,10 @@ namespace FrontEndV1_4.EpsClasses
                     DevExpress.XtraEditors.XtraMessageBox.Show(err);
                     if (!Form1.cardswipeManual) DevExpress.XtraEditors.XtraMessageBox.Show(err);
                 }
+                else
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("The gift card sale may have been processed." + Environment.NewLine + ex.Message);
+                }
             }
             return xr;
         }
