@@ -355,6 +355,7 @@ namespace FrontEndV1_4.EpsClasses
             catch (Exception ex)
             {
                 string exMsg = ex.Message;
+                XtraMessageBox.Show(exMsg, "Import", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
             finally
