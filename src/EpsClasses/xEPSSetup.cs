@@ -122,9 +122,11 @@ namespace FrontEndV1_4.EpsClasses
                 Settings.ValutecSettings.Default.Save();
                 cMercurySettings.Save();
             }
-            catch
+            catch (Exception saveExcep)
             {
-
+                Helper_Classes.cDebug.log_Exception(saveExcep);
+                XtraMessageBox.Show(saveExcep.Message);
+                return;
             }
 
             Close();
