@@ -32,6 +32,7 @@ namespace FrontEndV1_4.EpsClasses
 
         public static string ShowForm()
         {
+            mReturn = "";
             xGiftCardAuthPrompt f = new xGiftCardAuthPrompt();
             DialogResult dr = f.ShowDialog();
             f.Dispose();
