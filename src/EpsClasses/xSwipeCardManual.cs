@@ -279,6 +279,9 @@ namespace FrontEndV1_4.EpsClasses
                     mMonth = Convert.ToInt32(expDate.Substring(0, 2));
                     mYear = Convert.ToInt32(expDate.Substring(2, 2));
                 }
+
+                if ((expDate.Length != 3 && expDate.Length != 4) || mMonth < 1 || mMonth > 12)
+                    throw new FormatException();
                 
                 if(isHPS)
                 {
