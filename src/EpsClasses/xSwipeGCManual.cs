@@ -216,6 +216,7 @@ namespace FrontEndV1_4.EpsClasses
 
             // 13 is the carriage return sent by Enter, which accepts the entry just as the Accept
             // button does.
+            mOpenAmount = "";
             if (e.KeyChar == 13) AcceptButtonPressed();
             if (e.KeyChar == oneKey.KeyChar) mOpenAmount = "1";
             if (e.KeyChar == twoKey.KeyChar) mOpenAmount = "2";
