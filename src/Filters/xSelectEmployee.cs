@@ -142,7 +142,7 @@ namespace FrontEndV1_4.Filters
 
         private void timerCheckIfContinue_Tick(object sender, EventArgs e)
         {
-            if (mSelectedEmployeesBS.Count < 0)
+            if (mSelectedEmployeesBS.Count <= 0)
                 btnOK.Enabled = false;
             else
                 btnOK.Enabled = true;
@@ -161,8 +161,11 @@ namespace FrontEndV1_4.Filters
 
             var gridView = sender as DevExpress.XtraGrid.Views.Grid.GridView;
 
-            employeeSelected.Add((Employee)mEmployeeBS[gridView.FocusedRowHandle]);
-            employeeList.Remove((Employee)mEmployeeBS[gridView.FocusedRowHandle]);
+            var employee = gridView.GetRow(gridView.FocusedRowHandle) as Employee;
+            if (employee == null)
+                return;
+            employeeSelected.Add(employee);
+            employeeList.Remove(employee);
             mAvailableEmployeesGC.RefreshDataSource();
             mSelectedEmployeesGC.RefreshDataSource();
 
@@ -173,8 +176,11 @@ namespace FrontEndV1_4.Filters
             if (mEmployeeBS.Count <= 0)
                 return;
 
-            employeeSelected.Add((Employee)mEmployeeBS[mAvailableEmployeesGV.FocusedRowHandle]);
-            employeeList.Remove((Employee)mEmployeeBS[mAvailableEmployeesGV.FocusedRowHandle]);
+            var employee = mAvailableEmployeesGV.GetRow(mAvailableEmployeesGV.FocusedRowHandle) as Employee;
+            if (employee == null)
+                return;
+            employeeSelected.Add(employee);
+            employeeList.Remove(employee);
             mAvailableEmployeesGC.RefreshDataSource();
             mSelectedEmployeesGC.RefreshDataSource();
         }
