@@ -57,6 +57,7 @@ namespace FrontEndV1_4
                         "COMMIT " +
                         "END TRY " +
                         "BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string returnVarName = "async_EmployeeRole_update";

@@ -479,6 +479,7 @@ namespace SqlServer.Client
                     continue;
                 }
                 if (x.K == K.Var && (x.U == "@@IDENTITY" || x.U == "@@ROWCOUNT")) { o.Add(new Tok(K.Word, x.U == "@@IDENTITY" ? "LAST_INSERT_ID()" : "ROW_COUNT()", x.Pre)); continue; }
+                if (x.K == K.Var && x.U == "@@TRANCOUNT") { o.Add(new Tok(K.Word, "@@in_transaction", x.Pre)); continue; }
                 if (x.Is("TOP") && o.Count > 0 && o[o.Count - 1].Is("SELECT", "DISTINCT", "ALL"))
                 {
                     string n;
