@@ -44,6 +44,7 @@ namespace FrontEndV1_4
                 {
                     statement += "SELECT @insertCount, @updateCount " +
                         "COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string methodInstance = "async_InvStoreQuantity_update";
@@ -145,6 +146,7 @@ namespace FrontEndV1_4
                 {
                     statement += "SELECT @insertCount, @updateCount " +
                         "COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string methodInstance = "async_InvWebField_update";
@@ -246,6 +248,7 @@ namespace FrontEndV1_4
                 {
                     statement += "SELECT @insertCount, @updateCount " +
                         "COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string methodInstance = "async_InvVend_update";
@@ -348,6 +351,7 @@ namespace FrontEndV1_4
                 {
                     statement += "SELECT @insertCount, @updateCount " +
                         "COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string methodInstance = "async_PackagesGroup_update";
@@ -450,6 +454,7 @@ namespace FrontEndV1_4
                 {
                     statement += "SELECT @insertCount, @updateCount " +
                         "COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string methodInstance = "async_PODetail_update";
@@ -552,6 +557,7 @@ namespace FrontEndV1_4
                 {
                     statement += "SELECT @insertCount, @updateCount " +
                         "COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string methodInstance = "async_POHeader_update";
@@ -653,6 +659,7 @@ namespace FrontEndV1_4
                 {
                     statement += "SELECT @insertCount, @updateCount " +
                         "COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string methodInstance = "async_ReceiptCharge_update";
