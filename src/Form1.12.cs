@@ -177,7 +177,7 @@ namespace FrontEndV1_4
                 }
                 else
                 {
-                    async_switch_cutoff_1(async_ReceiptDetail);
+                    async_switch_cutoff_1(async_ReceiptHeader);
                 }
             }
             catch (Exception eException)
