@@ -103,7 +103,7 @@ namespace FrontEndV1_4
                 }
                 if (count > 0)
                 {
-                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string rdbId = "async_SpeedMenu_update";
                     string corr = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_SpeedMenu, async_SpeedMenu_countUpdate, asyncSuffix_update);
                     async_SpeedMenu_countUpdate++;
@@ -197,7 +197,7 @@ namespace FrontEndV1_4
                 }
                 if (count > 0)
                 {
-                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string rdbId = "async_SpeedPage_update";
                     string corr = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_SpeedPage, async_SpeedPage_countUpdate, asyncSuffix_update);
                     async_SpeedPage_countUpdate++;
@@ -289,7 +289,7 @@ namespace FrontEndV1_4
                 }
                 if (count > 0)
                 {
-                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string rdbId = "async_SubCategory_update";
                     string corr = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_SubCategory, async_SubCategory_countUpdate, asyncSuffix_update);
                     async_SubCategory_countUpdate++;
@@ -384,7 +384,7 @@ namespace FrontEndV1_4
                 }
                 if (count > 0)
                 {
-                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string rdbId = "async_TaxGroups_update";
                     string corr = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_TaxGroups, async_TaxGroups_countUpdate, asyncSuffix_update);
                     async_TaxGroups_countUpdate++;
@@ -474,7 +474,7 @@ namespace FrontEndV1_4
                 }
                 if (count > 0)
                 {
-                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string rdbId = "async_TenderType_update";
                     string corr = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_TenderType, async_TenderType_countUpdate, asyncSuffix_update);
                     async_TenderType_countUpdate++;
@@ -564,7 +564,7 @@ namespace FrontEndV1_4
                 }
                 if (count > 0)
                 {
-                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string rdbId = "async_TimeClock_update";
                     string corr = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_TimeClock, async_TimeClock_countUpdate, asyncSuffix_update);
                     async_TimeClock_countUpdate++;
@@ -656,7 +656,7 @@ namespace FrontEndV1_4
                 }
                 if (count > 0)
                 {
-                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    comb = comb + "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string rdbId = "async_TransferDefectHeader_update";
                     string corr = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_TransferDefectHeader, async_TransferDefectHeader_countUpdate, asyncSuffix_update);
                     async_TransferDefectHeader_countUpdate++;
