@@ -79,7 +79,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
+                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " IF @@TRANCOUNT > 0 ROLLBACK " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
 
                     string async_typeToken = "async_TransferDetail_update";
 
@@ -191,7 +191,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
+                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " IF @@TRANCOUNT > 0 ROLLBACK " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
 
                     string async_typeToken = "async_TransferHeader_update";
 
@@ -304,7 +304,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
+                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " IF @@TRANCOUNT > 0 ROLLBACK " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
 
                     string async_typeToken = "async_WebOrderHeader_update";
 
@@ -415,7 +415,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
+                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " IF @@TRANCOUNT > 0 ROLLBACK " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
 
                     string async_typeToken = "async_WkstDailyTotal_update";
 
@@ -526,7 +526,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
+                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " IF @@TRANCOUNT > 0 ROLLBACK " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
 
                     string async_typeToken = "async_WkstMothlyTotal_update";
 
@@ -637,7 +637,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
+                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " IF @@TRANCOUNT > 0 ROLLBACK " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
 
                     string async_typeToken = "async_WkstWeeklyTotal_update";
 
@@ -748,7 +748,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
+                    async_sqlCommand += "SELECT @insertCount, @updateCount " + "COMMIT " + "END TRY " + "BEGIN CATCH " + " IF @@TRANCOUNT > 0 ROLLBACK " + " SELECT 'ERROR HAPPENED'" + "END CATCH ";
 
                     string async_typeToken = "async_Vendor_update";
 
