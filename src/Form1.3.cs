@@ -140,6 +140,8 @@ namespace FrontEndV1_4
                 }
                 cDebug.log_General(string.Format("Exception Caught: {0}", throwString));
                 this.Close();
+                cProgressBox.Close();
+                return;
             }
 
             cProgressBox.Close();
@@ -290,7 +292,7 @@ namespace FrontEndV1_4
                 else
                 {
                     if (!SqlLocalDbService.CheckIfColumnExists("LayawayInventory", "LayawayContract_Guid", "uniqueidentifier")
-                        || SqlLocalDbService.CheckIfColumnExists("LayawayInventory", "Item_Discount", "deciaml(18,2)"))
+                        || SqlLocalDbService.CheckIfColumnExists("LayawayInventory", "Item_Discount", "decimal(18,2)"))
                     {
                         SqlLocalDbService.RunScript_Local(LayawayInventory.DROPTABLE);
                         SqlLocalDbService.RunScript_Local(LayawayInventory.TableCreateScript());
