@@ -22,7 +22,7 @@ namespace FrontEndV1_4
         private void localPersMgr_GetEntitiesCompleted(object sender, GetEntitiesCompletedEventArgs e)
         {
             string asyncToken = "N/A";
-            try { asyncToken = (string)e.UserState; }
+            try { asyncToken = (string)e.UserState ?? "N/A"; }
             catch { }
             if (asyncToken.StartsWith("async_"))
             {
