@@ -112,6 +112,7 @@ namespace FrontEndV1_4
                     catch (Exception e)
                     {
                         string errMsg = e.Message;
+                        cDebug.log_Exception(e);
                     }
                 }
                 //Setting Current Company
@@ -593,6 +594,7 @@ namespace FrontEndV1_4
             }
             else if (responseTime <= 100)
             {
+                IsNetworkAvailable = true;
                 System.Console.WriteLine("Good Connection");
                 labelConnectionStatus.Text = "Active Network Connectivity (<=100ms)";
                 if (tabMainMenu != null)
@@ -657,6 +659,10 @@ namespace FrontEndV1_4
             catch (Exception)
             {
                 return 0;
+            }
+            finally
+            {
+                pinger.Dispose();
             }
         }
 
