@@ -43,6 +43,7 @@ namespace FrontEndV1_4
                 if (ii > 0)
                 {
                     ss += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
 
