@@ -64,7 +64,7 @@ namespace FrontEndV1_4 {
                     sqlOut++;
                 }
                 if (sqlOut > 0) {
-                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION; SELECT 'ERROR HAPPENED'END CATCH ";
                     string returnProc = "async_Customer_update";
                     string strategy = asyncPrefix_token + "_" + async_Customer + "_" + async_Customer_countUpdate + "_" + asyncSuffix_update;
                     async_Customer_countUpdate++;
@@ -127,7 +127,7 @@ namespace FrontEndV1_4 {
                     sqlOut++;
                 }
                 if (sqlOut > 0) {
-                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION; SELECT 'ERROR HAPPENED'END CATCH ";
                     string returnProc = "async_CustomerDiscLvls_update";
                     string strategy = asyncPrefix_token + "_" + async_CustomerDiscLvls + "_" + async_CustomerDiscLvls_countUpdate + "_" + asyncSuffix_update;
                     async_CustomerDiscLvls_countUpdate++;
@@ -190,7 +190,7 @@ namespace FrontEndV1_4 {
                     sqlOut++;
                 }
                 if (sqlOut > 0) {
-                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION; SELECT 'ERROR HAPPENED'END CATCH ";
                     string returnProc = "async_Departments_update";
                     string strategy = asyncPrefix_token + "_" + async_Departments + "_" + async_Departments_countUpdate + "_" + asyncSuffix_update;
                     async_Departments_countUpdate++;
@@ -253,7 +253,7 @@ namespace FrontEndV1_4 {
                     sqlOut++;
                 }
                 if (sqlOut > 0) {
-                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION; SELECT 'ERROR HAPPENED'END CATCH ";
                     string returnProc = "async_DiscountLevels_update";
                     string strategy = asyncPrefix_token + "_" + async_DiscountLevels + "_" + async_DiscountLevels_countUpdate + "_" + asyncSuffix_update;
                     async_DiscountLevels_countUpdate++;
@@ -316,7 +316,7 @@ namespace FrontEndV1_4 {
                     sqlOut++;
                 }
                 if (sqlOut > 0) {
-                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION; SELECT 'ERROR HAPPENED'END CATCH ";
                     string returnProc = "async_DocComment_update";
                     string strategy = asyncPrefix_token + "_" + async_DocComment + "_" + async_DocComment_countUpdate + "_" + asyncSuffix_update;
                     async_DocComment_countUpdate++;
@@ -379,7 +379,7 @@ namespace FrontEndV1_4 {
                     sqlOut++;
                 }
                 if (sqlOut > 0) {
-                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION; SELECT 'ERROR HAPPENED'END CATCH ";
                     string returnProc = "async_Employee_update";
                     string strategy = asyncPrefix_token + "_" + async_Employee + "_" + async_Employee_countUpdate + "_" + asyncSuffix_update;
                     async_Employee_countUpdate++;
@@ -442,7 +442,7 @@ namespace FrontEndV1_4 {
                     sqlOut++;
                 }
                 if (sqlOut > 0) {
-                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlBlock += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION; SELECT 'ERROR HAPPENED'END CATCH ";
                     string returnProc = "async_EmployeeAssignStore_update";
                     string strategy = asyncPrefix_token + "_" + async_EmployeeAssignStore + "_" + async_EmployeeAssignStore_countUpdate + "_" + asyncSuffix_update;
                     async_EmployeeAssignStore_countUpdate++;
