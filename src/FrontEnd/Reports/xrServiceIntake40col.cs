@@ -55,6 +55,10 @@ namespace FrontEnd.Reports
                     }
                 }
             }
+            else if (showPreview)
+                report.ShowPreview();
+            else
+                cPrintHelper.Print_ServiceOrderPrinter(report);
 
         }
 
