@@ -251,15 +251,15 @@ public class cDocHeaderBase {
 
     public bool hasDocNotes {
         get {
-            if(Notes1 != "")
+            if(!string.IsNullOrEmpty(Notes1))
                 return true;
-            if(Notes2 != "")
+            if(!string.IsNullOrEmpty(Notes2))
                 return true;
-            if(Notes3 != "")
+            if(!string.IsNullOrEmpty(Notes3))
                 return true;
-            if(Notes4 != "")
+            if(!string.IsNullOrEmpty(Notes4))
                 return true;
-            if(NotesLong != "")
+            if(!string.IsNullOrEmpty(NotesLong))
                 return true;
             return false;
         }
@@ -382,7 +382,7 @@ public class cDocHeaderBase {
     static decimal TwoPlacePrecision(decimal input) {
         _numberFormatInfo.NumberDecimalDigits = 2;
         decimal result;
-        decimal.TryParse(input.ToString("N", _numberFormatInfo), out result);
+        decimal.TryParse(input.ToString("N", _numberFormatInfo), NumberStyles.Number, _numberFormatInfo, out result);
         return result;
     }
     public decimal TotalPayments {
@@ -439,7 +439,7 @@ public class cDocDetailBase {
     static decimal TwoPlacePrecision(decimal input) {
         _numberFormatInfo.NumberDecimalDigits = 2;
         decimal result;
-        decimal.TryParse(input.ToString("N", _numberFormatInfo), out result);
+        decimal.TryParse(input.ToString("N", _numberFormatInfo), NumberStyles.Number, _numberFormatInfo, out result);
         return result;
     }
 
@@ -539,8 +539,8 @@ public class cDocDetailBase {
         ItemNum =       null;
         Barcode =       pDetail.ServiceNum;
         Description =   pDetail.Description;
-        Price =         pDetail.PriceEstimate??0;
         OrigPrice =     pDetail.PriceEstimate??0;
+        Price =         pDetail.PriceEstimate??0;
         Quantity =      pDetail.TempHours??0;
         Notes =         pDetail.Comments;
     }
