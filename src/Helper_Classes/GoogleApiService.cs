@@ -49,13 +49,14 @@ namespace FrontEndV1_4.Helper_Classes
 
         public async Task<ICollection> QueryAsync(string searchText, CancellationToken cancellation)
         {
-            var newUrl = string.Format(_textSearchUrl, searchText.Trim().Replace(" ", _space), _apiKey);
+            var newUrl = string.Format(_textSearchUrl, Uri.EscapeDataString(searchText.Trim()).Replace("%20", _space), _apiKey);
             var doesTextMatchEmail = DevExpress.XtraEditors.Controls.IgnoreCaseComparisonFunctions.GetContains(CultureInfo.CurrentCulture.CompareInfo, CompareOptions.IgnoreCase);
             var response = await client.GetStringAsync(newUrl);
             return await Task.Run(() => 
             {
-                GoogleApiService.response = JsonConvert.DeserializeObject<Response>(response);
-                return GoogleApiService.response.Results;
+                var result = JsonConvert.DeserializeObject<Response>(response);
+                GoogleApiService.response = result;
+                return result.Results;
             });
         }
 
