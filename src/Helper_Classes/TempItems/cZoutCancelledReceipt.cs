@@ -57,7 +57,10 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                     string.Format("AND rh.ReceiptType IN ({0})", receiptType);
                 list01.AddRange(buildList(queryString01));
             }
-            catch { }
+            catch
+            {
+                throw;
+            }
 
             return list01;
         }
