@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace FrontEndV1_4.Helper_Classes.TempItems
 {
@@ -58,7 +59,7 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                     "SELECT rh.Id, rh.ReceiptType, rt.TenderType, rt.Amount, ISNULL(rc.CardType, ISNULL(rt.OfflineCardType, '')) FROM ReceiptHeader rh " +
                     "INNER JOIN ReceiptTender rt ON rh.LocationId = rt.LocationId AND rh.ReceiptNum = rt.ReceiptNum " +
                     "LEFT OUTER JOIN ReceiptCharge rc ON rt.Id = rc.TenderId " +
-                    string.Format("WHERE rh.LocationId = '{0}' AND rh.ReceiptDateTime BETWEEN '{1}' AND '{2}' ", safeLocationId, dateStart, dateEnd) +
+                    string.Format(CultureInfo.InvariantCulture, "WHERE rh.LocationId = '{0}' AND rh.ReceiptDateTime BETWEEN '{1:yyyy-MM-ddTHH:mm:ss.fff}' AND '{2:yyyy-MM-ddTHH:mm:ss.fff}' ", safeLocationId, dateStart, dateEnd) +
                     "AND rh.ReceiptType IN (0, 1)";
                 list01.AddRange(buildList(queryString01));
 
@@ -67,7 +68,7 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                     "SELECT rh.Id, 0, rt.TenderType, rt.Amount, ISNULL(rc.CardType, ISNULL(rt.OfflineCardType, '')) FROM SOHeader rh " +
                     "INNER JOIN SOPayment rt ON rh.Id = rt.SOId " +
                     "LEFT OUTER JOIN ReceiptCharge rc ON rt.Id = rc.SOPaymentId " +
-                    string.Format("WHERE rh.LocationId = '{0}' AND rt.PaymentDate BETWEEN '{1}' AND '{2}' ", safeLocationId, dateStart, dateEnd);
+                    string.Format(CultureInfo.InvariantCulture, "WHERE rh.LocationId = '{0}' AND rt.PaymentDate BETWEEN '{1:yyyy-MM-ddTHH:mm:ss.fff}' AND '{2:yyyy-MM-ddTHH:mm:ss.fff}' ", safeLocationId, dateStart, dateEnd);
                 list01.AddRange(buildList(queryString02));
 
                 // Build Dynamic Entity macro query for getting the service tenders in the date range.
@@ -75,10 +76,10 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                     "SELECT rh.Id, 0, rt.TenderType, rt.Amount, ISNULL(rc.CardType, ISNULL(rt.OfflineCardType, '')) FROM ServiceHeader rh " +
                     "INNER JOIN ServiceTender rt ON rh.Id = rt.ServiceHeaderId " +
                     "LEFT OUTER JOIN ReceiptCharge rc ON rt.Id = rc.ServiceTenderId " +
-                    string.Format("WHERE rh.LocationId = '{0}' AND rt.TimeStamp BETWEEN '{1}' AND '{2}' ", safeLocationId, dateStart, dateEnd);
+                    string.Format(CultureInfo.InvariantCulture, "WHERE rh.LocationId = '{0}' AND rt.TimeStamp BETWEEN '{1:yyyy-MM-ddTHH:mm:ss.fff}' AND '{2:yyyy-MM-ddTHH:mm:ss.fff}' ", safeLocationId, dateStart, dateEnd);
                 list01.AddRange(buildList(queryString03));
             }
-            catch { }
+            catch { throw; }
 
             return list01;
         }
