@@ -61,6 +61,7 @@ namespace FrontEndV1_4.Helper_Classes
         private PersistenceManager remotePersMgr;
         int pageSize;
         private Object thisLock;
+        private bool fillFailed;
 
         public static cAsyncQueries GetInstance
         {
@@ -117,6 +118,7 @@ namespace FrontEndV1_4.Helper_Classes
             DateTime timeStart = DateTime.Now;
             // Rows fetched from the server per page, read once for the whole run.
             int pageSize = TerminalSettings.Default.AsyncFillPageSize;
+            fillFailed = false;
 
             // Each table gets its own copy of the local manager, so entities cached for one table
             // are not carried into the next. Header tables come before their detail tables
@@ -364,7 +366,7 @@ namespace FrontEndV1_4.Helper_Classes
             // A stop request during the run leaves the done flag unset, so the next StartupQueries
             // call starts the fill again, and GetData then resumes most tables from their highest
             // local key.
-            if (!Form1.stopAsyncQueries)
+            if (!Form1.stopAsyncQueries && !fillFailed)
             {
                 cDebug.log_General("ALL TABLES", timeStart);
 
@@ -555,6 +557,9 @@ namespace FrontEndV1_4.Helper_Classes
                         // Each page is saved before the next one is fetched.
                         SaveEntitiesByBatchFill(batch, new DateTime(), passedLocal, passedRemote, true);
 
+                        if (finalQ.IsLastPage)
+                            break;
+
                         finalQ.NextPage();
                         // Clearing both caches after each page keeps memory to about one page of
                         // entities; by then that page's rows have already been written.
@@ -566,13 +571,14 @@ namespace FrontEndV1_4.Helper_Classes
 
                         System.GC.Collect();
 
-                    } while (!finalQ.IsLastPage);
+                    } while (true);
                 }
                 catch (Exception e)
                 {
                     // Any fetch or save exception ends this table's copy; only the stack trace is
                     // journaled, and the run continues with the next table.
                     cDebug.journal_Exception("Initial db fill", e.StackTrace);
+                    fillFailed = true;
                 }
 
                 // Logged even when the loop ended early on an exception.
@@ -587,9 +593,9 @@ namespace FrontEndV1_4.Helper_Classes
         {
             //return percent
             decimal totalTables = dbCount;
-            // Divides the table count by a fixed 77 and scales it to a percentage. Example: after
-            // 10 tables, 10 / 77 * 100 = 12.987..., rounded to 12.99 and returned as "12.99%".
-            decimal percentDone = totalTables / 77 * 100;
+            // Divides the table count by a fixed 79 and scales it to a percentage. Example: after
+            // 10 tables, 10 / 79 * 100 = 12.658..., rounded to 12.66 and returned as "12.66%".
+            decimal percentDone = totalTables / 79 * 100;
             percentDone = Math.Round(percentDone, 2);
             return percentDone.ToString() + "%";
         }
