@@ -37,7 +37,7 @@ namespace FrontEndV1_4.Helper_Classes
                 try
                 {
                     string name = cFolder.DataFolder + "\\ForceAsynccPageSize2000.txt";
-                    ret = File.Exists(name);
+                    ret = File.Exists(name) || File.Exists(cFolder.DataFolder + "\\ForceAsyncPageSize2000.txt");
                 }
                 catch(Exception err)
                 {
