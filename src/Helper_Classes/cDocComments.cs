@@ -19,6 +19,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                     n.CommentLong = comment;
 
+                    return n;
                 }
             }
             return null;
