@@ -33,10 +33,11 @@ namespace FrontEndV1_4.Helper_Classes
         public static List<cDocListItem> BuildList(cTempReceiptDetail pItem)
         {
             List<cDocListItem> mList = new List<cDocListItem>();
+            decimal mPrice = pItem.Price;
 
             for (int i = 0; i < pItem.Quantity; i++)
             {
-                mList.Add(new cDocListItem(pItem));
+                mList.Add(new cDocListItem(pItem) { Price = mPrice });
             }
 
             return mList;
@@ -240,7 +241,7 @@ namespace FrontEndV1_4.Helper_Classes
                     mNewItem.Quantity = 1;
                     cDocDetailTemp.Quantity = cDocDetailTemp.Quantity - 1;
 
-                    mNewItem.Price = mNewItem.OrigPrice - Math.Round(DiscAmt);
+                    mNewItem.Price = mNewItem.OrigPrice - Math.Round(DiscAmt, 2);
                     mNewItem.SaleCouponId = this.SaleCouponId;
                     return mNewItem;
                 }
