@@ -220,7 +220,7 @@ namespace FrontEndV1_4.Helper_Classes {
             if (this.isTaxInclusive) {
                 decimal taxFactor = (1 + exemptRate);
                 taxFactor *= 10;
-                taxAmt = taxableDept / exemptRate;
+                taxAmt = taxableDept * exemptRate / (1 + exemptRate);
             } else {
                 bool isDiscount = taxableDept > 0;
                 decimal test = Convert.ToDecimal(extPrice);
@@ -286,7 +286,7 @@ namespace FrontEndV1_4.Helper_Classes {
             if (this.isTaxInclusive) {
                 decimal taxFactor = (1 + exemptRate);
                 taxFactor *= 10;
-                taxAmt = taxableDept / exemptRate;
+                taxAmt = taxableDept * exemptRate / (1 + exemptRate);
             } else {
                 bool isDiscount = taxableDept > 0;
                 decimal test = Convert.ToDecimal(extPrice);
