@@ -235,9 +235,9 @@ namespace FrontEndV1_4.Helper_Classes
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                cDebug.log_Exception(ex);
             }
 
 
@@ -308,9 +308,9 @@ namespace FrontEndV1_4.Helper_Classes
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                cDebug.log_Exception(ex);
             }
 
 
@@ -365,6 +365,7 @@ namespace FrontEndV1_4.Helper_Classes
 
             long changeRsvdQty = 0 - cConvert.ToInt64(value);
             long newRsvdQty = oldQty + changeRsvdQty;
+            Set_LocationOHQty(storeQty, newRsvdQty);
             InvQtyAudit qtyAudit = Set_RsvdQty_Audit(storeQty, value,docName, "Reserve Qty");
         }
 
@@ -391,7 +392,7 @@ namespace FrontEndV1_4.Helper_Classes
 
         public static void SetLocationOHQty_UOM(Model.Inventory pItem, Model.InvStoreQuantity storeQty)
         {
-            decimal oldQty = (storeQty.LocationOHQty ?? 0) / (pItem.UOMQtyMultiplyer ?? 0);
+            decimal oldQty = (storeQty.LocationOHQty ?? 0) / (pItem.UOMQtyMultiplyer ?? 1);
             if (storeQty.InvGroupId == cCompany.currentInvGroupId)
                 storeQty.LocationOHQty = (long)oldQty;
             
