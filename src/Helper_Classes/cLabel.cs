@@ -422,7 +422,7 @@ namespace FrontEndV1_4.Helper_Classes
             {
                 try
                 {
-                    return cString.Trim(Inventory.Sku);
+                    return Inventory == null ? cString.Trim(_barcode) : cString.Trim(Inventory.Sku);
                 }
                 catch
                 {
@@ -442,7 +442,7 @@ namespace FrontEndV1_4.Helper_Classes
             {
                 try
                 {
-                    return cString.Trim(Inventory.Description);
+                    return Inventory == null ? cString.Trim(_description) : cString.Trim(Inventory.Description);
                 }
                 catch
                 {
@@ -462,7 +462,7 @@ namespace FrontEndV1_4.Helper_Classes
             {
                 try
                 {
-                    return cString.Trim(Inventory.Description2);
+                    return Inventory == null ? cString.Trim(_description2) : cString.Trim(Inventory.Description2);
                 }
                 catch
                 {
@@ -482,7 +482,7 @@ namespace FrontEndV1_4.Helper_Classes
             {
                 try
                 {
-                    return cString.Trim(Inventory.Description3);
+                    return Inventory == null ? cString.Trim(_description3) : cString.Trim(Inventory.Description3);
                 }
                 catch
                 {
@@ -502,7 +502,7 @@ namespace FrontEndV1_4.Helper_Classes
             {
                 try
                 {
-                    return cString.Trim(Inventory.Description4);
+                    return Inventory == null ? cString.Trim(_description4) : cString.Trim(Inventory.Description4);
                 }
                 catch
                 {
