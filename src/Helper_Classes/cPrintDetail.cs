@@ -94,7 +94,7 @@ namespace FrontEndV1_4.Helper_Classes {
                 if (ReceiptSettings.Default.PrintDescrip3 & cString.Trim(this.Description3) != "") res += Environment.NewLine + this.Description3;
                 if (ReceiptSettings.Default.PrintDescrip4 & cString.Trim(this.Description4) != "") res += Environment.NewLine + this.Description4;
                 if (ReceiptSettings.Default.PrintSize & (cString.Trim(this.Size) != "" | cString.Trim(this.Attribute) != "")) {
-                    String tmp_Size = this.Size;
+                    String tmp_Size = this.Size ?? "";
                     if (tmp_Size.Length > 14) tmp_Size = tmp_Size.Substring(0, 14); else tmp_Size = tmp_Size.PadRight(14, ' ');
                     res += Environment.NewLine + tmp_Size + " " + this.Attribute;
                 }
