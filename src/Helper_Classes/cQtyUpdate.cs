@@ -96,7 +96,8 @@ namespace FrontEndV1_4.Helper_Classes
                         }
                         break;
                     case eUpdateType.Update:
-                        SendQtyUpdate(new List<RealTimeQtyUpdate> { qtyUpdate });
+                        if (IsSendFailure(SendQtyUpdate(new List<RealTimeQtyUpdate> { qtyUpdate })))
+                            WriteQtyUpdateToFile(qtyUpdate);
                         break;
                     case eUpdateType.Defect:
                         SendDefectUpdate(new List<RealTimeQtyUpdate> { qtyUpdate });
@@ -116,8 +117,8 @@ namespace FrontEndV1_4.Helper_Classes
         /// Sends the passed list in chunks of sendListLimit and empties the list as it goes; for
         /// example, 12 updates go out as 5, 5 and 2. Take is lazy, but SendQtyUpdate copies the
         /// chunk with ToArray before RemoveRange runs, so each chunk is read before it is removed.
-        /// The returned string is not checked, so a chunk is removed whether or not it was
-        /// delivered.
+        /// A chunk whose send throws stops the loop and stays in the list, along with the
+        /// updates after it; one sent while not connected is already queued in the file.
         /// </summary>
         public static void SendUpdatesFromFile(List<RealTimeQtyUpdate> qtyUpdate)
         {
@@ -125,13 +126,20 @@ namespace FrontEndV1_4.Helper_Classes
             {
                 while (qtyUpdate.Count > 0)
                 {
-                    SendQtyUpdate(qtyUpdate.Take(sendListLimit));
+                    if (IsSendFailure(SendQtyUpdate(qtyUpdate.Take(sendListLimit))))
+                        break;
                     // Math.Min keeps the last, shorter chunk from removing past the end of the
                     // list.
                     qtyUpdate.RemoveRange(0, Math.Min(sendListLimit, qtyUpdate.Count));
                 }
             }
             catch { }
+        }
+
+        // "Failure" (not connected) is not one: SendQtyUpdate has already queued the updates in the file.
+        private static bool IsSendFailure(string result)
+        {
+            return result.StartsWith("Error ");
         }
 
         /// <summary>
@@ -512,8 +520,8 @@ namespace FrontEndV1_4.Helper_Classes
         public static void UpdateQty(ReceivingDetail pDetail, Int64? itemNum, Int64? invGroupId, Int64 valueChange)
         {
             String source = cQtyUpdateSource.Receiving;
-            // A receiving with a PO id gets the ReceiveMisc source; one without keeps Receiving.
-            if (pDetail.ReceivingHeader.POId != null)
+            // A receiving without a PO id gets the ReceiveMisc source; one with a PO id keeps Receiving.
+            if (pDetail.ReceivingHeader.POId == null)
                 source = cQtyUpdateSource.ReceiveMisc;
 
             RealTimeQtyUpdate updateQty = new RealTimeQtyUpdate();
