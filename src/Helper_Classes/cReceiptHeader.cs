@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 
 namespace FrontEndV1_4.Helper_Classes
@@ -163,7 +164,7 @@ namespace FrontEndV1_4.Helper_Classes
             Dictionary<string, ReceiptHeader> dictCache = (from x in RetList
                                                          select x).ToDictionary(x => x.ReceiptNumFull);
 
-            EntityList<ReceiptHeader> CacheList = Form1.mPersMgr.GetEntities<ReceiptHeader>(q, QueryStrategy.CacheOnly);
+            EntityList<ReceiptHeader> CacheList = pPersMgr.GetEntities<ReceiptHeader>(q, QueryStrategy.CacheOnly);
             Dictionary<string, ReceiptHeader> dictNew = (from x in CacheList.Distinct()
                                                        select x).ToDictionary(x => x.ReceiptNumFull);
             foreach (string key in dictNew.Keys)
@@ -324,7 +325,7 @@ namespace FrontEndV1_4.Helper_Classes
                 string strSelect = "SELECT COUNT(*) FROM ReceiptHeader rh";
                 strSelect += String.Format(" WHERE rh.CompanyCode = {0}", cCompany.CompanyCode);
                 strSelect += " AND rh.LocationId = " + "'" + (locationId ?? "").Replace("'", "''") + "'";
-                strSelect += String.Format(" AND rh.ReceiptDateTime > '{0}'", pCutoff.Value);
+                strSelect += String.Format(" AND rh.ReceiptDateTime > '{0}'", pCutoff.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
 
                 IEntityQuery passQuery = new PassthruRdbQuery(type, strSelect);
                 IList<DynamicEntity> docs = pPersMgr.GetEntities<DynamicEntity>(passQuery);
