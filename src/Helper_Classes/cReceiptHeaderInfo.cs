@@ -23,6 +23,7 @@ namespace FrontEndV1_4.Helper_Classes
             Address1 = "";
             CityStateZip = "";
             CustomerPhone = "";
+            WkstName = "";
             ReceiptNum = "";
             OrderDate = "";
             TenderAmountLabel = "";
