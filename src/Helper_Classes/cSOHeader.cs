@@ -118,7 +118,7 @@ namespace FrontEndV1_4.Helper_Classes
             DateTime time0 = DateTime.Now;
 
             long vId = header.Id;
-            if (checkInStock_dict.ContainsKey(vId))
+            if (!header.pullInStock && checkInStock_dict.ContainsKey(vId))
             {
                 DateTime time1 = DateTime.Now;
                 long vQty = checkInStock_dict[vId];
@@ -397,7 +397,7 @@ namespace FrontEndV1_4.Helper_Classes
                                                             pHeader.LocationId,
                                                             cCompany.currentInvGroupId.Value,
                                                             cConvert.ToInt64(vDetail.ItemNum),
-                                                            vDetail.Quantity.Value,
+                                                            vDetail.Quantity ?? 0,
                                                             cCompany.CompanyCode,
                                                             0,0);
                     cInvStoreQuantity.ReserveQty(vStoreQty, vDetail.Quantity ?? 0, vComment);
