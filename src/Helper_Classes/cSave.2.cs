@@ -1219,7 +1219,7 @@ namespace FrontEndV1_4.Helper_Classes
                                             fixedErrors = true;
                                         }
                                     }
-                                    return fixedErrors;
+                                    continue;
                                 }
                                 else
                                 {
@@ -1515,7 +1515,7 @@ namespace FrontEndV1_4.Helper_Classes
                                         {
                                             if (item.RowState == System.Data.DataRowState.Added)
                                             {
-                                                myEntity.ModifiedBy = cEmployee.EmployeeId;
+                                                item.ModifiedBy = cEmployee.EmployeeId;
                                                 fixedErrors = true;
                                                 
                                             }
@@ -1602,7 +1602,7 @@ namespace FrontEndV1_4.Helper_Classes
                                 }
                                 else if (myEntity.RowError.Contains("FK_InvSN_InvStoreQuantity"))
                                 {
-                                    if (myEntity.Customer.Last_FirstName == ", ")
+                                    if (myEntity.InvStoreQuantity.CompanyCode == null)
                                     {
                                         myEntity.RemoveFromManager();
                                         fixedErrors = true;
@@ -1741,7 +1741,10 @@ namespace FrontEndV1_4.Helper_Classes
                             if (cRowErrorType.isPrimaryKey(myEntity))
                             {
                                 if (myEntity.RowError.Contains("PK_Loyalty"))
+                                {
                                     cPrimaryKey.GenPrimaryKey(myEntity, Model.LoyaltyDataRow.IdEntityColumn);
+                                    fixedErrors = true;
+                                }
                             }
                             else if (cRowErrorType.isCheckConstraint(myEntity))
                             {
@@ -1951,7 +1954,7 @@ namespace FrontEndV1_4.Helper_Classes
                                 }
                                 else if (myEntity.RowError.Contains("FK_POHeader_CompanyInfo"))
                                 {
-                                    if (myEntity.Addresses.CompanyCode == null)
+                                    if (myEntity.CompanyCode != cCompany.CompanyCode)
                                     {
                                         myEntity.CompanyCode = cCompany.CompanyCode;
                                         fixedErrors = true;
@@ -2623,7 +2626,7 @@ namespace FrontEndV1_4.Helper_Classes
                                             {
                                                 if (tempGiftCard.ReceiptTender.IsNullEntity)
                                                 {
-                                                    var dateTime = cConvert.ToDateTime(tempGiftCard);
+                                                    var dateTime = cConvert.ToDateTime(tempGiftCard.TransTime);
                                                     if (timeLow <= dateTime && dateTime <= timeHigh)
                                                         tempGiftCard.ReceiptTenderId = myEntity.Id;
                                                     else
@@ -3618,7 +3621,6 @@ namespace FrontEndV1_4.Helper_Classes
                             if (myEntity.RowError.Contains("Violation of PRIMARY KEY constraint"))
                             {
                                 if (myEntity.RowError.Contains("PK_SOHeader"))
-                                    if (!((Int64)myEntity.Id > 0))
                                     {
                                         cPrimaryKey.GenPrimaryKey_SoHeader(myEntity);
                                     }
