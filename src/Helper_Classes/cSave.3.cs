@@ -647,6 +647,13 @@ namespace FrontEndV1_4.Helper_Classes
                     pPersMgr.RefetchEntity(e, mergeStrategy);
                 }
 
+                else
+                {
+                    return wasResolved;
+                }
+
+                wasResolved = true;
+
 
             }
             catch (Exception ex1)
