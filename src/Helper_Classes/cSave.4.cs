@@ -33,7 +33,7 @@ namespace FrontEndV1_4.Helper_Classes
                 else if (vEntity.GetType() == typeof(Model.Addresses))
                 {
                     Model.Addresses _entity = (Model.Addresses)vEntity;
-                    pPersMgr.RefetchEntity(_entity, MergeStrategy.PreserveChangesEvenIfDatabaseChanged);
+                    pPersMgr.RefetchEntity(_entity, mergeStrategy);
 
                 }
                 else if (vEntity.GetType() == typeof(Model.Barcodes))
