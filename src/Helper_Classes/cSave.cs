@@ -115,7 +115,7 @@ namespace FrontEndV1_4.Helper_Classes
                         string errorToLookFor = "Save failed - This PersistenceManager is not currently connected - Reconnect before attempting to save";
                         string errorFound = pex.SaveResult.Exception.ToString();
 
-                        if (pex.SaveResult.Exception.ToString() == errorToLookFor)
+                        if (pex.SaveResult.Exception.Message == errorToLookFor)
                             XtraMessageBox.Show("Exception Caught");
                         else
                         {
