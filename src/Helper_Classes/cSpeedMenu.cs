@@ -213,12 +213,12 @@ namespace FrontEndV1_4.Helper_Classes
             else
             {
                 // Price order desc
-                if (!pDetail2.Price.HasValue) return -1;
+                if (!pDetail2.Price.HasValue) return pDetail1.Price.HasValue ? -1 : 0;
                 else if (!pDetail1.Price.HasValue) return 1;
                 int retVal = Decimal.Compare(pDetail2.Price.Value, pDetail1.Price.Value);
                 if (retVal == 0)
                 {
-                    if (!pDetail2.Quantity.HasValue) return -1;
+                    if (!pDetail2.Quantity.HasValue) return pDetail1.Quantity.HasValue ? -1 : 0;
                     else if (!pDetail1.Quantity.HasValue) return 1;
                     else return Decimal.Compare((decimal)pDetail2.Quantity.Value, (decimal)pDetail1.Quantity.Value);
                 }
