@@ -336,9 +336,9 @@ namespace FrontEndV1_4.Helper_Classes {
         public string ReturnTypeString {
             get {
                 try {
-                    if (ReturnType == "0") return "Resellable";
-                    if (ReturnType == "1") return "Demo";
-                    if (ReturnType == "2") return "Defective";
+                    if (ReturnType == "0" || ReturnType == "Resellable") return "Resellable";
+                    if (ReturnType == "1" || ReturnType == "Demo") return "Demo";
+                    if (ReturnType == "2" || ReturnType == "Defective") return "Defective";
                     return string.Empty;
                 } catch {
                     return string.Empty;
