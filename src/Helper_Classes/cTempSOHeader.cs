@@ -42,6 +42,7 @@ namespace FrontEndV1_4.Helper_Classes
             this.RequestFill = header.RequestFill ?? false;
             this.FillThroughPO = header.FillThroughPO ?? false;
             this.UseReserved = header.UseReserved;
+            this.OrderComplete = header.OrderComplete == true;
 
             this.TotalDeposits = header.TotalDeposits;
 
@@ -153,7 +154,7 @@ namespace FrontEndV1_4.Helper_Classes
                 Model.SOPayment newPayment = null;
                 if (p.SOPayment == null)
                 {
-                    newPayment = Model.SOPayment.Create(Form1.mPersMgr, (decimal)p.Amount, cCompany.CompanyCode, cCompany.LocationId, p.SOId, p.TenderId, p.TenderType, 0);
+                    newPayment = Model.SOPayment.Create(Form1.mPersMgr, (decimal)p.Amount, cCompany.CompanyCode, cCompany.LocationId, cHeader.Id, p.TenderId, p.TenderType, 0);
                     newPayment.PaymentDate = p.PaymentDate;
                     newPayment.CreateDate = DateTime.Now;
                     newPayment.ModifyDate = DateTime.Now;
@@ -251,7 +252,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                         if (detail != null)
                         {
-                            detail.Quantity = detail.Quantity + 1;
+                            detail.Quantity = detail.Quantity + quantity;
                             consolidate = true;
                         }
                     }
@@ -325,6 +326,7 @@ namespace FrontEndV1_4.Helper_Classes
                         catch (Exception ex)
                         {
                             cDebug.log_Exception(ex);
+                            return;
                         }
                     }
 
