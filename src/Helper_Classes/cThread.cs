@@ -18,6 +18,7 @@ namespace FrontEndV1_4.Helper_Classes
         private static EntityList<Entity> importedEntities = null;
         #endregion Private Fields
         private static System.Threading.Thread cacheThread;
+        private static readonly object cacheLock = new object();
         #region Public Properties
         #endregion Public Properties
         #region Public Methods
@@ -87,7 +88,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                 if (importedEntities == null)
                     importedEntities = new EntityList<Entity>();
-                IEnumerable<Entity> added = pEntities.Where(x => importedEntities.Contains(x));
+                IEnumerable<Entity> added = pEntities.Where(x => !importedEntities.Contains(x)).ToList();
                 IEnumerable<Entity> added_mod = pEntities.Where(x => x.RowState == System.Data.DataRowState.Added || x.RowState == System.Data.DataRowState.Modified);
                 IEnumerable<Entity> not_added_mod = pEntities.Where(x => !(x.RowState == System.Data.DataRowState.Added || x.RowState == System.Data.DataRowState.Modified));
                 mPersMgr.ImportEntities(added, MergeStrategy.OverwriteChanges);
@@ -123,13 +124,16 @@ namespace FrontEndV1_4.Helper_Classes
 
         private static void SaveCacheFile()
         {
-            if (CacheSettings.Default.ThreadLock)
+            lock (cacheLock)
             {
-                cDebug.log(TestSettings.Default.CacheAltSave, "Cannot Save Cache File, Thread Busy");
-                return;
+                if (CacheSettings.Default.ThreadLock)
+                {
+                    cDebug.log(TestSettings.Default.CacheAltSave, "Cannot Save Cache File, Thread Busy");
+                    return;
+                }
+                CacheSettings.Default.ThreadLock = true;
             }
             cDebug.log_SavingDebug("Saving Receipt to Cache File");
-            CacheSettings.Default.ThreadLock = true;
             string docPath = TerminalSettings.Default.CacheKey;
 
             string folderpath = cFolder.DataFolder;
