@@ -215,7 +215,7 @@ namespace FrontEndV1_4.Helper_Classes
                     }
                 }
             }
-            return true;
+            return enough;
         }
 
         public string Comment { get; set; }
