@@ -115,7 +115,7 @@ namespace FrontEndV1_4.Helper_Classes
                 string queryString =
                     "SELECT COUNT(*), MAX(cu.StartDate) FROM WebOrderHeader cu" +
                     string.Format(" WHERE cu.CompanyCode = {0}", cCompany.CompanyCode) +
-                    string.Format(" AND cu.StartDate > '{0}-{1}-{2} {3}:{4}:{5}.{6}'", sinceTime.Year, sinceTime.Month, sinceTime.Day, sinceTime.Hour, sinceTime.Minute, sinceTime.Second, sinceTime.Millisecond);
+                    string.Format(" AND cu.StartDate > '{0}-{1}-{2} {3}:{4}:{5}.{6:000}'", sinceTime.Year, sinceTime.Month, sinceTime.Day, sinceTime.Hour, sinceTime.Minute, sinceTime.Second, sinceTime.Millisecond);
                 cDebug.log_WebOrder(queryString);
 
                 IEntityQuery query = new PassthruRdbQuery(mPersistenceType, queryString);
