@@ -201,6 +201,7 @@ namespace FrontEndV1_4.Helper_Classes
 
             if (cWkst.CheckDrawerIsNotOpen())
             {
+                cProgressBox.Close();
                 XtraMessageBox.Show("The Cash Drawer must be opened first");
             }
             else
@@ -1099,6 +1100,7 @@ namespace FrontEndV1_4.Helper_Classes
             int cnt = 0, endCnt = 4;
             string locId = cCompany.LocationId;
             List<cZoutReceiptTender> lZoutTenders = cZoutReceiptTender.buildList(locId, dateStart, dateEnd);
+            endCnt = lZoutTenders.Count;
 
             foreach (cZoutReceiptTender vTender in lZoutTenders)
             {
