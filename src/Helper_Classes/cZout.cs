@@ -19,7 +19,7 @@ namespace FrontEndV1_4.Helper_Classes {
                 type = cDynamicEntity.CreateType(type, typeName);
                 //
                 string passThruSql = string.Format("SELECT TOP(1) [drawerCarryOverAmount] FROM [Zout] WHERE [CompanyCode] = {0} AND [LocationId] = '{1}' ORDER BY [TimeStamp] DESC",
-                cCompany.CompanyCode, (cWkst.LocationId ?? "").Replace("'", "''"));
+                cCompany.CompanyCode, (locationId ?? "").Replace("'", "''"));
                 IEntityQuery query = new PassthruRdbQuery(type, passThruSql);
                 IList<IdeaBlade.Persistence.DynamicEntity> loc = null;
 
@@ -52,7 +52,7 @@ namespace FrontEndV1_4.Helper_Classes {
             EntityList<Zout> list = new EntityList<Zout>();
             RdbQuery query = new RdbQuery(typeof(Zout));
             query.AddClause(ZoutDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
-            query.AddClause(ZoutDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, cCompany.LocationId);
+            query.AddClause(ZoutDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, locationId);
             query.AddOrderBy(ZoutDataRow.TimeStampEntityColumn, ListSortDirection.Descending);
             query.AddClause(ZoutDataRow.TimeStampEntityColumn, EntityQueryOp.Between, dateStart, dateEnd);
             query.AddClause(ZoutDataRow.StartTimeEntityColumn, EntityQueryOp.Between, dateStart, dateEnd);
@@ -100,7 +100,7 @@ namespace FrontEndV1_4.Helper_Classes {
                 type = cDynamicEntity.CreateType(type, typeName);
                 //
                 string passThruSql = string.Format("SELECT TOP(1) [TimeStamp] FROM [Zout] WHERE [CompanyCode] = {0} AND [LocationId] = '{1}' ORDER BY [TimeStamp] DESC",
-                cCompany.CompanyCode, (cWkst.LocationId ?? "").Replace("'", "''"));
+                cCompany.CompanyCode, (locationId ?? "").Replace("'", "''"));
                 IEntityQuery query = new PassthruRdbQuery(type, passThruSql);
                 IList<IdeaBlade.Persistence.DynamicEntity> loc = null;
 
