@@ -37,6 +37,7 @@ namespace FrontEndV1_4.InvForms.RequestStock
         private DevExpress.XtraEditors.TextEdit textScan;
         private DevExpress.XtraEditors.LabelControl labelControl4;
         private System.ComponentModel.IContainer components = null;
+        private bool mCheckpointClosed = false;
 
         public xRequestStockEdit(RequestStockHeader pHeader)
         {
@@ -108,12 +109,14 @@ namespace FrontEndV1_4.InvForms.RequestStock
         private void buttonSave_Click(object sender, EventArgs e)
         {
             cPersMgr.SaveChanges_base(cPersMgr.GetUnsavedData(), true);
+            mCheckpointClosed = true;
             Close();
         }
 
         private void buttonCancelChanges_Click(object sender, EventArgs e)
         {
             cPersMgr.RollbackCheckpoint();
+            mCheckpointClosed = true;
             Close();
         }
         private void buttonCancelRequest_Click(object sender, EventArgs e)
@@ -153,6 +156,7 @@ namespace FrontEndV1_4.InvForms.RequestStock
                     mHeader.IsCancelled = true;
                 }
                 cPersMgr.SaveChanges_base(cPersMgr.GetUnsavedData(), true);
+                mCheckpointClosed = true;
                 Close();
             }
         }
@@ -191,7 +195,7 @@ namespace FrontEndV1_4.InvForms.RequestStock
                     int dataTableRow = mDetailsGV.GetDataSourceRowIndex(gridRow);
                     RequestStockDetail selectedDetail = mDetails[dataTableRow];
                     mDetails.Remove(selectedDetail);
-                    selectedDetail.RequestHeaderId = null;
+                    selectedDetail.Delete();
                 }
 
             }
@@ -216,6 +220,16 @@ namespace FrontEndV1_4.InvForms.RequestStock
             CheckEnableButtons();
         }
         #endregion
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (!mCheckpointClosed)
+            {
+                cPersMgr.RollbackCheckpoint();
+                mCheckpointClosed = true;
+            }
+            base.OnFormClosing(e);
+        }
 
         protected override void Dispose(bool disposing)
         {
