@@ -24,6 +24,7 @@ namespace FrontEndV1_4.InvForms.Transfer
 
         public static long? ShowForm(PersistenceManager pPersMgr)
         {
+            mReturn = null;
             xTransferDefectStoreSelect myform = new xTransferDefectStoreSelect(pPersMgr);
             myform.ShowDialog();
             myform.Dispose();
