@@ -93,8 +93,8 @@ namespace FrontEndV1_4.InvForms.Transfer
 
             checkPrintLabel.Checked = bHeader.printLabels;
 
-            memoComment.Text = bHeader.Comment;
             commentStart = bHeader.Comment;
+            memoComment.Text = bHeader.Comment;
 
             SetGridBinding();
 
@@ -293,12 +293,14 @@ namespace FrontEndV1_4.InvForms.Transfer
         private void buttonSaveChanges_Click(object sender, EventArgs e)
         {
             SaveTransfer();
+            if (bHeader.TransferDetails.Count == 0) return;
             this.Close();
         }
 
         private void buttonShipReceive_Click(object sender, EventArgs e)
         {
             if (isCreate) SaveTransfer();
+            if (isCreate && bHeader.TransferDetails.Count == 0) return;
             if (bHeader.TransferHeader == null) bHeader.GenerateTransfer();
 
             if (!bHeader.isCancelled)
@@ -684,7 +686,7 @@ namespace FrontEndV1_4.InvForms.Transfer
                     internalNotes = null,
                     internationalOptions = null,
                     items = null,
-                    orderDate = bHeader.TransferHeader.TransferDateTime.HasValue ? bHeader.TransferHeader.TransferDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss") : DateTime.Today.ToString("yyyy-MM-dd hh:mm:ss"),
+                    orderDate = bHeader.TransferHeader.TransferDateTime.HasValue ? bHeader.TransferHeader.TransferDateTime.Value.ToString("yyyy-MM-dd HH:mm:ss") : DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"),
                     orderStatus = BackOfficeV1_4.ShipStation.ShipStationOrderStatus.awaiting_shipment.ToString(),
                     packageCode = null,
                     paymentDate = null,
@@ -745,6 +747,8 @@ namespace FrontEndV1_4.InvForms.Transfer
                         TempComment = TempComment + Environment.NewLine + "Time: " + DateTime.Now.ToString();
                         bHeader.Comment = TempComment;
                     }
+                    else
+                        bHeader.Comment = memoComment.Text;
                 }
                 catch { }
             }
