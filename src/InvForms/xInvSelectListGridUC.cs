@@ -80,6 +80,8 @@ namespace FrontEndV1_4.InvForms
             }
             DateTime t0Whole = DateTime.Now;
             Prompts.cProgressBox.Show();
+            try
+            {
             Prompts.cProgressBox.UpdateProgress(0, 1, "Loading Data");
             if (mInventory.Count > 0)
             {
@@ -180,7 +182,11 @@ namespace FrontEndV1_4.InvForms
 
             mInventoryGV.RefreshData();
             Prompts.cProgressBox.UpdateProgress(0, 1, "Loading Data");
-            Prompts.cProgressBox.Close();
+            }
+            finally
+            {
+                Prompts.cProgressBox.Close();
+            }
             cDebug.log_General(cString.ToTimeDuration("Load Inventory Page", t0Whole));
 
         }
@@ -257,10 +263,10 @@ namespace FrontEndV1_4.InvForms
                             int z = pagedQuery.CurrentPage;
                             pagedQuery.PageSize = 1;
                             Inventory test = mPersMgr.GetEntity<Inventory>(pagedQuery, QueryStrategy.Normal);
-                            if (test == null)
-                                pagedQuery.PrevPage();
                             pagedQuery.PageSize = FrontEndV1_4.Settings.InvSettings.Default.InvPageSize;
                             pagedQuery.CurrentPage = z;
+                            if (test == null)
+                                pagedQuery.PrevPage();
                             pageId--;
                         }
                     }
@@ -272,10 +278,10 @@ namespace FrontEndV1_4.InvForms
                             int z = pagedQuery.CurrentPage;
                             pagedQuery.PageSize = 1;
                             Inventory test = mPersMgr.GetEntity<Inventory>(pagedQuery, QueryStrategy.Normal);
-                            if (test == null)
-                                pagedQuery.NextPage();
                             pagedQuery.PageSize = FrontEndV1_4.Settings.InvSettings.Default.InvPageSize;
                             pagedQuery.CurrentPage = z;
+                            if (test == null)
+                                pagedQuery.NextPage();
                             pageId++;
                         }
                     }
@@ -466,7 +472,8 @@ namespace FrontEndV1_4.InvForms
                     {
                         if (!FrontEndV1_4.Settings.TerminalSettings.Default.ShowAllItems)
                         {
-                            if (tmpInv.OrdQty + qty > tmpInv.InvStoreQuantities.FirstOrDefault(x => x.InvGroupId == cCompany.currentInvGroupId).LocationOHQty)
+                            InvStoreQuantity storeQty = tmpInv.InvStoreQuantities.FirstOrDefault(x => x.InvGroupId == cCompany.currentInvGroupId);
+                            if (storeQty == null || tmpInv.OrdQty + qty > storeQty.LocationOHQty)
                             {
                                 XtraMessageBox.Show("Receipt qty can not be greater than on-hand qty", "Qty greater than OnHand", MessageBoxButtons.OK);
                                 return;
@@ -635,7 +642,7 @@ namespace FrontEndV1_4.InvForms
                             colOnHandOther.Visible = false;
                         }
                     }
-                    colorderQty.Visible = true;
+                    colorderQty.Visible = !aViewInv;
                 }
                 catch (Exception exc)
                 {
@@ -881,7 +888,7 @@ namespace FrontEndV1_4.InvForms
                 {
                     string itemSku = view.GetRowCellDisplayText(info.RowHandle, colSku);
 
-                    string mousePositionCurrent = info.RowHandle.ToString() + " - " + colSku.ToString();
+                    string mousePositionCurrent = info.RowHandle.ToString() + " - " + info.Column.ToString();
 
                     if (_mousePosition == null || mousePositionCurrent != _mousePosition)
                     {
@@ -914,6 +921,7 @@ namespace FrontEndV1_4.InvForms
                                         catch (Exception exc)
                                         {
                                             cDebug.log_Exception(exc);
+                                            _s3Images = new BindingList<S3Image>();
                                         }
 
 
