@@ -55,6 +55,7 @@ namespace FrontEndV1_4.InvForms
                 filter.Descrip_Check = true;
                 filter.Descrip_Type = "Contains";
 
+                mReturnItem = null;
                 var returnValue = new xInvSelectListSingle(filter, listType);
                 returnValue.ShowDialog();
                 returnValue.Dispose();
@@ -115,6 +116,8 @@ namespace FrontEndV1_4.InvForms
 
             var timeDateTime = DateTime.Now;
             cProgressBox.Show();
+            try
+            {
             cProgressBox.UpdateProgress(0, 1, "Loading Data");
 
             if (mInventory.Count > 0)
@@ -187,9 +190,9 @@ namespace FrontEndV1_4.InvForms
                 try {
                     if (item.InvStoreQuantities.Count > 0) {
                         var itemQty = item.InvStoreQuantities.FirstOrDefault(x => x.InvGroupId == cCompany.currentInvGroupId);
-                        bool qty = cInvStoreQuantity.isNullEntity(itemQty);
-                        item.LocationOHQty = itemQty.LocationOHQty ?? 0;
-                        item.StorePriceTemp = itemQty.StorePrice ?? 0;
+                        bool qty = itemQty == null || cInvStoreQuantity.isNullEntity(itemQty);
+                        item.LocationOHQty = qty ? 0 : (itemQty.LocationOHQty ?? 0);
+                        item.StorePriceTemp = qty ? 0 : (itemQty.StorePrice ?? 0);
                     }
                 }
                 catch (Exception ex) {
@@ -203,8 +206,11 @@ namespace FrontEndV1_4.InvForms
 
 
             cProgressBox.UpdateProgress(0, 1, "Loading Data");
-
-            cProgressBox.Close();
+            }
+            finally
+            {
+                cProgressBox.Close();
+            }
             cDebug.log_General(cString.ToTimeDuration("Load Inventory Page", timeDateTime));
 
             
@@ -239,6 +245,7 @@ namespace FrontEndV1_4.InvForms
                             if (testEmpty == null)
                             {
                                 pagedQuery.PrevPage();
+                                tempNum = tempNum - 1;
                             }
                             pagedQuery.PageSize = InvSettings.Default.InvPageSize;
                             pagedQuery.CurrentPage = tempNum;
@@ -260,6 +267,7 @@ namespace FrontEndV1_4.InvForms
                             if (testEmpty == null)
                             {
                                 pagedQuery.NextPage();
+                                tempNum = tempNum + 1;
                             }
                             pagedQuery.PageSize = InvSettings.Default.InvPageSize;
                             pagedQuery.CurrentPage = tempNum;
