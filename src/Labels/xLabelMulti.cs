@@ -79,6 +79,7 @@ namespace FrontEndV1_4.Labels
         /// <param name="dataList"></param>
         public static bool ShowForm(List<cInvSelect> dataList)
         {
+            mReturn = false;
             List<cLabelPref> mLabelPref = cLabelPref.BuildList(dataList);
             if (mLabelPref.Count > 0)
             {
@@ -168,12 +169,13 @@ namespace FrontEndV1_4.Labels
                             cLabel.Print(labels, label.LabelSize, label.LabelPrinter);
                     } while (mLabelPref.Count > 0);
                 }
+                mReturn = true;
             }
             catch (Exception ex)
             {
                 cDebug.log_Exception(ex);
+                mReturn = false;
             }
-            mReturn = true;
             this.Close();
         }
 
