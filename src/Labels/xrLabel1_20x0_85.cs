@@ -51,12 +51,13 @@ namespace FrontEndV1_4.Labels {
         /// </summary>
         public static void PrintLabels(List<cLabelData> labelList, String printerName)
         {
-            PrintingSystem ps = new PrintingSystem();
-            var report = new xrLabel1_20x0_85();
-            report.ConfigureDataBindings(labelList);
-            report.ShowPrintMarginsWarning = false;
-            report.Print(printerName);
-            report.Dispose();
+            using (PrintingSystem ps = new PrintingSystem())
+            using (var report = new xrLabel1_20x0_85())
+            {
+                report.ConfigureDataBindings(labelList);
+                report.ShowPrintMarginsWarning = false;
+                report.Print(printerName);
+            }
         }
 
         public void ConfigureDataBindings(List<cLabelData> labelData)
@@ -72,6 +73,9 @@ namespace FrontEndV1_4.Labels {
             this.xStoreName.DataBindings.Add("Text", this.DataSource, "StoreName");
             this.xSize.DataBindings.Add("Text", this.DataSource, "Size"); 
             this.xAttr.DataBindings.Add("Text", this.DataSource, "Attribute1");
+            this.xDesc.BeforePrint += TrimToWidth;
+            this.xSize.BeforePrint += TrimToWidth;
+            this.xAttr.BeforePrint += TrimToWidth;
 
             try
             {
@@ -124,6 +128,27 @@ namespace FrontEndV1_4.Labels {
                     size = TextRenderer.MeasureText(txt, currentFont);
                 }
                 this.xAttr.Text = txt;
+            }
+            catch (Exception ex)
+            {
+                cDebug.log_Exception(ex);
+            }
+        }
+
+        private void TrimToWidth(object sender, PrintEventArgs e)
+        {
+            XRLabel label = (XRLabel)sender;
+            try
+            {
+                string txt = label.Text;
+                Font currentFont = label.Font;
+                SizeF size = TextRenderer.MeasureText(txt, currentFont);
+                while (size.Width > label.SizeF.Width)
+                {
+                    txt = txt.Substring(0, txt.Length - 1);
+                    size = TextRenderer.MeasureText(txt, currentFont);
+                }
+                label.Text = txt;
             }
             catch (Exception ex)
             {
