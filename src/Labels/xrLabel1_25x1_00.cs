@@ -43,12 +43,20 @@ namespace FrontEndV1_4.Labels
         /// </summary>
         public static void PrintLabels(List<FrontEndV1_4.Helper_Classes.cLabelData> labelList, string printerName)
         {
-            DevExpress.XtraPrinting.PrintingSystem ps = new DevExpress.XtraPrinting.PrintingSystem();
-            xrLabel1_25x1_00 report = new xrLabel1_25x1_00();
-            report.ConfigureDataBindings(labelList);
-            report.ShowPrintMarginsWarning = false;
-            report.Print(printerName);
-            report.Dispose();
+            using (DevExpress.XtraPrinting.PrintingSystem ps = new DevExpress.XtraPrinting.PrintingSystem())
+            {
+                xrLabel1_25x1_00 report = new xrLabel1_25x1_00();
+                try
+                {
+                    report.ConfigureDataBindings(labelList);
+                    report.ShowPrintMarginsWarning = false;
+                    report.Print(printerName);
+                }
+                finally
+                {
+                    report.Dispose();
+                }
+            }
         }
         /// <summary>
         /// Each control's Text is bound by property name to cLabelData: Barcode, Description1,
