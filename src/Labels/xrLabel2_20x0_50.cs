@@ -74,13 +74,22 @@ namespace FrontEndV1_4.Labels
         {
 
             DevExpress.XtraPrinting.PrintingSystem printingSystem1 = new DevExpress.XtraPrinting.PrintingSystem();
-            xrLabel2_20x0_50 report = new xrLabel2_20x0_50();
-            // This calls the list overload, so the text is trimmed before printing.
-            report.ConfigureDataBindings(labelList, showBarcode);
-            report.ShowPrintMarginsWarning = false;
-            report.Print(printerName);
-            // The report is disposed right after Print returns; it must not be reused.
-            report.Dispose();
+            xrLabel2_20x0_50 report = null;
+            try
+            {
+                report = new xrLabel2_20x0_50();
+                // This calls the list overload, so the text is trimmed before printing.
+                report.ConfigureDataBindings(labelList, showBarcode);
+                report.ShowPrintMarginsWarning = false;
+                report.Print(printerName);
+            }
+            finally
+            {
+                // The report is disposed right after Print returns; it must not be reused.
+                if (report != null)
+                    report.Dispose();
+                printingSystem1.Dispose();
+            }
         }
 
         /// <summary>
@@ -119,6 +128,8 @@ namespace FrontEndV1_4.Labels
 
             // Each control is trimmed in its own try block. A failure is logged and leaves that
             // control's text as it was, and the next control is still trimmed.
+            this.xDesc.BeforePrint += delegate
+            {
             try
             {
                 string txt = this.xDesc.Text;
@@ -138,9 +149,12 @@ namespace FrontEndV1_4.Labels
             }
             catch (Exception ex)
             { cDebug.log_Exception(ex); }
+            };
 
             // The size box is about half as wide as the description box (29.76 versus 59.27), so
             // size text is cut sooner.
+            this.xSize.BeforePrint += delegate
+            {
             try
             {
                 string txt = this.xSize.Text;
@@ -155,8 +169,11 @@ namespace FrontEndV1_4.Labels
             }
             catch (Exception ex)
             { cDebug.log_Exception(ex); }
+            };
 
             // The attribute box (29.51 wide) sits to the right of the size box on the same row.
+            this.xAttr.BeforePrint += delegate
+            {
             try
             {
                 string txt = this.xAttr.Text;
@@ -171,6 +188,7 @@ namespace FrontEndV1_4.Labels
             }
             catch (Exception ex)
             { cDebug.log_Exception(ex); }
+            };
         }
 
         /// <summary>
@@ -207,6 +225,8 @@ namespace FrontEndV1_4.Labels
 
             // The trimming here follows the same rules as the list overload: one control per try
             // block, with the last character dropped until the text fits.
+            this.xDesc.BeforePrint += delegate
+            {
             try
             {
                 string txt = this.xDesc.Text;
@@ -221,7 +241,10 @@ namespace FrontEndV1_4.Labels
             }
             catch (Exception ex)
             { cDebug.log_Exception(ex); }
+            };
 
+            this.xSize.BeforePrint += delegate
+            {
             try
             {
                 string txt = this.xSize.Text;
@@ -236,7 +259,10 @@ namespace FrontEndV1_4.Labels
             }
             catch (Exception ex)
             { cDebug.log_Exception(ex); }
+            };
 
+            this.xAttr.BeforePrint += delegate
+            {
             try
             {
                 string txt = this.xAttr.Text;
@@ -253,6 +279,7 @@ namespace FrontEndV1_4.Labels
             }
             catch (Exception ex)
             { cDebug.log_Exception(ex); }
+            };
         }
     }
 }
