@@ -34,6 +34,22 @@ namespace FrontEndV1_4.Labels
         }
 
         /// <summary>
+        /// Shortens a field's current text one character at a time until its width, converted
+        /// from screen pixels to report units (hundredths of an inch), fits the field's width.
+        /// </summary>
+        private static void FitTextToWidth(XRControl label)
+        {
+            String text = label.Text ?? String.Empty;
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
+            {
+                float unitsPerPixel = 100f / g.DpiX;
+                while (text.Length > 0 && TextRenderer.MeasureText(g, text, label.Font).Width * unitsPerPixel > label.SizeF.Width)
+                    text = text.Substring(0, text.Length - 1);
+            }
+            label.Text = text;
+        }
+
+        /// <summary>
         /// Binds to "Description" and "Attribute", while ConfigureDataBindings binds "Description1"
         /// and "Attribute1", so the two paths need objects with different property names.
         /// </summary>
@@ -62,15 +78,22 @@ namespace FrontEndV1_4.Labels
             PrintingSystem ps = new PrintingSystem();
 
             xrLabel2_25x1_37 rep = new xrLabel2_25x1_37();
-            // Binding must come before Print, because the document is built from the data source
-            // and bindings at print time.
-            rep.ConfigureDataBindings(labelList);
-            rep.ShowPrintMarginsWarning = false;
-            // Sends the labels straight to the named printer, with no preview.
-            rep.Print(printerName);
-            // Disposes the report after printing, which also releases its designer components
-            // through the Dispose override.
-            rep.Dispose();
+            try
+            {
+                // Binding must come before Print, because the document is built from the data source
+                // and bindings at print time.
+                rep.ConfigureDataBindings(labelList);
+                rep.ShowPrintMarginsWarning = false;
+                // Sends the labels straight to the named printer, with no preview.
+                rep.Print(printerName);
+            }
+            finally
+            {
+                // Disposes the report after printing, which also releases its designer components
+                // through the Dispose override.
+                rep.Dispose();
+                ps.Dispose();
+            }
         }
 
         /// <summary>
@@ -81,10 +104,17 @@ namespace FrontEndV1_4.Labels
             PrintingSystem ps = new PrintingSystem();
 
             xrLabel2_25x1_37 rep = new xrLabel2_25x1_37();
-            rep.ConfigureDataBindings(labelList);
-            rep.ShowPrintMarginsWarning = false;
-            rep.Print(printerName);
-            rep.Dispose();
+            try
+            {
+                rep.ConfigureDataBindings(labelList);
+                rep.ShowPrintMarginsWarning = false;
+                rep.Print(printerName);
+            }
+            finally
+            {
+                rep.Dispose();
+                ps.Dispose();
+            }
         }
 
         /// <summary>
@@ -95,6 +125,9 @@ namespace FrontEndV1_4.Labels
         /// </summary>
         public void ConfigureDataBindings(List<cLabelData> labelData)
         {
+            xDesc.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xSize.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xAttr.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
             // The list or single object given here must expose every bound property name; bindings
             // look these properties up by name.
             DataSource = labelData;
@@ -194,6 +227,9 @@ namespace FrontEndV1_4.Labels
         /// </summary>
         public void ConfigureDataBindings(cLabelData labelData)
         {
+            xDesc.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xSize.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xAttr.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
             // A single object as DataSource produces one label.
             DataSource = labelData;
             DevExpress.XtraPrinting.BarCode.UPCAGenerator gen = new DevExpress.XtraPrinting.BarCode.UPCAGenerator();
@@ -278,6 +314,9 @@ namespace FrontEndV1_4.Labels
         /// </summary>
         public void ConfigureDataBindings(List<cLabelPref> labelData)
         {
+            xDesc.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xSize.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xAttr.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
             DataSource = labelData;
             DevExpress.XtraPrinting.BarCode.UPCAGenerator gen = new DevExpress.XtraPrinting.BarCode.UPCAGenerator();
             xrBarCode1.DataBindings.Add("Text", DataSource, "Barcode");
@@ -358,6 +397,9 @@ namespace FrontEndV1_4.Labels
         /// </summary>
         public void ConfigureDataBindings(cLabelPref labelData)
         {
+            xDesc.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xSize.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xAttr.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
             DataSource = labelData;
             DevExpress.XtraPrinting.BarCode.UPCAGenerator gen = new DevExpress.XtraPrinting.BarCode.UPCAGenerator();
             xrBarCode1.DataBindings.Add("Text", DataSource, "Barcode");
