@@ -60,6 +60,7 @@ namespace FrontEndV1_4.Layaway
             {
                 cDebug.log_Exception(ex);
                 _ucManageLayaways.CloseWaitForm();
+                throw;
             }
         }
 
@@ -67,7 +68,11 @@ namespace FrontEndV1_4.Layaway
         {
             _ucManageLayaways.CloseWaitForm();
 
-            if (_ucManageLayaways != null)
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show("Layaway data could not be synchronized. Please try again later.", "Layaway Sync", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else if (_ucManageLayaways != null)
             {
                 _ucManageLayaways.RefreshCache(_layawayContracts, _layawayPayments, _layawayInventory);
             }
