@@ -48,8 +48,8 @@ namespace FrontEndV1_4.LoyaltyForms
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            // Any exception during lookup or creation is caught and ignored, so the dialog stays
-            // open and no message is shown.
+            // Any exception during lookup or creation is caught and reported to the user, and the
+            // dialog stays open.
             try
             {
                 string LookupId = textLookupId.Text;
@@ -74,7 +74,10 @@ namespace FrontEndV1_4.LoyaltyForms
                     XtraMessageBox.Show("The specified Loyalty account already exists.");
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("The Loyalty account could not be created: " + ex.Message);
+            }
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
