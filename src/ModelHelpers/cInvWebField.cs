@@ -53,7 +53,7 @@ namespace FrontEndV1_4.ModelHelpers
 		public static void SqlSave(List<Model.InvWebField> invWebFields)
 		{
 			List<String> qList = SqlConvert(invWebFields);
-			if(qList != null && invWebFields.Count > 0)
+			if(qList != null && qList.Count > 0)
 				cSqlQueue.AddToQueue(_tableInfo.SourceTableName, qList);
 		}
 
