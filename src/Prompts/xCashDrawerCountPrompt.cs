@@ -297,7 +297,7 @@ namespace FrontEndV1_4.Prompts
 
             decimal newValue = 0;
             // Ensure that each string is a number 
-            decimal oldValue = System.Convert.ToDecimal(oldString);
+            decimal oldValue = cConvert.ToDecimal(oldString);
 
             decimal divideByTen = oldValue / 10;
 
