@@ -105,6 +105,7 @@ namespace FrontEndV1_4.Prompts
 
         public static decimal DiscWindow(IdeaBlade.Persistence.PersistenceManager aPersMgr)
         {
+            mPaymentAmount = 0;
             xCreditOfflineTenderWindow aW = new xCreditOfflineTenderWindow(aPersMgr,0,true,true);
             DialogResult diagResult = aW.ShowDialog();
             aW.Dispose();
@@ -316,8 +317,7 @@ namespace FrontEndV1_4.Prompts
 
         private void mAmountTB_Enter(object sender, EventArgs e)
         {
-            mAmountTB.Text = "0.00";
-            mOpenAmount = "";
+            clearAmountTB();
 
             FormatAmountTB();
         }
