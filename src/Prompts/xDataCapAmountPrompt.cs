@@ -86,9 +86,11 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
             rAmount.isDebit = false;
             Close();
         }
-        catch
+        catch (Exception ex)
         {
             mPaymentAmount = 0;
+            FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("Amount Prompt accept failed: " + ex.Message);
+            System.Windows.Forms.MessageBox.Show("Unable to accept the amount entered: " + ex.Message, Text);
         }
     }
 
