@@ -76,6 +76,8 @@ namespace FrontEndV1_4.Prompts
             if (cardSwiped == true)
             {
                 CustomSettings.Default.DiscReason = memoReason.Text;
+                if (overrideResult != null)
+                    overrideResult.Result = true;
                 aReturn = true;
                 this.Close();
             }
@@ -139,6 +141,10 @@ namespace FrontEndV1_4.Prompts
                             DevExpress.XtraEditors.XtraMessageBox.Show("Incorrect Username/Password");
                         }
                     }
+                    else
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Incorrect Username/Password");
+                    }
                 }
             }
             else
@@ -162,10 +168,23 @@ namespace FrontEndV1_4.Prompts
         private void EmployeeFound(Employee mUser)
         {
             string right = "FrontEnd - Sales - Override Max Discount";
+            if (aOverrideType == cOverrideType.Tax)
+                right = "FrontEnd - Sales - Allow General Tax Exempt";
             bool aHasRight = cRole.CheckHasRight(mUser, right);
             if (aHasRight || mUser.IsSysadmin == true)
             {
                 cardSwiped = true;
+                if (overrideResult != null)
+                {
+                    decimal dummyMax = 0.00m;
+                    foreach (EmployeeRole tEmployeeRole in mUser.EmployeeRoles)
+                    {
+                        decimal maxDiscPerc = cConvert.ToDecimal(tEmployeeRole.Role.MaxDiscPerc);
+                        if (maxDiscPerc > dummyMax)
+                            dummyMax = maxDiscPerc;
+                    }
+                    overrideResult.MaxDiscPerc = dummyMax;
+                }
                 mUsername_TE.Text = mUser.UserName;
                 mUsername_TE.Enabled = false;
                 mPassword_TE.Enabled = false;
