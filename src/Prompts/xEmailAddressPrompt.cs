@@ -18,6 +18,7 @@ namespace FrontEndV1_4.Prompts
         public static string ShowForm(string emailAddress)
         {
             // Display the form in Modal state.
+            mReturn = "";
             xEmailAddressPrompt displayForm = new xEmailAddressPrompt(emailAddress);
             displayForm.ShowDialog();
             displayForm.Dispose();
