@@ -40,6 +40,7 @@ namespace FrontEndV1_4.Prompts
 
         public static bool ShowForm(PersistenceManager pPersMgr, string pRight)
         {
+            aReturn = false;
             xManagerOverride aParent = new xManagerOverride(pPersMgr, pRight);
             aParent.ShowDialog();
             aParent.Dispose();
