@@ -44,16 +44,21 @@ namespace FrontEndV1_4.Prompts
         {
             try
             {
-                if (labelDetail.Text != pDetail)
+                bool detailChanged = labelDetail.Text != pDetail;
+                if (detailChanged)
                     labelDetail.Text = pDetail;
 
                 // A zero total would divide by zero, so the bar stays where it is and only the
                 // detail text is kept.
                 if (countTotal == 0)
+                {
+                    if (detailChanged)
+                        this.Refresh();
                     return;
+                }
 
                 // Percent is count over total times 100, so 1 of 4 gives 0.25 and then 25; the
-                // window repaints only when that percentage moves.
+                // window repaints only when that percentage or the detail text moves.
                 decimal value = cConvert.ToDecimal(count) / cConvert.ToDecimal(countTotal);
                 value = value*100;
                 int newPosition = cConvert.ToInt(value);
@@ -63,6 +68,8 @@ namespace FrontEndV1_4.Prompts
                     labelProgress.Text = newPosition + "%";
                     this.Refresh();
                 }
+                else if (detailChanged)
+                    this.Refresh();
             }
             catch (Exception ex)
             {
