@@ -22,6 +22,7 @@ namespace FrontEndV1_4.Prompts
         public static string ShowForm()
         {
             xVoiceAuthCodePrompt f = new xVoiceAuthCodePrompt();
+            mAuthCode = EpsClasses.cMercurySettings.VoiceAuthCancelString;
             f.ShowDialog();
             f.Dispose();
             return mAuthCode;
