@@ -333,6 +333,8 @@ namespace FrontEndV1_4.PurchaseForms
 
             if(mReceiveHeader.VendorCode != null)
                 this.SetEnabled(true);
+            else
+                this.SetEnabled(false);
         }
     }
 }
