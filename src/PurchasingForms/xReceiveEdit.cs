@@ -327,16 +327,19 @@ namespace FrontEndV1_4.PurchasingForms
                         index++;
                         cProgressBox.UpdateProgress(index, total, "Processing Details");
 
+                        var receivedQty = vDetail.TempQty;
                         List<Model.ReceivingDetail> lReceivingDetail = ProcessReceiveDetail(vDetail, isClose);
                         if (lReceivingDetail.Count > 0)
                         {
                             saveList.AddRange(lReceivingDetail);
                             mReceiveDetail.AddRange(lReceivingDetail);
 
-                            vDetail.QtyFullfiled = vDetail.QtyFullfiled + vDetail.TempQty;
+                            vDetail.QtyFullfiled = vDetail.QtyFullfiled + receivedQty;
                             vDetail.TempQty = 0;
                         }
                     }
+
+                    cProgressBox.Close();
 
                     if (isClose)
                     {
@@ -548,6 +551,8 @@ namespace FrontEndV1_4.PurchasingForms
                 if (invItem.IsUOMSubItem == true)
                     qtyChange *= cConvert.ToDecimal(invItem.UOMQtyMultiplyer);
 
+                decimal qtyReceived = qtyChange;
+
                 decimal qtyToAdd = cConvert.ToDecimal(qtyRsvd) - cConvert.ToDecimal(qtyFulfilled);
                 if (qtyToAdd > 0)
                 {
@@ -572,7 +577,7 @@ namespace FrontEndV1_4.PurchasingForms
                     vStoreRecord.OnOrderQty = 0;
 
                 vStoreRecord.LastRcvd = DateTime.Now;
-                vStoreRecord.LastRcvdQty = cConvert.ToInt64(qtyChange);
+                vStoreRecord.LastRcvdQty = cConvert.ToInt64(qtyReceived);
             }
             catch (Exception ex)
             {
