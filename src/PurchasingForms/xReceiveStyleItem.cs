@@ -112,7 +112,7 @@ namespace FrontEndV1_4.PurchasingForms
         /// size and attribute when Attribute2 is hidden. The drill-down source writes the same
         /// value into each of those rows, so typing 2 over three rows gives each row 2.
         /// </summary>
-        private void ChangeCellValueIsCreate(DevExpress.XtraPivotGrid.EditValueChangedEventArgs e, byte newValue)
+        private void ChangeCellValueIsCreate(DevExpress.XtraPivotGrid.EditValueChangedEventArgs e, decimal newValue)
         {
             DevExpress.XtraPivotGrid.PivotDrillDownDataSource sourse = e.CreateDrillDownDataSource();
 
@@ -124,10 +124,10 @@ namespace FrontEndV1_4.PurchasingForms
         }
         private void pivotInvStyle_EditValueChanged(object sender, DevExpress.XtraPivotGrid.EditValueChangedEventArgs e)
         {
-            // Only Quantity edits are written back, and the typed value is converted to a byte
+            // Only Quantity edits are written back, and the typed value is converted to a decimal
             // first.
             if (e.DataField == this.fieldQuantity)
-                ChangeCellValueIsCreate(e, cConvert.ToByte(e.Editor.EditValue));
+                ChangeCellValueIsCreate(e, cConvert.ToDecimal(e.Editor.EditValue));
         }
         private void pivotInvStyle_ShownEditor(object sender, DevExpress.XtraPivotGrid.PivotCellEditEventArgs e)
         {
