@@ -92,14 +92,14 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
 
             try {
                 // Removes one trailing character per pass and re-measures with TextRenderer
-                // against the control's width, so text three characters too wide loops three
-                // times. Empty text measures zero width and ends the loop at once. An exception is
-                // logged and leaves the original text in place, because the assignment after the
-                // loop is never reached.
+                // against the control's height, along which the rotated text runs, so text three
+                // characters too long loops three times. Empty text measures zero width and ends the
+                // loop at once. An exception is logged and leaves the original text in place,
+                // because the assignment after the loop is never reached.
                 string sText = ((XRControl)xDesc).Text;
                 Font sFont = ((XRControl)xDesc).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xDesc).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xDesc).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -160,7 +160,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xDesc).Text;
                 Font sFont = ((XRControl)xDesc).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xDesc).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xDesc).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -227,7 +227,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xDesc).Text;
                 Font sFont = ((XRControl)xDesc).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xDesc).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xDesc).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -310,8 +310,8 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 }
             } catch {
                 // Non-numeric or out-of-range text, where Convert.ToInt64 throws FormatException
-                // or OverflowException, falls back to Code128 with character set A.
-                code128.CharacterSet = Code128Charset.CharsetA;
+                // or OverflowException, falls back to Code128 with automatic character set selection.
+                code128.CharacterSet = Code128Charset.CharsetAuto;
                 xrBarCode1.Symbology = code128;
             }
 
@@ -321,7 +321,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xDesc).Text;
                 Font sFont = ((XRControl)xDesc).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xDesc).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xDesc).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -467,6 +467,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
             this.xrBarCode1.Symbology = code128Generator1;
             this.xrBarCode1.Text = "MMC-PINK";
             this.xrBarCode1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomCenter;
+            this.xrBarCode1.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(this.xrBarCode1_PrintOnPage);
             // 
             // xDesc
             // 
