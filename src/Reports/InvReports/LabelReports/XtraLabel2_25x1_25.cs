@@ -203,6 +203,8 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
             xSize.DataBindings.Add("Text", DataSource, "Size");
             xAttr.DataBindings.Add("Text", DataSource, "Attribute");
             xDept.DataBindings.Add("Text", DataSource, "Department");
+            xrBarCode1.PrintOnPage -= xrBarCode1_PrintOnPage;
+            xrBarCode1.PrintOnPage += xrBarCode1_PrintOnPage;
         }
         private void xrBarCode1_PrintOnPage(System.Object sender, DevExpress.XtraReports.UI.PrintOnPageEventArgs e)
         {
