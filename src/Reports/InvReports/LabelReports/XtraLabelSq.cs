@@ -106,7 +106,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports
             Code128Generator symbologyCode128 = new Code128Generator();
             xrBarCode1.Text = pLabel.Barcode;
             xDesc.Text = pLabel.Description;
-            xPrice.Text = "$" + pLabel.Price;
+            xPrice.Text = cCompany.CurrencySymbol + pLabel.Price;
             xSize.Text = pLabel.Size;
             xAttr.Text = pLabel.Attribute;
 
@@ -187,7 +187,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports
             UPCAGenerator symbologyUPCA = new UPCAGenerator();
             xrBarCode1.DataBindings.Add("Text", DataSource, "Barcode");
             xDesc.DataBindings.Add("Text", DataSource, "Description");
-            xPrice.DataBindings.Add("Text", DataSource, "Price");
+            xPrice.DataBindings.Add("Text", DataSource, "Price", cCompany.CurrencySymbol + "{0}");
             xSize.DataBindings.Add("Text", DataSource, "Size");
             xAttr.DataBindings.Add("Text", DataSource, "Attribute");
         }
@@ -218,7 +218,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports
             }
             catch
             {
-                symbologyCode128.CharacterSet = Code128Charset.CharsetA;
+                symbologyCode128.CharacterSet = Code128Charset.CharsetAuto;
 
                 xrBarCode1.Symbology = symbologyCode128;
             }
