@@ -327,8 +327,11 @@ namespace FrontEndV1_4.Reports
 
             progressString = "Processing";
 
+            count = 0;
+            countTotal = query.Cast<ReceiptHeader>().Count();
             foreach (ReceiptHeader Rec in query)
             {
+                count++;
                 if (Rec.ReceiptDateTime != null)
                 {
                     var dt = ((DateTime)Rec.ReceiptDateTime);
@@ -340,6 +343,12 @@ namespace FrontEndV1_4.Reports
                         dataDict[hr].ExtPrice += Rec.SubTotalAdj;
                     }
                 }
+            }
+
+            foreach (var hourData in dataDict.Values)
+            {
+                hourData.IncludedDays = days.Distinct().ToList();
+                hourData.NumDays = hourData.IncludedDays.Count;
             }
 
             return dataDict.Values;
