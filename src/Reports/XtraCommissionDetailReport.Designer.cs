@@ -73,14 +73,16 @@ namespace FrontEndV1_4.Reports
 
         public void Print()
         {
-            DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(this);
-            printTool.Print();
+            using (DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(this))
+            {
+                printTool.Print();
+            }
         }
 
         public void Print(string printerName)
         {
-            DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(this);
-            printTool.Print(printerName);
+            using (DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(this))
+                printTool.Print(printerName);
         }
 
         public void PrintDialog()
@@ -97,8 +99,8 @@ namespace FrontEndV1_4.Reports
 
         public void ShowPreviewDialog()
         {
-            DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(this);
-            printTool.ShowRibbonPreviewDialog();
+            using (DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(this))
+                printTool.ShowRibbonPreviewDialog();
         }
 
 
