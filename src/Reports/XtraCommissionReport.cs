@@ -454,7 +454,7 @@ namespace FrontEndV1_4.Reports
             this.xTotalSalesSum.SizeF = new System.Drawing.SizeF(83F, 17F);
             this.xTotalSalesSum.StylePriority.UseFont = false;
             xRSummary3.FormatString = "{0:#.00}";
-            xRSummary3.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            xRSummary3.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.xTotalSalesSum.Summary = xRSummary3;
             this.xTotalSalesSum.Text = "xTotalSalesSum";
             // 
@@ -474,7 +474,7 @@ namespace FrontEndV1_4.Reports
             this.xCommEarned2.SizeF = new System.Drawing.SizeF(67F, 17F);
             this.xCommEarned2.StylePriority.UseFont = false;
             xRSummary4.FormatString = "{0:#.00}";
-            xRSummary4.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            xRSummary4.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.xCommEarned2.Summary = xRSummary4;
             this.xCommEarned2.Text = "xCommEarned";
             // 

@@ -33,8 +33,8 @@ namespace FrontEndV1_4.Tests
             report.SetDataSourceAndBindings(rows, "Commission Earned Report", range.StartDate, range.EndDate);
             string text = Printed(Printer, () => report.Print(Settings.PrintingSettings.Default.mReportPrinterName));
 
-            // each salesperson's footer shows the running total of the report up to that point
-            Assert.Matches(@"h2cal[\s\S]*?-{5,}\s+150\.00\s+7\.50\s+h2dan[\s\S]*?-{5,}\s+190\.00\s+9\.50", text);
+            // each salesperson's footer shows that salesperson's own totals
+            Assert.Matches(@"h2cal[\s\S]*?-{5,}\s+150\.00\s+7\.50\s+h2dan[\s\S]*?-{5,}\s+40\.00\s+2\.00", text);
         }
 
         [Fact]
