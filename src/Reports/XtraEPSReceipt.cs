@@ -87,6 +87,7 @@ namespace FrontEndV1_4.Reports
                 }
                 else
                     r.ShowPreviewDialog();
+                r.Dispose();
             }
             catch
             {
@@ -132,6 +133,7 @@ namespace FrontEndV1_4.Reports
             this.mReceiptNum.Visible = false;    
             this.mOrderDate.Text = (String)mHeaderInfo[6];
             this.mTitleLabel.Text = (String)mHeaderInfo[7];
+            try { this.mCashier.Text = (String)mHeaderInfo[8]; } catch { this.mCashier.Text = ""; }
 
             this.xCardHolderName.Text = aReply.CardHolderName;
             this.xCardNum.Text = aReply.CardNum;
@@ -268,13 +270,13 @@ namespace FrontEndV1_4.Reports
 
        public void Print()
        {
-           ReportPrintTool pt = new ReportPrintTool(this);
+           using (ReportPrintTool pt = new ReportPrintTool(this))
            pt.Print();
         }
 
        public void Print(String printerName)
        {
-           ReportPrintTool pt = new ReportPrintTool(this);
+           using (ReportPrintTool pt = new ReportPrintTool(this))
            pt.Print(printerName);
        }
       
@@ -286,7 +288,7 @@ namespace FrontEndV1_4.Reports
 
         public void ShowPreviewDialog()
        {
-           ReportPrintTool pt = new ReportPrintTool(this);
+           using (ReportPrintTool pt = new ReportPrintTool(this))
            pt.ShowRibbonPreviewDialog();
        }
 
