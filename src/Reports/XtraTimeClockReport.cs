@@ -117,8 +117,8 @@ namespace FrontEndV1_4.Reports {
         }
         public void ShowPreviewDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.ShowRibbonPreviewDialog();
         }
 
         private void xHoursWorkedSum_SummaryGetResult(object sender, SummaryGetResultEventArgs e)
