@@ -96,7 +96,7 @@ namespace FrontEndV1_4.Reports
             }
             origprice = cConvert.ToDecimal(pDetail.OrigPrice);
             extorigprice = origprice * quantity;
-            vendorname = pDetail.Inventory.VendorCompany;
+            vendorname = pDetail.Inventory?.VendorCompany;
         }
 
         public cAvgPerTrans(ReceiptHeader pHeader)
@@ -219,16 +219,18 @@ namespace FrontEndV1_4.Reports
                         quantity = quantity + cConvert.ToDecimal(tDetail.Quantity);
                         price = price + cConvert.ToDecimal(tDetail.PriceAdj);
                         extprice = extprice + cConvert.ToDecimal(tDetail.ExtPriceAdj);
+                        extcost = extcost + tDtlCost;
                     }
                     else if(!isReturnItems && tDetail.Quantity >= 0)
                     {
                         quantity = quantity + cConvert.ToDecimal(tDetail.Quantity);
                         price = price + cConvert.ToDecimal(tDetail.PriceAdj);
                         extprice = extprice + cConvert.ToDecimal(tDetail.ExtPriceAdj);
+                        extcost = extcost + tDtlCost;
                     }
                 }
-
-                extcost = extcost + tDtlCost;
+                else
+                    extcost = extcost + tDtlCost;
             }
         }
         #endregion
