@@ -89,6 +89,7 @@ namespace FrontEndV1_4.Reports
                     dicLocationStoreName.Add(rec.LocationId, rec.StoreName);
                 if (dicLocationWkstNum.ContainsKey(rec.LocationId) == false)
                     dicLocationWkstNum.Add(rec.LocationId, rec.WkstName);
+                count++;
             }
             ts = cDebug.log_Report("Commissions - Process ReceiptHeader", ts);
 
@@ -159,7 +160,7 @@ namespace FrontEndV1_4.Reports
                             }
                             else if (emp.UsesCommissionLevels ?? false)
                             {
-                                var lvl = emp.CommissionLevelses.FirstOrDefault(x => subTotal > x.StartAmount && subTotal < x.EndAmount);
+                                var lvl = emp.CommissionLevelses.FirstOrDefault(x => subTotal >= x.StartAmount && subTotal <= x.EndAmount);
                                 if (lvl != null)
                                 {
                                     if (lvl.CompanyCode != null)
@@ -227,7 +228,7 @@ namespace FrontEndV1_4.Reports
                             }
                             else if (emp.UsesCommissionLevels ?? false)
                             {
-                                var lvl = emp.CommissionLevelses.FirstOrDefault(x => subTotal > x.StartAmount && subTotal < x.EndAmount);
+                                var lvl = emp.CommissionLevelses.FirstOrDefault(x => subTotal >= x.StartAmount && subTotal <= x.EndAmount);
                                 if (lvl != null)
                                 {
                                     if (lvl.CompanyCode != null)
@@ -265,7 +266,7 @@ namespace FrontEndV1_4.Reports
             ts = cDebug.log_Report("Commissions - Process ServiceHeader", ts);
 
             cDebug.log_Report("Commissions - Total Processing", StartTime);
-            var result = dicCommissions.Values.SelectMany(x => x.Values).Where(x => x.TotalCommissions > 0).ToList();
+            var result = dicCommissions.Values.SelectMany(x => x.Values).Where(x => x.TotalCommissions > 0 || x.SpiffAmt > 0).ToList();
 
             return result;
         }
@@ -370,7 +371,7 @@ namespace FrontEndV1_4.Reports
                             }
                             else if (emp.UsesCommissionLevels ?? false)
                             {
-                                var lvl = emp.CommissionLevelses.FirstOrDefault(x => subTotal > x.StartAmount && subTotal < x.EndAmount);
+                                var lvl = emp.CommissionLevelses.FirstOrDefault(x => subTotal >= x.StartAmount && subTotal <= x.EndAmount);
                                 if (lvl != null)
                                 {
                                     if (lvl.CompanyCode != null)
@@ -438,7 +439,7 @@ namespace FrontEndV1_4.Reports
                             }
                             else if (emp.UsesCommissionLevels ?? false)
                             {
-                                var lvl = emp.CommissionLevelses.FirstOrDefault(x => subTotal > x.StartAmount && subTotal < x.EndAmount);
+                                var lvl = emp.CommissionLevelses.FirstOrDefault(x => subTotal >= x.StartAmount && subTotal <= x.EndAmount);
                                 if (lvl != null)
                                 {
                                     if (lvl.CompanyCode != null)
@@ -476,7 +477,7 @@ namespace FrontEndV1_4.Reports
                 count++;
             }
 
-            var result = dicCommissions.Values.SelectMany(x => x.Values).Where(x => x.TotalCommissions > 0).ToList();
+            var result = dicCommissions.Values.SelectMany(x => x.Values).Where(x => x.TotalCommissions > 0 || x.SpiffAmt > 0).ToList();
 
             return result;
         }
