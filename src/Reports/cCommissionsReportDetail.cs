@@ -235,7 +235,7 @@ namespace FrontEndV1_4.Reports
                             }
                             else if (employee.UsesCommissionLevels ?? false)
                             {
-                                var lvl = employee.CommissionLevelses.FirstOrDefault(x => totalPrice > x.StartAmount && totalPrice < x.EndAmount);
+                                var lvl = employee.CommissionLevelses.FirstOrDefault(x => totalPrice >= x.StartAmount && totalPrice <= x.EndAmount);
 
                                 if (lvl != null)
                                 {
@@ -320,7 +320,7 @@ namespace FrontEndV1_4.Reports
                             }
                             else if (employee.UsesCommissionLevels ?? false)
                             {
-                                var lvl = employee.CommissionLevelses.FirstOrDefault(x => totalPrice > x.StartAmount && totalPrice < x.EndAmount);
+                                var lvl = employee.CommissionLevelses.FirstOrDefault(x => totalPrice >= x.StartAmount && totalPrice <= x.EndAmount);
 
                                 if (lvl != null)
                                 {
@@ -365,7 +365,7 @@ namespace FrontEndV1_4.Reports
 
             cDebug.log_Report("Commissions - Total Processing", totalTime);
 
-            var rtnList = (from x in rtnDictEmpCommission.Values.SelectMany(x => x.Values) where x.TotalCommissions > 0 select x).ToList();
+            var rtnList = (from x in rtnDictEmpCommission.Values.SelectMany(x => x.Values) where x.TotalCommissions > 0 || x.SpiffAmt > 0 select x).ToList();
 
             return rtnList;
         }
