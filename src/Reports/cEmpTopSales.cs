@@ -30,6 +30,8 @@ namespace FrontEndV1_4.Reports {
                 string employeeName = "";
                 foreach (ReceiptHeader RH in RHResult) {
                     count++;
+                    employeeId = null;
+                    employeeName = "";
                     try {
                         if (RH.ReceiptStaffs.Count() > 0) {
                             employeeId = RH.ReceiptStaffs[0].EmployeeId;
