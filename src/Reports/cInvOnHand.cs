@@ -39,6 +39,7 @@ namespace FrontEndV1_4.Reports
                 countTotal = items.Count;
                 while (items.Count > 0)
                 {
+                    count++;
                     InvStoreQuantity d = items[0];
                     items.Remove(d);
                     result.reportData.Add(new cInvOnHandData(d));
