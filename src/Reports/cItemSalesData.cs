@@ -29,8 +29,8 @@ namespace FrontEndV1_4.Reports
         private string category;
         private string department;
         /// <summary>
-        /// Only the staff constructor fills this in; the detail-only constructor leaves it null
-        /// even when the detail has its own EmployeeId.
+        /// The staff constructor takes this from the staff record; the detail-only constructor
+        /// takes it from the detail's own EmployeeId.
         /// </summary>
         private Int64? employeeid;
         private Int64? itemnum;
@@ -127,7 +127,7 @@ namespace FrontEndV1_4.Reports
             wkstname = pDetail.ReceiptHeader.WkstName;
             receiptnumfull = pDetail.ReceiptHeader.ReceiptNumFull;
             receiptnum = pDetail.ReceiptNum;
-            employeeid = null; 
+            employeeid = pDetail.EmployeeId;
             itemnum = pDetail.ItemNum;
             invcount = 1 ;
             quantity = cConvert.ToDecimal(pDetail.Quantity);
