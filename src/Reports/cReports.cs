@@ -563,8 +563,11 @@ namespace FrontEndV1_4.Reports
             list = cTimeClock.getList(startDate, endDate);
             
             progressString = "Processing";
+            count = 0;
+            countTotal = list.Count();
             foreach (TimeClock ree in list)
             {
+                count++;
                 if ((ree as TimeClock).CheckOut.HasValue)
                 {
                    lList.Add(new cTimeClockData(ree)); 
