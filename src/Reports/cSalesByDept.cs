@@ -72,7 +72,7 @@ namespace FrontEndV1_4.Reports
                 result.reportData = new List<cSalesByDeptData>();
 
                 count = 0;
-                countTotal = receiptDetails.Count;
+                countTotal = receiptDetails.Count + soDetails.Count + serviceDetails.Count;
                 long? catgCode = null;
                 Predicate<cSalesByDeptData> matchingData = pData => pData.DepartmentCode == catgCode;
 
