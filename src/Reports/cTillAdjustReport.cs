@@ -54,6 +54,7 @@ namespace FrontEndV1_4.Reports
       foreach (ReceiptTender i in tenders)
       {
         results.Add(new cTillAdjustData(i, cCompany.currentWkst));
+        count++;
       }
 
       return results;
