@@ -214,6 +214,8 @@ namespace FrontEndV1_4.Reports
 
     private void RestoreSavedLayout()
     {
+      System.IO.MemoryStream defaultLayout = new System.IO.MemoryStream();
+      pivotGridControl1.SaveLayoutToStream(defaultLayout);
       try
       {
         byte[] arr = Settings.FormLayoutSettings.Default.AvgSalesTrans as byte[];
@@ -230,7 +232,12 @@ namespace FrontEndV1_4.Reports
         this.fieldExtPrice1.SummaryType = DevExpress.Data.PivotGrid.PivotSummaryType.Custom;
 
       }
-      catch { }
+      catch
+      {
+        defaultLayout.Position = 0;
+        pivotGridControl1.RestoreLayoutFromStream(defaultLayout);
+        this.fieldExtPrice1.SummaryType = DevExpress.Data.PivotGrid.PivotSummaryType.Custom;
+      }
     }
 
     #endregion
