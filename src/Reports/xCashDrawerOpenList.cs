@@ -80,6 +80,7 @@ namespace FrontEndV1_4.Reports
             catch (Exception ex)
             {
                 var reason = ex.Message;
+                MessageBox.Show(reason, "Cash Drawer Count", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
