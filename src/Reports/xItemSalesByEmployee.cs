@@ -92,6 +92,9 @@ namespace FrontEndV1_4.Reports
                 if (rslt == DialogResult.OK)
                 {
                     string file = exportDialog.FileName;
+                    // Set header/footer for period date
+                    printableComponentLink1.PageHeaderFooter = cPivotPrintHelper.BuildPivotHeaderFooter(printableComponentLink1.PageHeaderFooter, "Item Sales by Employee");
+                    printableComponentLink1.CreateDocument();
                     printableComponentLink1.PrintingSystem.ExportToPdf(file);
                 }
 
