@@ -156,7 +156,7 @@ namespace FrontEndV1_4.Reports
 
             void BgInvOnHand_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
             {
-                tileInvOnHand.Enabled = false;
+                this.Invoke((Action)(() => tileInvOnHand.Enabled = false));
                 e.Result = cInvOnHand.RunReport(new PersistenceManager(cPersMgr.mPersMgr));
             }
 
@@ -164,7 +164,9 @@ namespace FrontEndV1_4.Reports
             {
                 timerInvOnHand.Stop();
                 
-                InvOnHandData = (cInvOnHandResult)e.Result;
+                if (e.Error != null)
+                    cDebug.log_Exception(e.Error);
+                InvOnHandData = e.Error == null ? (cInvOnHandResult)e.Result : null;
 
                 if (InvOnHandData == null) {
                     tileInvOnHand_ItemClick(new object(), new DevExpress.XtraEditors.TileItemEventArgs());
@@ -887,6 +889,8 @@ namespace FrontEndV1_4.Reports
                 {
                     String msgs = "Exception TimeStamp: " + DateTime.Now.ToString() + "---------- Message: " + ex.Message + "---------- Stack Trace: " + ex.StackTrace;
                     cDebug.log_Printing(msgs);
+                    XtraMessageBox.Show("Unable to print the report.");
+                    return;
                 }
                 
                 try
