@@ -71,6 +71,7 @@ namespace FrontEndV1_4.Reports
 
             xrEmvPrintData rept1 = new xrEmvPrintData(mMerchantCopy);
             xrEmvPrintData rept2 = new xrEmvPrintData(mCustomerCopy); 
+            bool merchantPrinted = false;
 
 
             try
@@ -82,13 +83,21 @@ namespace FrontEndV1_4.Reports
                 else
                 {
                     rept1.Print(cPrinter.ReceiptPrinterName);
+                    merchantPrinted = true;
                     rept2.Print(cPrinter.ReceiptPrinterName);
                 }
             }
-            catch
+            catch (Exception Ex)
             {
-                rept1.ShowPreviewDialog();
+                cDebug.log_Exception(Ex);
+                if (merchantPrinted) rept2.ShowPreviewDialog();
+                else rept1.ShowPreviewDialog();
             } 
+            finally
+            {
+                rept1.Dispose();
+                rept2.Dispose();
+            }
 
         }
         public static void PrintReceipt(ReceiptCharge receiptCharge, InvGroup store)
@@ -304,18 +313,24 @@ namespace FrontEndV1_4.Reports
         //================================================
         public void Print()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.Print();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+            {
+                printTool.Print();
+            }
         }
         public void Print(string printerName)
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.Print(printerName);
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+            {
+                printTool.Print(printerName);
+            }
         }
         public void PrintDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.PrintDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+            {
+                printTool.PrintDialog();
+            }
         }
         public void ShowPreview()
         {
@@ -324,8 +339,10 @@ namespace FrontEndV1_4.Reports
         }
         public void ShowPreviewDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+            {
+                printTool.ShowRibbonPreviewDialog();
+            }
         }
 
 
