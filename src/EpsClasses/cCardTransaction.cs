@@ -245,7 +245,9 @@ namespace FrontEndV1_4.EpsClasses
                     {
                         CardResp = new cCardResponse();
                         CardResp.CmdStatus = "Error";
-                        if (eConduit.checkStatus())
+                        bool statusGood = false;
+                        try { statusGood = eConduit.checkStatus(); } catch { }
+                        if (statusGood)
                         {
                             FrontEndV1_4.Helper_Classes.cDebug.journal_Exception(ex2.Message, ex2.StackTrace);
                         }
