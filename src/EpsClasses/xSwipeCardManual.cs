@@ -126,6 +126,7 @@ namespace FrontEndV1_4.EpsClasses
             System.Windows.Forms.KeyPressEventArgs k9 = new System.Windows.Forms.KeyPressEventArgs('9');
             System.Windows.Forms.KeyPressEventArgs k0 = new System.Windows.Forms.KeyPressEventArgs('0');
 
+            mOpenAmount = "";
             if (e.KeyChar == k1.KeyChar) mOpenAmount = "1";
             if (e.KeyChar == k2.KeyChar) mOpenAmount = "2";
             if (e.KeyChar == k3.KeyChar) mOpenAmount = "3";
