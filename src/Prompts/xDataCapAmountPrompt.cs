@@ -109,9 +109,11 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
             rAmount.isDebit = true;
             Close();
         }
-        catch
+        catch (Exception ex)
         {
             mPaymentAmount = 0;
+            FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("Amount Prompt accept failed: " + ex.Message);
+            System.Windows.Forms.MessageBox.Show("Unable to accept the amount entered: " + ex.Message, Text);
         }
     }
 
@@ -129,9 +131,11 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
             rAmount.isSwipe = false;
             Close();
         }
-        catch
+        catch (Exception ex)
         {
             mPaymentAmount = 0;
+            FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("Amount Prompt accept failed: " + ex.Message);
+            System.Windows.Forms.MessageBox.Show("Unable to accept the amount entered: " + ex.Message, Text);
         }
     }
 
