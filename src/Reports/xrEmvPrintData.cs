@@ -233,6 +233,10 @@ namespace FrontEndV1_4.Reports
             {
                 rept1.ShowPreviewDialog();
             }
+            finally
+            {
+                rept1.Dispose();
+            }
 
         }
         public static void PrintReceipt_Single(string printDataString, InvGroup store)
@@ -285,6 +289,10 @@ namespace FrontEndV1_4.Reports
                 rept1.ShowPreviewDialog();
                 
             }
+            finally
+            {
+                rept1.Dispose();
+            }
 
         }
         public static void PrintReceiptCopy(string printDataString)
@@ -306,6 +314,10 @@ namespace FrontEndV1_4.Reports
             {
                 rept.ShowPreviewDialog();
             } 
+            finally
+            {
+                rept.Dispose();
+            }
         }
 
 
