@@ -158,6 +158,7 @@ namespace FrontEndV1_4
                         "COMMIT " +
                         "END TRY " +
                         "BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string returnVarName = "async_InvChangeHistory_update";
@@ -258,6 +259,7 @@ namespace FrontEndV1_4
                         "COMMIT " +
                         "END TRY " +
                         "BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string returnVarName = "async_Inventory_update";
@@ -358,6 +360,7 @@ namespace FrontEndV1_4
                         "COMMIT " +
                         "END TRY " +
                         "BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string returnVarName = "async_InvGroup_update";
@@ -458,6 +461,7 @@ namespace FrontEndV1_4
                         "COMMIT " +
                         "END TRY " +
                         "BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string returnVarName = "async_InvKitItems_update";
@@ -558,6 +562,7 @@ namespace FrontEndV1_4
                         "COMMIT " +
                         "END TRY " +
                         "BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string returnVarName = "async_InvQtyAudit_update";
@@ -658,6 +663,7 @@ namespace FrontEndV1_4
                         "COMMIT " +
                         "END TRY " +
                         "BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
                     string returnVarName = "async_InvSN_update";
