@@ -156,6 +156,7 @@ namespace FrontEndV1_4
                 if (ii > 0)
                 {
                     ss += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
 
@@ -268,6 +269,7 @@ namespace FrontEndV1_4
                 if (ii > 0)
                 {
                     ss += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
 
@@ -380,6 +382,7 @@ namespace FrontEndV1_4
                 if (ii > 0)
                 {
                     ss += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
 
@@ -492,6 +495,7 @@ namespace FrontEndV1_4
                 if (ii > 0)
                 {
                     ss += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
 
@@ -604,6 +608,7 @@ namespace FrontEndV1_4
                 if (ii > 0)
                 {
                     ss += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
 
@@ -716,6 +721,7 @@ namespace FrontEndV1_4
                 if (ii > 0)
                 {
                     ss += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
 
@@ -828,6 +834,7 @@ namespace FrontEndV1_4
                 if (ii > 0)
                 {
                     ss += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH " +
+                        " IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION " +
                         " SELECT 'ERROR HAPPENED'" +
                         "END CATCH ";
 
