@@ -57,7 +57,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string METHOD = "async_ReceiptDetail_update";
                     string STRATEGY = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_ReceiptDetail, async_ReceiptDetail_countUpdate, asyncSuffix_update);
                     async_ReceiptDetail_countUpdate++;
@@ -169,7 +169,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string METHOD = "async_ReceiptHeader_update";
                     string STRATEGY = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_ReceiptHeader, async_ReceiptHeader_countUpdate, asyncSuffix_update);
                     async_ReceiptHeader_countUpdate++;
@@ -281,7 +281,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string METHOD = "async_ReceiptTender_update";
                     string STRATEGY = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_ReceiptTender, async_ReceiptTender_countUpdate, asyncSuffix_update);
                     async_ReceiptTender_countUpdate++;
@@ -389,7 +389,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string METHOD = "async_ReceivingHeader_update";
                     string STRATEGY = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_ReceivingHeader, async_ReceivingHeader_countUpdate, asyncSuffix_update);
                     async_ReceivingHeader_countUpdate++;
@@ -498,7 +498,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string METHOD = "async_RequestStockHeader_update";
                     string STRATEGY = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_RequestStockHeader, async_RequestStockHeader_countUpdate, asyncSuffix_update);
                     async_RequestStockHeader_countUpdate++;
@@ -606,7 +606,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string METHOD = "async_Role_update";
                     string STRATEGY = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_Role, async_Role_countUpdate, asyncSuffix_update);
                     async_Role_countUpdate++;
@@ -713,7 +713,7 @@ namespace FrontEndV1_4
 
                 if (count > 0)
                 {
-                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    master += @"SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string METHOD = "async_RoleRights_update";
                     string STRATEGY = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_RoleRights, async_RoleRights_countUpdate, asyncSuffix_update);
                     async_RoleRights_countUpdate++;
