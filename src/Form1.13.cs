@@ -41,7 +41,7 @@ namespace FrontEndV1_4
 
                 if (sqlCount > 0)
                 {
-                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string mainToken = "async_SaleCouponHeader_update";
                     string findToken = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_SaleCouponHeader, async_SaleCouponHeader_countUpdate, asyncSuffix_update);
                     async_SaleCouponHeader_countUpdate++;
@@ -141,7 +141,7 @@ namespace FrontEndV1_4
 
                 if (sqlCount > 0)
                 {
-                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string mainToken = "async_SecurityRights_update";
                     string findToken = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_SecurityRights, async_SecurityRights_countUpdate, asyncSuffix_update);
                     async_SecurityRights_countUpdate++;
@@ -245,7 +245,7 @@ namespace FrontEndV1_4
 
                 if (sqlCount > 0)
                 {
-                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string mainToken = "async_ServiceHeader_update";
                     string findToken = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_ServiceHeader, async_ServiceHeader_countUpdate, asyncSuffix_update);
                     async_ServiceHeader_countUpdate++;
@@ -346,7 +346,7 @@ namespace FrontEndV1_4
 
                 if (sqlCount > 0)
                 {
-                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string mainToken = "async_ServiceItem_update";
                     string findToken = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_ServiceItem, async_ServiceItem_countUpdate, asyncSuffix_update);
                     async_ServiceItem_countUpdate++;
@@ -447,7 +447,7 @@ namespace FrontEndV1_4
 
                 if (sqlCount > 0)
                 {
-                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string mainToken = "async_ServiceObject_update";
                     string findToken = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_ServiceObject, async_ServiceObject_countUpdate, asyncSuffix_update);
                     async_ServiceObject_countUpdate++;
@@ -548,7 +548,7 @@ namespace FrontEndV1_4
 
                 if (sqlCount > 0)
                 {
-                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string mainToken = "async_SODetail_update";
                     string findToken = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_SODetail, async_SODetail_countUpdate, asyncSuffix_update);
                     async_SODetail_countUpdate++;
@@ -649,7 +649,7 @@ namespace FrontEndV1_4
 
                 if (sqlCount > 0)
                 {
-                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string mainToken = "async_SOHeader_update";
                     string findToken = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_SOHeader, async_SOHeader_countUpdate, asyncSuffix_update);
                     async_SOHeader_countUpdate++;
@@ -750,7 +750,7 @@ namespace FrontEndV1_4
 
                 if (sqlCount > 0)
                 {
-                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                    sqlNext += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                     string mainToken = "async_SOPayment_update";
                     string findToken = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, async_SOPayment, async_SOPayment_countUpdate, asyncSuffix_update);
                     async_SOPayment_countUpdate++;
