@@ -89,6 +89,7 @@ namespace FrontEndV1_4
 					sqlUpdate += "SELECT @insertCount, @updateCount " +
 								 "COMMIT " +
 								 "END TRY BEGIN CATCH " +
+								 " IF @@TRANCOUNT > 0 ROLLBACK " +
 								 " SELECT 'ERROR HAPPENED'" +
 								 "END CATCH ";
 					var update = "async_Zout_update";
