@@ -348,7 +348,7 @@ namespace FrontEndV1_4
                         .Replace("SELECT 'UpdateDone' ", "SELECT @updateCount = @updateCount + 1 ");
                 }
                 if (i == 0) return;
-                sqlUpdate += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH  SELECT 'ERROR HAPPENED'END CATCH ";
+                sqlUpdate += "SELECT @insertCount, @updateCount COMMIT END TRY BEGIN CATCH IF @@TRANCOUNT > 0 ROLLBACK SELECT 'ERROR HAPPENED'END CATCH ";
                 string token = string.Format("{0}_{1}_{2}_{3}", asyncPrefix_token, table, count++, asyncSuffix_update);
                 cDynamicEntity.GetEntitiesAsync_local("async_" + table + "_update", sqlUpdate, token);
             }
