@@ -195,8 +195,11 @@ namespace FrontEndV1_4.Filters
                 return;
             }
 
-            employeeList.Add((Employee)mSelectedEmployeesBS[mSelectedEmployeesGV.FocusedRowHandle]);
-            employeeSelected.Remove((Employee)mSelectedEmployeesBS[mSelectedEmployeesGV.FocusedRowHandle]);
+            var employee = mSelectedEmployeesGV.GetRow(mSelectedEmployeesGV.FocusedRowHandle) as Employee;
+            if (employee == null)
+                return;
+            employeeList.Add(employee);
+            employeeSelected.Remove(employee);
             mAvailableEmployeesGC.RefreshDataSource();
             mSelectedEmployeesGC.RefreshDataSource();
         }
@@ -206,8 +209,11 @@ namespace FrontEndV1_4.Filters
             if (mSelectedEmployeesBS.Count <= 0)
                 return;
             var gridView = sender as DevExpress.XtraGrid.Views.Grid.GridView;
-            employeeList.Add((Employee)mSelectedEmployeesBS[gridView.FocusedRowHandle]);
-            employeeSelected.Remove((Employee)mSelectedEmployeesBS[gridView.FocusedRowHandle]);
+            var employee = gridView.GetRow(gridView.FocusedRowHandle) as Employee;
+            if (employee == null)
+                return;
+            employeeList.Add(employee);
+            employeeSelected.Remove(employee);
             mAvailableEmployeesGC.RefreshDataSource();
             mSelectedEmployeesGC.RefreshDataSource();
         }
