@@ -63,7 +63,7 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                     }
                 }
             }
-            catch { }
+            catch { throw; }
 
             return newList;
         }
