@@ -396,7 +396,7 @@ namespace FrontEndV1_4.SalesForms
                 NumberDecimalDigits = 2
             };
             decimal result;
-            decimal.TryParse(input.ToString("N", twoDigits), out result);
+            decimal.TryParse(input.ToString("N", twoDigits), System.Globalization.NumberStyles.Number, twoDigits, out result);
             return result;
         }
 

@@ -263,7 +263,7 @@ namespace FrontEndV1_4.Services
             provider.NumberDecimalDigits = 2;
 
             decimal output;
-            decimal.TryParse(input.ToString("N",provider), out output);
+            decimal.TryParse(input.ToString("N",provider), NumberStyles.Number, provider, out output);
             return output;
         }
 
