@@ -34,6 +34,7 @@ namespace FrontEndV1_4.Helper_Classes
                 {
                     Model.Addresses _entity = (Model.Addresses)vEntity;
                     pPersMgr.RefetchEntity(_entity, mergeStrategy);
+                    _returnval = true;
 
                 }
                 else if (vEntity.GetType() == typeof(Model.Barcodes))
