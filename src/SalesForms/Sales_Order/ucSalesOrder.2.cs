@@ -562,7 +562,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
                             cDebug.log_SOCreateForm("Error Saving SO. Exception: " + e.Message);
                             string SaveError = "Save failed - This PersistenceManager is not currently connected - Reconnect before attempting to save";
                             string saveErrorText = e.SaveResult.Exception.ToString();
-                            if (e.SaveResult.Exception.ToString() == SaveError)
+                            if (e.SaveResult.Exception.Message == SaveError)
                                 XtraMessageBox.Show("Exception Caught");
                             else
                                 XtraMessageBox.Show("Errors saving changes to database: \n\n" + e.SaveResult.Exception.ToString());
