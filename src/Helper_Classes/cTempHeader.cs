@@ -639,7 +639,7 @@ namespace FrontEndV1_4.Helper_Classes
                             {
                                 if (preExistingDetail.canConsolidate)
                                 {
-                                    preExistingDetail.Quantity += 1;
+                                    preExistingDetail.Quantity += quantity;
                                     consolidated = true;
                                 }
                             }
@@ -722,6 +722,7 @@ namespace FrontEndV1_4.Helper_Classes
                             catch (Exception ex)
                             {
                                 cDebug.log_Exception(ex);
+                                return;
                             }
                         }
 
