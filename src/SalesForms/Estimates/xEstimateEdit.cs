@@ -98,6 +98,7 @@ namespace FrontEndV1_4.SalesForms.Estimates
                         catch (Exception ex)
                         {
                             cDebug.log_Exception(ex);
+                            return;
                         }
                     }
 
