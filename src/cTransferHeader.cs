@@ -164,7 +164,7 @@ namespace FrontEndV1_4
                 newType = cDynamicEntity.CreateType(newType, strClassName);
                 string query_00 = "SELECT COUNT(*), MAX(cu.CreateDate) FROM TransferHeader cu" +
                                   string.Format(" WHERE cu.CompanyCode = {0}", cCompany.CompanyCode) +
-                                  string.Format(" AND cu.CreateDate > '{0}-{1}-{2} {3}:{4}:{5}.{6}'", sinceTime.Year, sinceTime.Month, sinceTime.Day,
+                                  string.Format(" AND cu.CreateDate > '{0}-{1}-{2} {3}:{4}:{5}.{6:000}'", sinceTime.Year, sinceTime.Month, sinceTime.Day,
                                                 sinceTime.Hour, sinceTime.Minute, sinceTime.Second, sinceTime.Millisecond);
                 cDebug.log_Transfer(query_00);
 
