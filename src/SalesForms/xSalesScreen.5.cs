@@ -81,7 +81,7 @@ namespace FrontEndV1_4.SalesForms
                     internalNotes = null,
                     internationalOptions = null,
                     items = null,
-                    orderDate = docHeader.OrderDateStartDate.HasValue ? docHeader.OrderDateStartDate.Value.ToString("yyyy-MM-dd hh:mm:ss") : DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"),
+                    orderDate = docHeader.OrderDateStartDate.HasValue ? docHeader.OrderDateStartDate.Value.ToString("yyyy-MM-dd HH:mm:ss") : DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                     orderStatus = ShipStationOrderStatus.awaiting_shipment.ToString(),
                     packageCode = null,
                     paymentDate = null,
