@@ -36,13 +36,10 @@ namespace FrontEndV1_4.SalesForms
         private System.ComponentModel.IContainer components = null;
 
 
-        /// <summary>
-        /// Unlike the receipt search, the constructor does not reset the result field; only the
-        /// button handlers assign it.
-        /// </summary>
         public xReturnTypePrompt()
         {
             InitializeComponent();
+            mReturn = SalesOptions.Cancel;
             this.Text = "Select Return Type";
         }
 
