@@ -113,7 +113,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xSize).Text;
                 Font sFont = ((XRControl)xSize).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xSize).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xSize).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -127,7 +127,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xAttr).Text;
                 Font sFont = ((XRControl)xAttr).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xAttr).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xAttr).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -173,7 +173,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xSize).Text;
                 Font sFont = ((XRControl)xSize).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xSize).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xSize).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -186,7 +186,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xAttr).Text;
                 Font sFont = ((XRControl)xAttr).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xAttr).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xAttr).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -240,7 +240,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xSize).Text;
                 Font sFont = ((XRControl)xSize).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xSize).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xSize).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -253,7 +253,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xAttr).Text;
                 Font sFont = ((XRControl)xAttr).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xAttr).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xAttr).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -334,7 +334,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xSize).Text;
                 Font sFont = ((XRControl)xSize).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xSize).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xSize).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
@@ -347,7 +347,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
                 string sText = ((XRControl)xAttr).Text;
                 Font sFont = ((XRControl)xAttr).Font;
                 SizeF sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
-                while (sTextsize.Width > ((XRControl)xAttr).SizeF.Width) {
+                while (sTextsize.Width > ((XRControl)xAttr).SizeF.Height) {
                     sText = sText.Substring(0, sText.Length - 1);
                     sTextsize = (SizeF)TextRenderer.MeasureText(sText, sFont);
                 }
