@@ -292,7 +292,7 @@ namespace FrontEndV1_4.SalesForms
         private string RemoveLastChar(string oldString)
         {
             decimal newString = 0;
-            decimal aNum = System.Convert.ToDecimal(oldString);
+            decimal aNum = cConvert.ToDecimal(oldString);
             decimal aNum2 = aNum / 10;
             newString = decimal.Truncate(aNum2);
             return newString.ToString();
