@@ -40,12 +40,13 @@ namespace FrontEndV1_4.Labels
         }
         public static void PrintLabels(List<cLabelData> labelList, string printerName)
         {
-            PrintingSystem ps = new PrintingSystem();
-            xrLabel3_00x1_00 rlabel = new xrLabel3_00x1_00();
-            rlabel.ConfigureDataBindings(labelList);
-            rlabel.ShowPrintMarginsWarning = false;
-            rlabel.Print(printerName);
-            rlabel.Dispose();
+            using (PrintingSystem ps = new PrintingSystem())
+            using (xrLabel3_00x1_00 rlabel = new xrLabel3_00x1_00())
+            {
+                rlabel.ConfigureDataBindings(labelList);
+                rlabel.ShowPrintMarginsWarning = false;
+                rlabel.Print(printerName);
+            }
         }
 
         public void ConfigureDataBindings(List<cLabelData> labelData)
@@ -60,25 +61,28 @@ namespace FrontEndV1_4.Labels
             this.xrBarCode2.DataBindings.Add("Text", DataSource, "Barcode");
             this.xlVendorAbvName.DataBindings.Add("Text", DataSource, "VendorAbvName");
             // TRUNCATE DESCRIPTION IF EXTENDED LENGTH
-            try
+            this.xDesc.BeforePrint += delegate
             {
-                String str = xDesc.Text;
-                Font aFont = this.xDesc.Font;
-                SizeF strSize = TextRenderer.MeasureText(str, aFont);
-                // Drops one trailing character at a time until the measured width fits the
-                // control's width, and text that already fits is left as it is. If anything
-                // throws, the exception is logged and the text is not reassigned.
-                while (strSize.Width > this.xDesc.SizeF.Width)
+                try
                 {
-                    str = str.Substring(0, str.Length - 1);
-                    strSize = TextRenderer.MeasureText(str, aFont);
+                    String str = xDesc.Text;
+                    Font aFont = this.xDesc.Font;
+                    SizeF strSize = TextRenderer.MeasureText(str, aFont);
+                    // Drops one trailing character at a time until the measured width fits the
+                    // control's width, and text that already fits is left as it is. If anything
+                    // throws, the exception is logged and the text is not reassigned.
+                    while (strSize.Width > this.xDesc.SizeF.Width)
+                    {
+                        str = str.Substring(0, str.Length - 1);
+                        strSize = TextRenderer.MeasureText(str, aFont);
+                    }
+                    this.xDesc.Text = str;
                 }
-                this.xDesc.Text = str;
-            }
-            catch (Exception e)
-            {
-                cDebug.log_Exception(e);
-            }
+                catch (Exception e)
+                {
+                    cDebug.log_Exception(e);
+                }
+            };
         }
 
         protected override void Dispose(bool disposing)
