@@ -3,7 +3,8 @@
  * printer. PrintLabels builds a fresh report, binds it to the list and prints it. Through the
  * Detail band, each list item becomes one label holding the company name, description, size,
  * attribute, a Code128 barcode and the price. ConfigureDataBindings must run before Print, because
- * it sets the data source and then trims the description, size and attribute text to their widths.
+ * it sets the data source and has the description, size and attribute text trimmed to their widths
+ * as each label prints.
  */
 using System;
 using System.Collections.Generic;
@@ -73,61 +74,70 @@ namespace FrontEndV1_4.Labels
             xSize.DataBindings.Add("Text", DataSource, "Size");
             xAttr.DataBindings.Add("Text", DataSource, "Attribute1");
             //Shrink size?
-            try
+            xDesc.BeforePrint += delegate
             {
-                string dpString = xDesc.Text;
-                System.Drawing.Font dpFont = xDesc.Font;
-                SizeF ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
-                // One character is dropped from the end and the text is measured again until it
-                // fits the control's width. Empty text measures zero wide, so the loop always
-                // stops. On any exception, the failure is logged and this control keeps its text
-                // while the other two are still trimmed.
-                while (ss.Width > xDesc.SizeF.Width)
+                try
                 {
-                    dpString = dpString.Substring(0, dpString.Length - 1);
-                    ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
+                    string dpString = xDesc.Text;
+                    System.Drawing.Font dpFont = xDesc.Font;
+                    SizeF ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
+                    // One character is dropped from the end and the text is measured again until it
+                    // fits the control's width. Empty text measures zero wide, so the loop always
+                    // stops. On any exception, the failure is logged and this control keeps its text
+                    // while the other two are still trimmed.
+                    while (ss.Width > xDesc.SizeF.Width)
+                    {
+                        dpString = dpString.Substring(0, dpString.Length - 1);
+                        ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
+                    }
+                    xDesc.Text = dpString;
                 }
-                xDesc.Text = dpString;
-            }
-            catch (Exception e)
-            {
-                cDebug.log_Exception(e);
-            }
-            try
-            {
-                // The same trim is applied to the size label, which is only 38 wide.
-                string dpString = xSize.Text;
-                System.Drawing.Font dpFont = xSize.Font;
-                SizeF ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
-                while (ss.Width > xSize.SizeF.Width)
+                catch (Exception e)
                 {
-                    dpString = dpString.Substring(0, dpString.Length - 1);
-                    ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
+                    cDebug.log_Exception(e);
                 }
-                xSize.Text = dpString;
-            }
-            catch (Exception e)
+            };
+            xSize.BeforePrint += delegate
             {
-                cDebug.log_Exception(e);
-            }
-            try
-            {
-                // The same trim is applied to the attribute label, which is 33 wide and starts at
-                // 66.
-                string dpString = xAttr.Text;
-                System.Drawing.Font dpFont = xAttr.Font;
-                SizeF ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
-                while (ss.Width > xAttr.SizeF.Width)
+                try
                 {
-                    dpString = dpString.Substring(0, dpString.Length - 1);
-                    ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
+                    // The same trim is applied to the size label, which is only 38 wide.
+                    string dpString = xSize.Text;
+                    System.Drawing.Font dpFont = xSize.Font;
+                    SizeF ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
+                    while (ss.Width > xSize.SizeF.Width)
+                    {
+                        dpString = dpString.Substring(0, dpString.Length - 1);
+                        ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
+                    }
+                    xSize.Text = dpString;
                 }
-                xAttr.Text = dpString;
-            }
-            catch (Exception e)
+                catch (Exception e)
+                {
+                    cDebug.log_Exception(e);
+                }
+            };
+            xAttr.BeforePrint += delegate
             {
-                cDebug.log_Exception(e);
-            }
+                try
+                {
+                    // The same trim is applied to the attribute label, which is 33 wide and starts at
+                    // 66.
+                    string dpString = xAttr.Text;
+                    System.Drawing.Font dpFont = xAttr.Font;
+                    SizeF ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
+                    while (ss.Width > xAttr.SizeF.Width)
+                    {
+                        dpString = dpString.Substring(0, dpString.Length - 1);
+                        ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
+                    }
+                    xAttr.Text = dpString;
+                }
+                catch (Exception e)
+                {
+                    cDebug.log_Exception(e);
+                }
+            };
         }
 
         /// <summary>
