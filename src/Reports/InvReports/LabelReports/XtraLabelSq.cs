@@ -190,6 +190,7 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports
             xPrice.DataBindings.Add("Text", DataSource, "Price", cCompany.CurrencySymbol + "{0}");
             xSize.DataBindings.Add("Text", DataSource, "Size");
             xAttr.DataBindings.Add("Text", DataSource, "Attribute");
+            xrBarCode1.PrintOnPage += xrBarCode1_PrintOnPage;
         }
 
         private void xrBarCode1_PrintOnPage(object sender, PrintOnPageEventArgs e)
