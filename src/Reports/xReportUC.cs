@@ -241,7 +241,7 @@ namespace FrontEndV1_4.Reports
 
             void BgSalesByCatg_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
             {
-                tileSalesByCatg.Enabled = false;
+                this.Invoke((Action)(() => tileSalesByCatg.Enabled = false));
                 e.Result = cSalesByCatg.RunReport(new PersistenceManager(cPersMgr.mPersMgr));
             }
 
@@ -249,7 +249,9 @@ namespace FrontEndV1_4.Reports
             {
                 timerSalesByCatg.Stop();
                 
-                salesByCatgData = (cSalesByCatgResult)e.Result;
+                if (e.Error != null)
+                    cDebug.log_Exception(e.Error);
+                salesByCatgData = e.Error == null ? (cSalesByCatgResult)e.Result : null;
 
                 if (salesByCatgData == null) {
                     tileSalesByCatg_ItemClick(new object(), new DevExpress.XtraEditors.TileItemEventArgs());
@@ -331,7 +333,7 @@ namespace FrontEndV1_4.Reports
 
             void BgSalesByDept_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
             {
-                tileSalesByDept.Enabled = false;
+                this.Invoke((Action)(() => tileSalesByDept.Enabled = false));
                 e.Result = cSalesByDept.RunReport(new PersistenceManager(cPersMgr.mPersMgr));
             }
 
@@ -339,7 +341,9 @@ namespace FrontEndV1_4.Reports
             {
                 timerSalesByDept.Stop();
                 
-                salesByDeptData = (cSalesByDeptResult)e.Result;
+                if (e.Error != null)
+                    cDebug.log_Exception(e.Error);
+                salesByDeptData = e.Error == null ? (cSalesByDeptResult)e.Result : null;
 
                 if (salesByDeptData == null) {
                     tileSalesByDept_ItemClick(new object(), new DevExpress.XtraEditors.TileItemEventArgs());
@@ -428,7 +432,7 @@ namespace FrontEndV1_4.Reports
 
             void BgSalesByItem_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
             {
-                tileSalesByItem.Enabled = false;
+                this.Invoke((Action)(() => tileSalesByItem.Enabled = false));
                 e.Result = cSalesByItem.RunReportAsync(new PersistenceManager(cPersMgr.mPersMgr), salesByItemFilter);
             }
 
@@ -436,7 +440,9 @@ namespace FrontEndV1_4.Reports
             {
                 timerSalesByItem.Stop();
                 
-                salesByItemData = (cSalesByItemResult)e.Result;
+                if (e.Error != null)
+                    cDebug.log_Exception(e.Error);
+                salesByItemData = e.Error == null ? (cSalesByItemResult)e.Result : null;
 
                 if (salesByItemData == null) {
                     tileSalesByItem_ItemClick(new object(), new DevExpress.XtraEditors.TileItemEventArgs());
@@ -1529,6 +1535,8 @@ namespace FrontEndV1_4.Reports
                     catch (Exception ex) {
                         String msgs = "Exception TimeStamp: " + DateTime.Now.ToString() + "---------- Message: " + ex.Message + "---------- Stack Trace: " + ex.StackTrace;
                         cDebug.log_Printing(msgs);
+                        XtraMessageBox.Show("Unable to print the report.");
+                        return;
                     }
 
                     try {
