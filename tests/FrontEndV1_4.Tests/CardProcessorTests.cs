@@ -172,7 +172,7 @@ namespace FrontEndV1_4.Tests
         }
 
         // Choosing the eConduit processor and saving pairs the terminal by its serial number; the paired
-        // terminal then runs a sale. A terminal that is not paired cannot.
+        // terminal then runs a sale, and the sale's charge is refunded. A terminal that is not paired cannot.
         [Fact]
         public void H7PairingTheEConduitTerminalLetsItRunASale()
         {
@@ -203,6 +203,9 @@ namespace FrontEndV1_4.Tests
                 cCardResponse sale = null;
                 H7Ui.Run(() => sale = new cCardTransaction().RunSale(15.75m, "Receipt", 8), f => H7Ui.Click(f, "buttonAccept"));
                 Assert.Equal(("1", 15.75m), (sale.Code, decimal.Parse(sale.Amount)));
+                var charge = pm.CreateEntity<ReceiptCharge>(); charge.TransNum = sale.RefNum;
+                var back = new cCardTransaction().RunReturn(15.75m, new IdeaBlade.Persistence.EntityList<ReceiptCharge> { charge }, "Receipt", 8);
+                Assert.Equal(("1", 15.75m), (back.Code, decimal.Parse(back.Amount)));
             }
             finally { eps.Dispose(); ec.ApiUrlBase = url; ec.SerialNumber = serial; ec.TerminalId = id; ec.ApiKey = apiKey; ec.ApiPassword = pw; ec.Save(); EpsSettings.Default.Save(); }
         }
