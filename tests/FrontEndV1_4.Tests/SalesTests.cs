@@ -94,6 +94,25 @@ namespace FrontEndV1_4.Tests
             Assert.False(cSaleCouponHeader.AllowDayOfWeekPriceLevels(coupon, walkIn));
         }
 
+        // In a tax-inclusive store the price already holds the tax: 11.00 at 10% carries 1.00.
+        [Fact]
+        public void ATaxInclusiveSaleTakesItsTaxOutOfThePrice()
+        {
+            var pm = store.Central();
+            cEmployee.currentUser = pm.CreateEntity<Employee>();
+            var group = pm.CreateEntity<TaxGroups>();
+            group.IsTaxInclusive = true;
+            var rate = pm.CreateEntity<TaxGroupItems>();
+            rate.Rate = 10m;
+            var tea = pm.CreateEntity<Inventory>();
+            tea.IsTaxable = true;
+            tea.Description = "Tea";
+            var sale = new cTempHeader { TaxDetails = new System.Collections.Generic.List<cDocTaxItem> { new cDocTaxItem(rate, group) } };
+            sale.DetailList.Add(new cTempReceiptDetail(tea, "TEA", 1, false, 0, 11m));
+            sale.CalcTotals();
+            Assert.Equal(1m, sale.Tax);
+        }
+
         // Cash drops and paid ins/outs are till adjustments, kept out of the sale's tenders.
         [Theory]
         [InlineData("Cash Drop", true)]
