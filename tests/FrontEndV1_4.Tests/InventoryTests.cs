@@ -56,6 +56,7 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(12L, qty.LocationOHQty);
             cInvStoreQuantity.ReserveQty(qty, 4, "SO 1");
             Assert.Equal(6m, qty.RsvdQty);
+            Assert.Equal(8L, qty.LocationOHQty); // reserved units leave the on-hand count
             cInvStoreQuantity.Set_RsvdQty_Sub(qty, 1, "SO 1", "Release");
             Assert.Equal(5m, qty.RsvdQty);
 
