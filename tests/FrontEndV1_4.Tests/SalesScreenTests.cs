@@ -455,7 +455,7 @@ namespace FrontEndV1_4.Tests
         }
 
         // A receipt discount within the clerk's limit applies to every line; above it, a manager's
-        // user name and password must override it, and a cancelled override changes nothing.
+        // user name and password, or card, must override it, and a cancelled override changes nothing.
         [Fact]
         public void AGlobalDiscountAboveTheClerksLimitNeedsAManager()
         {
@@ -483,6 +483,18 @@ namespace FrontEndV1_4.Tests
             Type(screen, "textGlobalDisc", "5");
             Call(screen, "textGlobalDisc_KeyPress", screen, new KeyPressEventArgs('\r'));
             Assert.Equal(95m, Doc(screen).DetailList[0].Price);
+
+            var boss = Clerk("h5swiper", true);
+            boss.ScanCardData = "%H5SWIPE";
+            Assert.True(boss.PersistenceManager.SaveChanges().Ok);
+            Answering(() => { Type(screen, "textGlobalDisc", "20"); Call(screen, "textGlobalDisc_KeyPress", screen, new KeyPressEventArgs('\r')); }, (Action<Form>)(f =>
+            {
+                Type(f, "mUsername_TE", "%H5SWIPE");
+                Call(f, "mUsername_TE_KeyPress", f, new KeyPressEventArgs('\r'));
+                Type(f, "memoReason", "damaged box");
+                Call(f, "mOverrideButton_Click", f, EventArgs.Empty);
+            }));
+            Assert.Equal(80m, Doc(screen).DetailList[0].Price);
         }
 
         // A customer number typed into the customer box attaches the customer, whose standing
