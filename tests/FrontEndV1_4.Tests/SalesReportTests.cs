@@ -125,6 +125,7 @@ namespace FrontEndV1_4.Tests
             Assert.Matches(@"\b3\.00\s+30\.00", text);
             Assert.Matches(@"\b1\.00\s+5\.00", text);
             Assert.Matches(@"Total\s+4\.00\s+35\.00", text);
+            Assert.Matches(@"9AM\s+1\s+3\.00\s+30\.00\s+3\.00\s+10\.00", text); // the day's average units and price a unit
         }
 
         [Fact]
