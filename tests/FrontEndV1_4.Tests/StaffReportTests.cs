@@ -38,6 +38,28 @@ namespace FrontEndV1_4.Tests
         }
 
         [Fact]
+        public void CommissionOfASalesOrderTakesTheTierItsSubtotalStartsAt()
+        {
+            var pm = store.Central();
+            var day = new DateTime(2011, 3, 12, 10, 0, 0);
+            var gus = Employee(pm, "h2gus");
+            gus.UsesCommissionLevels = true;
+            var lvl = pm.CreateEntity<CommissionLevels>();
+            pm.GenerateId(lvl, CommissionLevelsDataRow.IdEntityColumn);
+            lvl.CompanyCode = StoreFixture.CompanyCode; lvl.EmployeeId = gus.EmployeeId; lvl.StartAmount = 100m; lvl.EndAmount = 200m; lvl.Percentage = 5m;
+            lvl.AddToManager();
+            var so = pm.CreateEntity<SOHeader>();
+            pm.GenerateId(so, SOHeaderDataRow.IdEntityColumn);
+            so.CompanyCode = StoreFixture.CompanyCode; so.InvGroupId = Group; so.EmployeeId = gus.EmployeeId; so.SubTotal = 100m;
+            so.OrderComplete = true; so.OrderCompleteDate = day; so.IsVoided = false;
+            so.AddToManager();
+            Save(pm);
+
+            var rows = cCommissionsReport.RunReport(store.Central(), new cDateRange(day.Date, day.Date));
+            Assert.Equal(5m, rows.Single(r => r.UserName == "h2gus").TotalCommissions);
+        }
+
+        [Fact]
         public void CommissionDetailListsEachReceiptOfTheSalesperson()
         {
             var pm = store.Central();
