@@ -89,5 +89,29 @@ namespace FrontEndV1_4.Helper_Classes
             }
             else pReport.ShowRibbonPreviewDialog();
         }
+        /// <summary>
+        /// BeforePrint handler for a label's text field: drops the last character until the
+        /// measured text fits the field's width. A failure is logged and leaves the text as it was.
+        /// </summary>
+        public static void TrimToWidth(object sender, System.Drawing.Printing.PrintEventArgs e)
+        {
+            XRControl label = (XRControl)sender;
+            try
+            {
+                string txt = label.Text;
+                Font currentFont = label.Font;
+                SizeF size = TextRenderer.MeasureText(txt, currentFont);
+                while (size.Width > label.SizeF.Width)
+                {
+                    txt = txt.Substring(0, txt.Length - 1);
+                    size = TextRenderer.MeasureText(txt, currentFont);
+                }
+                label.Text = txt;
+            }
+            catch (Exception ex)
+            {
+                cDebug.log_Exception(ex);
+            }
+        }
     }
 }

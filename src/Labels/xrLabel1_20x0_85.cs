@@ -73,87 +73,9 @@ namespace FrontEndV1_4.Labels {
             this.xStoreName.DataBindings.Add("Text", this.DataSource, "StoreName");
             this.xSize.DataBindings.Add("Text", this.DataSource, "Size"); 
             this.xAttr.DataBindings.Add("Text", this.DataSource, "Attribute1");
-            this.xDesc.BeforePrint += TrimToWidth;
-            this.xSize.BeforePrint += TrimToWidth;
-            this.xAttr.BeforePrint += TrimToWidth;
-
-            try
-            {
-                // Removes the last character until the measured width fits the field. Empty text
-                // measures zero width, so the loop never runs on it. Any exception is logged, and
-                // the later fields are still processed.
-                string txt = this.xDesc.Text;
-                Font currentFont = this.xDesc.Font;
-                SizeF size = TextRenderer.MeasureText(txt, currentFont);
-                while (size.Width > this.xDesc.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    size = TextRenderer.MeasureText(txt, currentFont);
-                }
-                this.xDesc.Text = txt;
-            }
-            catch (Exception ex)
-            {
-                cDebug.log_Exception(ex);
-            }
-
-            try
-            {
-                // Same trimming for the 38-wide size field.
-                string txt = this.xSize.Text;
-                Font currentFont = this.xSize.Font;
-                SizeF size = TextRenderer.MeasureText(txt, currentFont);
-                while (size.Width > this.xSize.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    size = TextRenderer.MeasureText(txt, currentFont);
-                }
-                this.xSize.Text = txt;
-            }
-            catch (Exception ex)
-            {
-                cDebug.log_Exception(ex);
-            }
-
-
-            try
-            {
-                // Same trimming for the 33-wide attribute field, the narrowest in the row.
-                string txt = this.xAttr.Text;
-                Font currentFont = this.xAttr.Font;
-                SizeF size = TextRenderer.MeasureText(txt, currentFont);
-                while (size.Width > this.xAttr.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    size = TextRenderer.MeasureText(txt, currentFont);
-                }
-                this.xAttr.Text = txt;
-            }
-            catch (Exception ex)
-            {
-                cDebug.log_Exception(ex);
-            }
-        }
-
-        private void TrimToWidth(object sender, PrintEventArgs e)
-        {
-            XRLabel label = (XRLabel)sender;
-            try
-            {
-                string txt = label.Text;
-                Font currentFont = label.Font;
-                SizeF size = TextRenderer.MeasureText(txt, currentFont);
-                while (size.Width > label.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    size = TextRenderer.MeasureText(txt, currentFont);
-                }
-                label.Text = txt;
-            }
-            catch (Exception ex)
-            {
-                cDebug.log_Exception(ex);
-            }
+            this.xDesc.BeforePrint += cPrintHelper.TrimToWidth;
+            this.xSize.BeforePrint += cPrintHelper.TrimToWidth;
+            this.xAttr.BeforePrint += cPrintHelper.TrimToWidth;
         }
 
         protected override void Dispose(bool disposing)

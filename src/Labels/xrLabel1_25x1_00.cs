@@ -74,70 +74,9 @@ namespace FrontEndV1_4.Labels
             xSize.DataBindings.Add("Text", DataSource, "Size");
             xAttr.DataBindings.Add("Text", DataSource, "Attribute1");
             //Shrink size?
-            xDesc.BeforePrint += delegate
-            {
-                try
-                {
-                    string dpString = xDesc.Text;
-                    System.Drawing.Font dpFont = xDesc.Font;
-                    SizeF ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
-                    // One character is dropped from the end and the text is measured again until it
-                    // fits the control's width. Empty text measures zero wide, so the loop always
-                    // stops. On any exception, the failure is logged and this control keeps its text
-                    // while the other two are still trimmed.
-                    while (ss.Width > xDesc.SizeF.Width)
-                    {
-                        dpString = dpString.Substring(0, dpString.Length - 1);
-                        ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
-                    }
-                    xDesc.Text = dpString;
-                }
-                catch (Exception e)
-                {
-                    cDebug.log_Exception(e);
-                }
-            };
-            xSize.BeforePrint += delegate
-            {
-                try
-                {
-                    // The same trim is applied to the size label, which is only 38 wide.
-                    string dpString = xSize.Text;
-                    System.Drawing.Font dpFont = xSize.Font;
-                    SizeF ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
-                    while (ss.Width > xSize.SizeF.Width)
-                    {
-                        dpString = dpString.Substring(0, dpString.Length - 1);
-                        ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
-                    }
-                    xSize.Text = dpString;
-                }
-                catch (Exception e)
-                {
-                    cDebug.log_Exception(e);
-                }
-            };
-            xAttr.BeforePrint += delegate
-            {
-                try
-                {
-                    // The same trim is applied to the attribute label, which is 33 wide and starts at
-                    // 66.
-                    string dpString = xAttr.Text;
-                    System.Drawing.Font dpFont = xAttr.Font;
-                    SizeF ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
-                    while (ss.Width > xAttr.SizeF.Width)
-                    {
-                        dpString = dpString.Substring(0, dpString.Length - 1);
-                        ss = (SizeF)TextRenderer.MeasureText(dpString, dpFont);
-                    }
-                    xAttr.Text = dpString;
-                }
-                catch (Exception e)
-                {
-                    cDebug.log_Exception(e);
-                }
-            };
+            xDesc.BeforePrint += cPrintHelper.TrimToWidth;
+            xSize.BeforePrint += cPrintHelper.TrimToWidth;
+            xAttr.BeforePrint += cPrintHelper.TrimToWidth;
         }
 
         /// <summary>

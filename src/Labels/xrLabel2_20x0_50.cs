@@ -126,69 +126,16 @@ namespace FrontEndV1_4.Labels
             }
 
 
-            // Each control is trimmed in its own try block. A failure is logged and leaves that
-            // control's text as it was, and the next control is still trimmed.
-            this.xDesc.BeforePrint += delegate
-            {
-            try
-            {
-                string txt = this.xDesc.Text;
-                Font useFont = xDesc.Font;
-                SizeF szTxt = TextRenderer.MeasureText(txt, useFont);
-                // Characters are dropped from the end one at a time and the text is re-measured
-                // each time. For example, if "ABCDEFG" measures wider than the box, "ABCDEF" is
-                // tried next, and so on until the width fits.
-                while (szTxt.Width > xDesc.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    szTxt = TextRenderer.MeasureText(txt, useFont);
-                }
-                // Only the final fitted text is written back. Unchanged text is written back as
-                // is.
-                xDesc.Text = txt;
-            }
-            catch (Exception ex)
-            { cDebug.log_Exception(ex); }
-            };
+            // Each control is trimmed to its box as it prints. A failure is logged and leaves that
+            // control's text as it was, and the other controls are still trimmed.
+            this.xDesc.BeforePrint += cPrintHelper.TrimToWidth;
 
             // The size box is about half as wide as the description box (29.76 versus 59.27), so
             // size text is cut sooner.
-            this.xSize.BeforePrint += delegate
-            {
-            try
-            {
-                string txt = this.xSize.Text;
-                Font useFont = xSize.Font;
-                SizeF szTxt = TextRenderer.MeasureText(txt, useFont);
-                while (szTxt.Width > xSize.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    szTxt = TextRenderer.MeasureText(txt, useFont);
-                }
-                xSize.Text = txt;
-            }
-            catch (Exception ex)
-            { cDebug.log_Exception(ex); }
-            };
+            this.xSize.BeforePrint += cPrintHelper.TrimToWidth;
 
             // The attribute box (29.51 wide) sits to the right of the size box on the same row.
-            this.xAttr.BeforePrint += delegate
-            {
-            try
-            {
-                string txt = this.xAttr.Text;
-                Font useFont = xAttr.Font;
-                SizeF szTxt = TextRenderer.MeasureText(txt, useFont);
-                while (szTxt.Width > xAttr.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    szTxt = TextRenderer.MeasureText(txt, useFont);
-                }
-                xAttr.Text = txt;
-            }
-            catch (Exception ex)
-            { cDebug.log_Exception(ex); }
-            };
+            this.xAttr.BeforePrint += cPrintHelper.TrimToWidth;
         }
 
         /// <summary>
@@ -223,63 +170,13 @@ namespace FrontEndV1_4.Labels
             }
 
 
-            // The trimming here follows the same rules as the list overload: one control per try
-            // block, with the last character dropped until the text fits.
-            this.xDesc.BeforePrint += delegate
-            {
-            try
-            {
-                string txt = this.xDesc.Text;
-                Font useFont = xDesc.Font;
-                SizeF szTxt = TextRenderer.MeasureText(txt, useFont);
-                while (szTxt.Width > xDesc.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    szTxt = TextRenderer.MeasureText(txt, useFont);
-                }
-                xDesc.Text = txt;
-            }
-            catch (Exception ex)
-            { cDebug.log_Exception(ex); }
-            };
+            // The trimming here follows the same rules as the list overload: each control as it
+            // prints, with the last character dropped until the text fits.
+            this.xDesc.BeforePrint += cPrintHelper.TrimToWidth;
 
-            this.xSize.BeforePrint += delegate
-            {
-            try
-            {
-                string txt = this.xSize.Text;
-                Font useFont = xSize.Font;
-                SizeF szTxt = TextRenderer.MeasureText(txt, useFont);
-                while (szTxt.Width > xSize.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    szTxt = TextRenderer.MeasureText(txt, useFont);
-                }
-                xSize.Text = txt;
-            }
-            catch (Exception ex)
-            { cDebug.log_Exception(ex); }
-            };
+            this.xSize.BeforePrint += cPrintHelper.TrimToWidth;
 
-            this.xAttr.BeforePrint += delegate
-            {
-            try
-            {
-                string txt = this.xAttr.Text;
-                Font useFont = xAttr.Font;
-                SizeF szTxt = TextRenderer.MeasureText(txt, useFont);
-                while (szTxt.Width > xAttr.SizeF.Width)
-                {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    szTxt = TextRenderer.MeasureText(txt, useFont);
-                }
-                // After this, all three text controls hold text no wider than their boxes, unless
-                // measuring threw.
-                xAttr.Text = txt;
-            }
-            catch (Exception ex)
-            { cDebug.log_Exception(ex); }
-            };
+            this.xAttr.BeforePrint += cPrintHelper.TrimToWidth;
         }
     }
 }

@@ -61,28 +61,7 @@ namespace FrontEndV1_4.Labels
             this.xrBarCode2.DataBindings.Add("Text", DataSource, "Barcode");
             this.xlVendorAbvName.DataBindings.Add("Text", DataSource, "VendorAbvName");
             // TRUNCATE DESCRIPTION IF EXTENDED LENGTH
-            this.xDesc.BeforePrint += delegate
-            {
-                try
-                {
-                    String str = xDesc.Text;
-                    Font aFont = this.xDesc.Font;
-                    SizeF strSize = TextRenderer.MeasureText(str, aFont);
-                    // Drops one trailing character at a time until the measured width fits the
-                    // control's width, and text that already fits is left as it is. If anything
-                    // throws, the exception is logged and the text is not reassigned.
-                    while (strSize.Width > this.xDesc.SizeF.Width)
-                    {
-                        str = str.Substring(0, str.Length - 1);
-                        strSize = TextRenderer.MeasureText(str, aFont);
-                    }
-                    this.xDesc.Text = str;
-                }
-                catch (Exception e)
-                {
-                    cDebug.log_Exception(e);
-                }
-            };
+            this.xDesc.BeforePrint += cPrintHelper.TrimToWidth;
         }
 
         protected override void Dispose(bool disposing)
