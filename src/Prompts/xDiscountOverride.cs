@@ -107,24 +107,11 @@ namespace FrontEndV1_4.Prompts
 
                         if (tLen == 0)
                         {
-                            string right = "FrontEnd - Sales - Override Max Discount";
-                            if (aOverrideType == cOverrideType.Tax)
-                                right = "FrontEnd - Sales - Allow General Tax Exempt";
-
-                            bool aHasRight = cRole.CheckHasRight(aUser, right);
-
-                            if (aHasRight || aUser.IsSysadmin==true)
+                            if (CanOverride(aUser))
                             {
                                 if (overrideResult != null)
                                 {
-                                    decimal dummyMax = 0.00m;
-                                    foreach (EmployeeRole tEmployeeRole in aUser.EmployeeRoles)
-                                    {
-                                        decimal maxDiscPerc = cConvert.ToDecimal(tEmployeeRole.Role.MaxDiscPerc);
-                                        if (maxDiscPerc > dummyMax)
-                                            dummyMax = maxDiscPerc;
-                                    }
-                                    overrideResult.MaxDiscPerc = dummyMax;
+                                    overrideResult.MaxDiscPerc = HighestMaxDiscPerc(aUser);
                                     overrideResult.Result = true;
                                 }
                                 aReturn = true;
@@ -165,26 +152,35 @@ namespace FrontEndV1_4.Prompts
             DevExpress.XtraEditors.XtraMessageBox.Show(invalidMsg);
         }
 
-        private void EmployeeFound(Employee mUser)
+        // The user may override when a role gives the right this override asks for, or is sysadmin.
+        private bool CanOverride(Employee user)
         {
             string right = "FrontEnd - Sales - Override Max Discount";
             if (aOverrideType == cOverrideType.Tax)
                 right = "FrontEnd - Sales - Allow General Tax Exempt";
-            bool aHasRight = cRole.CheckHasRight(mUser, right);
-            if (aHasRight || mUser.IsSysadmin == true)
+            return cRole.CheckHasRight(user, right) || user.IsSysadmin == true;
+        }
+
+        // The highest maximum discount among the user's roles.
+        private static decimal HighestMaxDiscPerc(Employee user)
+        {
+            decimal dummyMax = 0.00m;
+            foreach (EmployeeRole tEmployeeRole in user.EmployeeRoles)
+            {
+                decimal maxDiscPerc = cConvert.ToDecimal(tEmployeeRole.Role.MaxDiscPerc);
+                if (maxDiscPerc > dummyMax)
+                    dummyMax = maxDiscPerc;
+            }
+            return dummyMax;
+        }
+
+        private void EmployeeFound(Employee mUser)
+        {
+            if (CanOverride(mUser))
             {
                 cardSwiped = true;
                 if (overrideResult != null)
-                {
-                    decimal dummyMax = 0.00m;
-                    foreach (EmployeeRole tEmployeeRole in mUser.EmployeeRoles)
-                    {
-                        decimal maxDiscPerc = cConvert.ToDecimal(tEmployeeRole.Role.MaxDiscPerc);
-                        if (maxDiscPerc > dummyMax)
-                            dummyMax = maxDiscPerc;
-                    }
-                    overrideResult.MaxDiscPerc = dummyMax;
-                }
+                    overrideResult.MaxDiscPerc = HighestMaxDiscPerc(mUser);
                 mUsername_TE.Text = mUser.UserName;
                 mUsername_TE.Enabled = false;
                 mPassword_TE.Enabled = false;
