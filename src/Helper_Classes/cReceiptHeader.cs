@@ -7,7 +7,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Globalization;
 using System.Linq;
 
 namespace FrontEndV1_4.Helper_Classes
@@ -325,7 +324,7 @@ namespace FrontEndV1_4.Helper_Classes
                 string strSelect = "SELECT COUNT(*) FROM ReceiptHeader rh";
                 strSelect += String.Format(" WHERE rh.CompanyCode = {0}", cCompany.CompanyCode);
                 strSelect += " AND rh.LocationId = " + "'" + (locationId ?? "").Replace("'", "''") + "'";
-                strSelect += String.Format(" AND rh.ReceiptDateTime > '{0}'", pCutoff.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
+                strSelect += " AND rh.ReceiptDateTime > " + Common.cSqlBuilder.Literal(pCutoff.Value);
 
                 IEntityQuery passQuery = new PassthruRdbQuery(type, strSelect);
                 IList<DynamicEntity> docs = pPersMgr.GetEntities<DynamicEntity>(passQuery);

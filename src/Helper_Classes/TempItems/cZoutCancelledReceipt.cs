@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
+using FrontEndV1_4.Common;
 
 namespace FrontEndV1_4.Helper_Classes.TempItems
 {
@@ -54,7 +54,7 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                 // Build Dynamic Entity macro query for getting the receipts of the given type in the date range.
                 string queryString01 = 
                     "SELECT rh.Id, rh.SubTotal, rh.Tax, rh.Total FROM ReceiptHeader rh " +
-                    string.Format(CultureInfo.InvariantCulture, "WHERE rh.LocationId = '{0}' AND rh.ReceiptDateTime BETWEEN '{1:yyyy-MM-ddTHH:mm:ss.fff}' AND '{2:yyyy-MM-ddTHH:mm:ss.fff}' ", safeLocationId, dateStart, dateEnd) +
+                    string.Format("WHERE rh.LocationId = '{0}' AND rh.ReceiptDateTime BETWEEN {1} AND {2} ", safeLocationId, cSqlBuilder.Literal(dateStart), cSqlBuilder.Literal(dateEnd)) +
                     string.Format("AND rh.ReceiptType IN ({0})", receiptType);
                 list01.AddRange(buildList(queryString01));
             }

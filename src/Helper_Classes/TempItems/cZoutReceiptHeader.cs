@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
+using FrontEndV1_4.Common;
 
 namespace FrontEndV1_4.Helper_Classes.TempItems
 {
@@ -39,7 +39,7 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                 string queryString =
                     "SELECT rh.Id, MIN(rh.ReceiptType), MIN(rh.SubTotal), MIN(rh.Tax), MIN(rh.Total), MIN(ISNULL(rh.ReceiptDiscAmt, 0)), SUM(rd.Quantity) FROM ReceiptHeader rh " +
                     "INNER JOIN ReceiptDetail rd ON rh.LocationId = rd.LocationId AND rh.ReceiptNum = rd.ReceiptNum " +
-                    string.Format("WHERE rh.LocationId = '{0}' AND rh.ReceiptDateTime BETWEEN '{1}' AND '{2}' ", safeLocationId, dateStart.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture), dateEnd.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture)) +
+                    string.Format("WHERE rh.LocationId = '{0}' AND rh.ReceiptDateTime BETWEEN {1} AND {2} ", safeLocationId, cSqlBuilder.Literal(dateStart), cSqlBuilder.Literal(dateEnd)) +
                     "AND rh.ReceiptType IN (0, 1)" +
                     "GROUP BY rh.Id";
                 var query = cDynamicEntity.GetEntities(mPersistenceType_UnitsPurch, queryString, false);

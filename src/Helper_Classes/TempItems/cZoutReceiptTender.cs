@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
+using FrontEndV1_4.Common;
 
 namespace FrontEndV1_4.Helper_Classes.TempItems
 {
@@ -59,7 +59,7 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                     "SELECT rh.Id, rh.ReceiptType, rt.TenderType, rt.Amount, ISNULL(rc.CardType, ISNULL(rt.OfflineCardType, '')) FROM ReceiptHeader rh " +
                     "INNER JOIN ReceiptTender rt ON rh.LocationId = rt.LocationId AND rh.ReceiptNum = rt.ReceiptNum " +
                     "LEFT OUTER JOIN ReceiptCharge rc ON rt.Id = rc.TenderId " +
-                    string.Format(CultureInfo.InvariantCulture, "WHERE rh.LocationId = '{0}' AND rh.ReceiptDateTime BETWEEN '{1:yyyy-MM-ddTHH:mm:ss.fff}' AND '{2:yyyy-MM-ddTHH:mm:ss.fff}' ", safeLocationId, dateStart, dateEnd) +
+                    string.Format("WHERE rh.LocationId = '{0}' AND rh.ReceiptDateTime BETWEEN {1} AND {2} ", safeLocationId, cSqlBuilder.Literal(dateStart), cSqlBuilder.Literal(dateEnd)) +
                     "AND rh.ReceiptType IN (0, 1)";
                 list01.AddRange(buildList(queryString01));
 
@@ -68,7 +68,7 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                     "SELECT rh.Id, 0, rt.TenderType, rt.Amount, ISNULL(rc.CardType, ISNULL(rt.OfflineCardType, '')) FROM SOHeader rh " +
                     "INNER JOIN SOPayment rt ON rh.Id = rt.SOId " +
                     "LEFT OUTER JOIN ReceiptCharge rc ON rt.Id = rc.SOPaymentId " +
-                    string.Format(CultureInfo.InvariantCulture, "WHERE rh.LocationId = '{0}' AND rt.PaymentDate BETWEEN '{1:yyyy-MM-ddTHH:mm:ss.fff}' AND '{2:yyyy-MM-ddTHH:mm:ss.fff}' ", safeLocationId, dateStart, dateEnd);
+                    string.Format("WHERE rh.LocationId = '{0}' AND rt.PaymentDate BETWEEN {1} AND {2} ", safeLocationId, cSqlBuilder.Literal(dateStart), cSqlBuilder.Literal(dateEnd));
                 list01.AddRange(buildList(queryString02));
 
                 // Build Dynamic Entity macro query for getting the service tenders in the date range.
@@ -76,7 +76,7 @@ namespace FrontEndV1_4.Helper_Classes.TempItems
                     "SELECT rh.Id, 0, rt.TenderType, rt.Amount, ISNULL(rc.CardType, ISNULL(rt.OfflineCardType, '')) FROM ServiceHeader rh " +
                     "INNER JOIN ServiceTender rt ON rh.Id = rt.ServiceHeaderId " +
                     "LEFT OUTER JOIN ReceiptCharge rc ON rt.Id = rc.ServiceTenderId " +
-                    string.Format(CultureInfo.InvariantCulture, "WHERE rh.LocationId = '{0}' AND rt.TimeStamp BETWEEN '{1:yyyy-MM-ddTHH:mm:ss.fff}' AND '{2:yyyy-MM-ddTHH:mm:ss.fff}' ", safeLocationId, dateStart, dateEnd);
+                    string.Format("WHERE rh.LocationId = '{0}' AND rt.TimeStamp BETWEEN {1} AND {2} ", safeLocationId, cSqlBuilder.Literal(dateStart), cSqlBuilder.Literal(dateEnd));
                 list01.AddRange(buildList(queryString03));
             }
             catch { throw; }
