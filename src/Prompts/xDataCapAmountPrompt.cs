@@ -71,6 +71,14 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
         Close();
     }
 
+    // An amount that can't be read is logged and shown, and no payment amount is kept.
+    private void AcceptFailed(Exception ex)
+    {
+        mPaymentAmount = 0;
+        FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("Amount Prompt accept failed: " + ex.Message);
+        System.Windows.Forms.MessageBox.Show("Unable to accept the amount entered: " + ex.Message, Text);
+    }
+
     private void mAcceptButton_Click(object sender, EventArgs e)
     {
         // Swipe
@@ -88,9 +96,7 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            mPaymentAmount = 0;
-            FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("Amount Prompt accept failed: " + ex.Message);
-            System.Windows.Forms.MessageBox.Show("Unable to accept the amount entered: " + ex.Message, Text);
+            AcceptFailed(ex);
         }
     }
 
@@ -111,9 +117,7 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            mPaymentAmount = 0;
-            FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("Amount Prompt accept failed: " + ex.Message);
-            System.Windows.Forms.MessageBox.Show("Unable to accept the amount entered: " + ex.Message, Text);
+            AcceptFailed(ex);
         }
     }
 
@@ -133,9 +137,7 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            mPaymentAmount = 0;
-            FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("Amount Prompt accept failed: " + ex.Message);
-            System.Windows.Forms.MessageBox.Show("Unable to accept the amount entered: " + ex.Message, Text);
+            AcceptFailed(ex);
         }
     }
 
