@@ -245,9 +245,7 @@ namespace FrontEndV1_4.EpsClasses
                     {
                         CardResp = new cCardResponse();
                         CardResp.CmdStatus = "Error";
-                        bool statusGood = false;
-                        try { statusGood = eConduit.checkStatus(); } catch { }
-                        if (statusGood)
+                        if (eConduit.checkStatusOrFalse())
                         {
                             FrontEndV1_4.Helper_Classes.cDebug.journal_Exception(ex2.Message, ex2.StackTrace);
                         }

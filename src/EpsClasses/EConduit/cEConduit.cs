@@ -74,6 +74,12 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             return _result;
         }
 
+        // For an error path: a status check that itself fails counts as a bad status.
+        public bool checkStatusOrFalse()
+        {
+            try { return checkStatus(); } catch { return false; }
+        }
+
         public async System.Threading.Tasks.Task<jPairTerminal> pairTerminal()
         {
             Helper_Classes.cDebug.journal_Eps("EConduit pairTerminal SerialNumber: " + _serialNumber);
@@ -104,7 +110,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             }
             catch (Exception ex)
             {
-                try { _statusGood = checkStatus(); } catch { _statusGood = false; }
+                _statusGood = checkStatusOrFalse();
                 jTrans.Message = ex.Message;
                 jTrans.ResultCode = "Error";
                 jTrans.RefID = refId;
@@ -129,7 +135,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             }
             catch (Exception ex)
             {
-                try { _statusGood = checkStatus(); } catch { _statusGood = false; }
+                _statusGood = checkStatusOrFalse();
                 jTrans.Message = ex.Message;
                 jTrans.ResultCode = "Error";
                 jTrans.RefID = refId;
@@ -155,7 +161,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             }
             catch (Exception ex)
             {
-                try { _statusGood = checkStatus(); } catch { _statusGood = false; }
+                _statusGood = checkStatusOrFalse();
                 jTrans.ResultCode = "Error";
                 jTrans.Message = ex.Message;
                 jTrans.RefID = refId;
@@ -180,7 +186,7 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             }
             catch (Exception ex)
             {
-                try { _statusGood = checkStatus(); } catch { _statusGood = false; }
+                _statusGood = checkStatusOrFalse();
                 jTrans.ResultCode = "Error";
                 jTrans.Message = ex.Message;
                 jTrans.RefID = refId;
