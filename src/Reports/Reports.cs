@@ -328,7 +328,7 @@ namespace FrontEndV1_4.Reports
             progressString = "Processing";
 
             count = 0;
-            countTotal = query.Cast<ReceiptHeader>().Count();
+            countTotal = query.Count;
             foreach (ReceiptHeader Rec in query)
             {
                 count++;
