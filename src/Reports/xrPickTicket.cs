@@ -340,20 +340,20 @@ namespace FrontEndV1_4.Reports
 
         public void Print()
         {
-            ReportPrintTool tool = new ReportPrintTool(this);
-            tool.Print();
+            using (ReportPrintTool tool = new ReportPrintTool(this))
+                tool.Print();
         }
 
         public void Print(String printerName)
         {
-            ReportPrintTool tool = new ReportPrintTool(this);
-            tool.Print(printerName);
+            using (ReportPrintTool tool = new ReportPrintTool(this))
+                tool.Print(printerName);
         }
 
         public void PrintDialog()
         {
-            ReportPrintTool tool = new ReportPrintTool(this);
-            tool.PrintDialog();
+            using (ReportPrintTool tool = new ReportPrintTool(this))
+                tool.PrintDialog();
         }
 
         public void ShowPreview()
@@ -364,8 +364,8 @@ namespace FrontEndV1_4.Reports
 
         public void ShowPreviewDialog()
         {
-            ReportPrintTool tool = new ReportPrintTool(this);
-            tool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool tool = new ReportPrintTool(this))
+                tool.ShowRibbonPreviewDialog();
         }
     }
 }
