@@ -239,7 +239,7 @@ namespace FrontEndV1_4.Reports
           // Set Receiving info
             this.xPONum.Text = pHeader.WkstName.Trim() + "-" + pHeader.ReceivingNum.ToString();
             this.labelPoNum.Text = "Receive Num:";
-            this.xOrderDate.Text = pHeader.ReceiveDateTime.Value.ToShortDateString();
+            this.xOrderDate.Text = cConvert.ToShortDateString(pHeader.ReceiveDateTime);
             this.xModifyDate.Text = cConvert.ToShortDateString(pHeader.ModifyDate);
             this.xUserName.Text = pHeader.Employee.UserName;
 
@@ -322,7 +322,7 @@ namespace FrontEndV1_4.Reports
             // Set Receiving info
             this.xPONum.Text = pHeader.CompanyLocation.StoreNum.Trim() + "-" + pHeader.ReceivingNum.ToString();
             this.labelPoNum.Text = "Receive Num:";
-            this.xOrderDate.Text = pHeader.ReceiveDateTime.Value.ToShortDateString();
+            this.xOrderDate.Text = cConvert.ToShortDateString(pHeader.ReceiveDateTime);
             this.xModifyDate.Text = cConvert.ToShortDateString(pHeader.ModifyDate);
             this.xUserName.Text = pHeader.Employee.UserName;
             //// Set to control receiving info
