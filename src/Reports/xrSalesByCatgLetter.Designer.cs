@@ -308,7 +308,7 @@ namespace FrontEndV1_4.Reports
             this.xQuantityTotal.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xQuantityTotal.SizeF = new System.Drawing.SizeF(73.95843F, 17F);
             this.xQuantityTotal.StylePriority.UseFont = false;
-            quantitySummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            quantitySummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xQuantityTotal.Summary = quantitySummary;
             this.xQuantityTotal.Text = "xQuantity";
             // 
@@ -321,7 +321,7 @@ namespace FrontEndV1_4.Reports
             this.xExtPriceTotal.SizeF = new System.Drawing.SizeF(110.0833F, 17F);
             this.xExtPriceTotal.StylePriority.UseFont = false;
             this.xExtPriceTotal.StylePriority.UseTextAlignment = false;
-            extPriceSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            extPriceSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xExtPriceTotal.Summary = extPriceSummary;
             this.xExtPriceTotal.Text = "xExtPrice";
             this.xExtPriceTotal.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;
