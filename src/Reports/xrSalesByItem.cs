@@ -86,6 +86,7 @@ namespace FrontEndV1_4.Reports
         public void SetupDataBindings(EntityList<Model.ReceiptDetail> detailList, cFilters filters)
         {
             DataSource = detailList;
+            mQtyGroup.DataBindings.Add("Text", DataSource, "TotalQty");
             
             // Bind the labels
             xDate.Text = filters.dateStart.ToShortDateString();
@@ -125,6 +126,7 @@ namespace FrontEndV1_4.Reports
         public void SetupDataBindings(EntityList<Model.ReceiptDetail> detailList, cTopSellersFilter filters)
         {
             DataSource = detailList;
+            mQtyGroup.DataBindings.Add("Text", DataSource, "TotalQty");
 
             // Bind the labels
             xDate.Text = filters.dateStart.ToShortDateString();
@@ -174,6 +176,7 @@ namespace FrontEndV1_4.Reports
         public void SetupDataBindings(System.Collections.Generic.List<cSalesByItemData> detailList, cTopSellersFilter filters)
         {
             DataSource = detailList;
+            mQtyGroup.DataBindings.Add("Text", DataSource, "TotalQty");
 
             // Bind the labels
             xDate.Text = filters.dateStart.ToShortDateString();
@@ -563,7 +566,7 @@ namespace FrontEndV1_4.Reports
             this.mExtPriceTotal.Name = "mExtPriceTotal";
             this.mExtPriceTotal.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.mExtPriceTotal.SizeF = new System.Drawing.SizeF(142F, 17F);
-            xrSummary5.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary5.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.mExtPriceTotal.Summary = xrSummary5;
             this.mExtPriceTotal.StylePriority.UseTextAlignment = false;
             this.mExtPriceTotal.Text = "mExtPrice";
