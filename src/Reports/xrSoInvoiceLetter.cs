@@ -260,6 +260,7 @@ namespace FrontEndV1_4.Reports
 
             //Add the Filterstring to the detail Report
             DetailReport.FilterString = "[SODetailId] = '" + xReceiptDetailId.Text + "'";
+            DetailReport.BeforePrint += new System.Drawing.Printing.PrintEventHandler(DetailReport_BeforePrint);
             
             //Add the bindings for the inventory sn listing
             xSerialNum.DataBindings.Add("Text", DetailReport.DataSource, "Sn");
