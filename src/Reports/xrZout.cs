@@ -206,7 +206,7 @@ namespace FrontEndV1_4.Reports
 			// Labels are only written after this call, so the controls declared as fields exist
 			// before any Text is assigned.
 			InitializeComponent();
-            this.DisplayName = "Xout";
+            this.DisplayName = "Zout";
             // Company name and address come from static cCompany and cWkst state rather than from
             // pData, so they reflect the current company and workstation, not the shift's.
             xlCompanyName.Text = cCompany.CompanyName;
