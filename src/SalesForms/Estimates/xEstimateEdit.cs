@@ -23,6 +23,7 @@ namespace FrontEndV1_4.SalesForms.Estimates
         public static eEstimateConvertTo mReturn = eEstimateConvertTo.Cancel;
         private EstimateHeader estimateHeader;
         public List<cTempReceiptDetail> DetailList;
+        private List<Entity> removedDetails = new List<Entity>();
 
         public xEstimateEdit(EstimateHeader pHeader)
         {
@@ -221,6 +222,7 @@ namespace FrontEndV1_4.SalesForms.Estimates
                     var extDetail = detail.EstimateDetail;
                     extDetail.EstimateHeaderId = null;
                     extDetail.ItemNum = null;
+                    removedDetails.Add(extDetail);
                     DetailList.Remove(detail);
                     detail = null;
                 }
@@ -315,6 +317,7 @@ namespace FrontEndV1_4.SalesForms.Estimates
                     }
                 }
 
+                foreach (var removed in removedDetails) eList.Add(removed);
                 cPersMgr.SaveChanges_base(eList, true);
                 Close();
             }
