@@ -138,6 +138,7 @@ namespace FrontEndV1_4.SalesForms.SalesCoupons
 
         public static SaleCouponHeader ShowFormSales()
         {
+            rSaleCoupon = null;
             xSaleCouponList frm = new xSaleCouponList(null);
             DialogResult dr = frm.ShowDialog();
             frm.Dispose();
