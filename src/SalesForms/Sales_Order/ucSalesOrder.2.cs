@@ -60,8 +60,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
 
             if (isTaxInclusive)
             {
-                taxRate = 1 + taxRate;
-                taxRate *= 10;
+                taxRate = taxRate / (1 + taxRate);
             }
 
             decimal taxableAmt;
@@ -82,7 +81,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
 
             if (isTaxInclusive)
             {
-                taxItemRate = taxableAmt / taxRate;
+                taxItemRate = taxableAmt * taxRate;
             }
             else
             {
@@ -395,7 +394,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
                                 {
                                     if (TerminalSettings.Default.QtyUpdateStoredProc)
                                     {
-                                        cQtyUpdate.UpdateQty(pRow.ItemNum, pRow.InvGroupId, (long)aQty, pRow.SOHeader.SoNumFull, "POS Sales Order");
+                                        cQtyUpdate.UpdateQty(pRow.ItemNum, pRow.InvGroupId, 0 - (long)aQty, pRow.SOHeader.SoNumFull, "POS Sales Order");
                                     }
                                     else
                                     {
@@ -423,6 +422,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
                 catch (Exception exc)
                 {
                     cDebug.log_SOCreateForm("Error Updating Inventory. Exception " + exc.Message);
+                    return false;
                 }
                 return true;
             }
@@ -538,7 +538,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
                             SaveResult erroneousEntities = cSave.SaveChanges_Basic();
                             if (erroneousEntities.EntitiesWithErrors != null)
                             {
-                                cDebug.log_SOCreateForm("Error Saving SO. Exception: " + erroneousEntities.Exception.Message);
+                                cDebug.log_SOCreateForm("Error Saving SO. Exception: " + (erroneousEntities.Exception != null ? erroneousEntities.Exception.Message : ""));
                                 cSave.SaveCacheFile(localEntitys, DebugSettings.Default.SOCreateForm);
                                 
                                 if (erroneousEntities.EntitiesWithErrors.Count > 0)
