@@ -99,7 +99,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
                 }
                 else
                 {
-                    applyCorrection = cSave.SaveErrorCorrect(mPersMgr, entitiesWithErrors);
+                    applyCorrection = cSave.SaveErrorCorrect(mPersMgr, entitiesWithErrors) || applyCorrection;
                 }
             }
 
@@ -111,6 +111,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
 
                     string msg = "Problems saving reciept to database.";
                     msg += Environment.NewLine + "Contact your system administrator for assistance.";
+                    XtraMessageBox.Show(msg);
                 }
                 else
                 {
@@ -183,7 +184,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
                         }
                     }
 
-                    return false;
+                    continue;
                 }
             }
             #endregion Check If Serialized
