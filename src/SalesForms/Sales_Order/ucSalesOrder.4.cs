@@ -61,6 +61,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
                         catch (Exception ex)
                         {
                             cDebug.log_Exception(ex);
+                            if (depositTotal != decimal.Zero) throw;
                         }
                     }
 
@@ -204,7 +205,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
             decimal lPrice = cConvert.ToDecimal(pDetail.Price);
 
             decimal lDivend = (lPercDisc / 100);
-            lDivend = decimal.Round(lDivend, 2);
+            lDivend = decimal.Round(lDivend, 4);
             decimal lCalcDisc = lOrigPrice * lDivend;
 
             decimal lHundred = new decimal(100);
@@ -270,7 +271,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
             decimal lOrigPrice = cConvert.ToDecimal(pDetail.OrigPrice);
             decimal lPrice = cConvert.ToDecimal(pDetail.Price);
 
-            decimal lDivend = (lPrice / lOrigPrice);
+            decimal lDivend = lOrigPrice != decimal.Zero ? (lPrice / lOrigPrice) : decimal.One;
             decimal lDivendAlt = lDivend;
             lDivendAlt = lDivendAlt * 100;
             lDivendAlt = decimal.Round(lDivendAlt, 2);
@@ -347,7 +348,10 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
 
             decimal lWkDisc = spinGlobalDisc.Value;
             if (CheckMaxUserDisc(lWkDisc) == false)
+            {
+                isLineDisc = true;
                 return;
+            }
 
             foreach (SODetail lRow in mSODetail)
             {
@@ -450,7 +454,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
                 CalcTaxTotal();
 
 
-                mSOHeaderBS.Position = Pos;
+                mSODetailBS.Position = Pos;
                 
 
                 LoadDepositInfo();
