@@ -227,6 +227,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
 
                 if (TestSettings.Default.CacheAltSave) cThread.UpdateSecondaryPM(mPersMgr, changedEntities);
 
+                docHeader = new cTempSOHeader(finalizedHeader);
                 LoadData();
                 LoadTaxes();
                 LoadSaleCoupons();
@@ -324,6 +325,9 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
                 }
             }
             
+            if (dr != DialogResult.Yes)
+                return;
+
             xSOList.showSOList = true;
             this.Dispose();
         }
@@ -351,6 +355,8 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
 
                     
                         docHeader.Customer.StoreCredit = cConvert.ToDecimal(docHeader.Customer.StoreCredit) + Convert.ToDecimal(mStoreCreditAdjustment);
+                        if (mSoPayment == null)
+                            mSoPayment = new EntityList<Model.SOPayment>();
                         mSoPayment.ReplaceRange(header.SOPayments);
 
                         if (mSoPayment != null)
@@ -539,6 +545,7 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
             mCustAddressBS.DataSource = mCustAddress;
             mSoPayment = new EntityList<Model.SOPayment>();
             mInvQty = new EntityList<Model.InvStoreQuantity>();
+            mInvQtyBS.DataSource = mInvQty;
             changedEntities = new EntityList<Entity>();
             mDetailComboFilteredPre = new EntityList<Model.SODetail>();
         }
