@@ -99,7 +99,8 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
             {
                 if (customerAddress.Nickname == entityAddress.Nickname && !(customerAddress.Id == entityAddress.Id))
                 {
-                    entityAddress.Nickname = string.Format("Alternate_{0}", num);
+                    while (entityList1.Any(x => x.Nickname == string.Format("Alternate_{0}", num))) num++;
+                    entityAddress.Nickname = string.Format("Alternate_{0}", num++);
                 }
 
                 entityList.Add(entityAddress);
@@ -168,7 +169,8 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
             {
                 if (customerAddress.Nickname == address.Nickname && !(customerAddress.Id == address.Id))
                 {
-                    address.Nickname = string.Format("Alternate_{0}", num);
+                    while (customer.CustomerAddresses.Any(x => x.Nickname == string.Format("Alternate_{0}", num))) num++;
+                    address.Nickname = string.Format("Alternate_{0}", num++);
                 }
                 list.Add(address);
             }
