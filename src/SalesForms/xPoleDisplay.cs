@@ -180,6 +180,10 @@ namespace FrontEndV1_4.SalesForms
             grandTotal = totalAmt;
 
             SetTotal();
+
+            textSubTotal.Text = subTotal.ToString("C");
+            textTax.Text = taxTotal.ToString("C");
+            textTotal.Text = grandTotal.ToString("C");
         }
 
         public void Show_Total(string descriptionText, decimal price)
