@@ -128,6 +128,10 @@ namespace FrontEndV1_4.SalesForms
 				{
 					components.Dispose();
 				}
+				if (timerClose != null)
+				{
+					timerClose.Dispose();
+				}
 			}
 			base.Dispose(disposing);
 		}
