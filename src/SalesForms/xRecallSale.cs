@@ -96,6 +96,8 @@ namespace FrontEndV1_4.SalesForms
 
       LoadServiceOrders();
 
+      cProgressBox.Close();
+
       cDebug.log_General(cString.ToTimeDuration("LoadData", cStart));
     }
 
@@ -263,6 +265,7 @@ namespace FrontEndV1_4.SalesForms
       catch
       {
         mServiceDetail.Clear();
+        mServiceWork.Clear();
       }
       this.mServiceDetail_GV.RefreshData();
       this.mServiceWork_GV.RefreshData();
