@@ -66,6 +66,7 @@ namespace FrontEndV1_4.SalesForms
 
         static public SalesOptions ShowForm(bool hasItems, long docType, bool fromNormSales = true)
         {
+            aSelected = SalesOptions.Cancel;
             var winform = new xSalesOptions(hasItems, docType, fromNormSales);
             winform.ShowDialog();
             winform.Dispose();
@@ -75,6 +76,7 @@ namespace FrontEndV1_4.SalesForms
         private void xSalesOptions_Load(object sender, EventArgs e)
         {
             timerCheckOnline.Start();
+            if (!onlineStatus) SetOffline();
             if (docHasItems) tileRecall.Text = "Hold Sale";
 
             tileMarkReturn.Visible = cEmployee.hasRight("FrontEnd - Sales - Accept Returns");
@@ -96,7 +98,7 @@ namespace FrontEndV1_4.SalesForms
 
             tileMarkDemoReceipt.Visible = aFromNormSales;
             tileDefectReceipt.Visible = aFromNormSales;
-            tileLostSale.Visible = aFromNormSales;
+            tileLostSale.Visible = aFromNormSales && cEmployee.hasRight("FrontEnd - Sales - Create Losses Receipt");
 
             tileMarkReceipt.Visible = docTypeIn != 0;
 
