@@ -159,6 +159,8 @@ namespace FrontEndV1_4.SalesForms
                         {
                             cDebug.log(true, string.Format("Exception Checkpoint: {0}", checkpoint));
                             cDebug.log_Exception(ex);
+                            XtraMessageBox.Show("The return could not be created from the original receipt.");
+                            CancelReceipt();
                         }
                     }
                 }
