@@ -94,7 +94,7 @@ namespace FrontEndV1_4.SalesForms
 
 
                     if (recPrice > orig) recDet.Price = orig;
-                    else if (recPrice < minAmt) recDet.Price = minAmt; // max mark down
+                    else if (recPrice < minAmt && minAmt >= maxDiscAmt) recDet.Price = minAmt; // max mark down
                     else if (recPrice < maxDiscAmt) recDet.Price = maxDiscAmt; // max emp Disc
                 }
                 catch (Exception ex)
@@ -115,7 +115,7 @@ namespace FrontEndV1_4.SalesForms
 
 
                     if (recPrice > orig) recDet.Price = orig;
-                    else if (recPrice < minAmt) recDet.Price = minAmt; // max mark down
+                    else if (recPrice < minAmt && minAmt >= maxDiscAmt) recDet.Price = minAmt; // max mark down
                     else if (recPrice < maxDiscAmt) recDet.Price = maxDiscAmt;
                 }
                 catch (Exception ex)
