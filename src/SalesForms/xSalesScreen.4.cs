@@ -177,6 +177,11 @@ namespace FrontEndV1_4.SalesForms
                 cDebug.ReceiptToJournal(docHeader.ReceiptHeader);
                 var saveResult = cPersMgr.SaveChanges_base(transList, true);
                 if (saveResult.Ok) voidedDetails.Clear();   // Clear voided items.
+                else if (Form1.mPersMgr.IsConnected) // offline the save is kept locally and reported as cancelled
+                {
+                    XtraMessageBox.Show("The transaction could not be saved. Please try again.");
+                    return;
+                }
                 // Open Drawer.
                 cCashDrawer.OpenDrawer(docHeader);
                 // Check if is Sales Order or Not.
