@@ -338,7 +338,7 @@ namespace FrontEndV1_4.SalesForms {
 					this.mEmployee.Add(cEmployee.currentUser);
 				}
 			this.mEmployeeBS.DataSource = this.mEmployee;
-			this.docHeader.Employee = this.mEmployee.First();
+			this.docHeader.Employee = cEmployee.isNullEntity(filter) ? cEmployee.currentUser : filter;
 			this.lookupEmployee.EditValue = this.docHeader.Staff_PrimaryId;
 		}
 
