@@ -163,7 +163,7 @@ namespace FrontEndV1_4.SalesForms {
 			int item = 1;
 			List<Inventory> orderedItems = new List<Inventory>();
 			orderedItems.AddRange(mInventory.Where(x => x.OrdQty > 0));
-			if (orderedItems.Count > 0) {
+			if (orderedItems.Count > 0 || !allowMultiQty) {
 				for (int i = 0; i < mInventory.Count; i++) {
 					if (mInventory[i].TempQty == null)
 						mInventory[i].TempQty = 0;
