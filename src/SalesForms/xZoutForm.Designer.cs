@@ -704,7 +704,7 @@ namespace FrontEndV1_4.SalesForms
             this.labelControl19.Appearance.Options.UseTextOptions = true;
             this.labelControl19.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.labelControl19.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.labelControl19.Location = new System.Drawing.Point(8, 232);
+            this.labelControl19.Location = new System.Drawing.Point(275, 40);
             this.labelControl19.Name = "labelControl19";
             this.labelControl19.Size = new System.Drawing.Size(155, 23);
             this.labelControl19.TabIndex = 27;
@@ -714,7 +714,7 @@ namespace FrontEndV1_4.SalesForms
             // 
             this.textTillAdjusts.EditValue = "0";
             this.textTillAdjusts.Enabled = false;
-            this.textTillAdjusts.Location = new System.Drawing.Point(169, 229);
+            this.textTillAdjusts.Location = new System.Drawing.Point(436, 37);
             this.textTillAdjusts.Name = "textTillAdjusts";
             this.textTillAdjusts.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
             this.textTillAdjusts.Properties.Appearance.Options.UseFont = true;
