@@ -112,6 +112,7 @@ namespace FrontEndV1_4.SalesForms
             catch (Exception e)
             {
                 cDebug.log_Zout("Error Updating Drawer. Exception: " + e.Message);
+                throw;
             }
         }
 
@@ -492,10 +493,12 @@ namespace FrontEndV1_4.SalesForms
             catch (IdeaBlade.Persistence.PersistenceManagerSaveException x)
             {
                 cDebug.log_Exception(x);
+                XtraMessageBox.Show("The Zout could not be saved: " + x.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception x)
             {
                 cDebug.log_Exception(x);
+                XtraMessageBox.Show("The Zout could not be completed: " + x.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
