@@ -195,6 +195,7 @@ namespace FrontEndV1_4.SalesForms
                 // The subject is fixed, and the attachment name comes from
                 // cReceipt.getAttachFileName.
                 email.SendEmail("Your Receipt", str, emailAddress, true, fileName);
+                report.Dispose();
 
             }
             catch (Exception err)
@@ -230,6 +231,7 @@ namespace FrontEndV1_4.SalesForms
                 // The preview opens as a modal dialog, so this call returns only after the user
                 // closes it.
                 report.ShowRibbonPreviewDialog();
+                report.Dispose();
             }
             catch (Exception err)
             {
@@ -264,6 +266,7 @@ namespace FrontEndV1_4.SalesForms
                 report.SetupDataSources(header, pDetail, pTender);
                 report.xCopy.Text = "Customer Copy";
                 cPrinter.PrintReceipt(report);
+                report.Dispose();
             }
             catch (Exception err)
             {
@@ -295,6 +298,7 @@ namespace FrontEndV1_4.SalesForms
                 report.SetupDataSources(header, pDetail, pTender);
                 report.xCopy.Text = "Merchant Copy";
                 cPrinter.PrintReceipt(report);
+                report.Dispose();
             }
             catch (Exception err)
             {
@@ -327,6 +331,7 @@ namespace FrontEndV1_4.SalesForms
                 report.SetupDataSources(header, pDetail, pTender);
                 report.xCopy.Text = "Merchant Copy";
                 cPrinter.PrintReceipt(report);
+                report.Dispose();
             }
             catch (Exception err)
             {
@@ -355,6 +360,7 @@ namespace FrontEndV1_4.SalesForms
                 report.SetupDataSources(header, pDetail, pTender);
                 report.xCopy.Text = "Merchant Copy";
                 cPrinter.PrintReceipt(report);
+                report.Dispose();
             }
             catch (Exception err)
             {
@@ -402,7 +408,7 @@ namespace FrontEndV1_4.SalesForms
                             {
                                 // Showing the logo band and hiding the company name label happen
                                 // together, so the header carries either the image or the name.
-                                Image img = Image.FromFile(emblem);
+                                Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(emblem)));
                                 this.xLogoFile.Image = img;
                                 this.GroupHeader5.Visible = true;
                                 this.xlCompanyName.Visible = false;
@@ -574,6 +580,10 @@ namespace FrontEndV1_4.SalesForms
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && xLogoFile != null && xLogoFile.Image != null)
+            {
+                xLogoFile.Image.Dispose();
             }
             base.Dispose(disposing);
         }
