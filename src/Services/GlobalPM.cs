@@ -205,15 +205,15 @@ namespace FrontEndV1_4.Services
 
             selectedVoucherDoc.VoucherState_Guid = voucherState.Guid;
             Guid vaGuid = Guid.Empty;
+            audit.ApprovingManager = approvingManager;
+            audit.ManagerApprovalReq = true;
             if (VoucherManagementService.UpdateVoucherDoc(selectedVoucherDoc))
             {
                 vaGuid = VoucherManagementService.InsertVoucherAudit(audit);
                 audit.Guid = vaGuid;
             }
 
-            audit.ApprovingManager = approvingManager;
-            audit.ManagerApprovalReq = true;
-            return VoucherManagementService.InsertVoucherAudit(audit) != Guid.Empty;
+            return vaGuid != Guid.Empty || VoucherManagementService.InsertVoucherAudit(audit) != Guid.Empty;
         }
         internal static VoucherAudit AuthorizeVoucher(VoucherDoc selectedVoucherDoc, VoucherState voucherState, decimal value, string items, long purchaserId, bool isEmployee, string firstName, string lastName, string transactionNotes, long? approvingManager)
         {
