@@ -84,10 +84,12 @@ namespace FrontEndV1_4.Services.S3
             catch (AmazonS3Exception e)
             {
                 Console.WriteLine("Error encountered on server. Message:'{0}' when writing an object", e.Message);
+                throw;
             }
             catch (Exception e)
             {
                 Console.WriteLine("Unknown encountered on server. Message:'{0}' when writing an object", e.Message);
+                throw;
             }
             return urlString;
         }
@@ -116,14 +118,16 @@ namespace FrontEndV1_4.Services.S3
 
             if (File.Exists(newName))
             {
-                System.Drawing.Image img = System.Drawing.Image.FromFile(newName);
-                s3Log = new S3UploadStatus()
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(newName))
                 {
-                    S3ImageKey = s3Image.s3ImageKey,
-                    imagePublicUrl = s3Image.imagePublicUrl,
-                    ThumbNail = img.GetThumbnailImage(30, 35, () => false, IntPtr.Zero)
+                    s3Log = new S3UploadStatus()
+                    {
+                        S3ImageKey = s3Image.s3ImageKey,
+                        imagePublicUrl = s3Image.imagePublicUrl,
+                        ThumbNail = img.GetThumbnailImage(30, 35, () => false, IntPtr.Zero)
 
-                };
+                    };
+                }
             }
             return s3Log;
         }
@@ -161,7 +165,7 @@ namespace FrontEndV1_4.Services.S3
                     s3ImageKey = s3Key,
                     imagePublicUrl = GeneratePreSignedURL(bucket, s3Key, (AmazonS3Client)client)
                 };
-                await client.UploadObjectFromFilePathAsync(Settings.SettingsAWSS3.Default.S3BucketName, s3Key, sourceFile, new Dictionary<string, object>(), _cancellationTokenSource.Token);
+                await client.UploadObjectFromFilePathAsync(bucket, s3Key, sourceFile, new Dictionary<string, object>(), _cancellationTokenSource.Token);
                 Console.WriteLine(String.Format("{0}ms upload time", (Environment.TickCount - intTimeStamp)));
 
                 
