@@ -32,7 +32,6 @@ namespace FrontEndV1_4.Setup
             PrintingSettings.Default.SalesOrderLayout = comboPrinterSoLayout.Text;
             PrintingSettings.Default.SalesOrderPrinter = comboPrinterSoName.Text;
             PrintingSettings.Default.EpsPrintItemized = checkEpsPrintItemized.Checked;
-            PrintingSettings.Default.ReportLayout = mReceiptLayout_CE.Text;
             PrintingSettings.Default.ServiceOrderLayout = comboServiceLayout.Text;
             PrintingSettings.Default.ServiceOrderPrinter = comboServicePrinter.Text;
             PrintingSettings.Default.ReportPrinterName = "";
@@ -161,8 +160,12 @@ namespace FrontEndV1_4.Setup
             TerminalSettings.Default.ConsolidateLikeItems = checkConsolidateLikeItems.Checked;
             TerminalSettings.Default.CashDrawerCount = chkUseCashDrawerCount.Checked;
             TerminalSettings.Default.UseLocalDB = chkUseLocalDB.Checked;
-            TerminalSettings.Default.AsyncFillPageSize = Convert.ToInt32(textAsyncFillPageSize.Text);
-            TerminalSettings.Default.AsyncFillBatchSaveSize = Convert.ToInt32(textAsyncFillBatchSize.Text);
+            int asyncFillPageSize;
+            if (int.TryParse(textAsyncFillPageSize.Text, out asyncFillPageSize))
+                TerminalSettings.Default.AsyncFillPageSize = asyncFillPageSize;
+            int asyncFillBatchSize;
+            if (int.TryParse(textAsyncFillBatchSize.Text, out asyncFillBatchSize))
+                TerminalSettings.Default.AsyncFillBatchSaveSize = asyncFillBatchSize;
             TerminalSettings.Default.CashDrawerCount = chkUseCashDrawerCount.Checked;
             TerminalSettings.Default.ItemCountOnReceipt = chkItemCountOnReceipt.Checked;
             TerminalSettings.Default.PreventOverReceive = checkPreventOverReceive.Checked;
