@@ -211,16 +211,16 @@ namespace FrontEndV1_4.Setup
             int iTemp;
             if (int.TryParse(textAsyncFillPageSize.Text, out iTemp))
             {
-                if (iTemp > 10000) iTemp = 10000;
+                if (iTemp > 10000) textAsyncFillPageSize.Text = "10000";
             }
         }
 
         private void textAsyncFillBatchSize_EditValueChanged(object sender, EventArgs e)
         {
             int iTemp;
-            if (int.TryParse(textAsyncFillPageSize.Text, out iTemp))
+            if (int.TryParse(textAsyncFillBatchSize.Text, out iTemp))
             {
-                if (iTemp > 1000) iTemp = 1000;
+                if (iTemp > 1000) textAsyncFillBatchSize.Text = "1000";
             }
         }
 
@@ -290,9 +290,14 @@ namespace FrontEndV1_4.Setup
                         {
                             imageLocation = dialog.FileName;
                             string newFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Logo" + Path.GetExtension(dialog.FileName));
-                            Image img = Image.FromFile(imageLocation);
+                            using (Image img = Image.FromFile(imageLocation))
+                            {
+                                Image oldImage = picLogo.Image;
+                                picLogo.Image = null;
+                                if (oldImage != null) oldImage.Dispose();
 
-                            img.Save(newFile);
+                                img.Save(newFile);
+                            }
 
                             CompanySettings.Default.LogoFile = newFile;
 
@@ -320,9 +325,14 @@ namespace FrontEndV1_4.Setup
                         {
                             imageLocation = dialog.FileName;
                             string newFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Emblem" + Path.GetExtension(dialog.FileName));
-                            Image img = Image.FromFile(imageLocation);
+                            using (Image img = Image.FromFile(imageLocation))
+                            {
+                                Image oldImage = picEmblem.Image;
+                                picEmblem.Image = null;
+                                if (oldImage != null) oldImage.Dispose();
 
-                            img.Save(newFile);
+                                img.Save(newFile);
+                            }
 
                             CompanySettings.Default.EmblemFile = newFile;
 
