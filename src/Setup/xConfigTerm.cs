@@ -302,19 +302,16 @@ namespace FrontEndV1_4.Setup
         private void LoadBranding()
         {
             var logoFile = CompanySettings.Default.LogoFile;
-            if (!string.IsNullOrWhiteSpace(logoFile))
+            if (!string.IsNullOrWhiteSpace(logoFile) && File.Exists(logoFile))
             {
-                picLogo.Image = Image.FromFile(logoFile);
+                using (var img = Image.FromFile(logoFile)) picLogo.Image = new Bitmap(img);
             }
-            else
-            {
-                chkUseLogo.Checked = CompanySettings.Default.LogoFile_Use;
-            }
+            chkUseLogo.Checked = CompanySettings.Default.LogoFile_Use;
 
             var emblemFile = CompanySettings.Default.EmblemFile;
-            if (!string.IsNullOrWhiteSpace(emblemFile))
+            if (!string.IsNullOrWhiteSpace(emblemFile) && File.Exists(emblemFile))
             {
-                picEmblem.Image = Image.FromFile(emblemFile);
+                using (var img = Image.FromFile(emblemFile)) picEmblem.Image = new Bitmap(img);
             }
             else
             {
@@ -494,7 +491,7 @@ namespace FrontEndV1_4.Setup
             this.mReceiptLayout_CE.Properties.Items.Add("40col");
             this.mReceiptLayout_CE.Properties.Items.Add("Letter");
 
-            this.mReceiptLayout_CE.Text = PrintingSettings.Default.ReportLayout;
+            this.mReceiptLayout_CE.Text = PrintingSettings.Default.ReceiptLayout;
             this.mDCp1.Text = PrintingSettings.Default.DrawerCodeP1;
             this.mDCp2.Text = PrintingSettings.Default.DrawerCodeP2;
             this.mDCp3.Text = PrintingSettings.Default.DrawerCodeP3;
