@@ -53,6 +53,7 @@ namespace FrontEndV1_4.Technician
                 System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 System.IO.StreamReader sr = new System.IO.StreamReader(fs);
                 string _file = sr.ReadToEnd();
+                sr.Close();
 
                 // The stylesheet processing instruction is dropped, so only an optional
                 // declaration and the entry elements remain to be parsed.
@@ -90,14 +91,15 @@ namespace FrontEndV1_4.Technician
             }
             catch (Exception e)
             {
-                // Only the sharing-violation message from opening a locked file is shown to the
-                // user; every other failure returns without a message.
+                // The sharing-violation message from opening a locked file is shown as a plain
+                // notice; every other failure shows its own message.
+                string _msg = "Debug log could not be read: " + e.Message;
                 if (e.Message.StartsWith("The process cannot access the file"))
                     if (e.Message.Contains("because it is being used by another process."))
                     {
-                        string _msg = "File is currently in use and cannot be accessed.";
-                        XtraMessageBox.Show(_msg);
+                        _msg = "File is currently in use and cannot be accessed.";
                     }
+                XtraMessageBox.Show(_msg);
                 return;
             }
         }
@@ -146,7 +148,7 @@ namespace FrontEndV1_4.Technician
             // gets 0.
             _entry.id = lineCount;
             ++lineCount;
-            _entry.source = ProcessStackTrace();
+            _entry.source = source;
             _entry.timestamp = DateTime.Now;
             _entry.username = ProcessUsername();
             _entry.Value = pValue.ToString();
