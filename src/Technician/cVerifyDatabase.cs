@@ -116,7 +116,7 @@ namespace FrontEndV1_4.Technician
                         SaveResult _result1 = cPersMgr.SaveChanges_LOCAL(_localPersMgr, _saveList);
 
                         // At most five correction passes run: the counter goes 5, 4, and so on,
-                        // and the loop stops at 0 with the overall result set to false.
+                        // and the loop stops at 0, setting the overall result to false if errors remain.
                         int _saveTries = 5;
                         if (_result1 != null)
                         {
@@ -139,7 +139,7 @@ namespace FrontEndV1_4.Technician
 
                                         _saveTries--;
 
-                                        if (_saveTries <= 0)
+                                        if (_saveTries <= 0 && !_result1.Ok)
                                         {
                                             _result = false;
                                             break;
@@ -179,7 +179,7 @@ namespace FrontEndV1_4.Technician
 
                                     _saveTries--;
 
-                                    if (_saveTries <= 0)
+                                    if (_saveTries <= 0 && !_result2.Ok)
                                     {
                                         _result = false;
                                         break;
@@ -296,8 +296,10 @@ namespace FrontEndV1_4.Technician
                                             passedLocal.SaveChanges(new List<Entity>() { _localRow });
                                             _ent.RemoveFromManager();
                                         }
-                                        catch
-                                        { }
+                                        catch (Exception e)
+                                        {
+                                            cDebug.log_Exception(e);
+                                        }
                                     }
                                 }
                                 else if (_ent.RowError.Contains("Cannot insert duplicate key in object"))
@@ -323,8 +325,10 @@ namespace FrontEndV1_4.Technician
                                             passedLocal.SaveChanges(new List<Entity>() { _localRow });
                                             _ent.RemoveFromManager();
                                         }
-                                        catch
-                                        { }
+                                        catch (Exception e)
+                                        {
+                                            cDebug.log_Exception(e);
+                                        }
                                     }
                                     else
                                     {
