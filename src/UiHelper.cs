@@ -119,6 +119,7 @@ namespace FrontEndV1_4 {
                 CreateDatabaseError = ex.Message;
                 return false;
             } finally {
+                if (oConnection != null) oConnection.Dispose();
                 oConnection = null;
                 oServer = null;
                 oDatabase = null;
@@ -293,6 +294,7 @@ namespace FrontEndV1_4 {
                 throw ex;
 
             } finally {
+                if (oConnection != null) oConnection.Dispose();
                 oConnection = null;
                 oServer = null;
             }
