@@ -93,10 +93,15 @@ namespace FrontEndV1_4.ViewModel
                     foreach (DynamicEntity _row in _results)
                     {
                         // The first column is the item number and the last is the summed quantity.
-                        // A null sum converts to empty text, so int.Parse throws and ends the loop
-                        // in the catch.
+                        // A null sum converts to empty text; such rows are skipped so the item
+                        // keeps the quantity read from the view.
                         long _key = long.Parse(_row.ItemArray.FirstOrDefault().ToString() ?? "0");
-                        int _value = int.Parse(_row.ItemArray.LastOrDefault().ToString() ?? "0");
+                        string _sumText = _row.ItemArray.LastOrDefault()?.ToString();
+                        if (string.IsNullOrEmpty(_sumText))
+                        {
+                            continue;
+                        }
+                        int _value = int.Parse(_sumText);
                         // Rows with item number 0 are skipped.
                         if (_key == 0)
                         {
@@ -251,8 +256,8 @@ namespace FrontEndV1_4.ViewModel
                     tempQuery.AddClause(InvSearchViewDataRow.ModifyDateEntityColumn, EntityQueryOp.GT, modifyDate);
 
                 // The two Inactive clauses joined by AddOperator(Or) admit rows where Inactive is
-                // false or null. With showInactive true, only rows with Inactive true are
-                // requested.
+                // false or null. With showInactive true, rows with Inactive true, false or null
+                // are all requested.
                 if (!showInactive)
                 {
                     tempQuery.AddClause(InvSearchViewDataRow.InactiveEntityColumn, EntityQueryOp.EQ, false);
@@ -260,7 +265,13 @@ namespace FrontEndV1_4.ViewModel
                     tempQuery.AddOperator(EntityBooleanOp.Or);
                 }
                 else
+                {
                     tempQuery.AddClause(InvSearchViewDataRow.InactiveEntityColumn, EntityQueryOp.EQ, true);
+                    tempQuery.AddClause(InvSearchViewDataRow.InactiveEntityColumn, EntityQueryOp.EQ, false);
+                    tempQuery.AddOperator(EntityBooleanOp.Or);
+                    tempQuery.AddClause(InvSearchViewDataRow.InactiveEntityColumn, EntityQueryOp.EQ, null);
+                    tempQuery.AddOperator(EntityBooleanOp.Or);
+                }
 
 
                 PagedRdbQuery rdbQuery = new PagedRdbQuery(tempQuery);
