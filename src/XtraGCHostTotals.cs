@@ -93,20 +93,20 @@ namespace FrontEndV1_4
 
         public void Print()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.Print();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.Print();
         }
 
         public void Print(string printerName)
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.Print(printerName);
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.Print(printerName);
         }
 
         public void PrintDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.PrintDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.PrintDialog();
         }
 
         public void ShowPreview()
@@ -117,8 +117,8 @@ namespace FrontEndV1_4
 
         public void ShowPreviewDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.ShowRibbonPreviewDialog();
         }
 
         protected override void Dispose(bool disposing)
