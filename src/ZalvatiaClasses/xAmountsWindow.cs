@@ -7,6 +7,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using System.Drawing;
+    using System.Globalization;
     using FrontEndV1_4.Settings;
     using FrontEndV1_4.EpsClasses;
 
@@ -58,7 +59,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
             InitializeComponent();
             this.Text = "DaldaRix";
             mAmountDue = amountDue;
-            mAmountTB.Text = amountDue.ToString();
+            mAmountTB.Text = amountDue.ToString(CultureInfo.InvariantCulture);
             mOpenAmount = "";
         }
 
@@ -67,7 +68,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
             InitializeComponent();
             this.Text = "DaldaRix";
             mAmountDue = amountDue;
-            mAmountTB.Text = amountDue.ToString();
+            mAmountTB.Text = amountDue.ToString(CultureInfo.InvariantCulture);
             mOpenAmount = "";
             checkVoiceAuth.Visible = allowVoiceAuth;
             checkVoiceAuth.Checked = false;
@@ -87,7 +88,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
             this.Text = "DaldaRix";
             this.Text = this.Text + " - " + pCaption;
             mAmountDue = amountDue;
-            mAmountTB.Text = amountDue.ToString();
+            mAmountTB.Text = amountDue.ToString(CultureInfo.InvariantCulture);
             mOpenAmount = "";
         }
 
@@ -132,7 +133,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
             {
                 ChangeButtonVisible(true, "OA");
             }
-            checkIsPerc.Visible = true;
+            checkIsPerc.Visible = showIsPerc;
         }
 
         public xAmountsWindow(double AmountDue, bool aFromTillAdjust, bool aFromDiscounts)
@@ -150,7 +151,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
             mCheckNum = "";
             mFirstTime = true;
 
-            if (AmountDue > 0) mMinusSign = false; // can't be negative
+            if (AmountDue >= 0) mMinusSign = false; // can't be negative
             else mMinusSign = true;
 
             if (!(aFromTillAdjust))
@@ -265,7 +266,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
         public static cGiftCardGetAmount ShowForm2(decimal amountDue, string pCaption, Form pOwner)
         {
             xAmountsWindow frm = new xAmountsWindow(amountDue, pCaption);
-            DialogResult dr = frm.ShowDialog();
+            DialogResult dr = frm.ShowDialog(pOwner);
             frm.Dispose();
             
             return rAmount;
@@ -306,7 +307,8 @@ namespace FrontEndV1_4.ZalvatiaClasses
             {
                 FrontEndV1_4.Settings.TempSettings.Default.voiceAuth = checkVoiceAuth.Checked;
                 decimal paymentAmountToDecimal;
-                decimal.TryParse(mAmountTB.Text, out paymentAmountToDecimal);
+                if (!decimal.TryParse(mAmountTB.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out paymentAmountToDecimal))
+                    return;
                 mPaymentAmount = Convert.ToDecimal(paymentAmountToDecimal);
                 rAmount.Amount = Convert.ToDecimal(mPaymentAmount);
                 rAmount.Proceed = true;
@@ -449,7 +451,24 @@ namespace FrontEndV1_4.ZalvatiaClasses
         {
             mFirstTime = false;
             mPaymentAmount = Convert.ToDecimal(mAmountDue);
+            rAmount.Amount = mPaymentAmount;
+            rAmount.Proceed = true;
             this.Close();
+        }
+
+        private void mMinusToggleButton_Click(object sender, System.EventArgs e)
+        {
+            if (!mMinusSign)
+            {
+                mMinusSign = true;
+                if (!mOpenAmount.StartsWith("-")) mOpenAmount = "-" + mOpenAmount;
+            }
+            else
+            {
+                mMinusSign = false;
+                if (mOpenAmount.StartsWith("-")) mOpenAmount = mOpenAmount.Substring(1);
+            }
+            this.FormatAmountTB();
         }
 
         private void mBackspaceButton_Click(object sender, System.EventArgs e)
@@ -901,6 +920,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
             this.mMinusToggleButton.TabIndex = 30;
             this.mMinusToggleButton.Text = "Negative Toggle";
             this.mMinusToggleButton.Visible = false;
+            this.mMinusToggleButton.Click += new System.EventHandler(this.mMinusToggleButton_Click);
             // 
             // mExactButton
             // 
@@ -916,6 +936,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
             this.mExactButton.TabIndex = 29;
             this.mExactButton.Text = "Exact Amount";
             this.mExactButton.Visible = false;
+            this.mExactButton.Click += new System.EventHandler(this.mExactButton_Click);
             // 
             // labelControl2
             // 
