@@ -116,9 +116,9 @@ namespace FrontEndV1_4
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                cDebug.log_Exception(ex, "AutoAction failed");
             }
 
         }
