@@ -239,8 +239,9 @@ namespace FrontEndV1_4
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				cDebug.log_Exception(ex);
 			}
 			return result;
 		}
@@ -269,8 +270,9 @@ namespace FrontEndV1_4
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				cDebug.log_Exception(ex);
 			}
 			return result;
 		}
