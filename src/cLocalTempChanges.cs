@@ -76,7 +76,7 @@ namespace FrontEndV1_4
             }
             catch
             {
-                return null;
+                throw;
             }
         }
 
@@ -110,7 +110,7 @@ namespace FrontEndV1_4
             catch (Exception ex)
             {
                 var ex2 = ex.Message;
-                return false;
+                throw;
             }
         }
 
