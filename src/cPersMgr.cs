@@ -91,10 +91,11 @@ namespace FrontEndV1_4
             catch (Exception ex)
             {
                 cDebug.log_Exception(ex, "Exception found in GetEntities<" + resultStr + "> in cPersMgr");
-                if (typeof(T) == typeof(ReceiptHeader))
+                if (typeof(T) == typeof(ReceiptHeader) && Form1.localPersMgr != null)
                 {
                     var results = new EntityList<ReceiptHeader>();
                     results.ReplaceRange(Form1.localPersMgr.GetEntities<ReceiptHeader>(pEntityQuery, pQueryStrategy));
+                    return (EntityList<T>)(object)results;
                 }
                 return new EntityList<T>();
             }
@@ -357,18 +358,21 @@ namespace FrontEndV1_4
                         cSqlQueue.UnpauseQueue();
                         return saveResult;
                     }
+                    cSqlQueue.UnpauseQueue();
                 }
                 catch (Exception ex)
                 {
+                    cDebug.log_Exception(ex);
                     if (ex.Message.Contains("Cannot insert duplicate key"))
                     {
                         var saveResult = FixDuplicateKeyErrors(ex.Message);
                         cSqlQueue.UnpauseQueue();
                         return saveResult;
                     }
+                    cSqlQueue.UnpauseQueue();
                 }
             }
-            else if (!Form1.mPersMgr.IsConnected && Form1.localPersMgr.IsConnected)
+            else if (!Form1.mPersMgr.IsConnected && Form1.localPersMgr != null && Form1.localPersMgr.IsConnected)
             {
                 return SaveChanges_Offline();
             }
@@ -410,13 +414,19 @@ namespace FrontEndV1_4
             {
                 cCompany.SetLastSaveTimeUtc();
                 cSqlQueue.PauseQueue();
-                cInvStoreQuantity.UpdateFields();
-                cEntity.SqlUpdating();
-                var result = Form1.mPersMgr.SaveChanges(entityList);
-                cSqlQueue.UnpauseQueue();
-                return result;
+                try
+                {
+                    cInvStoreQuantity.UpdateFields();
+                    cEntity.SqlUpdating();
+                    var result = Form1.mPersMgr.SaveChanges(entityList);
+                    return result;
+                }
+                finally
+                {
+                    cSqlQueue.UnpauseQueue();
+                }
             }
-            else if (!Form1.mPersMgr.IsConnected && Form1.localPersMgr.IsConnected)
+            else if (!Form1.mPersMgr.IsConnected && Form1.localPersMgr != null && Form1.localPersMgr.IsConnected)
             {
                 {
                     return SaveChanges_Offline(entityList);
@@ -502,7 +512,7 @@ namespace FrontEndV1_4
                         }
                     }
                     cSqlQueue.UnpauseQueue();
-                    return result;
+                    return saveResult;
                 }
                 catch (PersistenceManagerSaveException save_sx)
                 {
@@ -518,7 +528,7 @@ namespace FrontEndV1_4
                                 int cols = 0;
                                 foreach (DataColumn col in row.Table.Columns)
                                 {
-                                    var origValue = row[col, DataRowVersion.Original];
+                                    var origValue = row.HasVersion(DataRowVersion.Original) ? row[col, DataRowVersion.Original] : DBNull.Value;
                                     var currValue = row[col];
                                     string orig_String = cConvert.ToString(origValue);
                                     string curr_String = cConvert.ToString(currValue);
@@ -563,9 +573,10 @@ namespace FrontEndV1_4
                         cSqlQueue.UnpauseQueue();
                         return saveResult;
                     }
+                    cSqlQueue.UnpauseQueue();
                 }
             }
-            else if (!Form1.mPersMgr.IsConnected && Form1.localPersMgr.IsConnected && saveOfflineLocal)
+            else if (!Form1.mPersMgr.IsConnected && Form1.localPersMgr != null && Form1.localPersMgr.IsConnected && saveOfflineLocal)
             {
                 return SaveChanges_Offline(aList);
             }
@@ -626,7 +637,7 @@ namespace FrontEndV1_4
                     }
                 }
             }
-            else if (!Form1.mPersMgr.IsConnected && Form1.localPersMgr.IsConnected)
+            else if (!Form1.mPersMgr.IsConnected && Form1.localPersMgr != null && Form1.localPersMgr.IsConnected)
             {
                 result = SaveChanges_Offline();
             }
@@ -707,6 +718,8 @@ namespace FrontEndV1_4
             {
                 Regex rx = new Regex(@"\, (.*)()\)");
                 var match = rx.Match(message);
+                if (!match.Success)
+                    return result;
                 var tempNum = message.Substring(match.Index + 2, match.Length - 3);
 
                 var badHeaders = new EntityList<ReceiptHeader>();
@@ -721,6 +734,8 @@ namespace FrontEndV1_4
                     Form1.mPersMgr.RemoveEntity(itemRemote);
                     return SaveResult.Cancelled;
                 }
+
+                badHeaders.ReplaceRange(Form1.mPersMgr.GetEntities<ReceiptHeader>(query, QueryStrategy.CacheOnly).Where(x => x.RowState == DataRowState.Added));
 
                 foreach (var item in badHeaders)
                 {
@@ -790,9 +805,9 @@ namespace FrontEndV1_4
                         cDebug.log_Exception(ex);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    cDebug.log_Exception(ex);
                 }
             }
 
