@@ -239,6 +239,8 @@ namespace FrontEndV1_4
                     catch (Exception err)
                     {
                         cDebug.log_Exception(err);
+                        couponIdList = null;
+                        return new List<long?>();
                     }
                 }
 
