@@ -677,7 +677,7 @@ namespace FrontEndV1_4.SalesForms
                                     return;
                                 }
 
-                                var item = docHeader.DetailList[info.RowHandle]?.Inventory;
+                                var item = docHeader.DetailList[viewInfo.GetDataSourceRowIndex(info.RowHandle)]?.Inventory;
 
                                 if (!String.IsNullOrWhiteSpace(item.ImageUrl))
                                 {
@@ -693,6 +693,7 @@ namespace FrontEndV1_4.SalesForms
                                         catch (Exception ex)
                                         {
                                             cDebug.log_Exception(ex);
+                                            _s3Images = new System.ComponentModel.BindingList<Model.S3.S3Image>();
                                         }
 
                                         var url = _s3Images.FirstOrDefault()?.imagePublicUrl;
