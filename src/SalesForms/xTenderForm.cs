@@ -37,6 +37,7 @@ namespace FrontEndV1_4.SalesForms
         /// cancelled session never redeems them.
         /// </summary>
         List<VoucherDocWrapper> _voucherWrappers = new List<VoucherDocWrapper>();
+        Dictionary<cTempReceiptTenderItem, VoucherDocWrapper> _voucherTenders = new Dictionary<cTempReceiptTenderItem, VoucherDocWrapper>();
         #endregion
 
 
@@ -445,6 +446,9 @@ namespace FrontEndV1_4.SalesForms
                 if (docHeader.RemoveTender(aItem))
                 {
                     docHeader.TenderList.Remove(aItem);
+                    VoucherDocWrapper removedWrapper;
+                    if (_voucherTenders.TryGetValue(aItem, out removedWrapper))
+                        _voucherWrappers.Remove(removedWrapper);
                     RefreshList();
                 }
             }
@@ -475,6 +479,7 @@ namespace FrontEndV1_4.SalesForms
                         aBrowser.SetItemsToPuchase(docHeader);
 
                         var result = aBrowser.ShowDialog();
+                        aBrowser.Dispose();
 
                         if (result == DialogResult.Cancel || result == DialogResult.Abort)
                         {
@@ -487,6 +492,7 @@ namespace FrontEndV1_4.SalesForms
 
                             if (payment != null)
                             {
+                                _voucherTenders[payment] = aBrowser.VoucherWrapper;
                                 RefreshList();
                             }
 
@@ -659,9 +665,9 @@ namespace FrontEndV1_4.SalesForms
             }
             else if (docHeader.DocType == 101)
             {
-                // Type 101 reverses only tenders with no SOPayment. It works on a snapshot, so the
-                // refund tenders that RemoveTender adds are not reversed again.
-                List<cTempReceiptTenderItem> list = docHeader.TenderList.FindAll(x => x.SOPayment == null);
+                // Type 101 reverses only positive, unvoided tenders with no SOPayment. It works on a
+                // snapshot, so the refund tenders that RemoveTender adds are not reversed again.
+                List<cTempReceiptTenderItem> list = docHeader.TenderList.FindAll(x => x.SOPayment == null && !x.IsVoided && x.Amount > 0);
                 if (list.Count > 0)
                 {
                     while (list.Count > 0)
