@@ -73,7 +73,8 @@ namespace FrontEndV1_4.Services
                 }
 
                 string script = VoucherDoc.BuildInsertStatement(voucherDoc);
-                cSqlConnection.JustRunSQlRemote(script);
+                if (cSqlConnection.JustRunSQlRemote(script) == null)
+                    SafelyAddFailedSave(script);
                 SqlLocalDbService.RunScript_Local(script);
 
                 return guid;
