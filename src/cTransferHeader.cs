@@ -217,7 +217,7 @@ namespace FrontEndV1_4
 
             transferNum = cTransferHeader.GetNextTransferNum_PassThru((cCompany.currentWkst.StoreNum ?? string.Empty).Trim());
 
-            string strCurrentTransferNum = cCompany.currentWkst.StoreNum;
+            string strCurrentTransferNum = cCompany.currentWkst.StoreNum ?? string.Empty;
             transferNum++;
             transNum = string.Format("{0} {1}", strCurrentTransferNum.Trim(), transferNum);
             TransferHeader mTransferHeader = TransferHeader.Create(Form1.mPersMgr, (long?)cCompany.CompanyCode);
@@ -251,18 +251,19 @@ namespace FrontEndV1_4
                 transferHeaderType = DynamicEntityTypeBuilder.CreateType("TransferHeaderCount", "Default");
             }
 
-            string query = "SELECT COUNT(*) FROM TransferHeader WHERE TransferNum LIKE '%" + wkstNum.Trim().Replace("'", "''") + "%'";
+            string query = string.Format("SELECT TransferNum FROM TransferHeader WHERE CompanyCode = {0}", cCompany.CompanyCode) +
+                           " AND TransferNum LIKE '" + wkstNum.Trim().Replace("'", "''") + " %'";
             PassthruRdbQuery entityQuery = new PassthruRdbQuery(transferHeaderType, query);
             EntityList<DynamicEntity> output = Form1.mPersMgr.GetEntities<DynamicEntity>(entityQuery);
-            if (output.Count > 0 && output.First<DynamicEntity>().ItemArray != null && output.First<DynamicEntity>().ItemArray.Count() > 0)
+            long maxNum = CompanySettings.Default.mStartingTransferNum;
+            foreach (DynamicEntity current in output)
             {
-                long cnt;
-                if (long.TryParse(output.First<DynamicEntity>().ItemArray.First().ToString(), out cnt))
-                {
-                    return CompanySettings.Default.mStartingTransferNum + cnt;
-                }
+                if (current.ItemArray == null || current.ItemArray.Count() == 0 || current.ItemArray.First() == null) continue;
+                string num = current.ItemArray.First().ToString().Trim();
+                long parsed;
+                if (long.TryParse(num.Substring(num.LastIndexOf(' ') + 1), out parsed) && parsed > maxNum) maxNum = parsed;
             }
-            return CompanySettings.Default.mStartingTransferNum;
+            return maxNum;
         }
         /// <summary>
         /// Utilized to gather the next transfer number in the sequence so a new transfer order can be created
@@ -272,20 +273,20 @@ namespace FrontEndV1_4
         {
             long maxLong = 0;
             string maxPrefix = "";
-            string currStoreNum = cCompany.currentWkst.StoreNum;
+            string currStoreNum = cCompany.currentWkst.StoreNum ?? string.Empty;
 
             RdbQuery query01 = new RdbQuery(typeof(TransferHeader));
             query01.AddClause(TransferHeaderDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
-            query01.AddClause(TransferHeaderDataRow.TransferNumEntityColumn, EntityQueryOp.StartsWith, currStoreNum);
+            query01.AddClause(TransferHeaderDataRow.TransferNumEntityColumn, EntityQueryOp.StartsWith, currStoreNum.Trim() + " ");
             query01.AddOrderBy(TransferHeaderDataRow.TransferNumEntityColumn, ListSortDirection.Descending);
-            TransferHeader entity01 = cPersMgr.GetEntity<TransferHeader>(query01, cPersMgr.DefaultStrategy);
-            if (entity01 != null)
+            foreach (TransferHeader entity01 in cPersMgr.GetEntities<TransferHeader>(query01, cPersMgr.DefaultStrategy))
             {
                 if (!isNullEntity(entity01))
                 {
                     maxPrefix = entity01.TransferNum;
-                    string pricePostfix = maxPrefix.Replace(currStoreNum, "");
-                    maxLong = cConvert.ToInt64(cString.RemoveNonNumeric(pricePostfix));
+                    string pricePostfix = maxPrefix.Substring(maxPrefix.LastIndexOf(' ') + 1);
+                    long currentLong = cConvert.ToInt64(cString.RemoveNonNumeric(pricePostfix));
+                    if (currentLong > maxLong) maxLong = currentLong;
                 }
             }
             maxLong++;
@@ -431,13 +432,13 @@ namespace FrontEndV1_4
                 document.PrintingSystem.ContinuousPageNumbering = true;
                 if (ePrint.useDefaultPrinter)
                 {
-                    try { new ReportPrintTool(document).Print(); }
-                    catch { }
+                    try { using (ReportPrintTool tool = new ReportPrintTool(document)) tool.Print(); }
+                    catch (Exception e) { Form1.SetUserNotifyLabel("Printing of new transfers failed: " + e.Message); }
                 }
                 else
                 {
-                    try { new ReportPrintTool(document).Print(ePrint.PrinterName); }
-                    catch { }
+                    try { using (ReportPrintTool tool = new ReportPrintTool(document)) tool.Print(ePrint.PrinterName); }
+                    catch (Exception e) { Form1.SetUserNotifyLabel("Printing of new transfers failed: " + e.Message); }
                 }
             }
         }
