@@ -371,19 +371,19 @@ namespace FrontEndV1_4.Helper_Classes
                 {
                     try
                     {
-                        ReportPrintTool reportPrintTool = new ReportPrintTool(myReport);
-                        reportPrintTool.Print();
+                        using (ReportPrintTool reportPrintTool = new ReportPrintTool(myReport))
+                            reportPrintTool.Print();
                     }
-                    catch { }
+                    catch (Exception e) { Form1.SetUserNotifyLabel("Printing of new web orders failed: " + e.Message); }
                 }
                 else
                 {
                     try
                     {
-                        ReportPrintTool reportPrintTool = new ReportPrintTool(myReport);
-                        reportPrintTool.Print(ePrint.PrinterName);
+                        using (ReportPrintTool reportPrintTool = new ReportPrintTool(myReport))
+                            reportPrintTool.Print(ePrint.PrinterName);
                     }
-                    catch { }
+                    catch (Exception e) { Form1.SetUserNotifyLabel("Printing of new web orders failed: " + e.Message); }
                 }
             }
         }

@@ -87,8 +87,8 @@ namespace FrontEndV1_4.Reports
 
         public void PrintDialog()
         {
-            DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(this);
-            printTool.PrintDialog();
+            using (DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(this))
+                printTool.PrintDialog();
         }
 
         public void ShowPreview()

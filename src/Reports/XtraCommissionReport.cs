@@ -134,16 +134,16 @@ namespace FrontEndV1_4.Reports
         }
         public void Print()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this); printTool.Print();
+            using (ReportPrintTool printTool = new ReportPrintTool(this)) printTool.Print();
         }
         public void Print(string printerName)
         {
-            ReportPrintTool printTool = new ReportPrintTool(this); printTool.Print(printerName);
+            using (ReportPrintTool printTool = new ReportPrintTool(this)) printTool.Print(printerName);
         }
 
         public void PrintDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this); printTool.PrintDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this)) printTool.PrintDialog();
         }
 
         public void ShowPreview()
@@ -153,7 +153,7 @@ namespace FrontEndV1_4.Reports
 
         public void ShowPreviewDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this); printTool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this)) printTool.ShowRibbonPreviewDialog();
         }
         #endregion
 

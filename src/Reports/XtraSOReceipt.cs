@@ -228,18 +228,18 @@ namespace FrontEndV1_4.Reports {
         }
 
         public void Print() {
-            ReportPrintTool PrintTool = new ReportPrintTool(this);
-            PrintTool.Print();
+            using (ReportPrintTool PrintTool = new ReportPrintTool(this))
+                PrintTool.Print();
         }
 
         public void Print(string printerName) {
-            ReportPrintTool PrintTool = new ReportPrintTool(this);
-            PrintTool.Print(printerName);
+            using (ReportPrintTool PrintTool = new ReportPrintTool(this))
+                PrintTool.Print(printerName);
         }
 
         public void PrintDialog() {
-            ReportPrintTool PrintTool = new ReportPrintTool(this);
-            PrintTool.PrintDialog();
+            using (ReportPrintTool PrintTool = new ReportPrintTool(this))
+                PrintTool.PrintDialog();
         }
 
         public void ShowPreview() {
@@ -249,9 +249,8 @@ namespace FrontEndV1_4.Reports {
         }
 
         public void ShowPreviewDialog() {
-            ReportPrintTool PrintTool = new ReportPrintTool(this);
-
-            PrintTool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool PrintTool = new ReportPrintTool(this))
+                PrintTool.ShowRibbonPreviewDialog();
         }
         #endregion ------------------------------------------------------------
     }

@@ -96,19 +96,19 @@ namespace FrontEndV1_4.Reports {
 
         public void Print()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.Print();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.Print();
         }
         public void Print(string printerName)
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.Print(printerName);
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.Print(printerName);
 
         }
         public void PrintDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.PrintDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.PrintDialog();
         }
         public void ShowPreview()
         {

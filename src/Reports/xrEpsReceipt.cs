@@ -66,18 +66,18 @@ namespace FrontEndV1_4.Reports
         }
         public void Print()
         {
-            DevExpress.XtraReports.UI.ReportPrintTool tool = new ReportPrintTool(this);
-            tool.Print();
+            using (DevExpress.XtraReports.UI.ReportPrintTool tool = new ReportPrintTool(this))
+                tool.Print();
         }
         public void Print(string printerName)
         {
-            DevExpress.XtraReports.UI.ReportPrintTool tool = new ReportPrintTool(this);
-            tool.Print(printerName);
+            using (DevExpress.XtraReports.UI.ReportPrintTool tool = new ReportPrintTool(this))
+                tool.Print(printerName);
         }
         public void PrintDialog()
         {
-            ReportPrintTool tool = new ReportPrintTool(this);
-            tool.PrintDialog();
+            using (ReportPrintTool tool = new ReportPrintTool(this))
+                tool.PrintDialog();
         }
         public void ShowPreview()
         {
@@ -86,8 +86,8 @@ namespace FrontEndV1_4.Reports
         }
         public void ShowPreviewDialog()
         {
-            ReportPrintTool tool = new ReportPrintTool(this);
-            tool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool tool = new ReportPrintTool(this))
+                tool.ShowRibbonPreviewDialog();
         }
 
 

@@ -478,25 +478,25 @@ namespace FrontEndV1_4.Reports
         //method to print the current report
         public void Print()
         {
-            // Each output method wraps the report in a new ReportPrintTool and leaves it for the
-            // garbage collector.
-            ReportPrintTool xrTool = new ReportPrintTool(this);
-            xrTool.Print();
+            // Each output method wraps the report in a new ReportPrintTool. All but the
+            // non-blocking ShowPreview dispose it when the tool's call returns.
+            using (ReportPrintTool xrTool = new ReportPrintTool(this))
+                xrTool.Print();
         }
 
         //method to print the current report to specified printer
         public void Print(string printerName)
         {
-            ReportPrintTool xrTool = new ReportPrintTool(this);
             // Sends the report to the named printer without showing a dialog.
-            xrTool.Print(printerName);
+            using (ReportPrintTool xrTool = new ReportPrintTool(this))
+                xrTool.Print(printerName);
         }
 
         //method to print the current report using the print dialog
         public void PrintDialog()
         {
-            ReportPrintTool xrTool = new ReportPrintTool(this);
-            xrTool.PrintDialog();
+            using (ReportPrintTool xrTool = new ReportPrintTool(this))
+                xrTool.PrintDialog();
         }
 
         //method to preview the current report
@@ -511,8 +511,8 @@ namespace FrontEndV1_4.Reports
         //method to preview the current report using the "preview" dialog
         public void ShowPreviewDialog()
         {
-            ReportPrintTool xrTool = new ReportPrintTool(this);
-            xrTool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool xrTool = new ReportPrintTool(this))
+                xrTool.ShowRibbonPreviewDialog();
         }
 
         //code to cleanup

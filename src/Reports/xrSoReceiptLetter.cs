@@ -525,8 +525,8 @@ namespace FrontEndV1_4.Reports
         {
             // Each of these methods wraps this report in a new ReportPrintTool and returns when
             // the tool's call returns.
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.Print();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.Print();
         }
 
         /// <summary>
@@ -535,9 +535,9 @@ namespace FrontEndV1_4.Reports
         /// <param name="printerName">The name of the printer where the document must be printed.</param>
         public void Print(string printerName)
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
             // Prints directly to the named printer without showing a dialog.
-            printTool.Print(printerName);
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.Print(printerName);
         }
 
         /// <summary>
@@ -545,8 +545,8 @@ namespace FrontEndV1_4.Reports
         /// </summary>
         public void PrintDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.PrintDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.PrintDialog();
         }
 
         /// <summary>
@@ -564,8 +564,8 @@ namespace FrontEndV1_4.Reports
         /// </summary>
         public void ShowPreviewDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.ShowRibbonPreviewDialog();
         }
         #endregion // Print
 

@@ -50,23 +50,23 @@ namespace FrontEndV1_4.SalesForms
         #region Utility functions
         public void Print()
         {
-            ReportPrintTool pt = new ReportPrintTool(this);
             // Invoke the Print method.
-            pt.Print();
+            using (ReportPrintTool pt = new ReportPrintTool(this))
+                pt.Print();
         }
 
         public void Print(string printerName)
         {
-            ReportPrintTool pt = new ReportPrintTool(this);
             // Invoke the Print method.
-            pt.Print(printerName);
+            using (ReportPrintTool pt = new ReportPrintTool(this))
+                pt.Print(printerName);
         }
 
         public void PrintDialog()
         {
-            ReportPrintTool pt = new ReportPrintTool(this);
             // Invoke the PrintDialog method to allow the user to choose a printer and modify its settings.
-            pt.PrintDialog();
+            using (ReportPrintTool pt = new ReportPrintTool(this))
+                pt.PrintDialog();
         }
 
         public void ShowPreview()
@@ -78,9 +78,9 @@ namespace FrontEndV1_4.SalesForms
 
         public void ShowPreviewDialog()
         {
-            ReportPrintTool pt = new ReportPrintTool(this);
             // Invoke the ShowPreview method to show the document in the Preview window.
-            pt.ShowRibbonPreviewDialog();
+            using (ReportPrintTool pt = new ReportPrintTool(this))
+                pt.ShowRibbonPreviewDialog();
         }
         #endregion
     }

@@ -182,20 +182,20 @@ namespace FrontEnd.Reports
 
         public void Print()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.Print();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.Print();
         }
 
         public void Print(string printerName)
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.Print(printerName);
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.Print(printerName);
         }
 
         public void PrintDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.PrintDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.PrintDialog();
         }
 
         public void ShowPreview()
@@ -206,8 +206,8 @@ namespace FrontEnd.Reports
 
         public void ShowPreviewDialog()
         {
-            ReportPrintTool printTool = new ReportPrintTool(this);
-            printTool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool printTool = new ReportPrintTool(this))
+                printTool.ShowRibbonPreviewDialog();
         }
 
         #region Event Handlers

@@ -182,19 +182,19 @@ namespace FrontEnd.Reports
 
         public void Print()
         {
-            var reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this);
-            reportPrintTool.Print();
+            using (var reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this))
+                reportPrintTool.Print();
         }
         public void Print(string printerName)
         {
-            var reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this);
-            reportPrintTool.Print(printerName);
+            using (var reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this))
+                reportPrintTool.Print(printerName);
         }
 
         public void PrintDialog()
         {
-            var reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this);
-            reportPrintTool.PrintDialog();
+            using (var reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this))
+                reportPrintTool.PrintDialog();
         }
 
         public void ShowPreview()
@@ -206,8 +206,8 @@ namespace FrontEnd.Reports
         }
         public void ShowPreviewDialog()
         {
-            ReportPrintTool reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this);
-            reportPrintTool.ShowRibbonPreviewDialog();
+            using (ReportPrintTool reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool(this))
+                reportPrintTool.ShowRibbonPreviewDialog();
 
         }
 
