@@ -822,7 +822,7 @@ namespace FrontEndV1_4.Reports
             this.xlQuantityR.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xlQuantityR.SizeF = new System.Drawing.SizeF(85F, 17.00001F);
             this.xlQuantityR.StylePriority.UseTextAlignment = false;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xlQuantityR.Summary = xrSummary1;
             this.xlQuantityR.Text = "xlQuantityR";
             this.xlQuantityR.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;

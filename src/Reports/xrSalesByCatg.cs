@@ -372,7 +372,7 @@ namespace FrontEndV1_4.Reports {
             this.xQuantityTotal.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xQuantityTotal.SizeF = new System.Drawing.SizeF(50F, 17F);
             this.xQuantityTotal.StylePriority.UseFont = false;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xQuantityTotal.Summary = xrSummary1;
             this.xQuantityTotal.Text = "xQuantity";
             // 
@@ -385,7 +385,7 @@ namespace FrontEndV1_4.Reports {
             this.xExtPriceTotal.SizeF = new System.Drawing.SizeF(82.99998F, 17F);
             this.xExtPriceTotal.StylePriority.UseFont = false;
             this.xExtPriceTotal.StylePriority.UseTextAlignment = false;
-            xrSummary2.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary2.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xExtPriceTotal.Summary = xrSummary2;
             this.xExtPriceTotal.Text = "xExtPrice";
             this.xExtPriceTotal.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;

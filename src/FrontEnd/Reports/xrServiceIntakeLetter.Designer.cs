@@ -1018,7 +1018,7 @@ namespace FrontEnd.Reports
             this.xExtPriceSum.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xExtPriceSum.SizeF = new System.Drawing.SizeF(100F, 17F);
             this.xExtPriceSum.StylePriority.UseTextAlignment = false;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xExtPriceSum.Summary = xrSummary1;
             this.xExtPriceSum.Text = "xExtPriceSum";
             this.xExtPriceSum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;
@@ -1031,7 +1031,7 @@ namespace FrontEnd.Reports
             this.xServiceExtPriceSum.SizeF = new System.Drawing.SizeF(100F, 16F);
             this.xServiceExtPriceSum.StylePriority.UseTextAlignment = false;
             xrSummary2.FormatString = "{0:#.00}";
-            xrSummary2.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary2.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xServiceExtPriceSum.Summary = xrSummary2;
             this.xServiceExtPriceSum.Text = "xServiceExtPriceSum";
             this.xServiceExtPriceSum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;
