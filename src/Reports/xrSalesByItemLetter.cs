@@ -71,6 +71,7 @@ namespace FrontEndV1_4.Reports
 
             mGroupBy1.DataBindings.Add("Text", DataSource, "DepartmentName");
             mGroupBy2.Text = "Department Total";
+            mQtyGroup.DataBindings.Add("Text", DataSource, "TotalQty");
             mExtPriceGroup.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPriceGroup.Summary.FormatString = "{0:c}";
 
@@ -110,6 +111,7 @@ namespace FrontEndV1_4.Reports
 
             mGroupBy1.DataBindings.Add("Text", DataSource, "DepartmentName");
             mGroupBy2.Text = "Department Total";
+            mQtyGroup.DataBindings.Add("Text", DataSource, "TotalQty");
             mExtPriceGroup.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPriceGroup.Summary.FormatString = "{0:c}";
 
@@ -141,6 +143,7 @@ namespace FrontEndV1_4.Reports
 
             mGroupBy1.DataBindings.Add("Text", DataSource, "DepartmentName");
             mGroupBy2.Text = "Department Total";
+            mQtyGroup.DataBindings.Add("Text", DataSource, "TotalQty");
             mExtPriceGroup.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPriceGroup.Summary.FormatString = "{0:c}";
 
