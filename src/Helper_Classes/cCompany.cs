@@ -157,7 +157,7 @@ namespace FrontEndV1_4
         {
             get
             {
-                try { return UseReceiptLogo ? Image.FromFile(CompanySettings.Default.LogoFile) : null; }
+                try { return UseReceiptLogo ? Image.FromStream(new MemoryStream(File.ReadAllBytes(CompanySettings.Default.LogoFile))) : null; }
                 catch (Exception) { return null; }
             }
         }

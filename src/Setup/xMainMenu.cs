@@ -66,9 +66,8 @@ namespace FrontEndV1_4.Setup
                         {
                             try
                             {
-                                Image img = Image.FromFile(logfile);
-                                Image bkimage = img;
-                                pictureBox1.BackgroundImage = bkimage;
+                                using (Image img = Image.FromFile(logfile))
+                                    pictureBox1.BackgroundImage = new Bitmap(img);
                             }
                             catch (Exception bge)
                             {
