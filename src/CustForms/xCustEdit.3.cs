@@ -407,6 +407,7 @@ namespace FrontEndV1_4.CustForms
             {
                 if (mAddress.Nickname == address.Nickname && mAddress.Id != address.Id)
                 {
+                    while (mCustomerAddresses.Any(x => x.Nickname == string.Format("Alternate_{0}", i))) i++;
                     address.Nickname = string.Format("Alternate_{0}", i++);
                 }
                 mSaveList.Add(address);
