@@ -10,6 +10,10 @@ namespace FrontEndV1_4.Prompts
             {
                 components.Dispose();
             }
+            if (disposing && (timer1 != null))
+            {
+                timer1.Dispose();
+            }
             base.Dispose(disposing);
         }
 
