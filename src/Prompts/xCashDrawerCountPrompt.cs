@@ -180,7 +180,7 @@ namespace FrontEndV1_4.Prompts
             rAmount += (cConvert.ToDecimal(textTenCentCount.Text) / ((decimal)10));
             rAmount += (cConvert.ToDecimal(textTwentyFiveCentCount.Text) / ((decimal)4));
 
-            rAmount += cConvert.ToDecimal(textOtherDenomCount.Text);
+            rAmount += Helper.Extensions.ToDecimal(textOtherDenomCount.Text);
 
             mResult.Amount = rAmount;
             textOpenAmt.Text = rAmount.ToString();

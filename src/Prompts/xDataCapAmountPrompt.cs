@@ -37,7 +37,7 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
         rAmount = new FrontEndV1_4.EpsClasses.cDataCapGetAmount();
         Text = "DaldaRix";
         mAmountDue = amountDue;
-        mAmountTB.Text = amountDue.ToString();	// Put the due amount in the textbox
+        mAmountTB.Text = amountDue.ToString(System.Globalization.CultureInfo.InvariantCulture);	// Put the due amount in the textbox
         mOpenAmount = "";					// Start at 0
         checkVoiceAuth.Visible = allowVoiceAuth;
         checkVoiceAuth.Checked = false;
@@ -87,7 +87,7 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
             FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("User selected Swipe Card");
 
             FrontEndV1_4.Settings.TempSettings.Default.voiceAuth = checkVoiceAuth.Checked;
-            mPaymentAmount = Convert.ToDecimal(mAmountTB.Text);
+            mPaymentAmount = Convert.ToDecimal(mAmountTB.Text, System.Globalization.CultureInfo.InvariantCulture);
             rAmount.Amount = mPaymentAmount;
             rAmount.Proceed = true;
             rAmount.isSwipe = true;
@@ -108,7 +108,7 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
             FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("User selected Debit Card");
 
             FrontEndV1_4.Settings.TempSettings.Default.voiceAuth = checkVoiceAuth.Checked;
-            mPaymentAmount = Convert.ToDecimal(mAmountTB.Text);
+            mPaymentAmount = Convert.ToDecimal(mAmountTB.Text, System.Globalization.CultureInfo.InvariantCulture);
             rAmount.Amount = mPaymentAmount;
             rAmount.Proceed = true;
             rAmount.isSwipe = true;
@@ -129,7 +129,7 @@ public partial class xDataCapAmountPrompt : DevExpress.XtraEditors.XtraForm
             FrontEndV1_4.EpsClasses.cEpsLogging.WriteLogEntry("User selected Manual Card Entry");
 
             FrontEndV1_4.Settings.TempSettings.Default.voiceAuth = checkVoiceAuth.Checked;
-            mPaymentAmount = Convert.ToDecimal(mAmountTB.Text);
+            mPaymentAmount = Convert.ToDecimal(mAmountTB.Text, System.Globalization.CultureInfo.InvariantCulture);
             rAmount.Amount = mPaymentAmount;
             rAmount.Proceed = true;
             rAmount.isSwipe = false;

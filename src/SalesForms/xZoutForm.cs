@@ -88,7 +88,7 @@ namespace FrontEndV1_4.SalesForms
             aDenomValue += cConvert.ToDecimal(textFiveCentCount.Text) / 20;
             aDenomValue += cConvert.ToDecimal(textTenCentCount.Text) / 10;
             aDenomValue += cConvert.ToDecimal(textTwentyFiveCentCount.Text) / 4;
-            aDenomValue += cConvert.ToDecimal(textOtherDenomCount.Text);
+            aDenomValue += Helper.Extensions.ToDecimal(textOtherDenomCount.Text);
             decimal aTotalCash = reportData.CashSum + reportData.DrawerOpenAmount;
             //Over(+) Short(-)
             decimal aNumb = aDenomValue - aTotalCash;
@@ -448,7 +448,7 @@ namespace FrontEndV1_4.SalesForms
                 aZout.OneCentCount = cConvert.ToDecimal(textOneCentCount.Text);
                 aZout.OneDollarCount = cConvert.ToDecimal(textOneDollarCount.Text);
                 aZout.OneHundredDollarCount = cConvert.ToDecimal(textOneHundredDollarCount.Text);
-                aZout.OtherDenomCount = cConvert.ToDecimal(textOtherDenomCount.Text);
+                aZout.OtherDenomCount = Helper.Extensions.ToDecimal(textOtherDenomCount.Text);
                 aZout.PaidIn = reportData.PaidInSum;
                 aZout.PaidOut = reportData.PaidOutSum;
                 aZout.ReceiptCount = reportData.ReceiptCount;

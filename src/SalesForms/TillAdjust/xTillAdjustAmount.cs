@@ -183,7 +183,7 @@ namespace FrontEndV1_4.SalesForms.TillAdjust
 
         private void buttonAccept_Click(object sender, EventArgs e)
         {
-         mReturn.Amount = cConvert.ToDecimal(mAmountTB.Text);
+         mReturn.Amount = Helper.Extensions.ToDecimal(mAmountTB.Text);
          mReturn.ReasonText = memoReason.Text;
             mReturn.Accepted = true;
             this.Close();
