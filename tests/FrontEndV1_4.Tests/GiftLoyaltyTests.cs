@@ -85,6 +85,24 @@ namespace FrontEndV1_4.Tests
             finally { d.Loyalty_MerchantId = m; d.Loyalty_Server1 = s1; eps.LoyaltyCard_Processor = proc; cDataCap.Initialize(); }
         }
 
+        // The amount pad writes its amount with a decimal point: on a register whose culture writes a decimal comma,
+        // a keyed 12.50 and a prefilled 27.40 are read as such, not as 1250 and 2740.
+        [Fact]
+        public void TheAmountPadReadsKeyedAndPrefilledAmountsUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                cGiftCardGetAmount keyed = null, prefilled = null;
+                H7Ui.Run(() => keyed = ZalvatiaClasses.xAmountsWindow.ShowForm2(50m), f => { foreach (char k in "1250") H7Ui.Click(f, "m" + k + "Button"); H7Ui.Click(f, "mAcceptButton"); });
+                H7Ui.Run(() => prefilled = ZalvatiaClasses.xAmountsWindow.ShowForm2(27.40m, true), f => H7Ui.Click(f, "mAcceptButton"));
+                Assert.Equal((true, 12.50m), (keyed.Proceed, keyed.Amount));
+                Assert.Equal((true, 27.40m), (prefilled.Proceed, prefilled.Amount));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         // EPS Setup saved once with DataCap for credit, gift and loyalty and the loyalty server: the loyalty card is
         // served at once, not only after a second save (each request names its servers).
         [Fact]

@@ -104,6 +104,22 @@ namespace FrontEndV1_4.Tests
         }
 
         [Fact]
+        public void ATransferToAStoreTakesTheNumberAfterItsStoresHighestPast999()
+        {
+            Form1.mPersMgr = store.Central();
+            var wkst = Form1.mPersMgr.CreateEntity<CompanyLocation>();
+            wkst.StoreNum = "T6";
+            cCompany.currentWkst = wkst;
+            foreach (var num in new[] { "T6 999", "T6 1000" })
+                TransferHeader.Create(Form1.mPersMgr, StoreFixture.CompanyCode).TransferNum = num;
+            Assert.True(Form1.mPersMgr.SaveChanges().Ok);
+            var employee = cEmployee.EmployeeId;
+            cEmployee.EmployeeId = store.Cashier.EmployeeId;
+            try { Assert.Equal("T6 1001", cTransferHeader.CreateNew(7).TransferNum); }
+            finally { cEmployee.EmployeeId = employee; }
+        }
+
+        [Fact]
         public void TheCustomerFilterListsOnlyMatchingCustomersOfTheCompanyInNameOrder()
         {
             var pm = store.Central();

@@ -416,5 +416,77 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal(24m, doc.Total);
             }
         }
+
+        // A line removed from a saved estimate, the estimate saved again, is gone when the estimate is read back.
+        [Fact]
+        public void ALineRemovedFromASavedEstimateStaysRemoved()
+        {
+            var pm = H6.Store(store, "H2ES");
+            var items = new[] { H6.Item(pm, "H2ESTA", 5m), H6.Item(pm, "H2ESTB", 7m) };
+            Assert.True(pm.SaveChanges().Ok);
+            foreach (var item in items)
+                InvStoreQuantity.Create(pm, "H2ES", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
+            Assert.True(pm.SaveChanges().Ok);
+
+            H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null),
+                ("xEstimateEdit", f =>
+                {
+                    var edit = (SalesForms.Estimates.xEstimateEdit)f;
+                    edit.AddDetail("H2ESTA", QueryStrategy.Normal, 1, true);
+                    edit.AddDetail("H2ESTB", QueryStrategy.Normal, 1, true);
+                    H6.Call(edit, "tileSaveEstimate_ItemClick", edit, null);
+                }));
+            var estimate = pm.GetEntities<EstimateHeader>(QueryStrategy.CacheOnly).Single(h => h.InvGroupId == cCompany.currentInvGroupId);
+            H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(estimate),
+                ("xEstimateEdit", f =>
+                {
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mDocDetailGV")).FocusedRowHandle = 0;
+                    H6.Call(f, "tileItemRemove_ItemClick", f, null);
+                    H6.Call(f, "tileSaveEstimate_ItemClick", f, null);
+                }));
+            var saved = store.Central().GetEntities<EstimateHeader>(QueryStrategy.DataSourceOnly).Single(h => h.Id == estimate.Id);
+            Assert.Equal("H2ESTB", Assert.Single(saved.EstimateDetails).Barcode);
+        }
+
+        // Shipping addresses added on a sales order's customer info, the customer having two addresses of the
+        // default name already, leave each of the customer's addresses a name of its own.
+        [Fact]
+        public void AddedShippingAddressesKeepNamesOfTheirOwn()
+        {
+            var pm = H6.Store(store, "H2AD");
+            var buyer = pm.CreateEntity<Customer>();
+            pm.GenerateId(buyer, CustomerDataRow.CustomerCodeEntityColumn);
+            (buyer.CompanyCode, buyer.CustomerId, buyer.LastName) = (StoreFixture.CompanyCode, "H2BUYER", "Buyer");
+            buyer.AddToManager();
+            for (int i = 0; i < 2; i++)
+            {
+                var old = pm.CreateEntity<CustomerAddress>();
+                pm.GenerateId(old, CustomerAddressDataRow.IdEntityColumn);
+                (old.Companycode, old.CustomerCode, old.Nickname) = (StoreFixture.CompanyCode, buyer.CustomerCode, "Shipping Address");
+                old.AddToManager();
+            }
+            Assert.True(pm.SaveChanges().Ok);
+            long buyerCode = buyer.CustomerCode;
+
+            Action<Form> add = f => { ((TextBox)H6.Get(f, "textAddress1")).Text = "1 Main St"; ((TextBox)H6.Get(f, "textCity")).Text = "Easton"; H6.Press("Save")(f); };
+            using (var form = new Form1())
+                H6.Answer(() =>
+                {
+                    var screen = H6.SalesScreen(form);
+                    Form1.markSalesOrder = true;
+                    Form1.markSalesOrderPrompt = false;
+                    form.ShowSalesScreen();
+                    var custInfo = (Form)H6.Get(screen, "soCustInfo");
+                    var name = (Control)H6.Get(custInfo, "textCustName");
+                    name.Text = "H2BUYER";
+                    H6.Call(custInfo, "textCustName_KeyPress", name, new KeyPressEventArgs('\r'));
+                    H6.Call(custInfo, "Z_Click", custInfo, EventArgs.Empty);
+                    H6.Call(custInfo, "Z_Click", custInfo, EventArgs.Empty);
+                },
+                ("New Shipping Address", add), ("New Shipping Address", add));
+            var names = store.Central().GetEntities<CustomerAddress>(QueryStrategy.DataSourceOnly).Where(a => a.CustomerCode == buyerCode).Select(a => a.Nickname).ToList();
+            Assert.Equal(4, names.Count);
+            Assert.Equal(names.Count, names.Distinct().Count());
+        }
     }
 }

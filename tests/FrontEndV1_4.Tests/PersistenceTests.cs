@@ -62,5 +62,23 @@ namespace FrontEndV1_4.Tests
             cCompany.currentWkst = null;
             cEmployee.currentUser = null;
         }
+
+        // A change to a shift another register deleted meanwhile is not saved, and the list save says so.
+        [Fact]
+        public void AListSaveReportsAChangeToARowDeletedMeanwhileAsFailed()
+        {
+            var other = store.Central();
+            var shift = TimeClock.Create(other, StoreFixture.CompanyCode);
+            shift.EmployeeId = store.Cashier.EmployeeId;
+            shift.CheckIn = DateTime.Now.AddHours(-5);
+            Assert.True(other.SaveChanges().Ok);
+            Form1.mPersMgr = store.Central();
+            var mine = Form1.mPersMgr.GetEntity<TimeClock>(shift.PrimaryKey);
+            shift.Delete();
+            Assert.True(other.SaveChanges().Ok);
+
+            mine.CheckOut = DateTime.Now;
+            Assert.False(cPersMgr.SaveChanges_base(new EntityList<Entity> { mine }, true).Ok);
+        }
     }
 }

@@ -86,6 +86,30 @@ namespace FrontEndV1_4.Tests
             Assert.Contains(53.5m.ToString("C"), text);
             Assert.Contains(33.5m.ToString("C"), text);
         }
+
+        [Fact]
+        public void SalesOrderInvoicePrintsTheSerialNumbersOfItsLine()
+        {
+            var h = H9Order("H9-INV-SN");
+            var line = cSODetail.getList(h).Cast<SODetail>().Single();
+            foreach (var sn in new[] { "H9SN-101", "H9SN-102" })
+            {
+                var s = Form1.mPersMgr.CreateEntity<InvSN>();
+                Form1.mPersMgr.GenerateId(s, InvSNDataRow.InvSNIdEntityColumn);
+                s.CompanyCode = StoreFixture.CompanyCode; s.SODetailId = line.Id; s.Sn = sn;
+                s.AddToManager();
+            }
+            Assert.True(Form1.mPersMgr.SaveChanges().Ok);
+            var printing = Settings.PrintingSettings.Default;
+            string wasPrinter = printing.SalesOrderPrinter;
+            printing.SalesOrderPrinter = "H9 Orders";
+            string text;
+            try { text = H9Printed("H9 Orders", () => xrSoInvoiceLetter.PrintReport(Form1.mPersMgr, new cSOHeaderInfo(Form1.mPersMgr, h), cSODetail.getList(h), true)); }
+            finally { printing.SalesOrderPrinter = wasPrinter; }
+
+            Assert.Contains("H9SN-101", text);
+            Assert.Contains("H9SN-102", text);
+        }
     
         // A sale of three hammers (3 x 9.50) with 2.28 tax, paid in cash.
         private ReceiptHeader H9Sale(long num)

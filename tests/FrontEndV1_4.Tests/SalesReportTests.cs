@@ -38,6 +38,25 @@ namespace FrontEndV1_4.Tests
         }
 
         [Fact]
+        public void SalesByItemDepartmentTotalPrintsTheDepartmentsUnits()
+        {
+            var pm = store.Central();
+            var day = new DateTime(2011, 3, 7, 10, 0, 0);
+            var saw = Item(pm, "H2-SAW", "Hand saw", 92027, null);
+            var file = Item(pm, "H2-FILE", "Flat file", 92027, null);
+            Sale(pm, "H2DQ", 1, day, null, 0, (saw, 2, 40m), (file, 5, 15m));
+            Save(pm);
+
+            var filter = new cTopSellersFilter { isContinue = true, dateStart = day.Date, dateEnd = day.Date, DepartmentCodes = { 92027 } };
+            var result = cSalesByItem.RunReportAsync(store.Central(), filter);
+            string text = Printed(Printer, () => xrSalesByItem.PrintReport(result.reportData, filter));
+            string letter = Printed(Printer, () => xrSalesByItemLetter.PrintReport(result.reportData, filter));
+
+            Assert.Matches(@"Department Total\s+7\s+\S?55\.00", text);
+            Assert.Matches(@"Department Total\s+7\s+\S?55\.00", letter);
+        }
+
+        [Fact]
         public void TopSellersPrintsOnlyTheBestSellingItems()
         {
             var pm = store.Central();

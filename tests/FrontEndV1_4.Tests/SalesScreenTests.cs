@@ -298,6 +298,8 @@ namespace FrontEndV1_4.Tests
             cEmployee.MaxDiscPerc = 10;
             Edit(screen, 0, "colPrice", 85m);
             Assert.Equal(90m, Doc(screen).DetailList[0].Price);
+            Edit(screen, 0, "colPrice", 70m);
+            Assert.Equal(90m, Doc(screen).DetailList[0].Price);
             Edit(screen, 0, "colPrice", 120m);
             Assert.Equal(100m, Doc(screen).DetailList[0].Price);
             Edit(screen, 0, "colDiscPerc", 5m);
@@ -716,6 +718,9 @@ namespace FrontEndV1_4.Tests
                 }));
             Assert.Equal("deliver Friday", Doc(screen).Notes1);
             Assert.Equal("side door", Doc(screen).NotesLong);
+
+            // Options closed with the window's close box run nothing, not the choice made before.
+            Answering(() => screen.tileOptions_ItemClick(screen, new TileItemEventArgs()), (Action<Form>)(f => f.Close()));
         }
 
         // Add Salesperson (F12) puts another clocked-in clerk of the store on the receipt beside

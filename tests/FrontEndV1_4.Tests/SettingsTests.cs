@@ -54,6 +54,62 @@ namespace FrontEndV1_4.Tests
             }
         }
 
+        // The receipt layout and the report layout chosen in terminal setup are each saved to their own
+        // setting.
+        [Fact]
+        public void ReceiptAndReportLayoutsChosenInTerminalSetupAreSavedApart()
+        {
+            var ps = PrintingSettings.Default;
+            string receipt = ps.ReceiptLayout, report = ps.ReportLayout;
+            try
+            {
+                using (var form = new xConfigTerm())
+                {
+                    form.LoadPrintingSettings();
+                    Combo(form, "mReceiptLayout_CE").Text = "40col";
+                    Combo(form, "cbReportDefaultLayout").Text = "Letter";
+                    form.SavePrintingSettings();
+                }
+                var fresh = new PrintingSettings();
+                Assert.Equal("40col", fresh.ReceiptLayout);
+                Assert.Equal("Letter", fresh.ReportLayout);
+            }
+            finally
+            {
+                ps.ReceiptLayout = receipt; ps.ReportLayout = report;
+                ps.Save();
+            }
+        }
+
+        // Terminal setup shows the saved "use logo" choice, with the logo and emblem files there or since
+        // removed.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TerminalSetupShowsTheUseLogoChoiceWithTheBrandingFilesThereOrGone(bool fileThere)
+        {
+            var cs = CompanySettings.Default;
+            string wasFile = cs.LogoFile, wasEmblem = cs.EmblemFile;
+            bool wasUse = cs.LogoFile_Use;
+            string file = Path.Combine(Path.GetTempPath(), "logo-" + Guid.NewGuid().ToString("N") + ".png");
+            if (fileThere) using (var bmp = new System.Drawing.Bitmap(20, 10)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            try
+            {
+                cs.LogoFile = cs.EmblemFile = file;
+                cs.LogoFile_Use = true;
+                using (var form = new xConfigTerm())
+                {
+                    typeof(xConfigTerm).GetMethod("LoadBranding", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    Assert.True(((CheckEdit)typeof(xConfigTerm).GetField("chkUseLogo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Checked);
+                }
+            }
+            finally
+            {
+                cs.LogoFile = wasFile; cs.EmblemFile = wasEmblem; cs.LogoFile_Use = wasUse;
+                File.Delete(file);
+            }
+        }
+
         // Terminal setup opens only for an employee whose security group grants the right to change
         // terminal settings (the manager), not for the cashier.
         [Theory]

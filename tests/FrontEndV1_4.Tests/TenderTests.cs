@@ -306,5 +306,34 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(redeemed, Services.VoucherManagementService.GetAllVoucherDocs().Single(v => v.VoucherNumber == "H7V-0001").VoucherState_Guid);
             Assert.Equal(15m, Services.VoucherManagementService.GetAllVoucherAudits().Single(a => a.VoucherNumber == "H7V-0001").RedeemedValue);
         }
+
+        // A voucher tendered and then removed pays nothing: the sale accepted with cash leaves the voucher unredeemed.
+        [Fact]
+        public void AVoucherRemovedBeforeAcceptIsNotRedeemed()
+        {
+            var h = Sale(store, 40m);
+            var pm = Form1.mPersMgr;
+            var q = new RdbQuery(typeof(CompanyInfo));
+            q.AddClause(CompanyInfoDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, StoreFixture.CompanyCode);
+            var info = pm.GetEntities<CompanyInfo>(q).FirstOrDefault() ?? pm.CreateEntity<CompanyInfo>();
+            if (info.RowState == System.Data.DataRowState.Detached) { info.CompanyCode = StoreFixture.CompanyCode; info.AddToManager(); }
+            info.EnableVouchers = true;
+            var holder = Customer("H4Voucher", 0m, 0m, 0m);
+            Assert.True(pm.SaveChanges().Ok);
+            Tender(pm, 0, "Voucher");
+            foreach (var table in new[] { Model.Unmapped.Vouchers.VoucherState.CREATE_TABLE, Model.Unmapped.Vouchers.VoucherDoc.CREATE_TABLE, Model.Unmapped.Vouchers.VoucherAudit.CREATE_TABLE })
+            { Services.SqlLocalDbService.RunScript_Local(table); try { Common.cSqlConnection.JustRunSQlRemote(table); } catch { } }
+            var issued = new Model.Unmapped.Vouchers.VoucherState { Guid = Guid.NewGuid(), DisplayName = "H4 Issued" };
+            Services.SqlLocalDbService.RunScript_Local(Model.Unmapped.Vouchers.VoucherState.BuildInsertStatement(issued));
+            if (!Services.VoucherManagementService.GetVoucherStates().Any(x => x.DisplayName == "Redeemed"))
+                Services.SqlLocalDbService.RunScript_Local(Model.Unmapped.Vouchers.VoucherState.BuildInsertStatement(new Model.Unmapped.Vouchers.VoucherState { Guid = Guid.NewGuid(), DisplayName = "Redeemed" }));
+            Services.VoucherManagementService.InsertVoucherDoc(new Model.Unmapped.Vouchers.VoucherDoc { CompanyCode = StoreFixture.CompanyCode, VoucherNumber = "H4V-0002", VoucherBarcode = "H4V0002", VoucherState_Guid = issued.Guid, CustomerCode = holder.CustomerCode, Value = 15m, ExpireDate = DateTime.Today.AddDays(30) });
+
+            Pay(h, f => H7Ui.Tile(f, "Voucher"), f => { H7Ui.Type(f, null, "H4V-0002"); H7Ui.First<ListBox>(f).SelectedIndex = 0; H7Ui.Accept(f); },
+                f => H7Ui.Click(f, "buttonRemove"), f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+            Assert.Equal(new[] { ("Cash", 40m) }, h.TenderList.Select(t => (t.TenderType, t.Amount)));
+            Assert.Equal(issued.Guid, Services.VoucherManagementService.GetAllVoucherDocs().Single(v => v.VoucherNumber == "H4V-0002").VoucherState_Guid);
+            Assert.DoesNotContain(Services.VoucherManagementService.GetAllVoucherAudits(), a => a.VoucherNumber == "H4V-0002");
+        }
     }
 }
