@@ -91,20 +91,20 @@ namespace FrontEndV1_4.Helper_Classes
         }
         /// <summary>
         /// BeforePrint handler for a label's text field: drops the last character until the
-        /// measured text fits the field's width. A failure is logged and leaves the text as it was.
+        /// measured text, converted from screen pixels to report units (hundredths of an inch),
+        /// fits the field's width. A failure is logged and leaves the text as it was.
         /// </summary>
         public static void TrimToWidth(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             XRControl label = (XRControl)sender;
             try
             {
-                string txt = label.Text;
-                Font currentFont = label.Font;
-                SizeF size = TextRenderer.MeasureText(txt, currentFont);
-                while (size.Width > label.SizeF.Width)
+                string txt = label.Text ?? string.Empty;
+                using (Graphics g = Graphics.FromHwnd(IntPtr.Zero))
                 {
-                    txt = txt.Substring(0, txt.Length - 1);
-                    size = TextRenderer.MeasureText(txt, currentFont);
+                    float unitsPerPixel = 100f / g.DpiX;
+                    while (txt.Length > 0 && TextRenderer.MeasureText(g, txt, label.Font).Width * unitsPerPixel > label.SizeF.Width)
+                        txt = txt.Substring(0, txt.Length - 1);
                 }
                 label.Text = txt;
             }

@@ -34,22 +34,6 @@ namespace FrontEndV1_4.Labels
         }
 
         /// <summary>
-        /// Shortens a field's current text one character at a time until its width, converted
-        /// from screen pixels to report units (hundredths of an inch), fits the field's width.
-        /// </summary>
-        private static void FitTextToWidth(XRControl label)
-        {
-            String text = label.Text ?? String.Empty;
-            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
-            {
-                float unitsPerPixel = 100f / g.DpiX;
-                while (text.Length > 0 && TextRenderer.MeasureText(g, text, label.Font).Width * unitsPerPixel > label.SizeF.Width)
-                    text = text.Substring(0, text.Length - 1);
-            }
-            label.Text = text;
-        }
-
-        /// <summary>
         /// Binds to "Description" and "Attribute", while ConfigureDataBindings binds "Description1"
         /// and "Attribute1", so the two paths need objects with different property names.
         /// </summary>
@@ -125,9 +109,9 @@ namespace FrontEndV1_4.Labels
         /// </summary>
         public void ConfigureDataBindings(List<cLabelData> labelData)
         {
-            xDesc.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
-            xSize.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
-            xAttr.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xDesc.BeforePrint += cPrintHelper.TrimToWidth;
+            xSize.BeforePrint += cPrintHelper.TrimToWidth;
+            xAttr.BeforePrint += cPrintHelper.TrimToWidth;
             // The list or single object given here must expose every bound property name; bindings
             // look these properties up by name.
             DataSource = labelData;
@@ -227,9 +211,9 @@ namespace FrontEndV1_4.Labels
         /// </summary>
         public void ConfigureDataBindings(cLabelData labelData)
         {
-            xDesc.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
-            xSize.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
-            xAttr.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xDesc.BeforePrint += cPrintHelper.TrimToWidth;
+            xSize.BeforePrint += cPrintHelper.TrimToWidth;
+            xAttr.BeforePrint += cPrintHelper.TrimToWidth;
             // A single object as DataSource produces one label.
             DataSource = labelData;
             DevExpress.XtraPrinting.BarCode.UPCAGenerator gen = new DevExpress.XtraPrinting.BarCode.UPCAGenerator();
@@ -314,9 +298,9 @@ namespace FrontEndV1_4.Labels
         /// </summary>
         public void ConfigureDataBindings(List<cLabelPref> labelData)
         {
-            xDesc.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
-            xSize.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
-            xAttr.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xDesc.BeforePrint += cPrintHelper.TrimToWidth;
+            xSize.BeforePrint += cPrintHelper.TrimToWidth;
+            xAttr.BeforePrint += cPrintHelper.TrimToWidth;
             DataSource = labelData;
             DevExpress.XtraPrinting.BarCode.UPCAGenerator gen = new DevExpress.XtraPrinting.BarCode.UPCAGenerator();
             xrBarCode1.DataBindings.Add("Text", DataSource, "Barcode");
@@ -397,9 +381,9 @@ namespace FrontEndV1_4.Labels
         /// </summary>
         public void ConfigureDataBindings(cLabelPref labelData)
         {
-            xDesc.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
-            xSize.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
-            xAttr.BeforePrint += (s, e) => FitTextToWidth((XRControl)s);
+            xDesc.BeforePrint += cPrintHelper.TrimToWidth;
+            xSize.BeforePrint += cPrintHelper.TrimToWidth;
+            xAttr.BeforePrint += cPrintHelper.TrimToWidth;
             DataSource = labelData;
             DevExpress.XtraPrinting.BarCode.UPCAGenerator gen = new DevExpress.XtraPrinting.BarCode.UPCAGenerator();
             xrBarCode1.DataBindings.Add("Text", DataSource, "Barcode");
