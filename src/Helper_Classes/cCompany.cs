@@ -13,7 +13,7 @@ using Model;
 namespace FrontEndV1_4
 {
     // The signed-in company, store (InvGroup) and workstation (CompanyLocation): codes from the
-    // settings that Validation.exe filled, entities that the start-up confirms (Form1.6/Form1.7),
+    // settings that Validation.exe filled, entities that the start-up confirms (Form1.DataValidation/Form1.ConfirmDataAndLogin),
     // and the company options read from them.
     public static class cCompany
     {

@@ -5,7 +5,7 @@ using Newtonsoft.Json;
 
 namespace FrontEndV1_4.Helper_Classes
 {
-    // Start-up schema scripts (Form1.6) and, per view/procedure script, whether it still has to be
+    // Start-up schema scripts (Form1.DataValidation) and, per view/procedure script, whether it still has to be
     // created or altered on the data server and on the local database. A flag starts out set and is
     // cleared once its script has run; the flags are kept in StoredProcFlags.json in the data folder.
     public static class cStoredProc

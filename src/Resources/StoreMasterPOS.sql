@@ -2277,7 +2277,7 @@ BEGIN
   SET NEW.`CurrentStatus` = fnTransferStatus(NEW.`IsCanceled`, NEW.`IsReceived`, NEW.`IsShipped`);
 END
 GO
--- the local database's copy of changes not yet saved to the central one (cLocalTempChanges, Form1.16)
+-- the local database's copy of changes not yet saved to the central one (cLocalTempChanges, Form1.ConnectionAndKeys)
 CREATE TABLE IF NOT EXISTS `LocalDataCopy` (
   `Id` BIGINT NOT NULL AUTO_INCREMENT,
   `Content` LONGTEXT NULL,

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace FrontEndV1_4.Tests
 {
-    // The background copy of central tables into the local database (Form1.4, Form1.8 to 16, Form1_logic).
+    // The background copy of central tables into the local database (Form1.AsyncCopy.*, Form1.ConnectionAndKeys, Form1_logic).
     [Collection("store")]
     public class AsyncCopyTests
     {
@@ -46,7 +46,7 @@ namespace FrontEndV1_4.Tests
             return SqlLocalDbService.RunQuery_Local("SELECT Barcode FROM Barcodes WHERE Id = " + id).Select(r => (string)r[0]).SingleOrDefault();
         }
 
-        // One batch of Form1.8's pattern (async_Barcodes_update) on the local manager; its answer row.
+        // One batch of Form1.AsyncCopy.AutoActionAudit-CompanyInfo's pattern (async_Barcodes_update) on the local manager; its answer row.
         object[] Batch(Form1 form, params Barcodes[] rows)
         {
             var info = (cTableInfo)Field(form, "_tableInfo_Barcodes");
