@@ -2,7 +2,7 @@ using IdeaBlade.Persistence;
 
 namespace Model
 {
-    // parents of the other Model half with children of this half, as the navigation of these entities reads them
+    // customers, employees, stores and the other records of EntityRelations.CustomersEmployeesStores.cs as parents of the sales, purchasing, service and stock records that name them
     public static partial class EntityRelations
     {
         public static readonly EntityRelation Customer_ReceiptHeader = new EntityRelation("Customer_ReceiptHeader", new[] { CustomerDataRow.CustomerCodeEntityColumn }, new[] { ReceiptHeaderDataRow.CustomerCodeEntityColumn });
