@@ -39,7 +39,9 @@ namespace SqlServer.Client
             this[key] = value;
         }
 
-        // The MariaDB connection string for this SQL Server one (see SQL_CONTRACT.md).
+        // The MariaDB connection string for this SQL Server one: a local data source is the server of App.config's
+        // SqlServer.Host, SqlServer.Port, SqlServer.User and SqlServer.Password; another is that host, with the login it
+        // names unless it uses integrated security; the master database stands for none.
         internal string ToMariaDb()
         {
             var app = ConfigurationManager.AppSettings;
