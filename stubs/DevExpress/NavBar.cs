@@ -113,9 +113,8 @@ namespace DevExpress.XtraNavBar
                 Controls.Add(head);
                 foreach (var l in g.ItemLinks.Where(x => x.Item.Visible))
                 {
-                    var link = l;
                     var ll = new LinkLabel { Text = l.Item.Caption, Width = w, Height = 20, Enabled = l.Item.Enabled, Image = l.Item.SmallImage, ImageAlign = ContentAlignment.MiddleLeft, Padding = new Padding(18, 0, 0, 0) };
-                    ll.LinkClicked += (s, e) => { link.Item.Raise(link); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); };
+                    ll.LinkClicked += (s, e) => { l.Item.Raise(l); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(l)); };
                     Controls.Add(ll);
                 }
             }

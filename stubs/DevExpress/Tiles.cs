@@ -166,9 +166,8 @@ namespace DevExpress.XtraEditors
             SuspendLayout();
             Controls.Clear();
             foreach (var g in Groups)
-                foreach (var t in g.Items)
+                foreach (var item in g.Items)
                 {
-                    var item = t;
                     if (item.button == null) { item.button = new Button { FlatStyle = FlatStyle.Flat, Margin = new Padding(indent / 2), TextAlign = ContentAlignment.MiddleCenter }; item.button.Click += (s, e) => item.PerformItemClick(); }
                     item.Changed();
                     Controls.Add(item.button);

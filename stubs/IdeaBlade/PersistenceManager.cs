@@ -870,9 +870,8 @@ namespace IdeaBlade.Persistence
                 var cc = rel.ChildColumns[0].ColumnName;
                 foreach (var child in CachedRows(rel.ChildType).Where(r => Meta.Compare(r[cc], old) == 0).ToList())
                 {
-                    var c2 = child;
-                    c2[cc] = Meta.Convert(nv, ct.Columns[cc].DataType);
-                    undo.Add(() => c2[cc] = old);
+                    child[cc] = Meta.Convert(nv, ct.Columns[cc].DataType);
+                    undo.Add(() => child[cc] = old);
                 }
             }
         }
