@@ -461,7 +461,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (!r.Enabled || !(r.Rule is FormatConditionRuleValue v) || r.Column == null) continue;
                 if (!r.ApplyToRow && (r.ColumnApplyTo ?? r.Column) != c) continue;
-                if (StyleFormatCondition.Test((FormatConditionEnum)(int)v.Condition, GetRowCellValue(h, r.Column), v.Value1, v.Value2)) Paint(v.Appearance, st);
+                if (StyleFormatCondition.Test((FormatConditionEnum)v.Condition, GetRowCellValue(h, r.Column), v.Value1, v.Value2)) Paint(v.Appearance, st);
             }
         }
         internal static void Paint(AppearanceObject a, DataGridViewCellStyle st)
