@@ -65,13 +65,13 @@ namespace FrontEndV1_4.Services
             }
         }
 
-        static Guid G(object v) { return v == null ? Guid.Empty : v is Guid g ? g : Guid.Parse(v.ToString()); }
+        static Guid ToGuid(object v) { return v == null ? Guid.Empty : v is Guid g ? g : Guid.Parse(v.ToString()); }
 
         static LayawayContract Contract(object[] r)
         {
             return new LayawayContract
             {
-                Guid = G(r[0]), CompanyCode = r[1] == null ? (long?)null : Convert.ToInt64(r[1]), Location_Id = r[2] as string,
+                Guid = ToGuid(r[0]), CompanyCode = r[1] == null ? (long?)null : Convert.ToInt64(r[1]), Location_Id = r[2] as string,
                 SequenceNumber = Convert.ToInt64(r[3] ?? 0L), CustomerCode = r[4] == null ? (long?)null : Convert.ToInt64(r[4]),
                 CreatedBy = r[5] == null ? (long?)null : Convert.ToInt64(r[5]), Notes = r[6] as string,
                 TotalToBeCollected = Convert.ToDecimal(r[7] ?? 0m), TotalTaxesToBeCollected = Convert.ToDecimal(r[8] ?? 0m),
@@ -81,12 +81,12 @@ namespace FrontEndV1_4.Services
 
         static LayawayPayment Payment(object[] r)
         {
-            return new LayawayPayment { Guid = G(r[0]), LayawayContract_Guid = G(r[1]), PaymentDate = r[2] == null ? (DateTime?)null : Convert.ToDateTime(r[2]), PaymentTypes = r[3] as string };
+            return new LayawayPayment { Guid = ToGuid(r[0]), LayawayContract_Guid = ToGuid(r[1]), PaymentDate = r[2] == null ? (DateTime?)null : Convert.ToDateTime(r[2]), PaymentTypes = r[3] as string };
         }
 
         static LayawayInventory Item(object[] r)
         {
-            return new LayawayInventory { Guid = G(r[0]), LayawayContract_Guid = G(r[1]), ItemNum = Convert.ToInt64(r[2] ?? 0L), Sku = r[3] as string, Price = Convert.ToDecimal(r[4] ?? 0m) };
+            return new LayawayInventory { Guid = ToGuid(r[0]), LayawayContract_Guid = ToGuid(r[1]), ItemNum = Convert.ToInt64(r[2] ?? 0L), Sku = r[3] as string, Price = Convert.ToDecimal(r[4] ?? 0m) };
         }
 
         const string StoreContracts = "SELECT Guid FROM LayawayContract WHERE CompanyCode = @cc AND Location_Id IN (SELECT LocationId FROM CompanyLocation WHERE InvGroupId = @ig)";
