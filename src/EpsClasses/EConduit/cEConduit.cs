@@ -52,10 +52,10 @@ namespace FrontEndV1_4.EpsClasses.EConduit
             if (_result != EConduitSettings.Default.refId)
                 EConduitSettings.Default.refIdInt = 0;
             EConduitSettings.Default.refId = _result;
-            long int64 = EConduitSettings.Default.refIdInt + 1;
-            EConduitSettings.Default.refIdInt = int64;
+            long _refIdInt = EConduitSettings.Default.refIdInt + 1;
+            EConduitSettings.Default.refIdInt = _refIdInt;
             EConduitSettings.Default.Save();
-            _result = _result + "-" + int64.ToString();
+            _result = _result + "-" + _refIdInt.ToString();
             return _result;
         }
 
