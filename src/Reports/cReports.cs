@@ -568,7 +568,7 @@ namespace FrontEndV1_4.Reports
             foreach (TimeClock ree in list)
             {
                 count++;
-                if ((ree as TimeClock).CheckOut.HasValue)
+                if (ree.CheckOut.HasValue)
                 {
                    lList.Add(new cTimeClockData(ree)); 
                 }
