@@ -79,8 +79,7 @@ namespace FrontEndV1_4.Reports
             }
             catch (Exception ex)
             {
-                var reason = ex.Message;
-                MessageBox.Show(reason, "Cash Drawer Count", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Cash Drawer Count", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
