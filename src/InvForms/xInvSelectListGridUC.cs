@@ -89,7 +89,7 @@ namespace FrontEndV1_4.InvForms
                 mInventory.Clear();
             }
 
-            if (invListType == 5)
+            if (invListType == cInvListType.NormPo)
             {
                 //normal PO
                 invFilter.ExcludeNonNormPo = true;
@@ -99,7 +99,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonServiceOrder = false;
                 invFilter.ExcludeNonTransfer = false;
             }
-            else if (invListType == 6)
+            else if (invListType == cInvListType.SalePo)
             {
                 //sale PO
                 invFilter.ExcludeNonNormPo = false;
@@ -109,7 +109,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonServiceOrder = false;
                 invFilter.ExcludeNonTransfer = false;
             }
-            else if (invListType == 1)
+            else if (invListType == cInvListType.Sales)
             {
                 invFilter.ExcludeNonNormPo = false;
                 invFilter.ExcludeNonSalePo = false;
@@ -118,7 +118,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonServiceOrder = false;
                 invFilter.ExcludeNonTransfer = false;
             }
-            else if (invListType == 2)
+            else if (invListType == cInvListType.SalesOrder)
             {
                 invFilter.ExcludeNonNormPo = false;
                 invFilter.ExcludeNonSalePo = false;
@@ -127,7 +127,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonServiceOrder = false;
                 invFilter.ExcludeNonTransfer = false;
             }
-            else if (invListType == 3)
+            else if (invListType == cInvListType.Service)
             {
                 invFilter.ExcludeNonNormPo = false;
                 invFilter.ExcludeNonSalePo = false;
@@ -136,7 +136,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonServiceOrder = true;
                 invFilter.ExcludeNonTransfer = false;
             }
-            else if (invListType == 4)
+            else if (invListType == cInvListType.Transfer)
             {
                 invFilter.ExcludeNonNormPo = false;
                 invFilter.ExcludeNonSalePo = false;

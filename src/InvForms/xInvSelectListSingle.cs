@@ -125,7 +125,7 @@ namespace FrontEndV1_4.InvForms
                 RemoveUnchangedEntities();
                 mInventory.Clear();
             }
-            if (invListType == 5) {
+            if (invListType == cInvListType.NormPo) {
                 invFilter.ExcludeNonNormPo = true;
                 invFilter.ExcludeNonSalePo = false;
                 invFilter.ExcludeNonSales = false;
@@ -134,7 +134,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonTransfer = false;
 
             }
-            else if (invListType == 6) {
+            else if (invListType == cInvListType.SalePo) {
                 invFilter.ExcludeNonNormPo = false;
                 invFilter.ExcludeNonSalePo = true;
                 invFilter.ExcludeNonSales = false;
@@ -143,7 +143,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonTransfer = false;
             }
 			
-            else if (invListType == 1) {
+            else if (invListType == cInvListType.Sales) {
                 invFilter.ExcludeNonNormPo = false;
                 invFilter.ExcludeNonSalePo = false;
                 invFilter.ExcludeNonSales = true;
@@ -151,7 +151,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonServiceOrder = false;
                 invFilter.ExcludeNonTransfer = false;
             }
-            else if (invListType == 2) {
+            else if (invListType == cInvListType.SalesOrder) {
                 invFilter.ExcludeNonNormPo = false;
                 invFilter.ExcludeNonSalePo = false;
                 invFilter.ExcludeNonSales = false;
@@ -159,7 +159,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonServiceOrder = false;
                 invFilter.ExcludeNonTransfer = false;
             }
-            else if (invListType == 3) {
+            else if (invListType == cInvListType.Service) {
                 invFilter.ExcludeNonNormPo = false;
                 invFilter.ExcludeNonSalePo = false;
                 invFilter.ExcludeNonSales = false;
@@ -167,7 +167,7 @@ namespace FrontEndV1_4.InvForms
                 invFilter.ExcludeNonServiceOrder = true;
                 invFilter.ExcludeNonTransfer = false;
             }
-            else if (invListType == 4) {
+            else if (invListType == cInvListType.Transfer) {
                 invFilter.ExcludeNonNormPo = false;
                 invFilter.ExcludeNonSalePo = false;
                 invFilter.ExcludeNonSales = false;

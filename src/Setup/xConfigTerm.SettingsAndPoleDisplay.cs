@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
 using DevExpress.Utils;
+using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.ModelHelpers;
 using FrontEndV1_4.Settings;
 using Microsoft.SqlServer.Management.Smo;
@@ -122,10 +123,10 @@ namespace FrontEndV1_4.Setup
             if (cCompany.EnableServiceOrders) comboDefaultDocType.Properties.Items.Add("Service Order");
             switch (TerminalSettings.Default.DefaultDocType)
             {
-                case 101L:
+                case DocType.SalesOrder:
                     comboDefaultDocType.Text = comboDefaultDocType.Properties.Items.Contains("Sales Order") ? "Sales Order" : "Sale";
                     break;
-                case 102L:
+                case DocType.ServiceOrder:
                     comboDefaultDocType.Text = comboDefaultDocType.Properties.Items.Contains("Service Order") ? "Service Order" : "Sale";
                     break;
                 default:
@@ -172,10 +173,10 @@ namespace FrontEndV1_4.Setup
             switch (comboDefaultDocType.Text)
             {
                 case "Sales Order":
-                    TerminalSettings.Default.DefaultDocType = 101L;
+                    TerminalSettings.Default.DefaultDocType = DocType.SalesOrder;
                     break;
                 case "Service Order":
-                    TerminalSettings.Default.DefaultDocType = 102L;
+                    TerminalSettings.Default.DefaultDocType = DocType.ServiceOrder;
                     break;
                 default:
                     TerminalSettings.Default.DefaultDocType = 0L;

@@ -264,7 +264,7 @@ namespace FrontEndV1_4.InvForms.Transfer
                 if(TestSettings.Default.InventoryListV2)
                     sl = xInvSearch.ShowForm(false, otherInvGroupId);
                 else
-                    sl = xInvSelectList.ShowForm(false, 4, otherInvGroupId);
+                    sl = xInvSelectList.ShowForm(false, cInvListType.Transfer, otherInvGroupId);
 
                 if (sl.Count > 0)
                 {
