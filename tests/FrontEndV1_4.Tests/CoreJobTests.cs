@@ -124,7 +124,7 @@ namespace FrontEndV1_4.Tests
             var ts = Settings.TerminalSettings.Default;
             long num = 1000 + DateTime.Now.Ticks % 90000;
             ts.StartingDocNumReceipt = num;
-            ts.DefaultDocType = 101L;
+            ts.DefaultDocType = DocType.SalesOrder;
             cCompany.currentWkst = store.Central().CreateEntity<CompanyLocation>();
             using (var form = new Setup.xConfigTerm())
             {

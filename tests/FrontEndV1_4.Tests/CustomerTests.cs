@@ -97,7 +97,7 @@ namespace FrontEndV1_4.Tests
             Assert.True(pm.SaveChanges().Ok);
             var r = pm.CreateEntity<ReceiptHeader>();
             pm.GenerateId(r, ReceiptHeaderDataRow.IdEntityColumn);
-            r.CompanyCode = StoreFixture.CompanyCode; r.LocationId = "H8CH"; r.ReceiptNum = 8801; r.ReceiptType = 0; r.CustomerCode = c.CustomerCode;
+            r.CompanyCode = StoreFixture.CompanyCode; r.LocationId = "H8CH"; r.ReceiptNum = 8801; r.ReceiptType = ReceiptType.SALE; r.CustomerCode = c.CustomerCode;
             r.SubTotal = 20m; r.Tax = 1.4m; r.Total = 21.4m; r.ReceiptDiscAmt = 0m; r.ReceiptDateTime = DateTime.Now;
             r.AddToManager();
             var so = pm.CreateEntity<SOHeader>();

@@ -118,7 +118,7 @@ namespace FrontEndV1_4.Tests
             var h = pm.CreateEntity<ReceiptHeader>();
             pm.GenerateId(h, ReceiptHeaderDataRow.IdEntityColumn);
             h.CompanyCode = StoreFixture.CompanyCode; h.LocationId = "FX1"; h.ReceiptNum = num; h.ReceiptNumFull = "FX1-" + num;
-            h.ReceiptType = 0; h.StoreName = "Main Street"; h.ReceiptDateTime = DateTime.Now;
+            h.ReceiptType = ReceiptType.SALE; h.StoreName = "Main Street"; h.ReceiptDateTime = DateTime.Now;
             h.SubTotal = h.SubTotalAdj = 28.5m; h.Tax = 2.28m; h.Total = 30.78m; h.ReceiptDiscAmt = 0m;
             h.AddToManager();
             var d = pm.CreateEntity<ReceiptDetail>();
