@@ -19,7 +19,7 @@ namespace FrontEndV1_4.Tests
 
         const string Host = "http://127.0.0.1:18170/";
 
-        // The processors' web services (stubs/CardProcessor) on a port of this helper's own, and on the other prefixes given.
+        // The processors' web services (stubs/CardProcessor) on a port of these tests' own, and on the other prefixes given.
         static IDisposable Processors(params string[] more)
         {
             CardProcessor.HttpHost.Stop();

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace FrontEndV1_4.Tests
 {
-    // Test-side helpers of helper h6: a signed-in store, the sales screen as Form1 shows it, and
+    // Test-side helpers: a signed-in store, the sales screen as Form1 shows it, and
     // answers to the modal boxes a job opens.
     static class H6
     {

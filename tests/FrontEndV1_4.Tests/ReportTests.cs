@@ -194,7 +194,7 @@ namespace FrontEndV1_4.Tests
         }
     }
 
-    // What the report and print tests share: the H2 store's data, answering a job's modal windows, reading the spool.
+    // What the report and print tests share: their store's data, answering a job's modal windows, reading the spool.
     internal static class ReportJob
     {
         public const long Group = 9201;
@@ -250,7 +250,7 @@ namespace FrontEndV1_4.Tests
             Assert.True(saved.Ok, saved.Exception?.Message + string.Join(";", saved.EntitiesWithErrors?.Select(e => e.RowError) ?? new string[0]));
         }
 
-        // The register (workstation) loc of the H2 store, saved once.
+        // The register (workstation) loc of the report tests' store, saved once.
         public static CompanyLocation Register(string loc)
         {
             var pm = Form1.mPersMgr;
@@ -315,7 +315,7 @@ namespace FrontEndV1_4.Tests
         }
     }
 
-    // The H2 store as the signed-in register sees it; the settings a report test changes come back afterwards.
+    // The report tests' store as the signed-in register sees it; the settings a report test changes come back afterwards.
     public abstract class H2StoreTest : IDisposable
     {
         protected readonly StoreFixture store;

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace FrontEndV1_4.Tests
 {
-    // Ring-up jobs on the sales screen as Form1 shows it (its tab page, loaded), at the H5 store.
+    // Ring-up jobs on the sales screen as Form1 shows it (its tab page, loaded), at a store of their own.
     [Collection("store")]
     public class SalesScreenTests : IDisposable
     {
@@ -85,7 +85,7 @@ namespace FrontEndV1_4.Tests
             foreach (var f in tabs) f.Dispose();
         }
 
-        // An active employee assigned to the H5 store.
+        // An active employee assigned to the tests' store.
         private Employee Clerk(string name, bool sysadmin, string password = null)
         {
             var pm = store.Central();
@@ -107,7 +107,7 @@ namespace FrontEndV1_4.Tests
             return e;
         }
 
-        // An item on sale at the H5 store with its on-hand count there.
+        // An item on sale at the tests' store with its on-hand count there.
         private Inventory Item(string sku, decimal price, decimal onHand, Action<Inventory> more = null)
         {
             var pm = store.Central();
