@@ -40,10 +40,10 @@ namespace FrontEndV1_4.Tests
             using (TenderTests.Eps("Authorize.net"))
             try
             {
-                Action<Form> key_in(string pan) => f => { H7Ui.Type(f, "mCardNumTB", pan); H7Ui.Type(f, "mExpDateTB", "1230"); H7Ui.Click(f, "mAcceptButton"); };
+                Action<Form> key_in(string pan) => f => { UiSteps.Type(f, "mCardNumTB", pan); UiSteps.Type(f, "mExpDateTB", "1230"); UiSteps.Click(f, "mAcceptButton"); };
                 cCardResponse sale = null, bad = null;
-                H7Ui.Run(() => sale = new cCardTransaction().RunSale(42.50m, "Receipt", 5), key_in("4111111111111111"));
-                H7Ui.Run(() => bad = new cCardTransaction().RunSale(9m, "Receipt", 6), key_in("4111111111111112"));
+                UiSteps.Run(() => sale = new cCardTransaction().RunSale(42.50m, "Receipt", 5), key_in("4111111111111111"));
+                UiSteps.Run(() => bad = new cCardTransaction().RunSale(9m, "Receipt", 6), key_in("4111111111111112"));
                 Assert.Equal(("Approved", "1", 42.50m), (sale.CmdStatus, sale.Code, decimal.Parse(sale.Amount)));
                 Assert.EndsWith("1111", sale.CardNum);
                 Assert.Equal("Declined", bad.CmdStatus);
@@ -68,11 +68,11 @@ namespace FrontEndV1_4.Tests
             using (TenderTests.Eps("Mercury TranSentry"))
             try
             {
-                Action<Form>[] keyed(string pan) => new Action<Form>[] { f => H7Ui.Click(f, "mAcceptButton"), f => H7Ui.Click(f, "buttonManual"),
-                    f => { H7Ui.Type(f, "mCardNumTB", pan); H7Ui.Type(f, "mExpDateTB", "1230"); H7Ui.Click(f, "mAcceptButton"); }, f => f.Close() };
+                Action<Form>[] keyed(string pan) => new Action<Form>[] { f => UiSteps.Click(f, "mAcceptButton"), f => UiSteps.Click(f, "buttonManual"),
+                    f => { UiSteps.Type(f, "mCardNumTB", pan); UiSteps.Type(f, "mExpDateTB", "1230"); UiSteps.Click(f, "mAcceptButton"); }, f => f.Close() };
                 cCardResponse sale = null, bad = null;
-                H7Ui.Run(() => sale = new cCardTransaction().RunSale(27.40m, "Receipt", 9), keyed("4111111111111111"));
-                H7Ui.Run(() => bad = new cCardTransaction().RunSale(8m, "Receipt", 10), keyed("4111111111111112"));
+                UiSteps.Run(() => sale = new cCardTransaction().RunSale(27.40m, "Receipt", 9), keyed("4111111111111111"));
+                UiSteps.Run(() => bad = new cCardTransaction().RunSale(8m, "Receipt", 10), keyed("4111111111111112"));
                 Assert.Equal(("Approved", "1", 27.40m), (sale.CmdStatus, sale.Code, decimal.Parse(sale.Amount)));
                 Assert.Equal(("Declined", "INVALID ACCOUNT"), (bad.CmdStatus, bad.ReasonText));
             }
@@ -108,15 +108,15 @@ namespace FrontEndV1_4.Tests
             try
             {
                 string file = null;
-                H7Ui.Run(() => EpsClasses.xEPSSetup.ShowForm(),
+                UiSteps.Run(() => EpsClasses.xEPSSetup.ShowForm(),
                     f =>
                     {
-                        H7Ui.Click(f, "mExportButton");
+                        UiSteps.Click(f, "mExportButton");
                         file = new DirectoryInfo(cDebug.LogFolder).GetFiles("EpsSettings_*.txt").OrderBy(x => x.LastWriteTime).Last().FullName;
                         eps.x_login = "H7CHANGED"; eps.processor = "None"; dc.MerchantId = "";
-                        H7Ui.Click(f, "mImportButton");
+                        UiSteps.Click(f, "mImportButton");
                     },
-                    f => { H7Ui.All<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file; f.AcceptButton.PerformClick(); });
+                    f => { UiSteps.All<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file; f.AcceptButton.PerformClick(); });
                 Assert.Equal(("H7EXPORTED", "DataCap", "H7MERCHANT"), (eps.x_login, eps.processor, dc.MerchantId));
             }
             finally { eps.x_login = login; eps.processor = proc; dc.MerchantId = merchant; eps.Save(); dc.Save(); }
@@ -132,14 +132,14 @@ namespace FrontEndV1_4.Tests
             try
             {
                 string shown = null;
-                H7Ui.Run(() => xEPSSetup.ShowForm(), f =>
+                UiSteps.Run(() => xEPSSetup.ShowForm(), f =>
                 {
-                    ((DevExpress.XtraEditors.CheckEdit)H7Ui.Find(f, "mUseLCOnline_CE")).Checked = true;
-                    ((DevExpress.XtraEditors.ComboBoxEdit)H7Ui.Find(f, "mLCProcessorCB")).SelectedItem = "DataCap";
-                    H7Ui.Type(f, "textDCLoyMerchantId", "H1-LOYALTY");
-                    H7Ui.Click(f, "mSaveButton");
+                    ((DevExpress.XtraEditors.CheckEdit)UiSteps.Find(f, "mUseLCOnline_CE")).Checked = true;
+                    ((DevExpress.XtraEditors.ComboBoxEdit)UiSteps.Find(f, "mLCProcessorCB")).SelectedItem = "DataCap";
+                    UiSteps.Type(f, "textDCLoyMerchantId", "H1-LOYALTY");
+                    UiSteps.Click(f, "mSaveButton");
                 });
-                H7Ui.Run(() => xEPSSetup.ShowForm(), f => { shown = H7Ui.Find(f, "textDCLoyMerchantId").Text; H7Ui.Click(f, "mSaveButton"); });
+                UiSteps.Run(() => xEPSSetup.ShowForm(), f => { shown = UiSteps.Find(f, "textDCLoyMerchantId").Text; UiSteps.Click(f, "mSaveButton"); });
                 Assert.Equal(("H1-LOYALTY", "DataCap", "H1-LOYALTY"), (shown, eps.LoyaltyCard_Processor, dc.Loyalty_MerchantId));
             }
             finally { eps.LoyaltyCard_Processor = processor; eps.LoyaltyCard_Online = online; dc.Loyalty_MerchantId = merchant; eps.Save(); dc.Save(); }
@@ -155,13 +155,13 @@ namespace FrontEndV1_4.Tests
                 using (TenderTests.DataCap())
                 {
                     EpsSettings.Default.processor = "None"; EpsSettings.Default.useOnline = false;
-                    H7Ui.Run(() => xEPSSetup.ShowForm(), f =>
+                    UiSteps.Run(() => xEPSSetup.ShowForm(), f =>
                     {
-                        ((DevExpress.XtraEditors.ComboBoxEdit)H7Ui.Find(f, "mProcessorCB")).SelectedItem = "DataCap";
-                        H7Ui.Click(f, "mSaveButton");
+                        ((DevExpress.XtraEditors.ComboBoxEdit)UiSteps.Find(f, "mProcessorCB")).SelectedItem = "DataCap";
+                        UiSteps.Click(f, "mSaveButton");
                     });
                     var h = TenderTests.Sale(store, 16.40m);
-                    TenderTests.Pay(h, f => H7Ui.Tile(f, "Credit Card"), f => H7Ui.Click(f, "mAcceptButton"), H7Ui.Card("4111111111111111"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+                    TenderTests.Pay(h, f => UiSteps.Tile(f, "Credit Card"), f => UiSteps.Click(f, "mAcceptButton"), UiSteps.Card("4111111111111111"), UiSteps.Accept, f => UiSteps.Click(f, "buttonAccept"));
                     var t = Assert.Single(h.TenderList);
                     Assert.EndsWith("1111", t.CardNum);
                     Assert.Equal(16.40m, t.Amount);
@@ -190,18 +190,18 @@ namespace FrontEndV1_4.Tests
             try
             {
                 Assert.False(new EpsClasses.EConduit.cEConduit().checkStatus());
-                H7Ui.Run(() => EpsClasses.xEPSSetup.ShowForm(),
+                UiSteps.Run(() => EpsClasses.xEPSSetup.ShowForm(),
                     f =>
                     {
-                        var cb = (DevExpress.XtraEditors.ComboBoxEdit)H7Ui.Find(f, "mProcessorCB");
+                        var cb = (DevExpress.XtraEditors.ComboBoxEdit)UiSteps.Find(f, "mProcessorCB");
                         cb.SelectedItem = "EConduit";
-                        H7Ui.Type(f, "txtSerialNumber", "H7-SN-0042");
-                        H7Ui.Click(f, "mSaveButton");
+                        UiSteps.Type(f, "txtSerialNumber", "H7-SN-0042");
+                        UiSteps.Click(f, "mSaveButton");
                     });
                 Assert.StartsWith("T", ec.TerminalId);
                 Assert.True(new EpsClasses.EConduit.cEConduit().checkStatus());
                 cCardResponse sale = null;
-                H7Ui.Run(() => sale = new cCardTransaction().RunSale(15.75m, "Receipt", 8), f => H7Ui.Click(f, "buttonAccept"));
+                UiSteps.Run(() => sale = new cCardTransaction().RunSale(15.75m, "Receipt", 8), f => UiSteps.Click(f, "buttonAccept"));
                 Assert.Equal(("1", 15.75m), (sale.Code, decimal.Parse(sale.Amount)));
                 var charge = pm.CreateEntity<ReceiptCharge>(); charge.TransNum = sale.RefNum;
                 var back = new cCardTransaction().RunReturn(15.75m, new IdeaBlade.Persistence.EntityList<ReceiptCharge> { charge }, "Receipt", 8);
@@ -220,9 +220,9 @@ namespace FrontEndV1_4.Tests
             try
             {
                 IdeaBlade.Persistence.EntityList<EpsSignature> rows = null;
-                H7Ui.Run(() => rows = Prompts.xTopazSignature.ShowForm(Form1.mPersMgr), f =>
+                UiSteps.Run(() => rows = Prompts.xTopazSignature.ShowForm(Form1.mPersMgr), f =>
                 {
-                    var pad = H7Ui.First<Topaz.SigPlusNET>(f);
+                    var pad = UiSteps.First<Topaz.SigPlusNET>(f);
                     void Pen(string what, int x, int y) => typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x * pad.Width / 240, y * pad.Height / 64, 0) });
                     Pen("Down", 30, 47); Pen("Up", 30, 47);                         // Ok on the terms screen

@@ -9,12 +9,12 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class CustomerTests : H8Test
+    public class CustomerTests : StoreStateTest
     {
         private readonly StoreFixture store;
         public CustomerTests(StoreFixture store) { this.store = store; }
 
-        private static void Type(Form f, string field, string text) { H8Dialogs.Field<Control>(f, field).Text = text; }
+        private static void Type(Form f, string field, string text) { Dialogs.Field<Control>(f, field).Text = text; }
 
         private static Customer Saved(long code)
         {
@@ -31,21 +31,21 @@ namespace FrontEndV1_4.Tests
             Settings.CustomerSettings.Default.OnNewReqLastName = true;
             var form = new xCustEdit(null);
             bool refused = false;
-            var timer = H8Dialogs.Answer(f => { if (!H8Dialogs.IsMessageBox(f)) return false; refused = true; f.Close(); return false; });
+            var timer = Dialogs.Answer(f => { if (!Dialogs.IsMessageBox(f)) return false; refused = true; f.Close(); return false; });
             try
             {
                 form.Show();
                 Type(form, "textFirstName", "Hattie");
                 Type(form, "textPhone", "(555) 201-8800");
-                H8Dialogs.Call(form, "lookUpEdit1_CloseUp", null, new DevExpress.XtraEditors.Controls.CloseUpEventArgs("12 Elm St, Suite 4, Springfield, IL 62701, USA"));
-                Assert.Equal("Springfield", H8Dialogs.Field<Control>(form, "textCity").Text);
-                H8Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
+                Dialogs.Call(form, "lookUpEdit1_CloseUp", null, new DevExpress.XtraEditors.Controls.CloseUpEventArgs("12 Elm St, Suite 4, Springfield, IL 62701, USA"));
+                Assert.Equal("Springfield", Dialogs.Field<Control>(form, "textCity").Text);
+                Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
                 Assert.True(refused);
-                var customer = H8Dialogs.Field<Customer>(form, "mCustomer");
+                var customer = Dialogs.Field<Customer>(form, "mCustomer");
                 Assert.Null(Saved(customer.CustomerCode));
 
                 Type(form, "textLastName", "H8Hale");
-                H8Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
+                Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
                 var saved = Saved(customer.CustomerCode);
                 Assert.Equal("Hattie H8Hale", saved.FullName);
                 Assert.Equal("5552018800", saved.Phone);
@@ -73,11 +73,11 @@ namespace FrontEndV1_4.Tests
             using (var form = new xCustEdit(mine))
             {
                 form.Show();
-                Assert.False(H8Dialogs.Field<Control>(form, "textLastName").Enabled);
-                H8Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
-                Assert.True(H8Dialogs.Field<Control>(form, "textLastName").Enabled);
+                Assert.False(Dialogs.Field<Control>(form, "textLastName").Enabled);
+                Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
+                Assert.True(Dialogs.Field<Control>(form, "textLastName").Enabled);
                 Type(form, "textLastName", "H8New");
-                H8Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
+                Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
             }
             Assert.Equal("H8New", Saved(c.CustomerCode).LastName);
             Assert.True(xCustomerList._timerUpdateDictionary.ContainsKey(c.CustomerCode));
@@ -121,7 +121,7 @@ namespace FrontEndV1_4.Tests
             Settings.PrintingSettings.Default.SalesOrderPrinter = "H8 Orders";
             string dir = System.IO.Path.Combine(DevExpress.XtraPrinting.PrinterSpool.Folder, "H8 Orders");
             var previews = new System.Collections.Generic.List<string>();
-            var timer = H8Dialogs.Answer(f =>
+            var timer = Dialogs.Answer(f =>
             {
                 if (f.Controls.Count == 1 && f.Controls[0] is TextBox box && box.Multiline) { previews.Add(box.Text); f.Close(); }
                 return false;
@@ -132,16 +132,16 @@ namespace FrontEndV1_4.Tests
                 using (var form = new xCustEdit(mine))
                 {
                     form.Show();
-                    var tabs = H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
-                    tabs.SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabReciepts");
-                    Assert.Equal("21.4", H8Dialogs.Field<Control>(form, "textRecTotal").Text.TrimEnd('0'));
-                    H8Dialogs.Call(form, "btnPrintReciept_Click", null, EventArgs.Empty);
-                    tabs.SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabSales");
-                    Assert.Equal("55", H8Dialogs.Field<Control>(form, "txtSalesOrdersTotal").Text.Split('.')[0]);
-                    H8Dialogs.Call(form, "btnPrintReciept_Click", null, EventArgs.Empty);
-                    tabs.SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabServiceOrders");
-                    Assert.Equal("80", H8Dialogs.Field<Control>(form, "txtServicesTotal").Text.Split('.')[0]);
-                    H8Dialogs.Call(form, "btnPrintReciept_Click", null, EventArgs.Empty);
+                    var tabs = Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                    tabs.SelectedTabPage = Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabReciepts");
+                    Assert.Equal("21.4", Dialogs.Field<Control>(form, "textRecTotal").Text.TrimEnd('0'));
+                    Dialogs.Call(form, "btnPrintReciept_Click", null, EventArgs.Empty);
+                    tabs.SelectedTabPage = Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabSales");
+                    Assert.Equal("55", Dialogs.Field<Control>(form, "txtSalesOrdersTotal").Text.Split('.')[0]);
+                    Dialogs.Call(form, "btnPrintReciept_Click", null, EventArgs.Empty);
+                    tabs.SelectedTabPage = Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabServiceOrders");
+                    Assert.Equal("80", Dialogs.Field<Control>(form, "txtServicesTotal").Text.Split('.')[0]);
+                    Dialogs.Call(form, "btnPrintReciept_Click", null, EventArgs.Empty);
                 }
             }
             finally { timer.Stop(); Settings.PrintingSettings.Default.SalesOrderPrinter = ""; }
@@ -179,16 +179,16 @@ namespace FrontEndV1_4.Tests
             cEmployee.currentUser = Form1.mPersMgr.CreateEntity<Employee>();
             cEmployee.currentUser.IsSysadmin = true; cEmployee.currentUser.CompanyCode = StoreFixture.CompanyCode;
             string[] offered = null;
-            var timer = H8Dialogs.Answer(f =>
+            var timer = Dialogs.Answer(f =>
             {
                 if (!(f is xCustomerList)) return false;
-                var filter = H8Dialogs.Field<cCustBuildFilter>(f, "invFilter");
+                var filter = Dialogs.Field<cCustBuildFilter>(f, "invFilter");
                 filter.LastName = "H8P"; filter.LastName_Check = true;
                 ((xCustomerList)f).LoadData();
-                var listed = H8Dialogs.Field<EntityList<Customer>>(f, "mCustomer");
+                var listed = Dialogs.Field<EntityList<Customer>>(f, "mCustomer");
                 offered = listed.Select(c => c.LastName).ToArray();
-                ((DevExpress.XtraGrid.Views.Grid.GridView)H8Dialogs.Field<object>(f, "mCustomerGV")).FocusedRowHandle = listed.IndexOf(listed.First(c => c.CustomerCode == parent.CustomerCode));
-                H8Dialogs.Call(f, "buttonSelect_Click", null, EventArgs.Empty);
+                ((DevExpress.XtraGrid.Views.Grid.GridView)Dialogs.Field<object>(f, "mCustomerGV")).FocusedRowHandle = listed.IndexOf(listed.First(c => c.CustomerCode == parent.CustomerCode));
+                Dialogs.Call(f, "buttonSelect_Click", null, EventArgs.Empty);
                 return true;
             });
             try
@@ -197,10 +197,10 @@ namespace FrontEndV1_4.Tests
                 using (var form = new xCustEdit(mine))
                 {
                     form.Show();
-                    H8Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
-                    H8Dialogs.Call(form, "buttonParentCustSet_Click", null, EventArgs.Empty);
-                    Assert.Equal("Kit H8Parent", H8Dialogs.Field<Control>(form, "textParentCustomer").Text);
-                    H8Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
+                    Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
+                    Dialogs.Call(form, "buttonParentCustSet_Click", null, EventArgs.Empty);
+                    Assert.Equal("Kit H8Parent", Dialogs.Field<Control>(form, "textParentCustomer").Text);
+                    Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
                 }
             }
             finally { timer.Stop(); }
@@ -225,32 +225,32 @@ namespace FrontEndV1_4.Tests
             Form1.mPersMgr = store.Central();
             cEmployee.currentUser = Form1.mPersMgr.CreateEntity<Employee>();
             cEmployee.currentUser.IsSysadmin = true; cEmployee.currentUser.CompanyCode = StoreFixture.CompanyCode;
-            var timer = H8Dialogs.Answer(f =>
+            var timer = Dialogs.Answer(f =>
             {
                 if (!(f is xCustBuildFilter) || !f.Visible) return false;
                 Type(f, "textLastName", "H3PgLov");
-                H8Dialogs.Call(f, "buttonUseFilter_Click", null, EventArgs.Empty);
+                Dialogs.Call(f, "buttonUseFilter_Click", null, EventArgs.Empty);
                 return true;
             });
             using (var list = new xCustomerList())
             {
-                string Shown() => H8Dialogs.Field<Control>(list, "labelControl1").Text + " " + string.Join(",", H8Dialogs.Field<EntityList<Customer>>(list, "mCustomer").Select(c => c.LastName));
-                var filter = H8Dialogs.Field<cCustBuildFilter>(list, "invFilter");
+                string Shown() => Dialogs.Field<Control>(list, "labelControl1").Text + " " + string.Join(",", Dialogs.Field<EntityList<Customer>>(list, "mCustomer").Select(c => c.LastName));
+                var filter = Dialogs.Field<cCustBuildFilter>(list, "invFilter");
                 filter.LastName = "H3Pg"; filter.LastName_Check = true;
                 try
                 {
                     list.LoadData();
                     Assert.StartsWith("Page: 1 H3Pg00,H3Pg01,", Shown());
-                    H8Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
+                    Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
                     Assert.Equal("Page: 2 H3Pg20,H3PgLov", Shown());
-                    H8Dialogs.Call(list, "buttonPagePrev_Click", null, EventArgs.Empty);
+                    Dialogs.Call(list, "buttonPagePrev_Click", null, EventArgs.Empty);
                     Assert.StartsWith("Page: 1 H3Pg00,", Shown());
-                    H8Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
-                    H8Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "mCustomerGV").SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, H8Dialogs.Field<DevExpress.XtraGrid.Columns.GridColumn>(list, "colLastName"), "H3Pg");
-                    H8Dialogs.Call(list, "buttonFilterApply_Click", null, EventArgs.Empty);
+                    Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
+                    Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "mCustomerGV").SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, Dialogs.Field<DevExpress.XtraGrid.Columns.GridColumn>(list, "colLastName"), "H3Pg");
+                    Dialogs.Call(list, "buttonFilterApply_Click", null, EventArgs.Empty);
                     Assert.StartsWith("Page: 1 H3Pg00,", Shown());
-                    H8Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
-                    H8Dialogs.Call(list, "buttonChangeFilter_Click", null, EventArgs.Empty);
+                    Dialogs.Call(list, "buttonPageNext_Click", null, EventArgs.Empty);
+                    Dialogs.Call(list, "buttonChangeFilter_Click", null, EventArgs.Empty);
                     Assert.Equal("Page: 1 H3PgLov", Shown());
                 }
                 finally { timer.Stop(); }
@@ -285,10 +285,10 @@ namespace FrontEndV1_4.Tests
                 using (var form = new xCustEdit(mine))
                 {
                     form.Show();
-                    var tabs = H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
-                    tabs.SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabReciepts");
-                    H7Ui.Run(() => H8Dialogs.Call(form, "buttonEmail_Click", null, EventArgs.Empty),
-                        f => { H7Ui.Type(f, "textEmailAddress", "hdlu@example.com"); H7Ui.Click(f, "buttonAccept"); });
+                    var tabs = Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                    tabs.SelectedTabPage = Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabReciepts");
+                    UiSteps.Run(() => Dialogs.Call(form, "buttonEmail_Click", null, EventArgs.Empty),
+                        f => { UiSteps.Type(f, "textEmailAddress", "hdlu@example.com"); UiSteps.Click(f, "buttonAccept"); });
                 }
                 string eml = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(folder).Single());
                 Assert.Contains("X-Envelope-To: hdlu@example.com", eml);

@@ -10,7 +10,7 @@ namespace FrontEndV1_4.Tests
 {
     // The report tiles about the register's money: today's tenders, drawer counts and gift cards.
     [Collection("store")]
-    public class DrawerReportTests : H2StoreTest
+    public class DrawerReportTests : ReportStoreTest
     {
         public DrawerReportTests(StoreFixture store) : base(store) { }
 

@@ -15,7 +15,7 @@ namespace FrontEndV1_4.Tests
         private readonly StoreFixture store;
         public GiftLoyaltyTests(StoreFixture store) { this.store = store; }
 
-        static Action<Form> Amount(string amount) => f => { H7Ui.Type(f, "mAmountTB", amount); H7Ui.Click(f, "mAcceptButton"); };
+        static Action<Form> Amount(string amount) => f => { UiSteps.Type(f, "mAmountTB", amount); UiSteps.Click(f, "mAcceptButton"); };
         static void Ok(Form f) { f.DialogResult = DialogResult.OK; f.Close(); }
 
         // A gift card is sold (activated) on the sale and reloaded, each as a line of the sale for its amount;
@@ -28,10 +28,10 @@ namespace FrontEndV1_4.Tests
                 EpsSettings.Default.GiftCard_Processor = "DataCap";
                 var h = TenderTests.Sale(store, 0m);
                 const string card = "6000200030004000";
-                var seen = H7Ui.Run(() => { h.ShowGiftCardSalePrompt(); h.ShowGiftCardSalePrompt(); h.ShowGiftCardSalePrompt(); },
-                    f => H7Ui.Click(f, "mActivateCardButton"), Amount("25.00"), H7Ui.Card(card),
-                    f => H7Ui.Click(f, "mAddValueButton"), Amount("10.00"), H7Ui.Card(card),
-                    f => H7Ui.Click(f, "mBalanceButton"), Amount("0"), H7Ui.Card(card), Ok);
+                var seen = UiSteps.Run(() => { h.ShowGiftCardSalePrompt(); h.ShowGiftCardSalePrompt(); h.ShowGiftCardSalePrompt(); },
+                    f => UiSteps.Click(f, "mActivateCardButton"), Amount("25.00"), UiSteps.Card(card),
+                    f => UiSteps.Click(f, "mAddValueButton"), Amount("10.00"), UiSteps.Card(card),
+                    f => UiSteps.Click(f, "mBalanceButton"), Amount("0"), UiSteps.Card(card), Ok);
                 Assert.Equal(new[] { (cCompanyConstants.GcActivateString, 25m), (cCompanyConstants.GcAddValue, 10m) }, h.DetailList.Select(d => (d.Barcode, d.Price)));
                 Assert.All(h.DetailList, d => Assert.EndsWith("4000", d.Description));
                 Assert.Contains(seen, s => s.Contains("Current Card Balance:") && s.Contains("35.00"));
@@ -48,9 +48,9 @@ namespace FrontEndV1_4.Tests
                 EpsSettings.Default.GiftCard_Processor = "DataCap"; EpsSettings.Default.GiftCard_Online = true;
                 var h = TenderTests.Sale(store, 20m);
                 const string card = "6000200030005000";
-                H7Ui.Run(() => h.ShowGiftCardSalePrompt(), f => H7Ui.Click(f, "mActivateCardButton"), Amount("20.00"), H7Ui.Card(card));
-                TenderTests.Pay(h, f => H7Ui.Tile(f, "Gift Card"), f => { H7Ui.Type(f, "textAmount", "15.00"); H7Ui.Click(f, "buttonAccept"); },
-                    H7Ui.Card(card), H7Ui.Accept, f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+                UiSteps.Run(() => h.ShowGiftCardSalePrompt(), f => UiSteps.Click(f, "mActivateCardButton"), Amount("20.00"), UiSteps.Card(card));
+                TenderTests.Pay(h, f => UiSteps.Tile(f, "Gift Card"), f => { UiSteps.Type(f, "textAmount", "15.00"); UiSteps.Click(f, "buttonAccept"); },
+                    UiSteps.Card(card), UiSteps.Accept, f => UiSteps.Tile(f, "Cash"), UiSteps.Accept, f => UiSteps.Click(f, "buttonAccept"));
                 Assert.True(cPersMgr.SaveChanges_base(h.GenerateReceipt()).Ok);
 
                 var charges = store.Central().GetEntities<Model.ReceiptGiftCard>(IdeaBlade.Persistence.QueryStrategy.DataSourceOnly).Where(g => g.MaskedCardNum.EndsWith("5000")).ToList();
@@ -72,13 +72,13 @@ namespace FrontEndV1_4.Tests
             const string card = "8800112233";
             try
             {
-                var seen = H7Ui.Run(() => LoyaltyForms.xLoyaltyDc.ShowForm(),
-                    f => H7Ui.Click(f, "buttonIssue"), Amount("20"), H7Ui.Card(card), Ok,
-                    f => H7Ui.Click(f, "buttonAdd"), Amount("15"), H7Ui.Card(card), Ok,
-                    f => H7Ui.Click(f, "buttonSubtract"), Amount("6"),
-                    f => H7Ui.Click(f, "buttonSubtract"), Amount("5"), H7Ui.Card(card), Ok,
-                    f => H7Ui.Click(f, "buttonBalanceCheck"), H7Ui.Card(card), Ok,
-                    f => H7Ui.Click(f, "buttonClose"));
+                var seen = UiSteps.Run(() => LoyaltyForms.xLoyaltyDc.ShowForm(),
+                    f => UiSteps.Click(f, "buttonIssue"), Amount("20"), UiSteps.Card(card), Ok,
+                    f => UiSteps.Click(f, "buttonAdd"), Amount("15"), UiSteps.Card(card), Ok,
+                    f => UiSteps.Click(f, "buttonSubtract"), Amount("6"),
+                    f => UiSteps.Click(f, "buttonSubtract"), Amount("5"), UiSteps.Card(card), Ok,
+                    f => UiSteps.Click(f, "buttonBalanceCheck"), UiSteps.Card(card), Ok,
+                    f => UiSteps.Click(f, "buttonClose"));
                 var balances = seen.Where(s => s.Contains("CmdStatus: Approved")).Select(s => s.Substring(s.IndexOf("Balance: ") + 9).Trim()).ToList();
                 Assert.Equal(new[] { "20.00", "35.00", "30.00", "30.00" }, balances);
             }
@@ -95,8 +95,8 @@ namespace FrontEndV1_4.Tests
             try
             {
                 cGiftCardGetAmount keyed = null, prefilled = null;
-                H7Ui.Run(() => keyed = ZalvatiaClasses.xAmountsWindow.ShowForm2(50m), f => { foreach (char k in "1250") H7Ui.Click(f, "m" + k + "Button"); H7Ui.Click(f, "mAcceptButton"); });
-                H7Ui.Run(() => prefilled = ZalvatiaClasses.xAmountsWindow.ShowForm2(27.40m, true), f => H7Ui.Click(f, "mAcceptButton"));
+                UiSteps.Run(() => keyed = ZalvatiaClasses.xAmountsWindow.ShowForm2(50m), f => { foreach (char k in "1250") UiSteps.Click(f, "m" + k + "Button"); UiSteps.Click(f, "mAcceptButton"); });
+                UiSteps.Run(() => prefilled = ZalvatiaClasses.xAmountsWindow.ShowForm2(27.40m, true), f => UiSteps.Click(f, "mAcceptButton"));
                 Assert.Equal((true, 12.50m), (keyed.Proceed, keyed.Amount));
                 Assert.Equal((true, 27.40m), (prefilled.Proceed, prefilled.Amount));
             }
@@ -116,18 +116,18 @@ namespace FrontEndV1_4.Tests
             using (TenderTests.Eps("DataCap"))
             try
             {
-                H7Ui.Run(() => xEPSSetup.ShowForm(), f =>
+                UiSteps.Run(() => xEPSSetup.ShowForm(), f =>
                 {
-                    foreach (var cb in new[] { "mProcessorCB", "mGCProcessorCB", "mLCProcessorCB" }) ((DevExpress.XtraEditors.ComboBoxEdit)H7Ui.Find(f, cb)).SelectedItem = "DataCap";
-                    H7Ui.Type(f, "textDataCapMerchantId", "H6MERCH"); H7Ui.Type(f, "textDataCapServer1", "127.0.0.1");
-                    H7Ui.Type(f, "textDataCapMerchantId_PrePaid", "H6GIFT"); H7Ui.Type(f, "textDataCapServer1_PrePaid", "127.0.0.1");
-                    H7Ui.Type(f, "textDCLoyMerchantId", "H6LOYAL"); H7Ui.Type(f, "textDCLoyServer1", "127.0.0.1");
-                    H7Ui.Click(f, "mSaveButton");
+                    foreach (var cb in new[] { "mProcessorCB", "mGCProcessorCB", "mLCProcessorCB" }) ((DevExpress.XtraEditors.ComboBoxEdit)UiSteps.Find(f, cb)).SelectedItem = "DataCap";
+                    UiSteps.Type(f, "textDataCapMerchantId", "H6MERCH"); UiSteps.Type(f, "textDataCapServer1", "127.0.0.1");
+                    UiSteps.Type(f, "textDataCapMerchantId_PrePaid", "H6GIFT"); UiSteps.Type(f, "textDataCapServer1_PrePaid", "127.0.0.1");
+                    UiSteps.Type(f, "textDCLoyMerchantId", "H6LOYAL"); UiSteps.Type(f, "textDCLoyServer1", "127.0.0.1");
+                    UiSteps.Click(f, "mSaveButton");
                 });
-                var seen = H7Ui.Run(() => LoyaltyForms.xLoyaltyDc.ShowForm(),
-                    f => H7Ui.Click(f, "buttonIssue"), Amount("12"), H7Ui.Card(card), Ok,
-                    f => H7Ui.Click(f, "buttonBalanceCheck"), H7Ui.Card(card), Ok,
-                    f => H7Ui.Click(f, "buttonClose"));
+                var seen = UiSteps.Run(() => LoyaltyForms.xLoyaltyDc.ShowForm(),
+                    f => UiSteps.Click(f, "buttonIssue"), Amount("12"), UiSteps.Card(card), Ok,
+                    f => UiSteps.Click(f, "buttonBalanceCheck"), UiSteps.Card(card), Ok,
+                    f => UiSteps.Click(f, "buttonClose"));
                 Assert.Equal(2, seen.Count(s => s.Contains("CmdStatus: Approved") && s.Contains("Balance: 12.00")));
             }
             finally

@@ -9,7 +9,7 @@ namespace FrontEndV1_4.Tests
 {
     // The inventory tiles of the report list: the stock count sheet and the serial number reports.
     [Collection("store")]
-    public class InventoryReportTests : H2StoreTest
+    public class InventoryReportTests : ReportStoreTest
     {
         public InventoryReportTests(StoreFixture store) : base(store) { }
 

@@ -9,7 +9,7 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class InventoryTests : H8Test
+    public class InventoryTests : StoreStateTest
     {
         private readonly StoreFixture store;
         public InventoryTests(StoreFixture store) { this.store = store; }
@@ -174,14 +174,14 @@ namespace FrontEndV1_4.Tests
             int size = Settings.InvSettings.Default.InvPageSize;
             Settings.InvSettings.Default.InvPageSize = 2;
             var answered = new System.Collections.Generic.HashSet<Form>();
-            var timer = H8Dialogs.Answer(f =>
+            var timer = Dialogs.Answer(f =>
             {
                 if (!f.Visible || !answered.Add(f)) return false;
-                if (f is Prompts.xJumpToPage) { H8Dialogs.Field<DevExpress.XtraEditors.SpinEdit>(f, "spinPage").EditValue = 3; f.DialogResult = DialogResult.OK; }
+                if (f is Prompts.xJumpToPage) { Dialogs.Field<DevExpress.XtraEditors.SpinEdit>(f, "spinPage").EditValue = 3; f.DialogResult = DialogResult.OK; }
                 else if (f is InvForms.xInvBuildFilter)
                 {
-                    H8Dialogs.Field<Control>(f, "textSku").Text = "H3PG-B";
-                    H8Dialogs.Call(f, "buttonUseFilter_Click", null, EventArgs.Empty);
+                    Dialogs.Field<Control>(f, "textSku").Text = "H3PG-B";
+                    Dialogs.Call(f, "buttonUseFilter_Click", null, EventArgs.Empty);
                 }
                 else answered.Remove(f);
                 return false;
@@ -190,31 +190,31 @@ namespace FrontEndV1_4.Tests
             {
                 using (var list = new InvForms.xInvSelectList(true))
                 {
-                    var filter = H8Dialogs.Field<InvForms.cInvBuildFilter>(list, "invFilter");
+                    var filter = Dialogs.Field<InvForms.cInvBuildFilter>(list, "invFilter");
                     filter.Sku = "H3PG-A"; filter.Sku_Type = InvForms.cInvBuildFilterTypes.typeStartsWith; filter.Sku_Check = true;
-                    string Shown() => H8Dialogs.Field<Control>(list, "lblInvCount").Text + " " + string.Join(",",
-                        H8Dialogs.Field<EntityList<Inventory>>(H8Dialogs.Field<object>(list, "mInvList"), "mInventory").Select(i => i.Sku));
+                    string Shown() => Dialogs.Field<Control>(list, "lblInvCount").Text + " " + string.Join(",",
+                        Dialogs.Field<EntityList<Inventory>>(Dialogs.Field<object>(list, "mInvList"), "mInventory").Select(i => i.Sku));
                     list.Show();
                     Assert.Equal("Page: 1 H3PG-A1,H3PG-A2", Shown());
-                    H8Dialogs.Call(list, "tileNextPage_ItemClick", null, null);
+                    Dialogs.Call(list, "tileNextPage_ItemClick", null, null);
                     Assert.Equal("Page: 2 H3PG-A3,H3PG-A4", Shown());
-                    H8Dialogs.Call(list, "tileJumpToPage_ItemClick", null, null);
+                    Dialogs.Call(list, "tileJumpToPage_ItemClick", null, null);
                     Assert.Equal("Page: 3 H3PG-A5,H3PG-A6", Shown());
-                    Assert.False(H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tileNextPage").Enabled);
+                    Assert.False(Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tileNextPage").Enabled);
                     // the grid's filter row: the text typed, then Enter
-                    var uc = H8Dialogs.Field<object>(list, "mInvList");
-                    var gv = H8Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(uc, "mInventoryGV");
-                    var sku = H8Dialogs.Field<DevExpress.XtraGrid.Columns.GridColumn>(uc, "colSku");
+                    var uc = Dialogs.Field<object>(list, "mInvList");
+                    var gv = Dialogs.Field<DevExpress.XtraGrid.Views.Grid.GridView>(uc, "mInventoryGV");
+                    var sku = Dialogs.Field<DevExpress.XtraGrid.Columns.GridColumn>(uc, "colSku");
                     gv.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle; gv.FocusedColumn = sku;
                     var gc = gv.GridControl; gc.Focus(); gc.BeginEdit(true); gc.EditingControl.Text = "H3PG";
                     var enter = Message.Create(gc.EditingControl.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero); // WM_KEYDOWN, as the message loop hands it over
                     Assert.True(gc.EditingControl.PreProcessMessage(ref enter));
                     Assert.Equal("Page: 1 H3PG-A1,H3PG-A2", Shown());
-                    Assert.False(H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tilePrevPage").Enabled);
-                    Assert.True(H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tileNextPage").Enabled);
-                    H8Dialogs.Call(list, "tileNextPage_ItemClick", null, null);
+                    Assert.False(Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tilePrevPage").Enabled);
+                    Assert.True(Dialogs.Field<DevExpress.XtraEditors.TileItem>(list, "tileNextPage").Enabled);
+                    Dialogs.Call(list, "tileNextPage_ItemClick", null, null);
                     Assert.Equal("Page: 2 H3PG-A3,H3PG-A4", Shown());
-                    H8Dialogs.Call(list, "tileChangeFilter_ItemClick", null, null);
+                    Dialogs.Call(list, "tileChangeFilter_ItemClick", null, null);
                     Assert.Equal("Page: 1 H3PG-B1", Shown());
                 }
             }
@@ -237,24 +237,24 @@ namespace FrontEndV1_4.Tests
 
             bool online = Form1.HasInternectConnection, connected = Settings.TerminalSettings.Default.Connected;
             Form1.HasInternectConnection = Settings.TerminalSettings.Default.Connected = true;
-            var timer = H8Dialogs.Answer(f => { if (!H8Dialogs.IsMessageBox(f)) return false; f.DialogResult = DialogResult.Yes; return true; });
+            var timer = Dialogs.Answer(f => { if (!Dialogs.IsMessageBox(f)) return false; f.DialogResult = DialogResult.Yes; return true; });
             try
             {
                 using (var form = new InvForms.xInvTakePI())
                 {
                     form.Show();
-                    var list = H8Dialogs.Field<System.Collections.Generic.List<InvForms.cPIModel>>(form, "mInventory");
+                    var list = Dialogs.Field<System.Collections.Generic.List<InvForms.cPIModel>>(form, "mInventory");
                     for (int i = 0; i < 100 && list.Count < 3; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                     Assert.Equal(new[] { "H8-PI-A", "H8-PI-B", "H8-PI-C" }, list.Select(x => x.ItemNumber).OrderBy(x => x));
                     foreach (var sku in new[] { "H8-PI-A", "H8-PI-A", "H8-PI-B" })
                     {
                         if (sku == "H8-PI-B")
-                            H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "tabMain").SelectedTabPage = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabManual");
-                        H8Dialogs.Field<Control>(form, "textSearch").Text = sku;
-                        H8Dialogs.Call(form, "buttonSearch_Click", null, EventArgs.Empty);
+                            Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "tabMain").SelectedTabPage = Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabManual");
+                        Dialogs.Field<Control>(form, "textSearch").Text = sku;
+                        Dialogs.Call(form, "buttonSearch_Click", null, EventArgs.Empty);
                     }
-                    Assert.Equal(new[] { "H8-PI-B" }, H8Dialogs.Field<System.Collections.Generic.List<InvForms.cPIModel>>(form, "mCountManual").Select(x => x.ItemNumber));
-                    H8Dialogs.Call(form, "buttonSubmitCounts_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "H8-PI-B" }, Dialogs.Field<System.Collections.Generic.List<InvForms.cPIModel>>(form, "mCountManual").Select(x => x.ItemNumber));
+                    Dialogs.Call(form, "buttonSubmitCounts_Click", null, EventArgs.Empty);
                 }
             }
             finally { timer.Stop(); Form1.HasInternectConnection = online; Settings.TerminalSettings.Default.Connected = connected; }
@@ -287,10 +287,10 @@ namespace FrontEndV1_4.Tests
             Settings.PrintingSettings.Default.ReceiptPrinterName = "H8 Slips";
             Settings.TerminalSettings.Default.standardSale = true;
             string notes = null;
-            var timer = H8Dialogs.Answer(f =>
+            var timer = Dialogs.Answer(f =>
             {
-                if (f is InvForms.xStoreQtys) { H8Dialogs.Call(f, "btnPrint_Click", null, EventArgs.Empty); f.Close(); }
-                if (f is InvForms.xInvNotesInternalPrompt) { notes = H8Dialogs.Field<Control>(f, "memoNotesInternal").Text; f.Close(); }
+                if (f is InvForms.xStoreQtys) { Dialogs.Call(f, "btnPrint_Click", null, EventArgs.Empty); f.Close(); }
+                if (f is InvForms.xInvNotesInternalPrompt) { notes = Dialogs.Field<Control>(f, "memoNotesInternal").Text; f.Close(); }
                 return false;
             });
             try
@@ -302,24 +302,24 @@ namespace FrontEndV1_4.Tests
                     host.Controls.Add(list);
                     host.Show();
                     list.LoadData(0);
-                    var rows = H8Dialogs.Field<EntityList<Inventory>>(list, "mInventory").OrderBy(i => i.Sku).ToList();
+                    var rows = Dialogs.Field<EntityList<Inventory>>(list, "mInventory").OrderBy(i => i.Sku).ToList();
                     Assert.Equal(new[] { "H8-IL-1", "H8-IL-2" }, rows.Select(i => i.Sku));
                     Assert.Equal(new decimal?[] { 4, 1 }, rows.Select(i => i.LocationOHQty));
                     list.CompanyQty();
                     list.ShowNotesInternal();
-                    var grid = H8Dialogs.Field<DataGridView>(list, "mInventoryGC");
-                    var sku = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == H8Dialogs.Field<object>(list, "colSku"));
+                    var grid = Dialogs.Field<DataGridView>(list, "mInventoryGC");
+                    var sku = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == Dialogs.Field<object>(list, "colSku"));
                     // the pointer over an item's sku shows the item's first image, and no image over one without
-                    var panel = H8Dialogs.Field<Panel>(list, "toolTipPanel");
+                    var panel = Dialogs.Field<Panel>(list, "toolTipPanel");
                     foreach (var pointed in new[] { "H8-IL-1", "H8-IL-2" })
                     {
                         var cell = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[sku.Index]).Single(c => (c.Value as string) == pointed);
                         var box = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
                         var hover = new DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventArgs(grid, new System.Drawing.Point(box.X + 2, box.Y + 2));
-                        H8Dialogs.Call(list, "toolTipController1_GetActiveObjectInfo", null, hover);
+                        Dialogs.Call(list, "toolTipController1_GetActiveObjectInfo", null, hover);
                         Assert.Equal(pointed, hover.Info.Text);
                         Assert.Equal(pointed == "H8-IL-1", panel.Visible);
-                        if (pointed == "H8-IL-1") Assert.Equal("http://127.0.0.1/h8/lamp.jpg", H8Dialogs.Field<System.ComponentModel.BindingList<Model.S3.S3Image>>(list, "_s3Images").First().imagePublicUrl);
+                        if (pointed == "H8-IL-1") Assert.Equal("http://127.0.0.1/h8/lamp.jpg", Dialogs.Field<System.ComponentModel.BindingList<Model.S3.S3Image>>(list, "_s3Images").First().imagePublicUrl);
                     }
                 }
             }

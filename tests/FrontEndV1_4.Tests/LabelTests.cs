@@ -10,7 +10,7 @@ namespace FrontEndV1_4.Tests
 {
     // "Print Labels" from the inventory list: the label form sends each item to the label printer in the chosen layout.
     [Collection("store")]
-    public class LabelTests : H2StoreTest
+    public class LabelTests : ReportStoreTest
     {
         public LabelTests(StoreFixture store) : base(store) { }
 

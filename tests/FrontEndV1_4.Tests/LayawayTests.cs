@@ -13,7 +13,7 @@ namespace FrontEndV1_4.Tests
     {
         private readonly StoreFixture store;
         public LayawayTests(StoreFixture store) { this.store = store; }
-        public void Dispose() { H6.Restore(); }
+        public void Dispose() { SalesJob.Restore(); }
 
         static void Insert(string connection, string sql, params object[] values)
         {
@@ -31,7 +31,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6ManageLayawaysListsTheStoresContractsWithTheirPaymentsAndBalance()
         {
-            var pm = H6.Store(store, "H6LA");
+            var pm = SalesJob.Store(store, "H6LA");
             string central = pm.GetConnectionString();
             Guid sofa = Guid.NewGuid(), other = Guid.NewGuid();
             const string contract = "INSERT INTO LayawayContract (Guid, CompanyCode, Location_Id, SequenceNumber, Notes, TotalToBeCollected, Completed, PaidOff) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 0, 0)";
@@ -49,22 +49,22 @@ namespace FrontEndV1_4.Tests
             try
             {
                 using (var form = new Form1())
-                    H6.Answer(() =>
+                    SalesJob.Answer(() =>
                     {
-                        var screen = H6.SalesScreen(form);
+                        var screen = SalesJob.SalesScreen(form);
                         screen.tileOptions_ItemClick(screen, null);
                     },
-                    ("xSalesOptions", f => { ((TileItem)H6.Get(f, "tileManageLayaways")).PerformItemClick(); f.Close(); }),
+                    ("xSalesOptions", f => { ((TileItem)SalesJob.Get(f, "tileManageLayaways")).PerformItemClick(); f.Close(); }),
                     ("LayawayShell", f =>
                     {
-                        var manage = H6.All(f).OfType<Layaway.ucManageLayaways>().Single();
-                        var lists = H6.All(manage).OfType<ListBox>().ToList();
+                        var manage = SalesJob.All(f).OfType<Layaway.ucManageLayaways>().Single();
+                        var lists = SalesJob.All(manage).OfType<ListBox>().ToList();
                         for (var until = DateTime.Now.AddSeconds(30); lists[0].Items.Count == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(20))
                             Application.DoEvents();
                         contracts.AddRange(lists[0].Items.Cast<object>().Select(x => x.ToString()).Where(x => x.Contains("H6 ")));
                         lists[0].SelectedIndex = lists[0].Items.Cast<object>().ToList().FindIndex(x => x.ToString().Contains("H6 sofa"));
                         detail.AddRange(lists[1].Items.Cast<object>().Select(x => x.ToString()));
-                        H6.Press("Close")(f);
+                        SalesJob.Press("Close")(f);
                     }));
             }
             finally { Form1.localPersMgr = local; }

@@ -37,7 +37,7 @@ namespace FrontEndV1_4.Tests
             try
             {
                 using (new Smtp.SmtpServer(18174, folder))
-                    H7Ui.Run(() => cReceipt.EmailReceipt(h), f => { H7Ui.Type(f, "textEmailAddress", "h7buyer@example.com"); H7Ui.Click(f, "buttonAccept"); });
+                    UiSteps.Run(() => cReceipt.EmailReceipt(h), f => { UiSteps.Type(f, "textEmailAddress", "h7buyer@example.com"); UiSteps.Click(f, "buttonAccept"); });
                 string eml = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("X-Envelope-To: h7buyer@example.com", eml);
                 Assert.Contains("Subject: Your Receipt", eml);
@@ -117,14 +117,14 @@ namespace FrontEndV1_4.Tests
                     places.Add("H6 Bakery", "12 Ferry St, Suite 3, Easton, PA 18042, USA", 40.68, -75.20);
                     places.Add("H6 Hardware", "500 Main St, Easton, PA 18042, USA", 40.69, -75.21);
                     CustomerAddress address = null;
-                    H7Ui.Run(() => address = AddressEntry.AddressSearchAndSelection.CreateNewAddress(customer, false), f =>
+                    UiSteps.Run(() => address = AddressEntry.AddressSearchAndSelection.CreateNewAddress(customer, false), f =>
                     {
-                        H7Ui.Type(f, "textSearch", "Ferry Easton");
-                        H7Ui.Click(f, "buttonSearch");
-                        var found = (System.Windows.Forms.ListBox)H7Ui.Find(f, "listFound");
+                        UiSteps.Type(f, "textSearch", "Ferry Easton");
+                        UiSteps.Click(f, "buttonSearch");
+                        var found = (System.Windows.Forms.ListBox)UiSteps.Find(f, "listFound");
                         for (int i = 0; i < 250 && found.Items.Count == 0; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(20); }
                         found.SelectedIndex = 0;
-                        H7Ui.Click(f, "Save");
+                        UiSteps.Click(f, "Save");
                     });
                     Assert.Equal(new[] { "Shipping Address", "12 Ferry St", "Suite 3", "Easton", "PA", "18042", "Easton" },
                         new[] { address.Nickname, address.Address1, address.Address2, address.City, address.State, address.Zip, address.Addresses.City });

@@ -123,8 +123,8 @@ namespace FrontEndV1_4.Tests
         public void AReceiptNumberSoldTwiceOfflineAcrossARestartIsRenumberedOnReconnect()
         {
             bool online = Form1.HasInternectConnection, mounted = Form1.IsLocalDbMounted;
-            var central = H6.Store(store, "OFF31");
-            InvStoreQuantity.Create(central, "OFF31", cCompany.currentInvGroupId.Value, H6.Item(central, "OFF31ITEM", 3m).ItemNum, 5, StoreFixture.CompanyCode, 0, 0);
+            var central = SalesJob.Store(store, "OFF31");
+            InvStoreQuantity.Create(central, "OFF31", cCompany.currentInvGroupId.Value, SalesJob.Item(central, "OFF31ITEM", 3m).ItemNum, 5, StoreFixture.CompanyCode, 0, 0);
             Assert.True(central.SaveChanges().Ok);
             Form1.HasInternectConnection = Form1.IsLocalDbMounted = Settings.TerminalSettings.Default.UseLocalDB = true;
             try
@@ -142,14 +142,14 @@ namespace FrontEndV1_4.Tests
                         foreach (var e in sale) e["Id"] = (long)e["Id"] - (long)amount; // other temporary ids than the first run's
                         cPersMgr.SaveChanges_base(sale, true);
                     }
-                    var screen = H6.SalesScreen(form); // the second run's next receipt, 43
+                    var screen = SalesJob.SalesScreen(form); // the second run's next receipt, 43
                     Form1.mPersMgr.Connect(); // the second run's sale stays in the cache, as the program keeps it
                     Call(form, "BgPing_RunWorkerCompleted", form, new RunWorkerCompletedEventArgs(true, null, false));
                     Assert.True(Pump(() => !(bool)Field(form, "isRestoreRunning") && SqlLocalDbService.RunQuery_Local("SELECT Id FROM LocalDataCopy").Count == 0));
-                    Assert.Equal("44", ((Control)H6.Get(screen, "textDocNum")).Text);
-                    H6.Doc(screen).AddDetail("OFF31ITEM", QueryStrategy.Normal, 1, false);
+                    Assert.Equal("44", ((Control)SalesJob.Get(screen, "textDocNum")).Text);
+                    SalesJob.Doc(screen).AddDetail("OFF31ITEM", QueryStrategy.Normal, 1, false);
                     SalesScreenTests.Answering(() => screen.tileTenders_ItemClick(screen, new DevExpress.XtraEditors.TileItemEventArgs()),
-                        (Action<Form>)(f => { H7Ui.Tile(f, "Cash"); H7Ui.Click(f, "buttonAccept"); }), (Action<Form>)H7Ui.Accept, DialogResult.No);
+                        (Action<Form>)(f => { UiSteps.Tile(f, "Cash"); UiSteps.Click(f, "buttonAccept"); }), (Action<Form>)UiSteps.Accept, DialogResult.No);
                 }
                 var pm = store.Central();
                 Func<Type, string, string> byNum = (t, col) => string.Join(" ", pm.GetEntities(new RdbQuery(t), QueryStrategy.DataSourceOnly).Cast<Entity>()
@@ -163,7 +163,7 @@ namespace FrontEndV1_4.Tests
                 Form1.HasInternectConnection = online;
                 Form1.IsLocalDbMounted = mounted;
                 Form1.UseLocalDB = false;
-                H6.Restore();
+                SalesJob.Restore();
             }
         }
 

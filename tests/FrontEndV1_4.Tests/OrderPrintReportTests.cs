@@ -12,7 +12,7 @@ namespace FrontEndV1_4.Tests
 {
     // Documents printed from receiving, sales and service orders and web orders, and raw printer jobs.
     [Collection("store")]
-    public class OrderPrintReportTests : H2StoreTest
+    public class OrderPrintReportTests : ReportStoreTest
     {
         public OrderPrintReportTests(StoreFixture store) : base(store) { }
 

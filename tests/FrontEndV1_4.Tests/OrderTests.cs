@@ -13,7 +13,7 @@ namespace FrontEndV1_4.Tests
 {
     // Test-side helpers: a signed-in store, the sales screen as Form1 shows it, and
     // answers to the modal boxes a job opens.
-    static class H6
+    static class SalesJob
     {
         public const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
@@ -176,15 +176,15 @@ namespace FrontEndV1_4.Tests
     {
         private readonly StoreFixture store;
         public OrderTests(StoreFixture store) { this.store = store; }
-        public void Dispose() { H6.Restore(); }
+        public void Dispose() { SalesJob.Restore(); }
 
         // A sale turned into a sales order (Shift+F2) keeps its ship-to choice, takes a deposit of the
         // store's minimum, is filled from stock and saved with its payment.
         [Fact]
         public void H6ASaleConvertedToASalesOrderIsSavedWithItsDepositShipToAndStockFill()
         {
-            var pm = H6.Store(store, "H6SO");
-            var item = H6.Item(pm, "H6SOITEM", 40m);
+            var pm = SalesJob.Store(store, "H6SO");
+            var item = SalesJob.Item(pm, "H6SOITEM", 40m);
             var home = pm.CreateEntity<Addresses>();
             pm.GenerateId(home, AddressesDataRow.AddressIdEntityColumn);
             home.Address1 = "1 Home St";
@@ -216,27 +216,27 @@ namespace FrontEndV1_4.Tests
             try
             {
             using (var form = new Form1())
-                H6.Answer(() =>
+                SalesJob.Answer(() =>
                 {
-                    var screen = H6.SalesScreen(form);
-                    H6.Doc(screen).AddDetail("H6SOITEM", QueryStrategy.Normal, 1, false);
+                    var screen = SalesJob.SalesScreen(form);
+                    SalesJob.Doc(screen).AddDetail("H6SOITEM", QueryStrategy.Normal, 1, false);
                     Form1.markSalesOrder = true;
                     Form1.markSalesOrderPrompt = false;
                     form.ShowSalesScreen();
-                    Assert.Equal(101L, H6.Doc(screen).DocType);
+                    Assert.Equal(101L, SalesJob.Doc(screen).DocType);
 
-                    var custInfo = (Form)H6.Get(screen, "soCustInfo");
-                    var name = (Control)H6.Get(custInfo, "textCustName");
+                    var custInfo = (Form)SalesJob.Get(screen, "soCustInfo");
+                    var name = (Control)SalesJob.Get(custInfo, "textCustName");
                     name.Text = "H6BUYER";
-                    H6.Call(custInfo, "textCustName_KeyPress", name, new KeyPressEventArgs('\r'));
-                    ((DevExpress.XtraEditors.LookUpEdit)H6.Get(custInfo, "lookupShipping")).EditValue = "Dock";
-                    ((DevExpress.XtraEditors.CheckEdit)H6.Get(custInfo, "mShipToCustomer_CE")).Checked = true;
+                    SalesJob.Call(custInfo, "textCustName_KeyPress", name, new KeyPressEventArgs('\r'));
+                    ((DevExpress.XtraEditors.LookUpEdit)SalesJob.Get(custInfo, "lookupShipping")).EditValue = "Dock";
+                    ((DevExpress.XtraEditors.CheckEdit)SalesJob.Get(custInfo, "mShipToCustomer_CE")).Checked = true;
                     screen.tileTenders_ItemClick(screen, null);
                 },
-                ("xTenderForm", tenders => { H6.Call(tenders, "PerformTenderClick", "Cash"); H6.Press("Save")(tenders); }),
-                ("xCashAmtPrompt", H6.Type("4.00", "OK")),           // the deposit: the store's 10 % minimum
-                ("save this Sales Order", H6.Yes),
-                ("xSoFillPrompt", H6.Press("From Stock")));
+                ("xTenderForm", tenders => { SalesJob.Call(tenders, "PerformTenderClick", "Cash"); SalesJob.Press("Save")(tenders); }),
+                ("xCashAmtPrompt", SalesJob.Type("4.00", "OK")),           // the deposit: the store's 10 % minimum
+                ("save this Sales Order", SalesJob.Yes),
+                ("xSoFillPrompt", SalesJob.Press("From Stock")));
             }
             finally { Settings.PrintingSettings.Default.SalesOrderPrinter = printer; }
 
@@ -248,7 +248,7 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(40m, so.Total);
             Assert.Equal(4m, cSOPayment.getList(so).Sum(p => p.Amount));
             Assert.Equal(itemNum, Assert.Single(cSODetail.getList(so)).ItemNum);
-            string print = H6.Printed("H6SOPRN");
+            string print = SalesJob.Printed("H6SOPRN");
             Assert.Contains("40.00", print);
             Assert.Contains("4.00", print);
             Assert.Contains("SO Num: H6SO-" + so.SONum, print);
@@ -305,25 +305,25 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H27ADepositRefundedAfterARecallIsSavedVoidedAndNotRefundedTwice()
         {
-            var pm = H6.Store(store, "H27RF");
-            var so = H27Order(pm, H6.Item(pm, "H27RFITEM", 97.50m), 97.50m, 20m);
+            var pm = SalesJob.Store(store, "H27RF");
+            var so = H27Order(pm, SalesJob.Item(pm, "H27RFITEM", 97.50m), 97.50m, 20m);
             var views = new List<string>();
-            Action<Form> view = f => { views.Add(string.Join(" / ", H6.All(f).OfType<ListBox>().Single().Items.Cast<object>())); f.Close(); };
+            Action<Form> view = f => { views.Add(string.Join(" / ", SalesJob.All(f).OfType<ListBox>().Single().Items.Cast<object>())); f.Close(); };
             var grid = new List<(object, object)>();
-            Action<Form> edit = f => { var gv = (DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mSoHeaderGV"); grid.Add((gv.GetRowCellValue(gv.FocusedRowHandle, "TotalDeposits"), gv.GetRowCellValue(gv.FocusedRowHandle, "TotalDue"))); H6.Press("Edit")(f); };
+            Action<Form> edit = f => { var gv = (DevExpress.XtraGrid.Views.Grid.GridView)SalesJob.Get(f, "mSoHeaderGV"); grid.Add((gv.GetRowCellValue(gv.FocusedRowHandle, "TotalDeposits"), gv.GetRowCellValue(gv.FocusedRowHandle, "TotalDue"))); SalesJob.Press("Edit")(f); };
             using (var form = new Form1())
             {
-                var screen = H6.SalesScreen(form);
-                Action recall = () => { screen.RecallSale(1); H6.Call(screen, "tileViewDeposits_ItemClick", screen, null); screen.tileTenders_ItemClick(screen, null); };
-                H6.Answer(recall, ("xRecallSale", edit), ("xSODepositView", view), ("xTenderForm", H6.Press("Save")),
-                    ("save this Sales Order", H6.Yes), ("xSoFillPrompt", H6.Press("From Stock")), ("So Receipt", f => f.Close()));
-                H6.Answer(recall, ("xRecallSale", edit), ("xSODepositView", view),
-                    ("xTenderForm", f => { H6.Press("Remove")(f); H6.Press("Save")(f); }), ("xDepositRefund", H6.Press("Cash")),
-                    ("save this Sales Order", H6.Yes), ("xSoFillPrompt", H6.Press("From Stock")), ("So Receipt", f => f.Close()));
+                var screen = SalesJob.SalesScreen(form);
+                Action recall = () => { screen.RecallSale(1); SalesJob.Call(screen, "tileViewDeposits_ItemClick", screen, null); screen.tileTenders_ItemClick(screen, null); };
+                SalesJob.Answer(recall, ("xRecallSale", edit), ("xSODepositView", view), ("xTenderForm", SalesJob.Press("Save")),
+                    ("save this Sales Order", SalesJob.Yes), ("xSoFillPrompt", SalesJob.Press("From Stock")), ("So Receipt", f => f.Close()));
+                SalesJob.Answer(recall, ("xRecallSale", edit), ("xSODepositView", view),
+                    ("xTenderForm", f => { SalesJob.Press("Remove")(f); SalesJob.Press("Save")(f); }), ("xDepositRefund", SalesJob.Press("Cash")),
+                    ("save this Sales Order", SalesJob.Yes), ("xSoFillPrompt", SalesJob.Press("From Stock")), ("So Receipt", f => f.Close()));
                 var saved = cSOPayment.getList(so, QueryStrategy.DataSourceOnly).OrderByDescending(p => p.Amount).Select(p => (p.Amount, p.IsVoided));
                 Assert.Equal(new[] { ((decimal?)20m, (bool?)true), (-20m, false) }, saved);
-                H6.Answer(recall, ("xRecallSale", edit), ("xSODepositView", view),
-                    ("xTenderForm", f => { H6.Press("Remove")(f); H6.Press("Cancel")(f); }), ("already been returned", f => f.Close()));
+                SalesJob.Answer(recall, ("xRecallSale", edit), ("xSODepositView", view),
+                    ("xTenderForm", f => { SalesJob.Press("Remove")(f); SalesJob.Press("Cancel")(f); }), ("already been returned", f => f.Close()));
             }
             Assert.Equal(new (object, object)[] { (20m, 77.50m), (0m, 97.50m) }, grid.Skip(1));
             Assert.Contains("Total deposits: " + 20m.ToString("C") + "   Due: " + 77.50m.ToString("C"), views[1]);
@@ -336,16 +336,16 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H27ASalesOrderFilledByTransferIsNotMarkedFillFromStock()
         {
-            var pm = H6.Store(store, "H27TO");
+            var pm = SalesJob.Store(store, "H27TO");
             var depot = TransferTests.NewStore(pm, "H27 Depot");
             Assert.True(pm.SaveChanges().Ok);
             var so = H27Order(pm, TransferTests.NewItem(pm, "H27TOITEM", (cCompany.currentInvGroup, 0), (depot, 5)), 30m, 10m);
             using (var form = new Form1())
             {
-                var screen = H6.SalesScreen(form);
-                H6.Answer(() => { screen.RecallSale(1); screen.tileTenders_ItemClick(screen, null); },
-                    ("xRecallSale", H6.Press("Edit")), ("xTenderForm", H6.Press("Save")), ("save this Sales Order", H6.Yes), ("xSoFillPrompt", H6.Press("Transfer")),
-                    ("xSO_TO", f => { ((DevExpress.XtraEditors.LookUpEdit)H6.Get(f, "lookupInvGroup")).EditValue = depot.InvGroupId; H6.Press("Accept")(f); }), ("So Receipt", f => f.Close()));
+                var screen = SalesJob.SalesScreen(form);
+                SalesJob.Answer(() => { screen.RecallSale(1); screen.tileTenders_ItemClick(screen, null); },
+                    ("xRecallSale", SalesJob.Press("Edit")), ("xTenderForm", SalesJob.Press("Save")), ("save this Sales Order", SalesJob.Yes), ("xSoFillPrompt", SalesJob.Press("Transfer")),
+                    ("xSO_TO", f => { ((DevExpress.XtraEditors.LookUpEdit)SalesJob.Get(f, "lookupInvGroup")).EditValue = depot.InvGroupId; SalesJob.Press("Accept")(f); }), ("So Receipt", f => f.Close()));
             }
             Assert.NotEqual(true, store.Central().GetEntities<SOHeader>(QueryStrategy.DataSourceOnly).Single(h => h.Id == so.Id).RequestFill);
             var th = store.Central().GetEntities<TransferHeader>(QueryStrategy.DataSourceOnly).Single(t => t.SOId == so.Id);
@@ -363,15 +363,15 @@ namespace FrontEndV1_4.Tests
             ts.StartingDocNumSalesOrder = Convert.ToInt64(ts.Properties["StartingDocNumSalesOrder"].DefaultValue);
             try
             {
-                H6.Store(store, "H3NUM");
+                SalesJob.Store(store, "H3NUM");
                 using (var form = new Form1())
                 {
-                    var screen = H6.SalesScreen(form);
-                    Assert.Equal(1L, H6.Doc(screen).DocNum);
+                    var screen = SalesJob.SalesScreen(form);
+                    Assert.Equal(1L, SalesJob.Doc(screen).DocNum);
                     Form1.markSalesOrder = true;
                     Form1.markSalesOrderPrompt = false;
                     form.ShowSalesScreen();
-                    Assert.Equal((101L, 1L), (H6.Doc(screen).DocType, H6.Doc(screen).DocNum));
+                    Assert.Equal((101L, 1L), (SalesJob.Doc(screen).DocType, SalesJob.Doc(screen).DocNum));
                 }
             }
             finally { ts.StartingDocNumReceipt = receipt; ts.StartingDocNumSalesOrder = order; }
@@ -382,19 +382,19 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6AnEstimateIsSavedAndConvertedToASalesOrderOnTheSalesScreen()
         {
-            var pm = H6.Store(store, "H6ES");
-            var item = H6.Item(pm, "H6ESTITEM", 12m);
+            var pm = SalesJob.Store(store, "H6ES");
+            var item = SalesJob.Item(pm, "H6ESTITEM", 12m);
             Assert.True(pm.SaveChanges().Ok);
             InvStoreQuantity.Create(pm, "H6ES", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
             Assert.True(pm.SaveChanges().Ok);
 
-            H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null),
+            SalesJob.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null),
                 ("xEstimateEdit", f =>
                 {
                     var edit = (SalesForms.Estimates.xEstimateEdit)f;
                     edit.AddDetail("H6ESTITEM", QueryStrategy.Normal, 2, true);
                     edit.UpdateTotals();
-                    H6.Call(edit, "tileSaveEstimate_ItemClick", edit, null);
+                    SalesJob.Call(edit, "tileSaveEstimate_ItemClick", edit, null);
                 }));
             var saved = store.Central().GetEntities<EstimateHeader>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(EstimateHeader))).Single(h => h.InvGroupId == cCompany.currentInvGroupId);
             Assert.Equal(24m, saved.Total);
@@ -402,13 +402,13 @@ namespace FrontEndV1_4.Tests
 
             using (var form = new Form1())
             {
-                H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(saved),
-                    ("xEstimateEdit", f => H6.Call(f, "tileConvert_ItemClick", f, null)),
-                    ("xEstimateConvertTo", H6.Press("Sales Order")));
+                SalesJob.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(saved),
+                    ("xEstimateEdit", f => SalesJob.Call(f, "tileConvert_ItemClick", f, null)),
+                    ("xEstimateConvertTo", SalesJob.Press("Sales Order")));
                 Form1.useSpeedMenu = false;
-                H6.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+                SalesJob.Call(form, "timerMain_Tick", form, EventArgs.Empty);
 
-                var doc = H6.Doc((xSalesScreen)H6.Get(H6.Get(form, "tabSalesScreen"), "mTabPage"));
+                var doc = SalesJob.Doc((xSalesScreen)SalesJob.Get(SalesJob.Get(form, "tabSalesScreen"), "mTabPage"));
                 Assert.Equal(101L, doc.DocType);
                 var line = Assert.Single(doc.DetailList);
                 Assert.Equal("H6ESTITEM", line.Barcode);
@@ -421,28 +421,28 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void ALineRemovedFromASavedEstimateStaysRemoved()
         {
-            var pm = H6.Store(store, "H2ES");
-            var items = new[] { H6.Item(pm, "H2ESTA", 5m), H6.Item(pm, "H2ESTB", 7m) };
+            var pm = SalesJob.Store(store, "H2ES");
+            var items = new[] { SalesJob.Item(pm, "H2ESTA", 5m), SalesJob.Item(pm, "H2ESTB", 7m) };
             Assert.True(pm.SaveChanges().Ok);
             foreach (var item in items)
                 InvStoreQuantity.Create(pm, "H2ES", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
             Assert.True(pm.SaveChanges().Ok);
 
-            H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null),
+            SalesJob.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null),
                 ("xEstimateEdit", f =>
                 {
                     var edit = (SalesForms.Estimates.xEstimateEdit)f;
                     edit.AddDetail("H2ESTA", QueryStrategy.Normal, 1, true);
                     edit.AddDetail("H2ESTB", QueryStrategy.Normal, 1, true);
-                    H6.Call(edit, "tileSaveEstimate_ItemClick", edit, null);
+                    SalesJob.Call(edit, "tileSaveEstimate_ItemClick", edit, null);
                 }));
             var estimate = pm.GetEntities<EstimateHeader>(QueryStrategy.CacheOnly).Single(h => h.InvGroupId == cCompany.currentInvGroupId);
-            H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(estimate),
+            SalesJob.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(estimate),
                 ("xEstimateEdit", f =>
                 {
-                    ((DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mDocDetailGV")).FocusedRowHandle = 0;
-                    H6.Call(f, "tileItemRemove_ItemClick", f, null);
-                    H6.Call(f, "tileSaveEstimate_ItemClick", f, null);
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)SalesJob.Get(f, "mDocDetailGV")).FocusedRowHandle = 0;
+                    SalesJob.Call(f, "tileItemRemove_ItemClick", f, null);
+                    SalesJob.Call(f, "tileSaveEstimate_ItemClick", f, null);
                 }));
             var saved = store.Central().GetEntities<EstimateHeader>(QueryStrategy.DataSourceOnly).Single(h => h.Id == estimate.Id);
             Assert.Equal("H2ESTB", Assert.Single(saved.EstimateDetails).Barcode);
@@ -453,7 +453,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void AddedShippingAddressesKeepNamesOfTheirOwn()
         {
-            var pm = H6.Store(store, "H2AD");
+            var pm = SalesJob.Store(store, "H2AD");
             var buyer = pm.CreateEntity<Customer>();
             pm.GenerateId(buyer, CustomerDataRow.CustomerCodeEntityColumn);
             (buyer.CompanyCode, buyer.CustomerId, buyer.LastName) = (StoreFixture.CompanyCode, "H2BUYER", "Buyer");
@@ -468,20 +468,20 @@ namespace FrontEndV1_4.Tests
             Assert.True(pm.SaveChanges().Ok);
             long buyerCode = buyer.CustomerCode;
 
-            Action<Form> add = f => { ((TextBox)H6.Get(f, "textAddress1")).Text = "1 Main St"; ((TextBox)H6.Get(f, "textCity")).Text = "Easton"; H6.Press("Save")(f); };
+            Action<Form> add = f => { ((TextBox)SalesJob.Get(f, "textAddress1")).Text = "1 Main St"; ((TextBox)SalesJob.Get(f, "textCity")).Text = "Easton"; SalesJob.Press("Save")(f); };
             using (var form = new Form1())
-                H6.Answer(() =>
+                SalesJob.Answer(() =>
                 {
-                    var screen = H6.SalesScreen(form);
+                    var screen = SalesJob.SalesScreen(form);
                     Form1.markSalesOrder = true;
                     Form1.markSalesOrderPrompt = false;
                     form.ShowSalesScreen();
-                    var custInfo = (Form)H6.Get(screen, "soCustInfo");
-                    var name = (Control)H6.Get(custInfo, "textCustName");
+                    var custInfo = (Form)SalesJob.Get(screen, "soCustInfo");
+                    var name = (Control)SalesJob.Get(custInfo, "textCustName");
                     name.Text = "H2BUYER";
-                    H6.Call(custInfo, "textCustName_KeyPress", name, new KeyPressEventArgs('\r'));
-                    H6.Call(custInfo, "Z_Click", custInfo, EventArgs.Empty);
-                    H6.Call(custInfo, "Z_Click", custInfo, EventArgs.Empty);
+                    SalesJob.Call(custInfo, "textCustName_KeyPress", name, new KeyPressEventArgs('\r'));
+                    SalesJob.Call(custInfo, "Z_Click", custInfo, EventArgs.Empty);
+                    SalesJob.Call(custInfo, "Z_Click", custInfo, EventArgs.Empty);
                 },
                 ("New Shipping Address", add), ("New Shipping Address", add));
             var names = store.Central().GetEntities<CustomerAddress>(QueryStrategy.DataSourceOnly).Where(a => a.CustomerCode == buyerCode).Select(a => a.Nickname).ToList();

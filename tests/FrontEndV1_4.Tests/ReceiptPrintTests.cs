@@ -170,8 +170,8 @@ namespace FrontEndV1_4.Tests
             string text;
             try
             {
-                text = H9Printed("H9 Receipts", () => H6.Answer(() => SalesForms.xReviewSales.ShowForm(),
-                    ("xReviewSales", f => { H6.Press("Reprint")(f); f.Close(); }), ("Print Receipt?", H6.Yes)));
+                text = H9Printed("H9 Receipts", () => SalesJob.Answer(() => SalesForms.xReviewSales.ShowForm(),
+                    ("xReviewSales", f => { SalesJob.Press("Reprint")(f); f.Close(); }), ("Print Receipt?", SalesJob.Yes)));
             }
             finally { printing.ReceiptPrinterName = wasPrinter; }
             Assert.Contains("*****Reprinted*****", text);
@@ -254,7 +254,7 @@ namespace FrontEndV1_4.Tests
             h.ServiceNum_Wkst = num; h.CustomerCode = c.CustomerCode; h.ServiceObjectId = o.Id;
             h.SubTotalActual = 60m; h.TaxActual = 4.8m; h.TotalActual = 64.8m;
             h.StartDate = new DateTime(2026, 3, 14); h.EmployeeId = store.Cashier.EmployeeId;
-            var pads = H6.Item(pm, "H9-PADS", 12.5m);
+            var pads = SalesJob.Item(pm, "H9-PADS", 12.5m);
             var intake = pm.CreateEntity<ServiceIntake>();
             pm.GenerateId(intake, ServiceIntakeDataRow.IdEntityColumn);
             intake.ServiceHeaderId = h.Id;

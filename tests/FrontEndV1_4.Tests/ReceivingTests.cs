@@ -13,7 +13,7 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class ReceivingTests : H8Test
+    public class ReceivingTests : StoreStateTest
     {
         private readonly StoreFixture store;
         public ReceivingTests(StoreFixture store) { this.store = store; }
@@ -48,20 +48,20 @@ namespace FrontEndV1_4.Tests
 
         private static void Scan(Form f, string code, decimal qty)
         {
-            H8Dialogs.Field<Control>(f, "textBarcode").Text = code;
-            H8Dialogs.Field<Control>(f, "textQuantity").Text = qty.ToString();
-            H8Dialogs.Call(f, "buttonAddItem_Click", null, EventArgs.Empty);
+            Dialogs.Field<Control>(f, "textBarcode").Text = code;
+            Dialogs.Field<Control>(f, "textQuantity").Text = qty.ToString();
+            Dialogs.Call(f, "buttonAddItem_Click", null, EventArgs.Empty);
         }
 
         // Style sizes are split as the pivot would be filled in; a preview is read and closed.
         private static Timer AnswerStyleAndPreviews(Dictionary<string, decimal> sizes, List<string> previews)
         {
-            return H8Dialogs.Answer(f =>
+            return Dialogs.Answer(f =>
             {
                 if (f is xReceiveStyleItem)
                 {
-                    foreach (var s in H8Dialogs.Field<List<cInvStyle>>(f, "mInvStyle")) s.Quantity = sizes[s.Size];
-                    H8Dialogs.Call(f, "mContinueButton_Click", null, EventArgs.Empty);
+                    foreach (var s in Dialogs.Field<List<cInvStyle>>(f, "mInvStyle")) s.Quantity = sizes[s.Size];
+                    Dialogs.Call(f, "mContinueButton_Click", null, EventArgs.Empty);
                 }
                 else if (f.Controls.Count == 1 && f.Controls[0] is TextBox box && box.Multiline)
                 {
@@ -98,14 +98,14 @@ namespace FrontEndV1_4.Tests
             var timer = AnswerStyleAndPreviews(new Dictionary<string, decimal> { { "M", 2 }, { "L", 3 } }, previews);
             try
             {
-                H8Dialogs.Field<DevExpress.XtraEditors.BaseEdit>(form, "lookupVendor").EditValue = "H8V1";
+                Dialogs.Field<DevExpress.XtraEditors.BaseEdit>(form, "lookupVendor").EditValue = "H8V1";
                 Scan(form, "H8-RM-1", 3);
                 Scan(form, "H8-RM-C", 2);
                 Scan(form, "H8-RM-S", 5);
                 Scan(form, "H8-RM-1", 1);
-                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(form, "checkPickTicket").Checked = true;
-                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(form, "checkPrintOnReceive").Checked = true;
-                H8Dialogs.Call(form, "buttonAccept_Click", null, EventArgs.Empty);
+                Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(form, "checkPickTicket").Checked = true;
+                Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(form, "checkPrintOnReceive").Checked = true;
+                Dialogs.Call(form, "buttonAccept_Click", null, EventArgs.Empty);
             }
             finally { timer.Stop(); }
 
@@ -155,21 +155,21 @@ namespace FrontEndV1_4.Tests
             foreach (var partial in new[] { true, false })
             {
                 bool opened = false;
-                var timer = H8Dialogs.Answer(f =>
+                var timer = Dialogs.Answer(f =>
                 {
-                    if (H8Dialogs.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return false; }
+                    if (Dialogs.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return false; }
                     if (!(f is xReceiveEdit) || !f.Visible || opened) return false;
                     opened = true;
-                    var line = H8Dialogs.Field<EntityList<PODetail>>(f, "mPoDetail").Single();
+                    var line = Dialogs.Field<EntityList<PODetail>>(f, "mPoDetail").Single();
                     due.Add(line.QtyDue);
-                    H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPrintOnReceive").Checked = false;
-                    if (partial) line.TempQty = 2; else H8Dialogs.Call(f, "buttonReceiveDue_Click", null, EventArgs.Empty);
-                    f.BeginInvoke((Action)(() => H8Dialogs.Call(f, partial ? "buttonReceivePartial_Click" : "buttonReceiveClose_Click", null, EventArgs.Empty)));
+                    Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPrintOnReceive").Checked = false;
+                    if (partial) line.TempQty = 2; else Dialogs.Call(f, "buttonReceiveDue_Click", null, EventArgs.Empty);
+                    f.BeginInvoke((Action)(() => Dialogs.Call(f, partial ? "buttonReceivePartial_Click" : "buttonReceiveClose_Click", null, EventArgs.Empty)));
                     return false;
                 });
                 var list = new xReceivePoList();
                 list.LoadData();
-                try { H8Dialogs.Call(list, "buttonReceive_Click", null, EventArgs.Empty); }
+                try { Dialogs.Call(list, "buttonReceive_Click", null, EventArgs.Empty); }
                 finally { timer.Stop(); }
             }
 
@@ -209,26 +209,26 @@ namespace FrontEndV1_4.Tests
 
             var list = new xReceivePoList();
             list.LoadData();
-            Assert.Equal(new[] { "H8RP-7" }, H8Dialogs.Field<EntityList<POHeader>>(list, "mPoHeader").Select(h => h.PoNumFull));
+            Assert.Equal(new[] { "H8RP-7" }, Dialogs.Field<EntityList<POHeader>>(list, "mPoHeader").Select(h => h.PoNumFull));
             var previews = new List<string>();
             string vendorItem = null;
             var styles = AnswerStyleAndPreviews(new Dictionary<string, decimal> { { "M", 1 }, { "L", 2 } }, previews);
-            var timer = H8Dialogs.Answer(f =>
+            var timer = Dialogs.Answer(f =>
             {
-                if (H8Dialogs.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return false; }
+                if (Dialogs.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return false; }
                 if (!(f is xReceiveEdit) || vendorItem != null) return false;
-                vendorItem = H8Dialogs.Field<EntityList<PODetail>>(f, "mPoDetail").Single(d => d.ItemNum == each.ItemNum).VendorItemNum;
-                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPickTicket").Checked = false;
-                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPrintLabel").Checked = false;
-                H8Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPrintOnReceive").Checked = true;
+                vendorItem = Dialogs.Field<EntityList<PODetail>>(f, "mPoDetail").Single(d => d.ItemNum == each.ItemNum).VendorItemNum;
+                Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPickTicket").Checked = false;
+                Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPrintLabel").Checked = false;
+                Dialogs.Field<DevExpress.XtraEditors.CheckEdit>(f, "checkPrintOnReceive").Checked = true;
                 f.BeginInvoke((Action)(() =>
                 {
-                    H8Dialogs.Call(f, "buttonReceiveDue_Click", null, EventArgs.Empty);
-                    H8Dialogs.Call(f, "buttonReceiveClose_Click", null, EventArgs.Empty);
+                    Dialogs.Call(f, "buttonReceiveDue_Click", null, EventArgs.Empty);
+                    Dialogs.Call(f, "buttonReceiveClose_Click", null, EventArgs.Empty);
                 }));
                 return false;
             });
-            try { H8Dialogs.Call(list, "buttonReceive_Click", null, EventArgs.Empty); }
+            try { Dialogs.Call(list, "buttonReceive_Click", null, EventArgs.Empty); }
             finally { timer.Stop(); styles.Stop(); }
 
             Assert.Equal("V-100", vendorItem);

@@ -128,21 +128,21 @@ namespace FrontEndV1_4.Tests
             cCompany.currentWkst = store.Workstation;
             using (var form = new Form1())
             {
-                H8Dialogs.Field<Control>(form, "textUsername").Text = "fx-manager";
-                H8Dialogs.Field<Control>(form, "textPassword").Text = StoreFixture.Password;
-                H8Dialogs.Call(form, "buttonLogin_Click", form, EventArgs.Empty);
-                var menuTab = H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabMainMenu");
-                var menu = H8Dialogs.Field<Setup.xMainMenu>(menuTab, "mTabPage");
-                var pages = H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(menu, "xtraTabControl1");
-                H8Dialogs.Field<DevExpress.XtraBars.BarItem>(menu, "barReports").PerformClick();
-                var reports = H8Dialogs.Field<xReportTab>(menu, "tabReports");
+                Dialogs.Field<Control>(form, "textUsername").Text = "fx-manager";
+                Dialogs.Field<Control>(form, "textPassword").Text = StoreFixture.Password;
+                Dialogs.Call(form, "buttonLogin_Click", form, EventArgs.Empty);
+                var menuTab = Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(form, "tabMainMenu");
+                var menu = Dialogs.Field<Setup.xMainMenu>(menuTab, "mTabPage");
+                var pages = Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(menu, "xtraTabControl1");
+                Dialogs.Field<DevExpress.XtraBars.BarItem>(menu, "barReports").PerformClick();
+                var reports = Dialogs.Field<xReportTab>(menu, "tabReports");
                 Assert.Same(reports, pages.SelectedTabPage);
-                H8Dialogs.Field<DevExpress.XtraEditors.TileItem>(H8Dialogs.Field<xReportUC>(reports, "mTabPage"), "tileClose").PerformItemClick();
-                H8Dialogs.Call(form, "timerMain_Tick", form, EventArgs.Empty);
-                Assert.Same(menuTab, H8Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage);
-                Assert.Same(H8Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(menu, "tabBlank"), pages.SelectedTabPage);
+                Dialogs.Field<DevExpress.XtraEditors.TileItem>(Dialogs.Field<xReportUC>(reports, "mTabPage"), "tileClose").PerformItemClick();
+                Dialogs.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+                Assert.Same(menuTab, Dialogs.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage);
+                Assert.Same(Dialogs.Field<DevExpress.XtraTab.XtraTabPage>(menu, "tabBlank"), pages.SelectedTabPage);
                 Form1.startLogout = true;
-                H8Dialogs.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+                Dialogs.Call(form, "timerMain_Tick", form, EventArgs.Empty);
             }
             cCompany.currentWkst = null;
         }
@@ -316,7 +316,7 @@ namespace FrontEndV1_4.Tests
     }
 
     // The report tests' store as the signed-in register sees it; the settings a report test changes come back afterwards.
-    public abstract class H2StoreTest : IDisposable
+    public abstract class ReportStoreTest : IDisposable
     {
         protected readonly StoreFixture store;
         readonly long invGroup = Settings.CompanySettings.Default.InvGroupId;
@@ -328,7 +328,7 @@ namespace FrontEndV1_4.Tests
         readonly CompanyLocation wkst = cCompany.currentWkst;
         readonly bool online = Form1.HasInternectConnection, connected = Settings.TerminalSettings.Default.Connected;
 
-        protected H2StoreTest(StoreFixture store)
+        protected ReportStoreTest(StoreFixture store)
         {
             this.store = store;
             Form1.mPersMgr = store.Central();

@@ -11,7 +11,7 @@ namespace FrontEndV1_4.Tests
 {
     // The sales tiles of the report list: each runner on sales the test saves, then the report it prints.
     [Collection("store")]
-    public class SalesReportTests : H2StoreTest
+    public class SalesReportTests : ReportStoreTest
     {
         public SalesReportTests(StoreFixture store) : base(store) { }
 

@@ -376,7 +376,7 @@ namespace FrontEndV1_4.Tests
                 Call(f, "buttonRecall_Click", f, EventArgs.Empty);
             }));
             Answering(() => screen.tileTenders_ItemClick(screen, new TileItemEventArgs()),
-                (Action<Form>)(f => { H7Ui.Tile(f, "Cash"); H7Ui.Click(f, "buttonAccept"); }), (Action<Form>)H7Ui.Accept, DialogResult.No);
+                (Action<Form>)(f => { UiSteps.Tile(f, "Cash"); UiSteps.Click(f, "buttonAccept"); }), (Action<Form>)UiSteps.Accept, DialogResult.No);
 
             var pm = store.Central();
             var q = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(ReceiptHeader));

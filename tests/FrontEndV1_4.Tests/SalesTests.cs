@@ -133,34 +133,34 @@ namespace FrontEndV1_4.Tests
         {
             try
             {
-                var pm = H6.Store(store, "H27EL");
-                var item = H6.Item(pm, "H27ESTITEM", 7m);
+                var pm = SalesJob.Store(store, "H27EL");
+                var item = SalesJob.Item(pm, "H27ESTITEM", 7m);
                 Assert.True(pm.SaveChanges().Ok);
                 InvStoreQuantity.Create(pm, "H27EL", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
                 Assert.True(pm.SaveChanges().Ok);
-                H6.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null), ("xEstimateEdit", f =>
+                SalesJob.Answer(() => SalesForms.Estimates.xEstimateEdit.ShowForm(null), ("xEstimateEdit", f =>
                 {
                     ((SalesForms.Estimates.xEstimateEdit)f).AddDetail("H27ESTITEM", QueryStrategy.Normal, 3, false);
-                    H6.Call(f, "tileSaveEstimate_ItemClick", f, null);
+                    SalesJob.Call(f, "tileSaveEstimate_ItemClick", f, null);
                 }));
 
                 bool listStayed = false;
                 using (var form = new Form1())
                 {
-                    H6.Answer(() => SalesForms.Estimates.xEstimateList.ShowForm(),
-                        ("xEstimateList", f => { H6.Press("Open")(f); listStayed = f.Visible; if (listStayed) f.Close(); }),
-                        ("xEstimateEdit", f => H6.Call(f, "tileConvert_ItemClick", f, null)),
-                        ("xEstimateConvertTo", H6.Press("Sales Order")));
+                    SalesJob.Answer(() => SalesForms.Estimates.xEstimateList.ShowForm(),
+                        ("xEstimateList", f => { SalesJob.Press("Open")(f); listStayed = f.Visible; if (listStayed) f.Close(); }),
+                        ("xEstimateEdit", f => SalesJob.Call(f, "tileConvert_ItemClick", f, null)),
+                        ("xEstimateConvertTo", SalesJob.Press("Sales Order")));
                     Form1.useSpeedMenu = false;
-                    H6.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+                    SalesJob.Call(form, "timerMain_Tick", form, EventArgs.Empty);
 
                     Assert.False(listStayed);
-                    var doc = H6.Doc((SalesForms.xSalesScreen)H6.Get(H6.Get(form, "tabSalesScreen"), "mTabPage"));
+                    var doc = SalesJob.Doc((SalesForms.xSalesScreen)SalesJob.Get(SalesJob.Get(form, "tabSalesScreen"), "mTabPage"));
                     Assert.Equal(101L, doc.DocType);
                     Assert.Equal(("H27ESTITEM", 3m), (Assert.Single(doc.DetailList).Barcode, doc.DetailList[0].Quantity));
                 }
             }
-            finally { H6.Restore(); }
+            finally { SalesJob.Restore(); }
         }
     }
 }

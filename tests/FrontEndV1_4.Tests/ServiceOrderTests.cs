@@ -12,7 +12,7 @@ namespace FrontEndV1_4.Tests
     {
         private readonly StoreFixture store;
         public ServiceOrderTests(StoreFixture store) { this.store = store; }
-        public void Dispose() { H6.Restore(); }
+        public void Dispose() { SalesJob.Restore(); }
 
         // A service order (Shift+F3) gets its services from the list, the customer's object, a status
         // and a deposit, and is saved with its intake (which its lines carry) and printed with them
@@ -20,7 +20,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6AServiceOrderIsSavedWithItsServicesObjectStatusAndDeposit()
         {
-            var pm = H6.Store(store, "H6SV");
+            var pm = SalesJob.Store(store, "H6SV");
             var owner = pm.CreateEntity<Customer>();
             pm.GenerateId(owner, CustomerDataRow.CustomerCodeEntityColumn);
             owner.CompanyCode = StoreFixture.CompanyCode;
@@ -53,32 +53,32 @@ namespace FrontEndV1_4.Tests
             try
             {
                 using (var form = new Form1())
-                    H6.Answer(() =>
+                    SalesJob.Answer(() =>
                     {
-                        var screen = H6.SalesScreen(form);
+                        var screen = SalesJob.SalesScreen(form);
                         Form1.markServiceOrder = true;
                         form.ShowSalesScreen();
-                        Assert.Equal(102L, H6.Doc(screen).DocType);
-                        H6.Call(screen, "tileServiceList_ItemClick", screen, null);
-                        H6.Call(screen, "tileFindServiceObject_ItemClick", screen, null);
-                        ((DevExpress.XtraEditors.ComboBoxEdit)H6.Get(screen, "comboStatus")).SelectedItem = "In Repair";
+                        Assert.Equal(102L, SalesJob.Doc(screen).DocType);
+                        SalesJob.Call(screen, "tileServiceList_ItemClick", screen, null);
+                        SalesJob.Call(screen, "tileFindServiceObject_ItemClick", screen, null);
+                        ((DevExpress.XtraEditors.ComboBoxEdit)SalesJob.Get(screen, "comboStatus")).SelectedItem = "In Repair";
                         screen.tileTenders_ItemClick(screen, null);
                     },
                     ("xServiceItemListSimple", f =>
                     {
-                        var list = H6.All(f).OfType<CheckedListBox>().Single();
+                        var list = SalesJob.All(f).OfType<CheckedListBox>().Single();
                         foreach (var num in new[] { "H6TUNE", "H6WHEEL" }) list.SetItemChecked(list.Items.Cast<ServiceItem>().ToList().FindIndex(i => i.ServiceNum == num), true);
-                        H6.Press("Add")(f);
+                        SalesJob.Press("Add")(f);
                     }),
                     ("xServiceObjectSearch", f =>
                     {
-                        var list = H6.All(f).OfType<ListBox>().Single();
+                        var list = SalesJob.All(f).OfType<ListBox>().Single();
                         list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("H6 red bike"));
-                        H6.Press("OK")(f);
+                        SalesJob.Press("OK")(f);
                     }),
-                    ("xTenderForm", tenders => { H6.Call(tenders, "PerformTenderClick", "Cash"); H6.Press("Save")(tenders); }),
-                    ("xCashAmtPrompt", H6.Type("50.00", "OK")));
-                string letter = H6.Printed("H6SVPRN");
+                    ("xTenderForm", tenders => { SalesJob.Call(tenders, "PerformTenderClick", "Cash"); SalesJob.Press("Save")(tenders); }),
+                    ("xCashAmtPrompt", SalesJob.Type("50.00", "OK")));
+                string letter = SalesJob.Printed("H6SVPRN");
 
                 var check = store.Central();
                 var order = check.GetEntities<ServiceHeader>(new RdbQuery(typeof(ServiceHeader))).Single(h => h.CustomerCode == ownerCode);
@@ -94,7 +94,7 @@ namespace FrontEndV1_4.Tests
 
                 printing.ServiceOrderLayout = "40col";
                 cServiceOrder.PrintServiceOrder(order, false);
-                foreach (var print in new[] { letter, H6.Printed("H6SVPRN") })
+                foreach (var print in new[] { letter, SalesJob.Printed("H6SVPRN") })
                 {
                     Assert.Contains("Owner", print);
                     Assert.Contains("Service Order Num: " + order.ServiceNum_Wkst, print);
@@ -112,7 +112,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6TheOpenServiceOrderIsViewedRecalledPaidInFullAndCompleted()
         {
-            var pm = H6.Store(store, "H6SR");
+            var pm = SalesJob.Store(store, "H6SR");
             var order = ServiceHeader.Create(pm, StoreFixture.CompanyCode, cCompany.currentInvGroupId, "H6SR", 41);
             var owner = pm.CreateEntity<Customer>();
             pm.GenerateId(owner, CustomerDataRow.CustomerCodeEntityColumn);
@@ -136,24 +136,24 @@ namespace FrontEndV1_4.Tests
             try
             {
                 using (var form = new Form1())
-                    H6.Answer(() =>
+                    SalesJob.Answer(() =>
                     {
-                        var screen = H6.SalesScreen(form);
+                        var screen = SalesJob.SalesScreen(form);
                         screen.RecallSale(2);
-                        Assert.Equal(new[] { "H6 brakes", "H6 overhaul" }, H6.Doc(screen).DetailList.Select(d => d.Description).OrderBy(x => x));
+                        Assert.Equal(new[] { "H6 brakes", "H6 overhaul" }, SalesJob.Doc(screen).DetailList.Select(d => d.Description).OrderBy(x => x));
                         screen.tileTenders_ItemClick(screen, null);
                     },
                     ("xRecallSale", f =>
                     {
-                        var list = (DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mServiceHeader_GV");
+                        var list = (DevExpress.XtraGrid.Views.Grid.GridView)SalesJob.Get(f, "mServiceHeader_GV");
                         Assert.Equal("41", list.GetRowCellDisplayText(0, "ServiceNum"));
                         Assert.StartsWith("Rider", list.GetRowCellDisplayText(0, "CustomerLast_FirstName"));
-                        Assert.Equal(2, ((DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(f, "mServiceWork_GV")).RowCount);
-                        H6.Press("Edit")(f);
+                        Assert.Equal(2, ((DevExpress.XtraGrid.Views.Grid.GridView)SalesJob.Get(f, "mServiceWork_GV")).RowCount);
+                        SalesJob.Press("Edit")(f);
                     }),
-                    ("xTenderForm", tenders => { H6.Call(tenders, "PerformTenderClick", "Cash"); H6.Press("Complete")(tenders); }),
-                    ("xCashAmtPrompt", H6.Type("265.00", "OK")),
-                    ("close this Service Order", H6.Yes));
+                    ("xTenderForm", tenders => { SalesJob.Call(tenders, "PerformTenderClick", "Cash"); SalesJob.Press("Complete")(tenders); }),
+                    ("xCashAmtPrompt", SalesJob.Type("265.00", "OK")),
+                    ("close this Service Order", SalesJob.Yes));
             }
             finally { printing.ServiceOrderPrinter = printer; }
 

@@ -11,7 +11,7 @@ namespace FrontEndV1_4.Tests
 {
     // The service-order and customer tiles of the report list.
     [Collection("store")]
-    public class ServiceReportTests : H2StoreTest
+    public class ServiceReportTests : ReportStoreTest
     {
         public ServiceReportTests(StoreFixture store) : base(store) { }
 

@@ -12,15 +12,15 @@ namespace FrontEndV1_4.Tests
     {
         private readonly StoreFixture store;
         public SpeedMenuTests(StoreFixture store) { this.store = store; }
-        public void Dispose() { H6.Restore(); }
+        public void Dispose() { SalesJob.Restore(); }
 
         // Options -> Switch to Speed Menu shows the workstation's speed menu beside the document, a tab a
         // page in order and a button an item; a button rings its item up on the sale.
         [Fact]
         public void H6TheSpeedMenuShowsTheWorkstationsPagesAndAButtonRingsItsItemUp()
         {
-            var pm = H6.Store(store, "H6SM");
-            var coffee = H6.Item(pm, "H6COFFEE", 2.5m);
+            var pm = SalesJob.Store(store, "H6SM");
+            var coffee = SalesJob.Item(pm, "H6COFFEE", 2.5m);
             cCompany.currentWkst.SpeedMenuId = 6604;
             var drinks = Page(pm, "H6 Drinks", 2);
             var food = Page(pm, "H6 Food", 1);
@@ -39,34 +39,34 @@ namespace FrontEndV1_4.Tests
             {
                 using (var form = new Form1())
                 {
-                    H6.Answer(() =>
+                    SalesJob.Answer(() =>
                     {
-                        var screen = H6.SalesScreen(form);
+                        var screen = SalesJob.SalesScreen(form);
                         screen.tileOptions_ItemClick(screen, null);
                     },
-                    ("xSalesOptions", f => ((TileItem)H6.Get(f, "tileSwitchLayout")).PerformItemClick()));
-                    H6.Call(form, "timerMain_Tick", form, EventArgs.Empty);
+                    ("xSalesOptions", f => ((TileItem)SalesJob.Get(f, "tileSwitchLayout")).PerformItemClick()));
+                    SalesJob.Call(form, "timerMain_Tick", form, EventArgs.Empty);
 
-                    var speed = (xSpeedMenu)H6.Get(H6.Get(form, "tabSpeedMenu"), "mTabPage");
-                    var tabs = H6.All(speed).OfType<DevExpress.XtraTab.XtraTabControl>().Single();
+                    var speed = (xSpeedMenu)SalesJob.Get(SalesJob.Get(form, "tabSpeedMenu"), "mTabPage");
+                    var tabs = SalesJob.All(speed).OfType<DevExpress.XtraTab.XtraTabControl>().Single();
                     Assert.Equal(new[] { "H6 Food", "H6 Drinks" }, tabs.TabPages.Cast<System.Windows.Forms.TabPage>().Select(t => t.Text));
                     // the pages lie beside the document and the screen's keys, none of which covers them
                     foreach (var name in new[] { "panelDetailGrid", "panelControl3", "panelHeader" })
                     {
-                        var c = (System.Windows.Forms.Control)typeof(xSalesScreen).GetField(name, H6.Any).GetValue(speed);
+                        var c = (System.Windows.Forms.Control)typeof(xSalesScreen).GetField(name, SalesJob.Any).GetValue(speed);
                         var r = c.Bounds;
                         for (var p = c.Parent; p != speed; p = p.Parent) r.Offset(p.Location);
                         Assert.False(r.IntersectsWith(tabs.Bounds), name);
                     }
                     Assert.True(speed.ClientRectangle.Contains(tabs.Bounds));
-                    var buttons = H6.All(tabs.TabPages[1]).OfType<SimpleButton>().ToList();
+                    var buttons = SalesJob.All(tabs.TabPages[1]).OfType<SimpleButton>().ToList();
                     Assert.Equal(new[] { "Coffee", "Tea" }, buttons.Select(b => b.Text));
                     // Form1 is not on screen here, so the click is raised directly
-                    H6.Answer(() => typeof(System.Windows.Forms.Control).GetMethod("OnClick", H6.Any).Invoke(buttons[0], new object[] { EventArgs.Empty }));
+                    SalesJob.Answer(() => typeof(System.Windows.Forms.Control).GetMethod("OnClick", SalesJob.Any).Invoke(buttons[0], new object[] { EventArgs.Empty }));
 
-                    var line = Assert.Single(H6.Doc(speed).DetailList);
+                    var line = Assert.Single(SalesJob.Doc(speed).DetailList);
                     Assert.Equal("H6COFFEE", line.Barcode);
-                    Assert.Equal(2.5m, H6.Doc(speed).Total);
+                    Assert.Equal(2.5m, SalesJob.Doc(speed).Total);
                 }
             }
             finally { Form1.useSpeedMenu = false; }
@@ -77,8 +77,8 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6TheCustomerDisplayShowsTheSalesLinesAndTotal()
         {
-            var pm = H6.Store(store, "H6CD");
-            var items = new[] { H6.Item(pm, "H6JUICE", 3m), H6.Item(pm, "H6MUFFIN", 2.25m), H6.Item(pm, "H6BAGEL", 1.5m) };
+            var pm = SalesJob.Store(store, "H6CD");
+            var items = new[] { SalesJob.Item(pm, "H6JUICE", 3m), SalesJob.Item(pm, "H6MUFFIN", 2.25m), SalesJob.Item(pm, "H6BAGEL", 1.5m) };
             Assert.True(pm.SaveChanges().Ok);
             foreach (var item in items) InvStoreQuantity.Create(pm, "H6CD", cCompany.currentInvGroupId.Value, item.ItemNum, 10, StoreFixture.CompanyCode, 0, 0);
             Assert.True(pm.SaveChanges().Ok);
@@ -90,22 +90,22 @@ namespace FrontEndV1_4.Tests
             try
             {
                 using (var form = new Form1())
-                    H6.Answer(() =>
+                    SalesJob.Answer(() =>
                     {
-                        var screen = H6.SalesScreen(form);
-                        var barcode = (System.Windows.Forms.Control)typeof(xSalesScreen).GetField("textBarcode", H6.Any).GetValue(screen);
+                        var screen = SalesJob.SalesScreen(form);
+                        var barcode = (System.Windows.Forms.Control)typeof(xSalesScreen).GetField("textBarcode", SalesJob.Any).GetValue(screen);
                         foreach (var sku in new[] { "H6JUICE", "H6MUFFIN", "H6BAGEL" })
                         {
                             barcode.Text = sku;
-                            typeof(xSalesScreen).GetMethod("textBarcode_KeyPress", H6.Any).Invoke(screen, new object[] { barcode, new System.Windows.Forms.KeyPressEventArgs('\r') });
+                            typeof(xSalesScreen).GetMethod("textBarcode_KeyPress", SalesJob.Any).Invoke(screen, new object[] { barcode, new System.Windows.Forms.KeyPressEventArgs('\r') });
                         }
                     });
 
                 var display = cPoleDisplayScreen.aForm;
                 Assert.True(display.Visible);
                 Assert.Equal(new[] { "H6JUICE 3.00", "H6MUFFIN 2.25", "H6BAGEL 1.50" }, display.lineData.Select(l => l.TextToDisplay + " " + l.ExtPrice.ToString("0.00")));
-                Assert.Equal(3, ((DevExpress.XtraGrid.Views.Grid.GridView)H6.Get(display, "gridView1")).RowCount);
-                Assert.Contains("6.75", ((System.Windows.Forms.Control)H6.Get(display, "textTotal")).Text);
+                Assert.Equal(3, ((DevExpress.XtraGrid.Views.Grid.GridView)SalesJob.Get(display, "gridView1")).RowCount);
+                Assert.Contains("6.75", ((System.Windows.Forms.Control)SalesJob.Get(display, "textTotal")).Text);
             }
             finally
             {

@@ -11,7 +11,7 @@ namespace FrontEndV1_4.Tests
 {
     // The report tiles about salespeople: commissions, their detail, hours, item sales by employee, average sale.
     [Collection("store")]
-    public class StaffReportTests : H2StoreTest
+    public class StaffReportTests : ReportStoreTest
     {
         public StaffReportTests(StoreFixture store) : base(store) { cCompany.currentWkst = Register("H2ST"); }
 

@@ -14,7 +14,7 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     // Answers the modal boxes a job opens, from the test side: a timer acts on each new top modal box in turn.
-    internal static class H7Ui
+    internal static class UiSteps
     {
         public static List<string> Run(Action action, params Action<Form>[] steps)
         {
@@ -102,7 +102,7 @@ namespace FrontEndV1_4.Tests
         internal static List<string> Pay(cTempHeader h, params Action<Form>[] steps)
         {
             bool ok = false;
-            var seen = H7Ui.Run(() => ok = xTenderForm.ShowForm(h), steps);
+            var seen = UiSteps.Run(() => ok = xTenderForm.ShowForm(h), steps);
             Assert.True(ok, string.Join(Environment.NewLine, seen));
             return seen;
         }
@@ -133,7 +133,7 @@ namespace FrontEndV1_4.Tests
         public void H7CashOverpaysTheSaleAndLeavesChangeDue()
         {
             var h = Sale(store, 25m);
-            Pay(h, f => H7Ui.Tile(f, "Cash"), f => { H7Ui.Type(f, null, "40.00"); H7Ui.Accept(f); }, f => H7Ui.Click(f, "buttonAccept"));
+            Pay(h, f => UiSteps.Tile(f, "Cash"), f => { UiSteps.Type(f, null, "40.00"); UiSteps.Accept(f); }, f => UiSteps.Click(f, "buttonAccept"));
             var t = Assert.Single(h.TenderList);
             Assert.Equal("Cash", t.TenderType);
             Assert.Equal(40m, t.Amount);
@@ -145,8 +145,8 @@ namespace FrontEndV1_4.Tests
         public void H7ACheckTenderKeepsItsCheckNumber()
         {
             var h = Sale(store, 18.50m);
-            Pay(h, f => H7Ui.Tile(f, "Check"), f => H7Ui.Click(f, "buttonAccept"), f => f.Close(),
-                f => { H7Ui.Type(f, "textCheckNum", "4417"); H7Ui.Click(f, "buttonAccept"); }, f => H7Ui.Click(f, "buttonAccept"));
+            Pay(h, f => UiSteps.Tile(f, "Check"), f => UiSteps.Click(f, "buttonAccept"), f => f.Close(),
+                f => { UiSteps.Type(f, "textCheckNum", "4417"); UiSteps.Click(f, "buttonAccept"); }, f => UiSteps.Click(f, "buttonAccept"));
             var t = Assert.Single(h.TenderList);
             Assert.Equal(("Check", 18.50m, "4417"), (t.TenderType, t.Amount, t.CheckNumber));
         }
@@ -158,7 +158,7 @@ namespace FrontEndV1_4.Tests
             using (DataCap())
             {
                 var h = Sale(store, 31.25m);
-                Pay(h, f => H7Ui.Tile(f, "Credit Card"), f => H7Ui.Click(f, "mAcceptButton"), H7Ui.Card("4111111111111111"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+                Pay(h, f => UiSteps.Tile(f, "Credit Card"), f => UiSteps.Click(f, "mAcceptButton"), UiSteps.Card("4111111111111111"), UiSteps.Accept, f => UiSteps.Click(f, "buttonAccept"));
                 var t = Assert.Single(h.TenderList);
                 Assert.Equal(31.25m, t.Amount);
                 Assert.EndsWith("1111", t.CardNum);
@@ -175,8 +175,8 @@ namespace FrontEndV1_4.Tests
                 EpsSettings.Default.GiftCard_Processor = "DataCap"; EpsSettings.Default.GiftCard_Online = true;
                 Assert.True(CardProcessor.Host.Run("H7GIFT", "GiftIssue", "7000111122223333", 50m).Approved);
                 var h = Sale(store, 80m);
-                Pay(h, f => H7Ui.Tile(f, "Gift Card"), f => { H7Ui.Type(f, "textAmount", "30.00"); H7Ui.Click(f, "buttonAccept"); },
-                    H7Ui.Card("7000111122223333"), H7Ui.Accept, f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+                Pay(h, f => UiSteps.Tile(f, "Gift Card"), f => { UiSteps.Type(f, "textAmount", "30.00"); UiSteps.Click(f, "buttonAccept"); },
+                    UiSteps.Card("7000111122223333"), UiSteps.Accept, f => UiSteps.Tile(f, "Cash"), UiSteps.Accept, f => UiSteps.Click(f, "buttonAccept"));
                 Assert.Equal(new[] { ("Gift Card", 30m), ("Cash", 50m) }, h.TenderList.Select(t => (t.TenderType, t.Amount)));
                 Assert.Equal(20m, CardProcessor.Host.GiftBalance("7000111122223333"));
             }
@@ -202,11 +202,11 @@ namespace FrontEndV1_4.Tests
             var credit = Sale(store, 100m);
             var c = Customer("H7Credit", 30m, 0m, 0m);
             credit.Customer = c; credit.CustomerCode = c.CustomerCode;
-            Pay(credit, f => H7Ui.Tile(f, "Store Credit"), f => H7Ui.Click(f, "buttonAccept"), f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+            Pay(credit, f => UiSteps.Tile(f, "Store Credit"), f => UiSteps.Click(f, "buttonAccept"), f => UiSteps.Tile(f, "Cash"), UiSteps.Accept, f => UiSteps.Click(f, "buttonAccept"));
             var ar = Sale(store, 100m);
             var a = Customer("H7Account", 0m, 120m, 150m);
             ar.Customer = a; ar.CustomerCode = a.CustomerCode;
-            Pay(ar, f => H7Ui.Tile(f, "AR Charge"), f => H7Ui.Click(f, "buttonAccept"), f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+            Pay(ar, f => UiSteps.Tile(f, "AR Charge"), f => UiSteps.Click(f, "buttonAccept"), f => UiSteps.Tile(f, "Cash"), UiSteps.Accept, f => UiSteps.Click(f, "buttonAccept"));
             Assert.True(cPersMgr.SaveChanges_base(ar.GenerateReceipt()).Ok);
 
             Assert.Equal(new[] { ("Store Credit", 30m), ("Cash", 70m) }, credit.TenderList.Select(t => (t.TenderType, t.Amount)));
@@ -231,9 +231,9 @@ namespace FrontEndV1_4.Tests
         {
             var h = Sale(store, 12m);
             Tender(Form1.mPersMgr, 171, "H7 House Account");
-            Pay(h, f => H7Ui.Tile(f, "Custom Tenders"),
-                f => { var l = H7Ui.First<ListBox>(f); l.SelectedItem = l.Items.Cast<TenderType>().First(x => x.TenderType == "H7 House Account"); H7Ui.Accept(f); },
-                f => H7Ui.Click(f, "buttonAccept"), f => H7Ui.Click(f, "buttonAccept"));
+            Pay(h, f => UiSteps.Tile(f, "Custom Tenders"),
+                f => { var l = UiSteps.First<ListBox>(f); l.SelectedItem = l.Items.Cast<TenderType>().First(x => x.TenderType == "H7 House Account"); UiSteps.Accept(f); },
+                f => UiSteps.Click(f, "buttonAccept"), f => UiSteps.Click(f, "buttonAccept"));
             var t = Assert.Single(h.TenderList);
             Assert.Equal(("H7 House Account", 12m), (t.TenderType, t.Amount));
         }
@@ -249,7 +249,7 @@ namespace FrontEndV1_4.Tests
                 try
                 {
                     var h = Sale(store, 44.10m);
-                    Pay(h, f => H7Ui.Tile(f, "Credit Card"), f => { H7Ui.Click(f, "buttonVisa"); H7Ui.Click(f, "buttonAccept"); }, f => H7Ui.Click(f, "buttonAccept"));
+                    Pay(h, f => UiSteps.Tile(f, "Credit Card"), f => { UiSteps.Click(f, "buttonVisa"); UiSteps.Click(f, "buttonAccept"); }, f => UiSteps.Click(f, "buttonAccept"));
                     var t = Assert.Single(h.TenderList);
                     Assert.Equal(("Credit Card", 44.10m, "Visa"), (t.TenderType, t.Amount, t.CardType));
                 }
@@ -264,10 +264,10 @@ namespace FrontEndV1_4.Tests
             using (DataCap())
             {
                 var h = Sale(store, 20m);
-                var seen = H7Ui.Run(() => xTenderForm.ShowForm(h),
-                    f => H7Ui.Tile(f, "Credit Card"), f => H7Ui.Click(f, "mAcceptButton"), H7Ui.Card("5454545454545454"), H7Ui.Accept,
-                    f => H7Ui.Click(f, "buttonRemove"), f => H7Ui.Click(f, "mAcceptButton"), H7Ui.Card("5454545454545454"), H7Ui.Accept,
-                    f => H7Ui.Click(f, "buttonCancel"));
+                var seen = UiSteps.Run(() => xTenderForm.ShowForm(h),
+                    f => UiSteps.Tile(f, "Credit Card"), f => UiSteps.Click(f, "mAcceptButton"), UiSteps.Card("5454545454545454"), UiSteps.Accept,
+                    f => UiSteps.Click(f, "buttonRemove"), f => UiSteps.Click(f, "mAcceptButton"), UiSteps.Card("5454545454545454"), UiSteps.Accept,
+                    f => UiSteps.Click(f, "buttonCancel"));
                 Assert.Empty(h.TenderList);
                 Assert.Contains(seen, s => s.Contains("Credit Sale 20.00"));
                 Assert.Contains(seen, s => s.Contains("Credit Return 20.00"));
@@ -298,8 +298,8 @@ namespace FrontEndV1_4.Tests
             var voucher = new Model.Unmapped.Vouchers.VoucherDoc { CompanyCode = StoreFixture.CompanyCode, VoucherNumber = "H7V-0001", VoucherBarcode = "H7V0001", VoucherState_Guid = issued.Guid, CustomerCode = holder.CustomerCode, Value = 15m, ExpireDate = DateTime.Today.AddDays(30) };
             Services.VoucherManagementService.InsertVoucherDoc(voucher);
 
-            var seen = Pay(h, f => H7Ui.Tile(f, "Voucher"), f => { H7Ui.Type(f, null, "H7V-0001"); H7Ui.First<ListBox>(f).SelectedIndex = 0; H7Ui.Accept(f); },
-                f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"), f => { f.DialogResult = DialogResult.OK; f.Close(); });
+            var seen = Pay(h, f => UiSteps.Tile(f, "Voucher"), f => { UiSteps.Type(f, null, "H7V-0001"); UiSteps.First<ListBox>(f).SelectedIndex = 0; UiSteps.Accept(f); },
+                f => UiSteps.Tile(f, "Cash"), UiSteps.Accept, f => UiSteps.Click(f, "buttonAccept"), f => { f.DialogResult = DialogResult.OK; f.Close(); });
             Assert.Equal(new[] { ("Voucher", 15m), ("Cash", 25m) }, h.TenderList.Select(t => (t.TenderType, t.Amount)));
             Assert.Contains(seen, x => x.Contains("Voucher Redeemed!"));
             var redeemed = Services.VoucherManagementService.GetVoucherStates().First(x => x.DisplayName == "Redeemed").Guid;
@@ -329,8 +329,8 @@ namespace FrontEndV1_4.Tests
                 Services.SqlLocalDbService.RunScript_Local(Model.Unmapped.Vouchers.VoucherState.BuildInsertStatement(new Model.Unmapped.Vouchers.VoucherState { Guid = Guid.NewGuid(), DisplayName = "Redeemed" }));
             Services.VoucherManagementService.InsertVoucherDoc(new Model.Unmapped.Vouchers.VoucherDoc { CompanyCode = StoreFixture.CompanyCode, VoucherNumber = "H4V-0002", VoucherBarcode = "H4V0002", VoucherState_Guid = issued.Guid, CustomerCode = holder.CustomerCode, Value = 15m, ExpireDate = DateTime.Today.AddDays(30) });
 
-            Pay(h, f => H7Ui.Tile(f, "Voucher"), f => { H7Ui.Type(f, null, "H4V-0002"); H7Ui.First<ListBox>(f).SelectedIndex = 0; H7Ui.Accept(f); },
-                f => H7Ui.Click(f, "buttonRemove"), f => H7Ui.Tile(f, "Cash"), H7Ui.Accept, f => H7Ui.Click(f, "buttonAccept"));
+            Pay(h, f => UiSteps.Tile(f, "Voucher"), f => { UiSteps.Type(f, null, "H4V-0002"); UiSteps.First<ListBox>(f).SelectedIndex = 0; UiSteps.Accept(f); },
+                f => UiSteps.Click(f, "buttonRemove"), f => UiSteps.Tile(f, "Cash"), UiSteps.Accept, f => UiSteps.Click(f, "buttonAccept"));
             Assert.Equal(new[] { ("Cash", 40m) }, h.TenderList.Select(t => (t.TenderType, t.Amount)));
             Assert.Equal(issued.Guid, Services.VoucherManagementService.GetAllVoucherDocs().Single(v => v.VoucherNumber == "H4V-0002").VoucherState_Guid);
             Assert.DoesNotContain(Services.VoucherManagementService.GetAllVoucherAudits(), a => a.VoucherNumber == "H4V-0002");

@@ -12,7 +12,7 @@ namespace FrontEndV1_4.Tests
 {
     // Answers the program's modal dialogs from the test side: each tick hands every open form to
     // act, which returns true once it has dealt with what it waited for.
-    internal static class H8Dialogs
+    internal static class Dialogs
     {
         public static Timer Answer(Func<Form, bool> act)
         {
@@ -33,15 +33,15 @@ namespace FrontEndV1_4.Tests
     }
 
     // Runs what the program posts back to the test's thread when the test drains the queue.
-    internal sealed class H8Queue : System.Threading.SynchronizationContext
+    internal sealed class PostQueue : System.Threading.SynchronizationContext
     {
         readonly System.Collections.Concurrent.ConcurrentQueue<Action> queue;
-        public H8Queue(System.Collections.Concurrent.ConcurrentQueue<Action> queue) { this.queue = queue; }
+        public PostQueue(System.Collections.Concurrent.ConcurrentQueue<Action> queue) { this.queue = queue; }
         public override void Post(System.Threading.SendOrPostCallback d, object state) { queue.Enqueue(() => d(state)); }
     }
 
     // The program state these tests change, put back after each test.
-    public abstract class H8Test : IDisposable
+    public abstract class StoreStateTest : IDisposable
     {
         readonly long invGroup = Settings.CompanySettings.Default.InvGroupId;
         readonly string storeName = Settings.CompanySettings.Default.StoreName, location = cCompany.LocationId;
@@ -58,7 +58,7 @@ namespace FrontEndV1_4.Tests
     }
 
     [Collection("store")]
-    public class TransferTests : H8Test
+    public class TransferTests : StoreStateTest
     {
         private readonly StoreFixture store;
         public TransferTests(StoreFixture store) { this.store = store; }
@@ -172,11 +172,11 @@ namespace FrontEndV1_4.Tests
             cCompany.currentWkst.StoreNum = "H3TO";
             var employee = cEmployee.EmployeeId;
             cEmployee.EmployeeId = store.Cashier.EmployeeId;
-            var timer = H8Dialogs.Answer(f =>
+            var timer = Dialogs.Answer(f =>
             {
                 if (!(f is SalesForms.xSO_TO) || !f.Visible) return false;
-                H8Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookupInvGroup").EditValue = there.InvGroupId;
-                H8Dialogs.Call(f, "mAcceptButton_Click", null, EventArgs.Empty);
+                Dialogs.Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookupInvGroup").EditValue = there.InvGroupId;
+                Dialogs.Call(f, "mAcceptButton_Click", null, EventArgs.Empty);
                 return true;
             });
             try { SalesForms.xSO_TO.ShowForm(pm, new[] { line }); }
@@ -202,16 +202,16 @@ namespace FrontEndV1_4.Tests
 
             Settings.TerminalSettings.Default.TransferVerifyQtyShip = true;
             int scans = 0;
-            var timer = H8Dialogs.Answer(f =>
+            var timer = Dialogs.Answer(f =>
             {
-                if (H8Dialogs.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return true; }
+                if (Dialogs.IsMessageBox(f)) { f.DialogResult = DialogResult.Yes; return true; }
                 if (!(f is xTransferVerifyQty) || scans > 0) return false;
                 for (scans = 0; scans < 2; scans++)
                 {
-                    H8Dialogs.Field<Control>(f, "textBarcode").Text = "H8-TR-3";
-                    H8Dialogs.Call(f, "buttonAddItem_Click", null, EventArgs.Empty);
+                    Dialogs.Field<Control>(f, "textBarcode").Text = "H8-TR-3";
+                    Dialogs.Call(f, "buttonAddItem_Click", null, EventArgs.Empty);
                 }
-                f.BeginInvoke((Action)(() => H8Dialogs.Call(f, "buttonAccept_Click", null, EventArgs.Empty)));
+                f.BeginInvoke((Action)(() => Dialogs.Call(f, "buttonAccept_Click", null, EventArgs.Empty)));
                 return false;
             });
             try { Assert.True(t.ReceiveTransfer()); }
@@ -232,13 +232,13 @@ namespace FrontEndV1_4.Tests
 
             var edit = new InvForms.RequestStock.xRequestStockEdit(null);
             edit.Show();
-            var header = H8Dialogs.Field<RequestStockHeader>(edit, "mHeader");
+            var header = Dialogs.Field<RequestStockHeader>(edit, "mHeader");
             foreach (var code in new[] { "H8-RQ-1", "H8-RQ-1", "NO-SUCH" })
             {
-                H8Dialogs.Field<Control>(edit, "textScan").Text = code;
-                H8Dialogs.Call(edit, "textScan_KeyPress", null, new KeyPressEventArgs('\r'));
+                Dialogs.Field<Control>(edit, "textScan").Text = code;
+                Dialogs.Call(edit, "textScan_KeyPress", null, new KeyPressEventArgs('\r'));
             }
-            H8Dialogs.Call(edit, "buttonSave_Click", null, EventArgs.Empty);
+            Dialogs.Call(edit, "buttonSave_Click", null, EventArgs.Empty);
 
             var check = store.Central();
             var saved = check.GetEntities<RequestStockHeader>(QueryStrategy.Normal).Where(h => h.StoreName == "H8 Requesting").ToList();
@@ -251,8 +251,8 @@ namespace FrontEndV1_4.Tests
             Form1.mPersMgr = store.Central();
             edit = new InvForms.RequestStock.xRequestStockEdit(Form1.mPersMgr.GetEntities<RequestStockHeader>(QueryStrategy.Normal).Single(h => h.Id == saved[0].Id));
             edit.Show();
-            var timer = H8Dialogs.Answer(f => { if (!H8Dialogs.IsMessageBox(f)) return false; f.DialogResult = DialogResult.Yes; return true; });
-            try { H8Dialogs.Call(edit, "buttonCancelRequest_Click", null, EventArgs.Empty); }
+            var timer = Dialogs.Answer(f => { if (!Dialogs.IsMessageBox(f)) return false; f.DialogResult = DialogResult.Yes; return true; });
+            try { Dialogs.Call(edit, "buttonCancelRequest_Click", null, EventArgs.Empty); }
             finally { timer.Stop(); }
             Assert.True(store.Central().GetEntities<RequestStockHeader>(QueryStrategy.Normal).Single(h => h.Id == saved[0].Id).IsCancelled);
         }
@@ -271,12 +271,12 @@ namespace FrontEndV1_4.Tests
             cache.GetEntities<InvGroup>(QueryStrategy.Normal);
 
             string[] offered = null;
-            var timer = H8Dialogs.Answer(f =>
+            var timer = Dialogs.Answer(f =>
             {
                 if (!(f is xTransferDefectStoreSelect)) return false;
-                offered = H8Dialogs.Field<EntityList<InvGroup>>(f, "mInvGroup").Select(g => g.DisplayName).Where(n => n.StartsWith("H8")).ToArray();
-                H8Dialogs.Field<DevExpress.XtraEditors.BaseEdit>(f, "lookupStoreSelect").EditValue = zed.InvGroupId;
-                H8Dialogs.Call(f, "mSelectButton_Click", null, EventArgs.Empty);
+                offered = Dialogs.Field<EntityList<InvGroup>>(f, "mInvGroup").Select(g => g.DisplayName).Where(n => n.StartsWith("H8")).ToArray();
+                Dialogs.Field<DevExpress.XtraEditors.BaseEdit>(f, "lookupStoreSelect").EditValue = zed.InvGroupId;
+                Dialogs.Call(f, "mSelectButton_Click", null, EventArgs.Empty);
                 return true;
             });
             long? chosen;
@@ -316,17 +316,17 @@ namespace FrontEndV1_4.Tests
             Form1.HasInternectConnection = Settings.TerminalSettings.Default.Connected = true;
             string url = Settings.ShipStationSettings.Default.BaseUrl;
             Settings.ShipStationSettings.Default.BaseUrl = "http://127.0.0.1:18288/";
-            var timer = H8Dialogs.Answer(f => { if (H8Dialogs.IsMessageBox(f)) f.Close(); return false; });
+            var timer = Dialogs.Answer(f => { if (Dialogs.IsMessageBox(f)) f.Close(); return false; });
             try
             {
                 // the button's awaits come back to this thread through a queue the test drains
                 var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
-                System.Threading.SynchronizationContext.SetSynchronizationContext(new H8Queue(posted));
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new PostQueue(posted));
                 using (var ship = new ShipStation.ShipStationHost("http://127.0.0.1:18288/"))
                 using (var form = new xTransferEdit(t.TransferHeader, eTransType.Outgoing))
                 {
                     form.Show();
-                    H8Dialogs.Call(form, "buttonSendToShipment_Click", null, EventArgs.Empty);
+                    Dialogs.Call(form, "buttonSendToShipment_Click", null, EventArgs.Empty);
                     for (int i = 0; i < 200 && ship.Orders.Count == 0; i++)
                     {
                         while (posted.TryDequeue(out var work)) work();
@@ -370,7 +370,7 @@ namespace FrontEndV1_4.Tests
             string url = Settings.ShipStationSettings.Default.BaseUrl;
             Settings.ShipStationSettings.Default.BaseUrl = "http://127.0.0.1:18191/";
             int boxes = 0; // the box that ends the click: its result, or why not
-            var timer = H8Dialogs.Answer(f => { if (H8Dialogs.IsMessageBox(f)) { boxes++; f.Close(); } return false; });
+            var timer = Dialogs.Answer(f => { if (Dialogs.IsMessageBox(f)) { boxes++; f.Close(); } return false; });
             var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
             try
             {
@@ -385,10 +385,10 @@ namespace FrontEndV1_4.Tests
                     using (var form = new xTransferEdit(t.TransferHeader, eTransType.Outgoing))
                     {
                         form.Show();
-                        Assert.Equal("Track Shipment", H8Dialogs.Field<Control>(form, "buttonSendToShipment").Text);
+                        Assert.Equal("Track Shipment", Dialogs.Field<Control>(form, "buttonSendToShipment").Text);
                         // the button's awaits come back to this thread through a queue the test drains
-                        System.Threading.SynchronizationContext.SetSynchronizationContext(new H8Queue(posted));
-                        H8Dialogs.Call(form, "buttonSendToShipment_Click", null, EventArgs.Empty);
+                        System.Threading.SynchronizationContext.SetSynchronizationContext(new PostQueue(posted));
+                        Dialogs.Call(form, "buttonSendToShipment_Click", null, EventArgs.Empty);
                         for (int i = 0; i < 400 && boxes == 0; i++)
                         {
                             while (posted.TryDequeue(out var work)) work();

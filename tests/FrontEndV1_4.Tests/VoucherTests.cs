@@ -9,7 +9,7 @@ using Xunit;
 namespace FrontEndV1_4.Tests
 {
     [Collection("store")]
-    public class VoucherTests : H8Test
+    public class VoucherTests : StoreStateTest
     {
         private readonly StoreFixture store;
         public VoucherTests(StoreFixture store) { this.store = store; }

@@ -10,7 +10,7 @@ namespace FrontEndV1_4.Tests
 {
     // X-out and Z-out as the end-of-day menu runs them: the X-out preview and the Z-out slip on the receipt printer.
     [Collection("store")]
-    public class ZoutPrintTests : H2StoreTest
+    public class ZoutPrintTests : ReportStoreTest
     {
         public ZoutPrintTests(StoreFixture store) : base(store) { }
 
@@ -64,7 +64,7 @@ namespace FrontEndV1_4.Tests
                     var get = (Func<string, Control>)(n => (Control)f.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
                     foreach (var (denom, keys) in new[] { ("OneHundredDollar", "1"), ("OneDollar", "12") })
                     {
-                        H8Dialogs.Call(f, "text" + denom + "Count_Enter", f, EventArgs.Empty);
+                        Dialogs.Call(f, "text" + denom + "Count_Enter", f, EventArgs.Empty);
                         foreach (char key in keys) ((Button)get("button" + key)).PerformClick();
                     }
                     ((Button)get("buttonAccept")).PerformClick();

@@ -12,7 +12,7 @@ namespace FrontEndV1_4.Tests
     {
         private readonly StoreFixture store;
         public ZoutTests(StoreFixture store) { this.store = store; }
-        public void Dispose() { H6.Restore(); }
+        public void Dispose() { SalesJob.Restore(); }
 
         [Fact]
         public void TheDrawerStartsWithTheCarryOverOfThisRegistersNewestZout()
@@ -35,7 +35,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6AZoutFromTheSalesOptionsSavesTheCountAndClosesTheDrawer()
         {
-            var pm = H6.Store(store, "H6ZO");
+            var pm = SalesJob.Store(store, "H6ZO");
             var sale = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H6ZO", 1, ReceiptType.SALE, 1);
             sale.SubTotal = sale.Total = 30m; sale.Tax = 0m; sale.ReceiptDiscAmt = 0m; sale.ReceiptDateTime = DateTime.Now.AddMinutes(-1);
             var line = pm.CreateEntity<ReceiptDetail>();
@@ -57,19 +57,19 @@ namespace FrontEndV1_4.Tests
             try
             {
                 using (var form = new Form1())
-                    H6.Answer(() =>
+                    SalesJob.Answer(() =>
                     {
-                        var screen = H6.SalesScreen(form);
+                        var screen = SalesJob.SalesScreen(form);
                         screen.tileOptions_ItemClick(screen, null);
                     },
-                    ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tileZout")).PerformItemClick()),
+                    ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)SalesJob.Get(f, "tileZout")).PerformItemClick()),
                     ("xZoutForm", f =>
                     {
-                        ((System.Windows.Forms.Control)H6.Get(f, "textOneHundredDollarCount")).Text = "1";
-                        ((System.Windows.Forms.Control)H6.Get(f, "textTwentyDollarCount")).Text = "1";
-                        ((System.Windows.Forms.Control)H6.Get(f, "textTenDollarCount")).Text = "1";
-                        ((System.Windows.Forms.Control)H6.Get(f, "textCarryOverAmt")).Text = "100";
-                        H6.Call(f, "buttonAccept_Click", f, EventArgs.Empty);
+                        ((System.Windows.Forms.Control)SalesJob.Get(f, "textOneHundredDollarCount")).Text = "1";
+                        ((System.Windows.Forms.Control)SalesJob.Get(f, "textTwentyDollarCount")).Text = "1";
+                        ((System.Windows.Forms.Control)SalesJob.Get(f, "textTenDollarCount")).Text = "1";
+                        ((System.Windows.Forms.Control)SalesJob.Get(f, "textCarryOverAmt")).Text = "100";
+                        SalesJob.Call(f, "buttonAccept_Click", f, EventArgs.Empty);
                     }));
 
                 var zout = store.Central().GetEntities<Zout>(new RdbQuery(typeof(Zout))).Single(z => z.LocationId == "H6ZO");
@@ -81,7 +81,7 @@ namespace FrontEndV1_4.Tests
                 Assert.False(wkst.DrawerIsOpen);
                 Assert.True(Form1.drawerMustBeOpen);
                 Assert.True(Form1.startLogout);
-                Assert.Contains("30.00", H6.Printed("H6ZOPRN"));
+                Assert.Contains("30.00", SalesJob.Printed("H6ZOPRN"));
             }
             finally { Settings.PrintingSettings.Default.ReceiptPrinterName = printer; Form1.drawerMustBeOpen = Form1.checkCashDrawer = Form1.startLogout = false; }
         }
@@ -91,31 +91,31 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6APaidOutFromTheSalesOptionsIsSavedAsANegativeTillTenderAndPrinted()
         {
-            H6.Store(store, "H6TA");
+            SalesJob.Store(store, "H6TA");
             string printer = Settings.PrintingSettings.Default.ReceiptPrinterName;
             Settings.PrintingSettings.Default.ReceiptPrinterName = "H6TAPRN";
             try
             {
                 using (var form = new Form1())
-                    H6.Answer(() =>
+                    SalesJob.Answer(() =>
                     {
-                        var screen = H6.SalesScreen(form);
+                        var screen = SalesJob.SalesScreen(form);
                         screen.tileOptions_ItemClick(screen, null);
                     },
-                    ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tileTillAdjust")).PerformItemClick()),
-                    ("xTillAdjustPrompt", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tilePaidOut")).PerformItemClick()),
+                    ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)SalesJob.Get(f, "tileTillAdjust")).PerformItemClick()),
+                    ("xTillAdjustPrompt", f => ((DevExpress.XtraEditors.TileItem)SalesJob.Get(f, "tilePaidOut")).PerformItemClick()),
                     ("xTillAdjustAmount", f =>
                     {
-                        foreach (var key in new[] { "1", "2", "5", "0" }) H6.Press(key)(f);
-                        ((System.Windows.Forms.Control)H6.Get(f, "memoReason")).Text = "H6 window cleaner";
-                        H6.Press("Accept")(f);
+                        foreach (var key in new[] { "1", "2", "5", "0" }) SalesJob.Press(key)(f);
+                        ((System.Windows.Forms.Control)SalesJob.Get(f, "memoReason")).Text = "H6 window cleaner";
+                        SalesJob.Press("Accept")(f);
                     }));
 
                 var paid = store.Central().GetEntities<ReceiptTender>(new RdbQuery(typeof(ReceiptTender))).Single(t => t.LocationId == "H6TA");
                 Assert.Equal("Paid Out", paid.TenderType);
                 Assert.Equal(-12.50m, paid.Amount);
                 Assert.Equal("H6 window cleaner", paid.Reason);
-                string slip = H6.Printed("H6TAPRN");
+                string slip = SalesJob.Printed("H6TAPRN");
                 Assert.Contains("12.50", slip);
                 Assert.Contains("H6 window cleaner", slip);
             }
@@ -126,7 +126,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void H6ReviewSalesListsTheStoresReceiptsOfTheDayOnly()
         {
-            var pm = H6.Store(store, "H6RV");
+            var pm = SalesJob.Store(store, "H6RV");
             long here = cCompany.currentInvGroupId.Value;
             foreach (var (num, group, when) in new[] { (1L, here, DateTime.Now), (2L, here, DateTime.Now.AddDays(-1)), (3L, here + 1, DateTime.Now) })
             {
@@ -138,15 +138,15 @@ namespace FrontEndV1_4.Tests
 
             var listed = new System.Collections.Generic.List<long>();
             using (var form = new Form1())
-                H6.Answer(() =>
+                SalesJob.Answer(() =>
                 {
-                    var screen = H6.SalesScreen(form);
+                    var screen = SalesJob.SalesScreen(form);
                     screen.tileOptions_ItemClick(screen, null);
                 },
-                ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)H6.Get(f, "tileReviewSales")).PerformItemClick()),
+                ("xSalesOptions", f => ((DevExpress.XtraEditors.TileItem)SalesJob.Get(f, "tileReviewSales")).PerformItemClick()),
                 ("xReviewSales", f =>
                 {
-                    var grid = (DevExpress.XtraGrid.GridControl)typeof(Setup.xSimpleList).GetField("grid", H6.Any).GetValue(f);
+                    var grid = (DevExpress.XtraGrid.GridControl)typeof(Setup.xSimpleList).GetField("grid", SalesJob.Any).GetValue(f);
                     listed.AddRange(((System.Collections.IEnumerable)grid.DataSource).Cast<ReceiptHeader>().Select(r => r.ReceiptNum));
                     f.Close();
                 }));
