@@ -282,7 +282,7 @@ namespace FrontEndV1_4.Tests
 
         // A saved sales order at the signed-in store: one line at the price and a cash deposit; the
         // store takes no minimum deposit, and sales orders and cash refunds are on.
-        static SOHeader H27Order(PersistenceManager pm, Inventory item, decimal price, decimal deposit)
+        static SOHeader SavedOrder(PersistenceManager pm, Inventory item, decimal price, decimal deposit)
         {
             cCompany.currentInvGroup.DepositMinPerc = 0;
             cCompany.aCurrentCompany.EnableSalesOrders = cCompany.aCurrentCompany.AllowCashReturn = true;
@@ -306,7 +306,7 @@ namespace FrontEndV1_4.Tests
         public void H27ADepositRefundedAfterARecallIsSavedVoidedAndNotRefundedTwice()
         {
             var pm = SalesJob.Store(store, "H27RF");
-            var so = H27Order(pm, SalesJob.Item(pm, "H27RFITEM", 97.50m), 97.50m, 20m);
+            var so = SavedOrder(pm, SalesJob.Item(pm, "H27RFITEM", 97.50m), 97.50m, 20m);
             var views = new List<string>();
             Action<Form> view = f => { views.Add(string.Join(" / ", SalesJob.All(f).OfType<ListBox>().Single().Items.Cast<object>())); f.Close(); };
             var grid = new List<(object, object)>();
@@ -339,7 +339,7 @@ namespace FrontEndV1_4.Tests
             var pm = SalesJob.Store(store, "H27TO");
             var depot = TransferTests.NewStore(pm, "H27 Depot");
             Assert.True(pm.SaveChanges().Ok);
-            var so = H27Order(pm, TransferTests.NewItem(pm, "H27TOITEM", (cCompany.currentInvGroup, 0), (depot, 5)), 30m, 10m);
+            var so = SavedOrder(pm, TransferTests.NewItem(pm, "H27TOITEM", (cCompany.currentInvGroup, 0), (depot, 5)), 30m, 10m);
             using (var form = new Form1())
             {
                 var screen = SalesJob.SalesScreen(form);

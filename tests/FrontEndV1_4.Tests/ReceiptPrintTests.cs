@@ -17,7 +17,7 @@ namespace FrontEndV1_4.Tests
         public ReceiptPrintTests(StoreFixture store) { this.store = store; }
 
         // A sales order of two drills (2 x 25.00) with 3.50 tax and a 20.00 cash deposit: 33.50 due.
-        private SOHeader H9Order(string soNum)
+        private SOHeader DrillOrder(string soNum)
         {
             var pm = store.Central();
             var h = pm.CreateEntity<SOHeader>();
@@ -40,7 +40,7 @@ namespace FrontEndV1_4.Tests
             return h;
         }
 
-        private static string H9Printed(string printer, Action print)
+        private static string Printed(string printer, Action print)
         {
             string dir = Path.Combine(PrinterSpool.Folder, printer);
             int before = Directory.Exists(dir) ? Directory.GetFiles(dir).Length : 0;
@@ -54,12 +54,12 @@ namespace FrontEndV1_4.Tests
         [InlineData("Letter")]
         public void SalesOrderReceiptPrintsItsLinesDepositAndBalanceToTheSalesOrderPrinter(string layout)
         {
-            var h = H9Order("H9-SO-" + layout);
+            var h = DrillOrder("H9-SO-" + layout);
             var printing = Settings.PrintingSettings.Default;
             string wasLayout = printing.SalesOrderLayout, wasPrinter = printing.SalesOrderPrinter;
             printing.SalesOrderLayout = layout; printing.SalesOrderPrinter = "H9 Orders";
             string text;
-            try { text = H9Printed("H9 Orders", () => new cSOPrint().Print(Form1.mPersMgr, h)); }
+            try { text = Printed("H9 Orders", () => new cSOPrint().Print(Form1.mPersMgr, h)); }
             finally { printing.SalesOrderLayout = wasLayout; printing.SalesOrderPrinter = wasPrinter; }
 
             Assert.Contains("H9-SO-" + layout, text);
@@ -73,12 +73,12 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void SalesOrderInvoicePrintsItsLinesAndAmountDue()
         {
-            var h = H9Order("H9-INV-1");
+            var h = DrillOrder("H9-INV-1");
             var printing = Settings.PrintingSettings.Default;
             string wasPrinter = printing.SalesOrderPrinter;
             printing.SalesOrderPrinter = "H9 Orders";
             string text;
-            try { text = H9Printed("H9 Orders", () => xrSoInvoiceLetter.PrintReport(Form1.mPersMgr, new cSOHeaderInfo(Form1.mPersMgr, h), cSODetail.getList(h), true)); }
+            try { text = Printed("H9 Orders", () => xrSoInvoiceLetter.PrintReport(Form1.mPersMgr, new cSOHeaderInfo(Form1.mPersMgr, h), cSODetail.getList(h), true)); }
             finally { printing.SalesOrderPrinter = wasPrinter; }
 
             Assert.Contains("Invoice Num: H9-INV-1", text);
@@ -90,7 +90,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void SalesOrderInvoicePrintsTheSerialNumbersOfItsLine()
         {
-            var h = H9Order("H9-INV-SN");
+            var h = DrillOrder("H9-INV-SN");
             var line = cSODetail.getList(h).Cast<SODetail>().Single();
             foreach (var sn in new[] { "H9SN-101", "H9SN-102" })
             {
@@ -104,7 +104,7 @@ namespace FrontEndV1_4.Tests
             string wasPrinter = printing.SalesOrderPrinter;
             printing.SalesOrderPrinter = "H9 Orders";
             string text;
-            try { text = H9Printed("H9 Orders", () => xrSoInvoiceLetter.PrintReport(Form1.mPersMgr, new cSOHeaderInfo(Form1.mPersMgr, h), cSODetail.getList(h), true)); }
+            try { text = Printed("H9 Orders", () => xrSoInvoiceLetter.PrintReport(Form1.mPersMgr, new cSOHeaderInfo(Form1.mPersMgr, h), cSODetail.getList(h), true)); }
             finally { printing.SalesOrderPrinter = wasPrinter; }
 
             Assert.Contains("H9SN-101", text);
@@ -112,7 +112,7 @@ namespace FrontEndV1_4.Tests
         }
     
         // A sale of three hammers (3 x 9.50) with 2.28 tax, paid in cash.
-        private ReceiptHeader H9Sale(long num)
+        private ReceiptHeader HammerSale(long num)
         {
             var pm = store.Central();
             var h = pm.CreateEntity<ReceiptHeader>();
@@ -142,12 +142,12 @@ namespace FrontEndV1_4.Tests
         [InlineData("Letter")]
         public void SalesReceiptReprintIsMarkedReprintedWithItsLinesAndTotal(string layout)
         {
-            var h = H9Sale(layout == "40col" ? 9401 : 9402);
+            var h = HammerSale(layout == "40col" ? 9401 : 9402);
             var printing = Settings.PrintingSettings.Default;
             string wasLayout = printing.ReceiptLayout, wasPrinter = printing.ReceiptPrinterName;
             printing.ReceiptLayout = layout; printing.ReceiptPrinterName = "H9 Receipts";
             string text;
-            try { text = H9Printed("H9 Receipts", () => cReceipt.PrintReceipt(h, true)); }
+            try { text = Printed("H9 Receipts", () => cReceipt.PrintReceipt(h, true)); }
             finally { printing.ReceiptLayout = wasLayout; printing.ReceiptPrinterName = wasPrinter; }
 
             Assert.Contains("Reprint", text);
@@ -161,7 +161,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void AReceiptReprintedFromReviewSalesIsMarkedReprinted()
         {
-            var h = H9Sale(9406);
+            var h = HammerSale(9406);
             h.InvGroupId = cCompany.currentInvGroupId;
             Assert.True(Form1.mPersMgr.SaveChanges().Ok);
             var printing = Settings.PrintingSettings.Default;
@@ -170,7 +170,7 @@ namespace FrontEndV1_4.Tests
             string text;
             try
             {
-                text = H9Printed("H9 Receipts", () => SalesJob.Answer(() => SalesForms.xReviewSales.ShowForm(),
+                text = Printed("H9 Receipts", () => SalesJob.Answer(() => SalesForms.xReviewSales.ShowForm(),
                     ("xReviewSales", f => { SalesJob.Press("Reprint")(f); f.Close(); }), ("Print Receipt?", SalesJob.Yes)));
             }
             finally { printing.ReceiptPrinterName = wasPrinter; }
@@ -183,14 +183,14 @@ namespace FrontEndV1_4.Tests
         [InlineData("Letter")]
         public void GiftReceiptListsTheItemsAndQuantitiesWithoutPrices(string layout)
         {
-            var h = H9Sale(layout == "40col" ? 9403 : 9404);
+            var h = HammerSale(layout == "40col" ? 9403 : 9404);
             var printing = Settings.PrintingSettings.Default;
             string wasLayout = printing.ReceiptLayout, wasPrinter = printing.ReceiptPrinterName;
             printing.ReceiptLayout = layout; printing.ReceiptPrinterName = "H9 Receipts";
             string text;
             var details = new EntityList<ReceiptDetail>();
             details.ReplaceRange(h.ReceiptDetails);
-            try { text = H9Printed("H9 Receipts", () => cReceipt.PrintGift(h, details)); }
+            try { text = Printed("H9 Receipts", () => cReceipt.PrintGift(h, details)); }
             finally { printing.ReceiptLayout = wasLayout; printing.ReceiptPrinterName = wasPrinter; }
 
             Assert.Contains("Gift Receipt", text);
@@ -233,13 +233,13 @@ namespace FrontEndV1_4.Tests
             string wasLayout = printing.ReceiptLayout, wasPrinter = printing.ReceiptPrinterName;
             printing.ReceiptLayout = "40col"; printing.ReceiptPrinterName = "H3 Receipts";
             string text;
-            try { text = H9Printed("H3 Receipts", () => cReceipt.PrintReceipt(h, true)); }
+            try { text = Printed("H3 Receipts", () => cReceipt.PrintReceipt(h, true)); }
             finally { printing.ReceiptLayout = wasLayout; printing.ReceiptPrinterName = wasPrinter; }
             Assert.Contains("Customer: H3Lovell, Ann", text);
         }
 
         // A bike taken in for service on 3/14/2026 by the cashier: brake pads (2 x 10.00, 20% off 12.50) and a tune-up (1 h at 40.00), 4.80 tax, 25.00 paid: 39.80 due.
-        private ServiceHeader H9Service(string num)
+        private ServiceHeader BikeService(string num)
         {
             var pm = store.Central();
             var c = pm.CreateEntity<Customer>();
@@ -286,7 +286,7 @@ namespace FrontEndV1_4.Tests
         [InlineData(false)]
         public void ServiceIntakeTicketIsPrintedAndMailedToTheCustomerWithTheItemPartsLabourAndBalance(bool letter)
         {
-            var h = H9Service(letter ? "H9-SVC-L" : "H9-SVC-40");
+            var h = BikeService(letter ? "H9-SVC-L" : "H9-SVC-40");
             var printing = Settings.PrintingSettings.Default;
             var mail = Settings.EmailSettings.Default;
             string wasPrinter = printing.ServiceOrderPrinter, host = mail.SmtpHost, from = mail.SmtpEmailAddress; int port = mail.SmtpPort;
@@ -298,7 +298,7 @@ namespace FrontEndV1_4.Tests
             {
                 using (new Smtp.SmtpServer(18329, folder))
                 {
-                    if (letter) texts.Add(H9Printed("H9 Service", () => FrontEnd.Reports.xrServiceIntakeLetter.Print(h, true, true)));
+                    if (letter) texts.Add(Printed("H9 Service", () => FrontEnd.Reports.xrServiceIntakeLetter.Print(h, true, true)));
                     else FrontEnd.Reports.xrServiceIntake40col.Print(h, false, true);
                 }
                 string eml = File.ReadAllText(Directory.GetFiles(folder).Single());

@@ -22,9 +22,9 @@ namespace FrontEndV1_4.Tests
     public class SalesScreenTests : IDisposable
     {
         private readonly StoreFixture store;
-        private static InvGroup h5Store;
-        private static CompanyLocation h5Wkst;
-        private static long Group => h5Store.InvGroupId;
+        private static InvGroup screenStore;
+        private static CompanyLocation screenWkst;
+        private static long Group => screenStore.InvGroupId;
         private readonly InvGroup storeWas = cCompany.currentInvGroup;
         private readonly CompanyLocation wkstWas = cCompany.currentWkst;
         private readonly long groupWas = Settings.CompanySettings.Default.InvGroupId;
@@ -37,23 +37,23 @@ namespace FrontEndV1_4.Tests
         {
             this.store = store;
             Form1.mPersMgr = store.Central();
-            if (h5Store == null)
+            if (screenStore == null)
             {
                 var pm = store.Central();
-                h5Store = pm.CreateEntity<InvGroup>();
-                h5Store.InvGroupId = 9505; // a number of its own, above the ids other tests set or generate
-                h5Store.CompanyCode = StoreFixture.CompanyCode;
-                h5Store.DisplayName = "H5 Store";
-                h5Store.AddToManager();
+                screenStore = pm.CreateEntity<InvGroup>();
+                screenStore.InvGroupId = 9505; // a number of its own, above the ids other tests set or generate
+                screenStore.CompanyCode = StoreFixture.CompanyCode;
+                screenStore.DisplayName = "H5 Store";
+                screenStore.AddToManager();
                 Assert.True(pm.SaveChanges().Ok);
-                h5Wkst = pm.CreateEntity<CompanyLocation>();
-                h5Wkst.LocationId = "H5STORE";
-                h5Wkst.InvGroupId = Group;
-                h5Wkst.AddToManager();
+                screenWkst = pm.CreateEntity<CompanyLocation>();
+                screenWkst.LocationId = "H5STORE";
+                screenWkst.InvGroupId = Group;
+                screenWkst.AddToManager();
                 Assert.True(pm.SaveChanges().Ok);
             }
-            cCompany.currentInvGroup = h5Store;
-            cCompany.currentWkst = h5Wkst;
+            cCompany.currentInvGroup = screenStore;
+            cCompany.currentWkst = screenWkst;
             Settings.CompanySettings.Default.InvGroupId = Group;
             cCompany.LocationId = "H5STORE";
             Settings.TerminalSettings.Default.AllowSellBelowOnHand = false;

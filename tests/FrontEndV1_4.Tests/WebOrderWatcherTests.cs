@@ -73,7 +73,7 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(action == ePrintAction.email ? 1 : 0, mails.Length);
             string text = action == ePrintAction.Print ? File.ReadAllText(Directory.GetFiles(spool).OrderBy(f => f).Last())
                 : action == ePrintAction.Pdf ? Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(pdfs[0]))
-                : action == ePrintAction.email ? H9PdfOfMail(File.ReadAllText(mails[0])) : null;
+                : action == ePrintAction.email ? PdfOfMail(File.ReadAllText(mails[0])) : null;
             if (text == null) return;
             Assert.Contains(order.OrderNumber, text);
             Assert.Matches(@"H9-TENT\s+H9 Dome tent\s+1\s+129\.99", text.Replace(") Tj T*\n(", "\n"));
@@ -128,7 +128,7 @@ namespace FrontEndV1_4.Tests
         }
 
         // the PDF attached to a mail, as text
-        static string H9PdfOfMail(string eml)
+        static string PdfOfMail(string eml)
         {
             Assert.Contains("X-Envelope-To: h9shop@example.com", eml);
             int at = eml.IndexOf("application/pdf");
