@@ -179,7 +179,7 @@ namespace FrontEndV1_4
                             object cntObj = cItemArray.getItem(current_01, 0);
                             object maxObj = cItemArray.getItem(current_01, 1);
                             cntOfNewTransfers = cConvert.ToInt64(cntObj);
-                            retVal = ((long)cntOfNewTransfers) > 0;
+                            retVal = cntOfNewTransfers > 0;
                             DateTime createDate = new DateTime(2009, 1, 1);
                             try
                             {

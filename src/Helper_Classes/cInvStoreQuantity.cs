@@ -400,7 +400,7 @@ namespace FrontEndV1_4.Helper_Classes
 
         public static void Set_LocationOHQty_Add(Model.InvStoreQuantity storeQty, Nullable<decimal> changeQty)
         {
-            Nullable<long> newCount = new Nullable<long>((long)cConvert.ToInt64(storeQty.LocationOHQty) + cConvert.ToInt64(changeQty));
+            Nullable<long> newCount = new Nullable<long>(cConvert.ToInt64(storeQty.LocationOHQty) + cConvert.ToInt64(changeQty));
             Set_LocationOHQty(storeQty, newCount);
         }
 

@@ -363,7 +363,7 @@ namespace FrontEndV1_4.Helper_Classes
         public cLabelPref(cInvSelect pItem)
         {
             Inventory = pItem.InvRecord;
-            LabelCount = cConvert.ToInt((decimal)pItem.Qty);
+            LabelCount = cConvert.ToInt(pItem.Qty);
             LabelPrinter = global::FrontEndV1_4.Settings.PrintingSettings.Default.Label_DefaultPrinter;
             LabelSize = global::FrontEndV1_4.Settings.PrintingSettings.Default.Label_DefaultLayout;
             ExtendedSku = pItem.InvRecord.ExtendedSku;

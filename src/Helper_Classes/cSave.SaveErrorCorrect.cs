@@ -21,7 +21,7 @@ namespace FrontEndV1_4.Helper_Classes
                     cDebug.log(true, "Entity Save Error: " + entity.RowError);
                     try
                     {
-                        saveErrorMessage = (string)entity.RowError;
+                        saveErrorMessage = entity.RowError;
                         saveErrorPrimaryKey = entity.PrimaryKey;
                     }
                     catch (Exception ex)
@@ -2034,7 +2034,7 @@ namespace FrontEndV1_4.Helper_Classes
                                     try
                                     {
                                         IdeaBlade.Persistence.Rdb.RdbQuery CheckReceiptGiftCardExists = new RdbQuery(typeof(GiftCardTender));
-                                        CheckReceiptGiftCardExists.AddClause(GiftCardTenderDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, (Int64)cCompany.CompanyCode);
+                                        CheckReceiptGiftCardExists.AddClause(GiftCardTenderDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
                                         CheckReceiptGiftCardExists.AddClause("TenderType", EntityQueryOp.EQ, (object)"Credit Card");
                                         DateTime timeStamp = cConvert.ToDateTime(myEntity.TimeStamp);
                                         CheckReceiptGiftCardExists.AddClause("TimeStamp", EntityQueryOp.Between, timeStamp.AddSeconds(-10), timeStamp.AddSeconds(10));
@@ -2226,7 +2226,7 @@ namespace FrontEndV1_4.Helper_Classes
                                             var from = cConvert.ToDateTime(myEntity.TransTime).AddMinutes(-30);
                                             var to = cConvert.ToDateTime(myEntity.TransTime).AddMinutes(30);
                                             IdeaBlade.Persistence.Rdb.RdbQuery CheckReceiptTenderExists = new RdbQuery(typeof(ReceiptTender));
-                                            CheckReceiptTenderExists.AddClause(ReceiptTenderDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, (Int64)cCompany.CompanyCode);
+                                            CheckReceiptTenderExists.AddClause(ReceiptTenderDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
                                             CheckReceiptTenderExists.AddClause(ReceiptTenderDataRow.AmountEntityColumn, EntityQueryOp.EQ, myEntity.AuthAmount);
                                             CheckReceiptTenderExists.AddClause(ReceiptTenderDataRow.DateTimeEntityColumn, EntityQueryOp.Between, from, to);
                                             IdeaBlade.Persistence.EntityList<ReceiptTender> ListOfReceiptTender = new EntityList<ReceiptTender>();
@@ -2259,11 +2259,11 @@ namespace FrontEndV1_4.Helper_Classes
                                         var beginningOfTimeForGC = new DateTime(2009, 1, 1);
                                         if (TransTime > beginningOfTimeForGC)
                                         {
-                                            var from = (DateTime)cConvert.ToDateTime(myEntity.TransTime).AddMinutes(-30);
-                                            var to = (DateTime)cConvert.ToDateTime(myEntity.TransTime).AddMinutes(30);
+                                            var from = cConvert.ToDateTime(myEntity.TransTime).AddMinutes(-30);
+                                            var to = cConvert.ToDateTime(myEntity.TransTime).AddMinutes(30);
                                             IdeaBlade.Persistence.Rdb.RdbQuery CheckReceiptDetailExists = new RdbQuery(typeof(ReceiptDetail));
-                                            CheckReceiptDetailExists.AddClause(ReceiptDetailDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, (Int64)cCompany.CompanyCode);
-                                            CheckReceiptDetailExists.AddClause(ReceiptDetailDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, (string)cCompany.LocationId);
+                                            CheckReceiptDetailExists.AddClause(ReceiptDetailDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCompany.CompanyCode);
+                                            CheckReceiptDetailExists.AddClause(ReceiptDetailDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, cCompany.LocationId);
                                             CheckReceiptDetailExists.AddClause(ReceiptDetailDataRow.IsGCActivationEntityColumn, EntityQueryOp.EQ, true);
                                             var genCheckReceiptHeader = CheckReceiptDetailExists.AddSubquery(Model.EntityRelations.ReceiptHeader_ReceiptDetail);
                                             genCheckReceiptHeader.AddClause(ReceiptHeaderDataRow.ReceiptDateTimeEntityColumn, EntityQueryOp.Between, from, to);
@@ -2804,7 +2804,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                                     IdeaBlade.Persistence.EntityList<ReceivingHeader> ListOfReceiveHeader = new EntityList<ReceivingHeader>();
                                     RdbQuery CheckLocationReceivingNum = new RdbQuery(typeof(ReceivingHeader));
-                                    CheckLocationReceivingNum.AddClause("LocationId", EntityQueryOp.EQ, (string)myEntity.LocationId);
+                                    CheckLocationReceivingNum.AddClause("LocationId", EntityQueryOp.EQ, myEntity.LocationId);
                                     CheckLocationReceivingNum.AddClause("ReceivingNum", EntityQueryOp.GE, myEntity.ReceivingNum);
                                     ListOfReceiveHeader.ReplaceRange(mPersMgr.GetEntities<ReceivingHeader>(CheckLocationReceivingNum, QueryStrategy.CacheOnly));
                                     if (ListOfReceiveHeader.Count > 0)

@@ -154,7 +154,7 @@ namespace FrontEndV1_4.Helper_Classes
                 Model.SOPayment newPayment = null;
                 if (p.SOPayment == null)
                 {
-                    newPayment = Model.SOPayment.Create(Form1.mPersMgr, (decimal)p.Amount, cCompany.CompanyCode, cCompany.LocationId, cHeader.Id, p.TenderId, p.TenderType, 0);
+                    newPayment = Model.SOPayment.Create(Form1.mPersMgr, p.Amount, cCompany.CompanyCode, cCompany.LocationId, cHeader.Id, p.TenderId, p.TenderType, 0);
                     newPayment.PaymentDate = p.PaymentDate;
                     newPayment.CreateDate = DateTime.Now;
                     newPayment.ModifyDate = DateTime.Now;

@@ -153,7 +153,7 @@ namespace FrontEndV1_4.Helper_Classes
             {
                 Inventory inventory = detail.Inventory;
                 long itemNum = cConvert.ToInt64(detail.ItemNum);
-                long qty = cConvert.ToInt64((decimal)detail.Quantity);
+                long qty = cConvert.ToInt64(detail.Quantity);
                 bool? isUOMSubItem = inventory.IsUOMSubItem;
                 if ((isUOMSubItem.GetValueOrDefault() == true) && isUOMSubItem.HasValue)
                 {
