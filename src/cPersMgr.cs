@@ -418,8 +418,7 @@ namespace FrontEndV1_4
                 {
                     cInvStoreQuantity.UpdateFields();
                     cEntity.SqlUpdating();
-                    var result = Form1.mPersMgr.SaveChanges(entityList);
-                    return result;
+                    return Form1.mPersMgr.SaveChanges(entityList);
                 }
                 finally
                 {
