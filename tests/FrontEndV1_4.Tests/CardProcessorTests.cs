@@ -30,7 +30,7 @@ namespace FrontEndV1_4.Tests
         // An Authorize.net sale of a keyed card is approved for its amount, a malformed card number is declined,
         // and the approved charge can be voided once.
         [Fact]
-        public void H7AuthorizeNetApprovesASaleDeclinesABadCardAndVoidsTheCharge()
+        public void AuthorizeNetApprovesASaleDeclinesABadCardAndVoidsTheCharge()
         {
             var eps = EpsSettings.Default;
             string url = eps.AuthNet_Url, login = eps.x_login, key = eps.x_tran_key;
@@ -59,7 +59,7 @@ namespace FrontEndV1_4.Tests
         // With Mercury TranSentry a 64-bit register sends the sale to Mercury's web service over HTTPS (the certificate of
         // tools/https-cert.sh): a keyed card is approved for its amount, a malformed card number is declined.
         [Fact]
-        public void H6MercuryWebServiceApprovesAKeyedSaleAndDeclinesABadCard()
+        public void MercuryWebServiceApprovesAKeyedSaleAndDeclinesABadCard()
         {
             var ms = MercurySettings.Default;
             string merchant = ms.MerchantId, server = ms.ServerPri;
@@ -81,7 +81,7 @@ namespace FrontEndV1_4.Tests
 
         // The card slip printed for a card tender shows the store, the masked card, the amount and the approval code.
         [Fact]
-        public void H7TheCardSlipPrintsTheCardAmountAndApproval()
+        public void TheCardSlipPrintsTheCardAmountAndApproval()
         {
             var h = TenderTests.Sale(store, 63.20m);
             h.InvGroup.Address1 = "H7 Harbor Road 4";
@@ -100,7 +100,7 @@ namespace FrontEndV1_4.Tests
 
         // The processor setup exports its settings to a text file and imports them back from it.
         [Fact]
-        public void H7ProcessorSetupImportsTheSettingsItExported()
+        public void ProcessorSetupImportsTheSettingsItExported()
         {
             var eps = EpsSettings.Default; var dc = DataCapSettings.Default;
             string login = eps.x_login, proc = eps.processor, merchant = dc.MerchantId;
@@ -174,7 +174,7 @@ namespace FrontEndV1_4.Tests
         // Choosing the eConduit processor and saving pairs the terminal by its serial number; the paired
         // terminal then runs a sale, and the sale's charge is refunded. A terminal that is not paired cannot.
         [Fact]
-        public void H7PairingTheEConduitTerminalLetsItRunASale()
+        public void PairingTheEConduitTerminalLetsItRunASale()
         {
             var ec = EpsClasses.EConduit.EConduitSettings.Default;
             string url = ec.ApiUrlBase, serial = ec.SerialNumber, id = ec.TerminalId, apiKey = ec.ApiKey, pw = ec.ApiPassword;
@@ -212,7 +212,7 @@ namespace FrontEndV1_4.Tests
 
         // The customer signs on the pad and presses Ok: the signature is kept as a JPEG in signature rows.
         [Fact]
-        public void H7TheSignaturePadCapturesTheCustomersSignature()
+        public void TheSignaturePadCapturesTheCustomersSignature()
         {
             Form1.mPersMgr = store.Central();
             string terms2 = cEpsSettings.sigPrompt_Terms2;

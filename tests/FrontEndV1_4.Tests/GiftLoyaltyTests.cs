@@ -21,7 +21,7 @@ namespace FrontEndV1_4.Tests
         // A gift card is sold (activated) on the sale and reloaded, each as a line of the sale for its amount;
         // the balance enquiry then shows what the card holds.
         [Fact]
-        public void H7AGiftCardIsSoldReloadedAndShowsItsBalance()
+        public void AGiftCardIsSoldReloadedAndShowsItsBalance()
         {
             using (TenderTests.DataCap())
             {
@@ -63,7 +63,7 @@ namespace FrontEndV1_4.Tests
 
         // Loyalty points are issued to a card, added and subtracted (at most 5 at a time), and the balance follows.
         [Fact]
-        public void H7LoyaltyPointsAreIssuedAddedAndSubtracted()
+        public void LoyaltyPointsAreIssuedAddedAndSubtracted()
         {
             var d = DataCapSettings.Default; var eps = EpsSettings.Default;
             string m = d.Loyalty_MerchantId, s1 = d.Loyalty_Server1, proc = eps.LoyaltyCard_Processor;
@@ -106,7 +106,7 @@ namespace FrontEndV1_4.Tests
         // EPS Setup saved once with DataCap for credit, gift and loyalty and the loyalty server: the loyalty card is
         // served at once, not only after a second save (each request names its servers).
         [Fact]
-        public void H6LoyaltyIsServedRightAfterTheFirstEpsSetupSave()
+        public void LoyaltyIsServedRightAfterTheFirstEpsSetupSave()
         {
             var d = DataCapSettings.Default; var eps = EpsSettings.Default;
             string m = d.MerchantId, s1 = d.Server1, gm = d.PrePaid_MerchantId, gs = d.PrePaid_Server1, lm = d.Loyalty_MerchantId, ls = d.Loyalty_Server1, proc = eps.LoyaltyCard_Processor;

@@ -29,7 +29,7 @@ namespace FrontEndV1_4.Tests
         // Options -> Manage Layaways copies this store's contracts, items and payments from the central
         // database into the register's and lists them with what is paid (voided tenders left out) and owed.
         [Fact]
-        public void H6ManageLayawaysListsTheStoresContractsWithTheirPaymentsAndBalance()
+        public void ManageLayawaysListsTheStoresContractsWithTheirPaymentsAndBalance()
         {
             var pm = SalesJob.Store(store, "H6LA");
             string central = pm.GetConnectionString();

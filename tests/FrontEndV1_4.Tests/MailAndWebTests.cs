@@ -20,7 +20,7 @@ namespace FrontEndV1_4.Tests
 
         // A receipt e-mailed to the address the cashier confirms reaches the mail server with the sale's lines and total.
         [Fact]
-        public void H7AnEmailedReceiptCarriesTheSalesLinesAndTotal()
+        public void AnEmailedReceiptCarriesTheSalesLinesAndTotal()
         {
             var pm = store.Central();
             Form1.mPersMgr = pm;
@@ -58,7 +58,7 @@ namespace FrontEndV1_4.Tests
         // A sales order sent to ShipStation is registered there under its number and ship-to name and gets an order id;
         // wrong credentials are refused with ShipStation's message.
         [Fact]
-        public void H7ASalesOrderIsRegisteredWithShipStation()
+        public void ASalesOrderIsRegisteredWithShipStation()
         {
             string url = ShipStationSettings.Default.BaseUrl;
             ShipStationSettings.Default.BaseUrl = "http://127.0.0.1:18175/";
@@ -80,7 +80,7 @@ namespace FrontEndV1_4.Tests
 
         // The address look-up of the customer screen finds places by the words typed, through the Places text search.
         [Fact]
-        public void H7TheAddressLookupFindsPlacesByTheWordsTyped()
+        public void TheAddressLookupFindsPlacesByTheWordsTyped()
         {
             string url = GoogleApi.Default.BaseUrl, key = GoogleApi.Default.ApiKey;
             GoogleApi.Default.BaseUrl = "http://127.0.0.1:18176/";
@@ -101,7 +101,7 @@ namespace FrontEndV1_4.Tests
         }
         // Add Shipping Address finds the address by the words searched and fills the fields from the one picked.
         [Fact]
-        public void H6TheAddressDialogSearchesAndFillsThePickedAddress()
+        public void TheAddressDialogSearchesAndFillsThePickedAddress()
         {
             string url = GoogleApi.Default.BaseUrl, key = GoogleApi.Default.ApiKey;
             GoogleApi.Default.BaseUrl = "http://127.0.0.1:18176/"; // the same as the look-up test's: the service keeps the first address and key

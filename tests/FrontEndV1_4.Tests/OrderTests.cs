@@ -181,7 +181,7 @@ namespace FrontEndV1_4.Tests
         // A sale turned into a sales order (Shift+F2) keeps its ship-to choice, takes a deposit of the
         // store's minimum, is filled from stock and saved with its payment.
         [Fact]
-        public void H6ASaleConvertedToASalesOrderIsSavedWithItsDepositShipToAndStockFill()
+        public void ASaleConvertedToASalesOrderIsSavedWithItsDepositShipToAndStockFill()
         {
             var pm = SalesJob.Store(store, "H6SO");
             var item = SalesJob.Item(pm, "H6SOITEM", 40m);
@@ -303,7 +303,7 @@ namespace FrontEndV1_4.Tests
         // Deposits and the Recall Sale list count 20.00 of 97.50 paid once the order is saved and nothing
         // after the refund, and a second refund is refused.
         [Fact]
-        public void H27ADepositRefundedAfterARecallIsSavedVoidedAndNotRefundedTwice()
+        public void ADepositRefundedAfterARecallIsSavedVoidedAndNotRefundedTwice()
         {
             var pm = SalesJob.Store(store, "H27RF");
             var so = SavedOrder(pm, SalesJob.Item(pm, "H27RFITEM", 97.50m), 97.50m, 20m);
@@ -334,7 +334,7 @@ namespace FrontEndV1_4.Tests
         // A sales order filled by a transfer from another store (Accept) is not marked to be filled from stock;
         // the transfer leaves the chosen store for this one.
         [Fact]
-        public void H27ASalesOrderFilledByTransferIsNotMarkedFillFromStock()
+        public void ASalesOrderFilledByTransferIsNotMarkedFillFromStock()
         {
             var pm = SalesJob.Store(store, "H27TO");
             var depot = TransferTests.NewStore(pm, "H27 Depot");
@@ -355,7 +355,7 @@ namespace FrontEndV1_4.Tests
         // A new register at the settings' starting numbers opens its first sale as receipt 1 and its first sales
         // order as order 1; 0 is the number of held receipts and till adjustments.
         [Fact]
-        public void H3ANewRegistersFirstReceiptAndSalesOrderAreNumberOne()
+        public void ANewRegistersFirstReceiptAndSalesOrderAreNumberOne()
         {
             var ts = Settings.TerminalSettings.Default;
             long receipt = ts.StartingDocNumReceipt, order = ts.StartingDocNumSalesOrder;
@@ -380,7 +380,7 @@ namespace FrontEndV1_4.Tests
         // An estimate made from the main menu is saved with its lines; opened again and converted to a
         // sales order, it comes up on the sales screen as that order with the same lines.
         [Fact]
-        public void H6AnEstimateIsSavedAndConvertedToASalesOrderOnTheSalesScreen()
+        public void AnEstimateIsSavedAndConvertedToASalesOrderOnTheSalesScreen()
         {
             var pm = SalesJob.Store(store, "H6ES");
             var item = SalesJob.Item(pm, "H6ESTITEM", 12m);

@@ -18,7 +18,7 @@ namespace FrontEndV1_4.Tests
         // and a deposit, and is saved with its intake (which its lines carry) and printed with them
         // in both ticket layouts.
         [Fact]
-        public void H6AServiceOrderIsSavedWithItsServicesObjectStatusAndDeposit()
+        public void AServiceOrderIsSavedWithItsServicesObjectStatusAndDeposit()
         {
             var pm = SalesJob.Store(store, "H6SV");
             var owner = pm.CreateEntity<Customer>();
@@ -110,7 +110,7 @@ namespace FrontEndV1_4.Tests
         // Service Orders -> View lists the store's open service order with its lines; Edit recalls it on
         // the sales screen, the rest is paid and the order is closed as complete.
         [Fact]
-        public void H6TheOpenServiceOrderIsViewedRecalledPaidInFullAndCompleted()
+        public void TheOpenServiceOrderIsViewedRecalledPaidInFullAndCompleted()
         {
             var pm = SalesJob.Store(store, "H6SR");
             var order = ServiceHeader.Create(pm, StoreFixture.CompanyCode, cCompany.currentInvGroupId, "H6SR", 41);

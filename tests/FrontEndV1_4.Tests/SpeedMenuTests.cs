@@ -17,7 +17,7 @@ namespace FrontEndV1_4.Tests
         // Options -> Switch to Speed Menu shows the workstation's speed menu beside the document, a tab a
         // page in order and a button an item; a button rings its item up on the sale.
         [Fact]
-        public void H6TheSpeedMenuShowsTheWorkstationsPagesAndAButtonRingsItsItemUp()
+        public void TheSpeedMenuShowsTheWorkstationsPagesAndAButtonRingsItsItemUp()
         {
             var pm = SalesJob.Store(store, "H6SM");
             var coffee = SalesJob.Item(pm, "H6COFFEE", 2.5m);
@@ -75,7 +75,7 @@ namespace FrontEndV1_4.Tests
         // With a screen-type customer display, the sales screen opens it and shows each rung-up line
         // with its price, in its grid too, and the running total.
         [Fact]
-        public void H6TheCustomerDisplayShowsTheSalesLinesAndTotal()
+        public void TheCustomerDisplayShowsTheSalesLinesAndTotal()
         {
             var pm = SalesJob.Store(store, "H6CD");
             var items = new[] { SalesJob.Item(pm, "H6JUICE", 3m), SalesJob.Item(pm, "H6MUFFIN", 2.25m), SalesJob.Item(pm, "H6BAGEL", 1.5m) };

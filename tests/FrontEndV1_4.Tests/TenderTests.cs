@@ -130,7 +130,7 @@ namespace FrontEndV1_4.Tests
 
         // Cash may overpay: 40.00 taken on a 25.00 sale leaves 15.00 change due, and the sale is paid.
         [Fact]
-        public void H7CashOverpaysTheSaleAndLeavesChangeDue()
+        public void CashOverpaysTheSaleAndLeavesChangeDue()
         {
             var h = Sale(store, 25m);
             Pay(h, f => UiSteps.Tile(f, "Cash"), f => { UiSteps.Type(f, null, "40.00"); UiSteps.Accept(f); }, f => UiSteps.Click(f, "buttonAccept"));
@@ -142,7 +142,7 @@ namespace FrontEndV1_4.Tests
 
         // A check needs its number; the tender keeps it.
         [Fact]
-        public void H7ACheckTenderKeepsItsCheckNumber()
+        public void ACheckTenderKeepsItsCheckNumber()
         {
             var h = Sale(store, 18.50m);
             Pay(h, f => UiSteps.Tile(f, "Check"), f => UiSteps.Click(f, "buttonAccept"), f => f.Close(),
@@ -153,7 +153,7 @@ namespace FrontEndV1_4.Tests
 
         // A credit card tender is run on the Datacap reader and host: approved for the amount, with the card's last four digits.
         [Fact]
-        public void H7ACreditCardTenderIsApprovedByTheProcessor()
+        public void ACreditCardTenderIsApprovedByTheProcessor()
         {
             using (DataCap())
             {
@@ -168,7 +168,7 @@ namespace FrontEndV1_4.Tests
 
         // A gift card pays part of the sale from its balance; the processor keeps what is left on the card.
         [Fact]
-        public void H7AGiftCardTenderDrawsOnTheCardsBalance()
+        public void AGiftCardTenderDrawsOnTheCardsBalance()
         {
             using (DataCap())
             {
@@ -197,7 +197,7 @@ namespace FrontEndV1_4.Tests
         // Store credit pays at most the customer's credit and lowers it; an AR charge is capped by what the
         // account has left and raises its balance once, not again when the receipt is saved. Each change is saved with an audit row.
         [Fact]
-        public void H7StoreCreditAndArChargeMoveTheCustomersBalances()
+        public void StoreCreditAndArChargeMoveTheCustomersBalances()
         {
             var credit = Sale(store, 100m);
             var c = Customer("H7Credit", 30m, 0m, 0m);
@@ -227,7 +227,7 @@ namespace FrontEndV1_4.Tests
 
         // A custom tender is picked from the company's active custom tenders and asks for its amount.
         [Fact]
-        public void H7ACustomTenderIsPickedFromTheCompanysList()
+        public void ACustomTenderIsPickedFromTheCompanysList()
         {
             var h = Sale(store, 12m);
             Tender(Form1.mPersMgr, 171, "H7 House Account");
@@ -240,7 +240,7 @@ namespace FrontEndV1_4.Tests
 
         // With the register set to offline credit, the card is recorded with its type and amount, not sent anywhere.
         [Fact]
-        public void H7OfflineCreditRecordsTheCardTypeAndAmount()
+        public void OfflineCreditRecordsTheCardTypeAndAmount()
         {
             using (Eps("Offline Credit"))
             {
@@ -259,7 +259,7 @@ namespace FrontEndV1_4.Tests
 
         // Removing a card tender voids it at the processor (the card is refunded) and takes it off the sale.
         [Fact]
-        public void H7RemovingACardTenderRefundsItAtTheProcessor()
+        public void RemovingACardTenderRefundsItAtTheProcessor()
         {
             using (DataCap())
             {
@@ -277,7 +277,7 @@ namespace FrontEndV1_4.Tests
         // A voucher held by a customer pays toward the sale up to the amount due; on accept it is redeemed,
         // with an audit row for the value used.
         [Fact]
-        public void H7AVoucherPaysTowardTheSaleAndIsRedeemedOnAccept()
+        public void AVoucherPaysTowardTheSaleAndIsRedeemedOnAccept()
         {
             var h = Sale(store, 40m);
             var pm = Form1.mPersMgr;

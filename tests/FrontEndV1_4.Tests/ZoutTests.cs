@@ -33,7 +33,7 @@ namespace FrontEndV1_4.Tests
         // Options -> Run Zout: the day's cash sale and the counted drawer are saved in the Z-out, the
         // drawer closes with its carry-over and must be counted open before the next sale.
         [Fact]
-        public void H6AZoutFromTheSalesOptionsSavesTheCountAndClosesTheDrawer()
+        public void AZoutFromTheSalesOptionsSavesTheCountAndClosesTheDrawer()
         {
             var pm = SalesJob.Store(store, "H6ZO");
             var sale = ReceiptHeader.Create(pm, StoreFixture.CompanyCode, "H6ZO", 1, ReceiptType.SALE, 1);
@@ -89,7 +89,7 @@ namespace FrontEndV1_4.Tests
         // Options -> Till Adjust -> Paid Out: the keyed amount leaves the till as a negative till
         // tender with its reason, and its slip is printed.
         [Fact]
-        public void H6APaidOutFromTheSalesOptionsIsSavedAsANegativeTillTenderAndPrinted()
+        public void APaidOutFromTheSalesOptionsIsSavedAsANegativeTillTenderAndPrinted()
         {
             SalesJob.Store(store, "H6TA");
             string printer = Settings.PrintingSettings.Default.ReceiptPrinterName;
@@ -124,7 +124,7 @@ namespace FrontEndV1_4.Tests
 
         // Options -> Review Sales lists this store's receipts of the day, not older ones nor another store's.
         [Fact]
-        public void H6ReviewSalesListsTheStoresReceiptsOfTheDayOnly()
+        public void ReviewSalesListsTheStoresReceiptsOfTheDayOnly()
         {
             var pm = SalesJob.Store(store, "H6RV");
             long here = cCompany.currentInvGroupId.Value;
