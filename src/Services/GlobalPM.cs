@@ -132,12 +132,14 @@ namespace FrontEndV1_4.Services
         #region Security Profile Accessors
         public static bool GotSecurityClearence(long? employeeId)
         {
-            return true;
+            return employeeId.HasValue && HasSecurityClearence(cEmployee.getUser_Single(employeeId.Value));
         }
 
+        // A sysadmin, or an employee whose active security group authorizes a right.
         public static bool HasSecurityClearence(Model.Employee employee)
         {
-            return true;
+            if (cEmployee.isNullEntity(employee)) return false;
+            return employee.IsSysadmin == true || employee.EmployeeRoles.Where(er => er.Inactive == false).Any(er => cRoleRights.getList(er.Role).Any(rr => rr.Authorized));
         }
         #endregion
         #endregion

@@ -28,5 +28,16 @@ namespace FrontEndV1_4.Tests
             Assert.Null(cEmployee.getUser_Single(store.Central(), "clerk", cEmployee.EncryptPassword("Secret"), company));
             Assert.Null(cEmployee.getUser_Single(store.Central(), "clerk", cEmployee.EncryptPassword("secret"), "2002"));
         }
+
+        // Security clearance comes through the employee's security groups: the manager's group authorizes
+        // rights, the cashier's none, and no employee is cleared at all.
+        [Fact]
+        public void SecurityClearanceIsGrantedOnlyThroughAGroupThatAuthorizesRights()
+        {
+            Form1.mPersMgr = store.Central();
+            Assert.True(FrontEndV1_4.Services.GlobalPM.GotSecurityClearence(store.Manager.EmployeeId));
+            Assert.False(FrontEndV1_4.Services.GlobalPM.GotSecurityClearence(store.Cashier.EmployeeId));
+            Assert.False(FrontEndV1_4.Services.GlobalPM.HasSecurityClearence(null));
+        }
     }
 }
