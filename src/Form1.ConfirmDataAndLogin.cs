@@ -176,7 +176,7 @@ namespace FrontEndV1_4
             DateTime start = DateTime.Now;
 
             bool doChange = false;
-            InvGroup tmpInvGroup = pInvGroup;
+            InvGroup tmpInvGroup = vInvGroup.Find(x => x.InvGroupId == pInvGroup.InvGroupId) ?? pInvGroup;
 
             Settings.CompanySettings.Default.InvGroupId = tmpInvGroup.InvGroupId;
             Settings.CompanySettings.Default.StoreName = tmpInvGroup.DisplayName;

@@ -232,7 +232,7 @@ namespace FrontEndV1_4.Tests
 
         // The validation's bootstrap set (company, address, store, workstation, rights, tenders, schema
         // upgrades) is brought into the central database at start: a missing address, store or right
-        // is added, a differing company, workstation or tender is updated, and the upgrade scripts
+        // is added, a differing company, store, workstation or tender is updated, and the upgrade scripts
         // run when the database is behind. A workstation that the centre doesn't know is added; the
         // register's own workstation is the one confirmed, though the set holds another one first.
         [Theory]
@@ -253,6 +253,9 @@ namespace FrontEndV1_4.Tests
             {
                 Boot<Tenders>(pm, t => { t.Id = 931801; t.Tender = "H3 old"; });
                 Boot<TenderType>(pm, t => { t.Id = 93; t.TenderType = "H3 old"; t.CompanyCode = StoreFixture.CompanyCode; });
+                var stored = cInvGroup.getSingle(pm, 931); // the centre's store differs from the set's
+                if (stored.IsNullEntity) stored = Boot<InvGroup>(pm, g => { g.InvGroupId = 931; g.CompanyCode = StoreFixture.CompanyCode; });
+                stored.DisplayName = "H3 old";
                 Assert.True(pm.SaveChanges().Ok);
             }
 
