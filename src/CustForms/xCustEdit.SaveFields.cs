@@ -62,6 +62,7 @@ namespace FrontEndV1_4.CustForms {
                 else if (Form1.mPersMgr.IsConnected) {
                     // Get Max ID then +1
                     var oServerMethod = Form1.mPersMgr.InvokeServerMethod(CompanyInfo.ExecuteStoredProcedureWithReturn_NoParameters, "procGetNextCustomerID");
+                    mCustomer.CustomerId = cConvert.ToString(oServerMethod);
                 }
             }
 

@@ -57,14 +57,15 @@ namespace FrontEndV1_4.Tests
             finally { timer.Stop(); Settings.CustomerSettings.Default.OnNewReqLastName = false; form.Dispose(); }
         }
 
-        // Edit unlocks the fields, Save stores the change and queues the row for the customer list's refresh.
+        // Edit unlocks the fields, Save stores the change and queues the row for the customer list's refresh;
+        // a customer still holding the placeholder id takes the server's next customer id.
         [Fact]
         public void EditingACustomerSavesTheChangeAndQueuesItForTheList()
         {
             var pm = store.Central();
             var c = pm.CreateEntity<Customer>();
             pm.GenerateId(c, CustomerDataRow.CustomerCodeEntityColumn);
-            c.CompanyCode = StoreFixture.CompanyCode; c.FirstName = "Ivo"; c.LastName = "H8Old"; c.CustomerId = "H8-C2";
+            c.CompanyCode = StoreFixture.CompanyCode; c.FirstName = "Ivo"; c.LastName = "H8Old"; c.CustomerId = "[Customer Id]";
             c.AddToManager();
             Assert.True(pm.SaveChanges().Ok);
 
@@ -80,6 +81,7 @@ namespace FrontEndV1_4.Tests
                 Dialogs.Call(form, "buttonEditSave_Click", null, EventArgs.Empty);
             }
             Assert.Equal("H8New", Saved(c.CustomerCode).LastName);
+            Assert.Matches("^[0-9]+$", Saved(c.CustomerCode).CustomerId);
             Assert.True(xCustomerList._timerUpdateDictionary.ContainsKey(c.CustomerCode));
         }
     
