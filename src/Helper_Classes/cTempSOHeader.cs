@@ -484,6 +484,7 @@ namespace FrontEndV1_4.Helper_Classes
                 }
 
                 TenderList.Add(newTender);
+                PaymentList.Add(new cTempSOTenderItem(pTender, newTender.Amount, this.Id));
 
                 if (pTender.TenderType == "Credit Card")
                 {
@@ -508,6 +509,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                     cTempReceiptTenderItem newTender = new cTempReceiptTenderItem(mTender, TotalDue);
                     TenderList.Add(newTender);
+                    PaymentList.Add(new cTempSOTenderItem(mTender, newTender.Amount, this.Id));
                 }
             }
             catch (Exception ex)

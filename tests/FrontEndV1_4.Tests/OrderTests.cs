@@ -488,5 +488,15 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(4, names.Count);
             Assert.Equal(names.Count, names.Distinct().Count());
         }
+
+        // A cash deposit taken on a sales order is saved as the order's payment when the order is generated.
+        [Fact]
+        public void ADepositTakenOnASalesOrderIsSavedWithTheOrder()
+        {
+            SalesJob.Store(store, "H2SP");
+            var order = new cTempSOHeader { Total = 40m };
+            SalesJob.Answer(() => order.AddTender(cTenderType.getCash()), ("xCashAmtPrompt", SalesJob.Type("4.00", "OK")));
+            Assert.Equal(4m, Assert.Single(order.Generate_SalesOrder().SOPayments).Amount);
+        }
     }
 }
