@@ -6,7 +6,7 @@
  * uses the counter and the transaction is approved, it advances that counter and calls Save, so
  * the next request gets a new number. Every method first checks CheckDataCap and returns an
  * unfilled response without sending anything when it is false. Failed replies pass through
- * ProcessTimeOut, which can step the card counter back. When DebugMercuryXmlLog is set, replies
+ * ProcessTimeOut, which leaves the counters as they are. When DebugMercuryXmlLog is set, replies
  * are also written out by cXmlOutput.
  */
 using System;
@@ -159,8 +159,8 @@ namespace FrontEndV1_4.EpsClasses
                 mCardResponse.TransId = "";
 
                 // ProcessTimeOut runs after the counter step above. It checks for the narrower
-                // text "Timeout waiting for server response" and, if found, moves the card counter
-                // back by one.
+                // text "Timeout waiting for server response" and, if found, leaves the card counter
+                // where this sale found it.
                 ProcessTimeOut(mResponse);
 
                 return mCardResponse;
@@ -352,7 +352,7 @@ namespace FrontEndV1_4.EpsClasses
             else
             {
                 // A refund that is not approved returns the empty shape and does not advance the
-                // counter here. ProcessTimeOut may still step the counter back.
+                // counter here, nor does ProcessTimeOut.
                 cCardResponse mCardResponse = new cCardResponse();
                 mCardResponse.CmdStatus = "";
                 mCardResponse.TransId = "";
@@ -1328,7 +1328,7 @@ namespace FrontEndV1_4.EpsClasses
 
             if (mResponse.CmdStatus == "Approved")
             {
-                cMercurySettings.InvoiceNumber++;
+                cMercurySettings.Gift_InvoiceNumber++;
                 cMercurySettings.Save();
 
                 mCardResponse.CmdStatus = mResponse.CmdStatus;
@@ -1361,12 +1361,11 @@ namespace FrontEndV1_4.EpsClasses
         }
 
         /// <summary>
-        /// Steps cMercurySettings.InvoiceNumber back by one and saves it when TextResponse contains
-        /// "Timeout waiting for server response". The check is a case-sensitive ordinal substring
-        /// test, and any other text leaves the counter unchanged. For example, a card sale that
-        /// times out with the counter at 1006 is not advanced by ProcessSale and then drops to 1005
-        /// here. Every failure path that calls this method affects the card counter, including the
-        /// gift methods.
+        /// Saves the settings when TextResponse contains "Timeout waiting for server response". The
+        /// check is a case-sensitive ordinal substring test. No counter was advanced for the request
+        /// that timed out, so none is stepped back: a card sale that times out with the counter at
+        /// 1006 leaves it at 1006, and 1005, already approved, is not sent again. Gift requests
+        /// likewise leave the card counter alone.
         /// </summary>
         public static void ProcessTimeOut(Response response)
         {
@@ -1374,7 +1373,6 @@ namespace FrontEndV1_4.EpsClasses
             // when it reaches this method.
             if (response.TextResponse.Contains("Timeout waiting for server response"))
             {
-                cMercurySettings.InvoiceNumber--;
                 cMercurySettings.Save();
             }
         }

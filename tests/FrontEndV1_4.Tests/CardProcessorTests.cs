@@ -240,5 +240,26 @@ namespace FrontEndV1_4.Tests
             }
             finally { cEpsSettings.sigPrompt_Terms2 = terms2; }
         }
+
+        // Mercury (TranSentry): a request that timed out waiting for the server leaves the card invoice counter where
+        // it was, so the next sale does not reuse the last approved number; a gift card's issue and balance check
+        // each take the next gift number and leave the card counter alone.
+        [Fact]
+        public void MercuryTimeoutsAndGiftRequestsLeaveTheCardInvoiceCounterAlone()
+        {
+            var ms = MercurySettings.Default;
+            var was = (ms.MerchantId, ms.ServerPri, ms.Gift_MerchantId, ms.Gift_ServerPri, ms.InvoiceNumber, ms.Gift_InvoiceNumber);
+            (ms.MerchantId, ms.ServerPri, ms.Gift_MerchantId, ms.Gift_ServerPri, ms.InvoiceNumber, ms.Gift_InvoiceNumber) = ("H2MERCURY", "127.0.0.1", "H2GIFT", "127.0.0.1", 1006, 501);
+            try
+            {
+                cMercuryPayment.ProcessTimeOut(new MercuryShield.Response { CmdStatus = "Error", TextResponse = "Timeout waiting for server response" });
+                Assert.Equal(1006L, ms.InvoiceNumber);
+                Action<Form> swipe = f => { UiSteps.Type(f, "Account", "6050110020002"); UiSteps.Click(f, "Process"); };
+                UiSteps.Run(() => cMercuryPayment.ProcessGiftIssue(20m), swipe);
+                UiSteps.Run(() => Assert.Equal("20", cMercuryPayment.ProcessGiftBalance().Balance), swipe);
+                Assert.Equal((1006L, 503L), (ms.InvoiceNumber, ms.Gift_InvoiceNumber));
+            }
+            finally { (ms.MerchantId, ms.ServerPri, ms.Gift_MerchantId, ms.Gift_ServerPri, ms.InvoiceNumber, ms.Gift_InvoiceNumber) = was; ms.Save(); }
+        }
     }
 }
