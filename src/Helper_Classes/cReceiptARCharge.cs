@@ -126,8 +126,8 @@ namespace FrontEndV1_4.Helper_Classes
             CompanyName = cCompany.CompanyName;
 
             //STORE ADDRESS
-            Address1 = pHeader.CustomerAddress1;
-            CityStateZip = cAddress.CityStateZip(pHeader.Customer.Addresses);
+            Address1 = pHeader.InvGroup.Address1;
+            CityStateZip = cAddress.CityStateZip(pHeader.InvGroup.Addresses);
             Phone = pHeader.CompanyLocation.Phone;
 
             //RECEIPT INFO

@@ -349,5 +349,38 @@ namespace FrontEndV1_4.Tests
             Assert.Contains("Customer Copy", jobs[1]);
             Assert.All(jobs, j => { Assert.Contains("Main Street", j); Assert.Contains("H9 APPROVED  AMOUNT 42.10", j); });
         }
+
+        // An AR charge receipt for a sales order is headed with the store's address, not the customer's.
+        [Fact]
+        public void ASalesOrdersARChargeReceiptShowsTheStoresAddress()
+        {
+            var pm = store.Central();
+            Addresses Address(string street, string city)
+            {
+                var a = pm.CreateEntity<Addresses>();
+                pm.GenerateId(a, AddressesDataRow.AddressIdEntityColumn);
+                (a.Address1, a.City, a.State, a.Zip) = (street, city, "PA", "18042");
+                a.AddToManager();
+                return a;
+            }
+            var shop = Address("12 Mill St", "Easton");
+            var group = pm.CreateEntity<InvGroup>();
+            pm.GenerateId(group, InvGroupDataRow.InvGroupIdEntityColumn);
+            (group.Address1, group.AddressId) = ("12 Mill St", shop.AddressId);
+            group.AddToManager();
+            var wkst = pm.CreateEntity<CompanyLocation>();
+            (wkst.LocationId, wkst.InvGroupId, wkst.Phone) = ("H2AR", group.InvGroupId, "555 0102");
+            wkst.AddToManager();
+            var buyer = pm.CreateEntity<Customer>();
+            pm.GenerateId(buyer, CustomerDataRow.CustomerCodeEntityColumn);
+            (buyer.CompanyCode, buyer.LastName, buyer.Address1, buyer.AddressId) = (StoreFixture.CompanyCode, "Buyer", "1 Home St", Address("1 Home St", "Bath").AddressId);
+            buyer.AddToManager();
+            var so = SOHeader.Create(pm, StoreFixture.CompanyCode, null, group.InvGroupId, "H2AR");
+            (so.CustomerCode, so.CustomerAddress1) = (buyer.CustomerCode, "1 Home St");
+            Assert.True(pm.SaveChanges().Ok);
+
+            var receipt = new cReceiptARCharge(so);
+            Assert.Equal(("12 Mill St", "Easton, PA 18042"), (receipt.Address1, receipt.CityStateZip));
+        }
     }
 }
