@@ -1033,6 +1033,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                 pItem.TaxRateItems = itemTaxString;
             }
+            pricelevelChanged = false;
 
             SubTotal = cDecimal.Truncate(subTot, 2);
             Tax = cDecimal.Truncate(tTax, 2);

@@ -162,5 +162,24 @@ namespace FrontEndV1_4.Tests
             }
             finally { SalesJob.Restore(); }
         }
+
+        // A price level set on a sale reprices its lines once: a price a line is given after that stays when the
+        // totals are worked out again.
+        [Fact]
+        public void APriceLevelRepricesTheLinesOnceAndALaterLinePriceStays()
+        {
+            var pm = store.Central();
+            cEmployee.currentUser = pm.CreateEntity<Employee>();
+            var drill = pm.CreateEntity<Inventory>();
+            (drill.Description, drill.Price, drill.PriceLevel2) = ("Drill", 10m, 8m);
+            var sale = new cTempHeader { TaxDetails = new System.Collections.Generic.List<cDocTaxItem>() };
+            sale.DetailList.Add(new cTempReceiptDetail(drill, "DRILL", 1, false, 0, 10m));
+            sale.PriceLevel = 2;
+            sale.CalcTotals();
+            Assert.Equal(8m, sale.Total);
+            sale.DetailList[0].Price = 7m;
+            sale.CalcTotals();
+            Assert.Equal(7m, sale.Total);
+        }
     }
 }
