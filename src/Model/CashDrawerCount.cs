@@ -18,7 +18,7 @@ namespace Model
         public static readonly EntityColumn OneCentCountEntityColumn = new EntityColumn(typeof(CashDrawerCount), "OneCentCount", typeof(long), true, false, false);
         public static readonly EntityColumn OneDollarCountEntityColumn = new EntityColumn(typeof(CashDrawerCount), "OneDollarCount", typeof(long), true, false, false);
         public static readonly EntityColumn OneHundredDollarCountEntityColumn = new EntityColumn(typeof(CashDrawerCount), "OneHundredDollarCount", typeof(long), true, false, false);
-        public static readonly EntityColumn OtherDenomCountEntityColumn = new EntityColumn(typeof(CashDrawerCount), "OtherDenomCount", typeof(long), true, false, false);
+        public static readonly EntityColumn OtherDenomCountEntityColumn = new EntityColumn(typeof(CashDrawerCount), "OtherDenomCount", typeof(decimal), true, false, false);
         public static readonly EntityColumn TenCentCountEntityColumn = new EntityColumn(typeof(CashDrawerCount), "TenCentCount", typeof(long), true, false, false);
         public static readonly EntityColumn TenDollarCountEntityColumn = new EntityColumn(typeof(CashDrawerCount), "TenDollarCount", typeof(long), true, false, false);
         public static readonly EntityColumn TimeStampEntityColumn = new EntityColumn(typeof(CashDrawerCount), "TimeStamp", typeof(DateTime), true, false, false);
@@ -36,7 +36,7 @@ namespace Model
         public virtual long? OneCentCount { get { return (long?)GetColumnValue(OneCentCountEntityColumn); } set { SetColumnValue(OneCentCountEntityColumn, value); } }
         public virtual long? OneDollarCount { get { return (long?)GetColumnValue(OneDollarCountEntityColumn); } set { SetColumnValue(OneDollarCountEntityColumn, value); } }
         public virtual long? OneHundredDollarCount { get { return (long?)GetColumnValue(OneHundredDollarCountEntityColumn); } set { SetColumnValue(OneHundredDollarCountEntityColumn, value); } }
-        public virtual long? OtherDenomCount { get { return (long?)GetColumnValue(OtherDenomCountEntityColumn); } set { SetColumnValue(OtherDenomCountEntityColumn, value); } }
+        public virtual decimal? OtherDenomCount { get { return (decimal?)GetColumnValue(OtherDenomCountEntityColumn); } set { SetColumnValue(OtherDenomCountEntityColumn, value); } }
         public virtual long? TenCentCount { get { return (long?)GetColumnValue(TenCentCountEntityColumn); } set { SetColumnValue(TenCentCountEntityColumn, value); } }
         public virtual long? TenDollarCount { get { return (long?)GetColumnValue(TenDollarCountEntityColumn); } set { SetColumnValue(TenDollarCountEntityColumn, value); } }
         public virtual DateTime? TimeStamp { get { return (DateTime?)GetColumnValue(TimeStampEntityColumn); } set { SetColumnValue(TimeStampEntityColumn, value); } }

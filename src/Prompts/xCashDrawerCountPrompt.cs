@@ -435,14 +435,14 @@ namespace FrontEndV1_4.Prompts
         private void buttonAccept_Click(object sender, EventArgs e)
         {
             Model.CashDrawerCount Count = cCashDrawerCount.createNew();
-            Count.CarryOverAmount = cConvert.ToInt64(textOpenAmt.Text);
+            Count.CarryOverAmount = mInitialAmount;
             Count.FiftyDollarCount = cConvert.ToInt64(textFiftyDollarCount.Text);
             Count.FiveCentCount = cConvert.ToInt64(textFiveCentCount.Text);
             Count.FiveDollarCount = cConvert.ToInt64(textFiveDollarCount.Text);
             Count.OneCentCount = cConvert.ToInt64(textOneCentCount.Text);
             Count.OneDollarCount = cConvert.ToInt64(textOneDollarCount.Text);
             Count.OneHundredDollarCount = cConvert.ToInt64(textOneHundredDollarCount.Text);
-            Count.OtherDenomCount = cConvert.ToInt64(textOtherDenomCount.Text);
+            Count.OtherDenomCount = cConvert.ToDecimal(textOtherDenomCount.Text);
             Count.TenCentCount = cConvert.ToInt64(textTenCentCount.Text);
             Count.TenDollarCount = cConvert.ToInt64(textTenDollarCount.Text);
             Count.TwentyDollarCount = cConvert.ToInt64(textTwentyDollarCount.Text);

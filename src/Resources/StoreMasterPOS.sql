@@ -117,7 +117,7 @@ CREATE TABLE IF NOT EXISTS `CashDrawerCount` (
   `OneCentCount` BIGINT NULL,
   `OneDollarCount` BIGINT NULL,
   `OneHundredDollarCount` BIGINT NULL,
-  `OtherDenomCount` BIGINT NULL,
+  `OtherDenomCount` DECIMAL(19,4) NULL,
   `TenCentCount` BIGINT NULL,
   `TenDollarCount` BIGINT NULL,
   `TimeStamp` DATETIME(3) NULL,

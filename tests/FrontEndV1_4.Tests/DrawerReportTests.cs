@@ -74,6 +74,39 @@ namespace FrontEndV1_4.Tests
             Assert.Matches(@"Carry-over\s+50\.00", text);
         }
 
+        // The drawer counted on the keypad: 2 ones and 12.34 in other money; the count keeps the cents
+        // of the other money, and the carry-over it was opened with.
+        [Fact]
+        public void ADrawerCountKeepsTheCentsOfTheOtherMoneyAndItsCarryOver()
+        {
+            cCompany.currentWkst = Register("H5DC");
+            cCompany.LocationId = "H5DC";
+            var pm = store.Central();
+            var ann = Employee(pm, "h5ann");
+            Save(pm);
+            long? was = cEmployee.EmployeeId;
+            cEmployee.EmployeeId = ann.EmployeeId;
+            try
+            {
+                string text = Printed(ReceiptPrinter, () => Prompts.xCashDrawerCountPrompt.ShowForm(42.50m), f =>
+                {
+                    if (!(f is Prompts.xCashDrawerCountPrompt)) return null;
+                    foreach (var (denom, keys) in new[] { ("OneDollar", "2"), ("OtherDenom", "1234") })
+                    {
+                        Dialogs.Call(f, "text" + denom + "Count_Enter", f, EventArgs.Empty);
+                        foreach (char key in keys) Dialogs.Field<System.Windows.Forms.Button>(f, "button" + key).PerformClick();
+                    }
+                    Dialogs.Field<System.Windows.Forms.Button>(f, "buttonAccept").PerformClick();
+                    return "";
+                });
+
+                var count = store.Central().GetEntities<CashDrawerCount>(new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(CashDrawerCount))).Single(c => c.LocationId == "H5DC");
+                Assert.Equal((42.50m, 12.34m), (count.CarryOverAmount, count.OtherDenomCount));
+                Assert.Matches(@"Total counted\s+14\.34", text);
+            }
+            finally { cEmployee.EmployeeId = was; }
+        }
+
         [Fact]
         public void GiftCardHistoryShowsEachCardsActivationAndRedemption()
         {
