@@ -110,6 +110,18 @@ namespace FrontEndV1_4.Tests
             }
         }
 
+        // The card-processing settings as the settings file holds them: the gateway addresses, the
+        // processor's name and the merchant's logon are text, and are read back as written.
+        [Fact]
+        public void CardProcessingSettingsReadTheirAddressesAndNamesFromTheSettingsFile()
+        {
+            var s = Newtonsoft.Json.JsonConvert.DeserializeObject<Settings.Model.EspSettings>(
+                "{ \"HPS_URL\": \"https://hps.example/pay\", \"URL\": \"https://gateway.example/api\", \"processor\": \"DataCap\", " +
+                "\"HPS_Username\": \"h5clerk\", \"HPS_Password\": \"h5 pass\", \"AuthNet_AdditionalField\": \"None\", \"Mercury_MerchantId\": \"0123456\" }");
+            Assert.Equal("https://hps.example/pay https://gateway.example/api DataCap h5clerk h5 pass None 0123456",
+                $"{s.HPS_URL} {s.URL} {s.processor} {s.HPS_Username} {s.HPS_Password} {s.AuthNet_AdditionalField} {s.Mercury_MerchantId}");
+        }
+
         // Terminal setup opens only for an employee whose security group grants the right to change
         // terminal settings (the manager), not for the cashier.
         [Theory]

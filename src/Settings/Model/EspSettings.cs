@@ -25,18 +25,18 @@ namespace FrontEndV1_4.Settings.Model
         [JsonProperty(nameof(HPS_LicenseId))] public int HPS_LicenseId { get; set; }
         [JsonProperty(nameof(HPS_SiteId))] public int HPS_SiteId { get; set; }
         [JsonProperty(nameof(HPS_DeviceId))] public int HPS_DeviceId { get; set; }
-        [JsonProperty(nameof(HPS_Username))] public int HPS_Username { get; set; }
-        [JsonProperty(nameof(HPS_Password))] public int HPS_Password { get; set; }
-        [JsonProperty(nameof(HPS_URL))] public int HPS_URL { get; set; }
-        [JsonProperty(nameof(processor))] public int processor { get; set; }
-        [JsonProperty(nameof(URL))] public int URL { get; set; }
+        [JsonProperty(nameof(HPS_Username))] public string HPS_Username { get; set; }
+        [JsonProperty(nameof(HPS_Password))] public string HPS_Password { get; set; }
+        [JsonProperty(nameof(HPS_URL))] public string HPS_URL { get; set; }
+        [JsonProperty(nameof(processor))] public string processor { get; set; }
+        [JsonProperty(nameof(URL))] public string URL { get; set; }
         [JsonProperty(nameof(GiftCard_Online))] public bool GiftCard_Online { get; set; }
         [JsonProperty(nameof(GiftCard_Processor))] public string GiftCard_Processor { get; set; }
         [JsonProperty(nameof(LoyaltyCard_Online))] public bool LoyaltyCard_Online { get; set; }
         [JsonProperty(nameof(LoyaltyCard_Processor))] public string LoyaltyCard_Processor { get; set; }
         [JsonProperty(nameof(Credit_OfflineRecordType))] public bool Credit_OfflineRecordType { get; set; }
-        [JsonProperty(nameof(AuthNet_AdditionalField))] public bool AuthNet_AdditionalField { get; set; }
-        [JsonProperty(nameof(Mercury_MerchantId))] public bool Mercury_MerchantId { get; set; }
+        [JsonProperty(nameof(AuthNet_AdditionalField))] public string AuthNet_AdditionalField { get; set; }
+        [JsonProperty(nameof(Mercury_MerchantId))] public string Mercury_MerchantId { get; set; }
         [JsonProperty(nameof(Mercury_UserId))] public string Mercury_UserId { get; set; }
         [JsonProperty(nameof(Mercury_InvoiceNumber))] public int Mercury_InvoiceNumber { get; set; }
         [JsonProperty(nameof(Mercury_ServerPri))] public string Mercury_ServerPri { get; set; }
