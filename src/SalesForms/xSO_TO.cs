@@ -84,7 +84,7 @@ namespace FrontEndV1_4.SalesForms {
             InvStoreQuantity aInvStoreQuantity;
 
             foreach(var soDetail in mSODetail) {
-                aInvStoreQuantity = soDetail.Inventory.InvStoreQuantities.FirstOrDefault(y => y.InvGroupId == aInvGroup.InvGroupId);
+                aInvStoreQuantity = soDetail.Inventory.InvStoreQuantities.FirstOrDefault(y => aInvGroup != null && y.InvGroupId == aInvGroup.InvGroupId);
                 if(aInvStoreQuantity != null) InvQtys.Add(aInvStoreQuantity);
             }
 
@@ -115,6 +115,7 @@ namespace FrontEndV1_4.SalesForms {
                 else {
                     aSOTransfer.invPosition = -1;
                     aSOTransfer.QtyTemp = 0;
+                    aSOTransfer.QtyTrans = 0;
                 }
             }
         }

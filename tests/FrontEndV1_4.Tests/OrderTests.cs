@@ -498,5 +498,56 @@ namespace FrontEndV1_4.Tests
             SalesJob.Answer(() => order.AddTender(cTenderType.getCash()), ("xCashAmtPrompt", SalesJob.Type("4.00", "OK")));
             Assert.Equal(4m, Assert.Single(order.Generate_SalesOrder().SOPayments).Amount);
         }
+
+        // An order whose ship-to and bill-to were chosen keeps them when its customer info opens.
+        [Fact]
+        public void AnOrdersChosenAddressesStayWhenItsCustomerInfoOpens()
+        {
+            var pm = SalesJob.Store(store, "H3CI");
+            var home = pm.CreateEntity<Addresses>();
+            pm.GenerateId(home, AddressesDataRow.AddressIdEntityColumn);
+            home.AddToManager();
+            var dock = pm.CreateEntity<Addresses>();
+            pm.GenerateId(dock, AddressesDataRow.AddressIdEntityColumn);
+            dock.AddToManager();
+            var buyer = pm.CreateEntity<Customer>();
+            pm.GenerateId(buyer, CustomerDataRow.CustomerCodeEntityColumn);
+            (buyer.CompanyCode, buyer.CustomerId, buyer.AddressId) = (StoreFixture.CompanyCode, "H3BUYER", home.AddressId);
+            buyer.AddToManager();
+            var shipTo = pm.CreateEntity<CustomerAddress>();
+            pm.GenerateId(shipTo, CustomerAddressDataRow.IdEntityColumn);
+            (shipTo.Companycode, shipTo.CustomerCode, shipTo.AddressId, shipTo.Nickname) = (StoreFixture.CompanyCode, buyer.CustomerCode, dock.AddressId, "Dock");
+            shipTo.AddToManager();
+            Assert.True(pm.SaveChanges().Ok);
+
+            var doc = new cTempHeader { Customer = buyer, CustomerCode = buyer.CustomerCode, ShipToAddressId = dock.AddressId, BillToAddressId = dock.AddressId };
+            SalesJob.Answer(() => SalesForms.Sales_Order.xSoCustInfo.ShowForm(doc), ("Sales Order Customer Info", f => f.Close()));
+            Assert.Equal(((long?)dock.AddressId, (long?)dock.AddressId), (doc.ShipToAddressId, doc.BillToAddressId));
+        }
+
+        // A store chosen to fill an order by transfer that keeps no stock record of the item, or no store
+        // chosen at all, leaves nothing to transfer from it.
+        [Fact]
+        public void AStoreWithNoStockRecordOrNoStoreLeavesNothingToTransfer()
+        {
+            var pm = SalesJob.Store(store, "H3TO");
+            var depot = TransferTests.NewStore(pm, "H3 Depot"); var kiosk = TransferTests.NewStore(pm, "H3 Kiosk");
+            Assert.True(pm.SaveChanges().Ok);
+            var item = TransferTests.NewItem(pm, "H3TOITEM", (depot, 5));
+            var so = SOHeader.Create(pm, StoreFixture.CompanyCode, null, cCompany.currentInvGroupId, "H3TO");
+            var line = SODetail.Create(pm, StoreFixture.CompanyCode, item.ItemNum, 3);
+            line.SOId = so.Id;
+            Assert.True(pm.SaveChanges().Ok);
+
+            SalesJob.Answer(() => xSO_TO.ShowForm(pm, new[] { line }), ("xSO_TO", f =>
+            {
+                var stores = (DevExpress.XtraEditors.LookUpEdit)SalesJob.Get(f, "lookupInvGroup");
+                stores.EditValue = depot.InvGroupId;
+                stores.EditValue = null;
+                stores.EditValue = kiosk.InvGroupId;
+                SalesJob.Press("Accept")(f);
+            }));
+            Assert.DoesNotContain(store.Central().GetEntities<TransferHeader>(QueryStrategy.DataSourceOnly), t => t.SOId == so.Id);
+        }
     }
 }

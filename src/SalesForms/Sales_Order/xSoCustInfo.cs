@@ -208,8 +208,10 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
             {
                 cDebug.log_Customers("Customer found for Sales Order");
                 this.mCustAddress = cCustomerAddress.getList(this.docHeader.Customer);
-                this.docHeader.ShipToAddressId = this.docHeader.Customer.AddressId;
-                this.docHeader.BillToAddressId = this.docHeader.Customer.AddressId;
+                if (!this.mCustAddress.Exists(pItem => pItem.AddressId == this.docHeader.ShipToAddressId))
+                    this.docHeader.ShipToAddressId = this.docHeader.Customer.AddressId;
+                if (!this.mCustAddress.Exists(pItem => pItem.AddressId == this.docHeader.BillToAddressId))
+                    this.docHeader.BillToAddressId = this.docHeader.Customer.AddressId;
             }
 
             this.textCustNotes.Text = this.docHeader.CustNotes;
