@@ -207,7 +207,14 @@ namespace FrontEndV1_4.SalesForms
                         vId = null;
                     else
                         vId = docHeader.Staff_Primary.EmployeeId;
-                    docHeader.AddDetail(vDetail.Sku, QueryStrategy.Normal, vDetail.QtySaleMarked, false, vId);
+                    if (vId != null)
+                        vRewardDetail.EmployeeId = vId;
+                    vRewardDetail.Quantity = vDetail.QtySaleMarked;
+                    vRewardDetail.DiscAmt = vDetail.DiscAmt;
+                    vDetail.Quantity -= vDetail.QtySaleMarked;
+                    vDetail.QtySaleMarked = 0;
+                    vDetail.DiscAmt = 0;
+                    docHeader.DetailList.Add(vRewardDetail);
                 }
             }
             Predicate<cTempReceiptDetail> comboMatchDel = delegate (cTempReceiptDetail pDetail)
@@ -244,8 +251,15 @@ namespace FrontEndV1_4.SalesForms
                         vId = null;
                     else
                         vId = docHeader.Staff_Primary.EmployeeId;
-                    docHeader.AddDetail(vDetail.Sku, QueryStrategy.Normal, vDetail.QtyComboMarked, false, vId);
+                    if (vId != null)
+                        vRewardDetail.EmployeeId = vId;
+                    vRewardDetail.Quantity = vDetail.QtyComboMarked;
+                    vRewardDetail.DiscAmt = vDetail.DiscAmt;
                     vRewardDetail.DiscCombo = vDetail.DiscCombo;
+                    vDetail.Quantity -= vDetail.QtyComboMarked;
+                    vDetail.QtyComboMarked = 0;
+                    vDetail.DiscAmt = 0;
+                    docHeader.DetailList.Add(vRewardDetail);
                 }
             }
         }

@@ -886,5 +886,24 @@ namespace FrontEndV1_4.Tests
             }
             finally { Settings.TestSettings.Default.InventoryListV2 = v2Was; }
         }
+        // A coupon's sale or combo quantity marked on part of a line, with no line of its own to take it, is
+        // split off that line: the line keeps the rest, the new line the marks and the discount.
+        [Fact]
+        public void ACouponsMarkedQuantityIsSplitOffItsLine()
+        {
+            Item("H3SPLIT-A", 10m, 5);
+            Item("H3SPLIT-B", 20m, 5);
+            var coupon = store.Central().CreateEntity<SaleCouponHeader>();
+            var screen = Open();
+            Scan(screen, "H3SPLIT-A");
+            Scan(screen, "H3SPLIT-B");
+            var doc = Doc(screen);
+            (doc.DetailList[0].Quantity, doc.DetailList[0].QtySaleMarked) = (3m, 1m);
+            (doc.DetailList[1].Quantity, doc.DetailList[1].QtyComboMarked, doc.DetailList[1].DiscCombo) = (2m, 1m, 4m);
+            Call(screen, "SaleCouponSplitLineItems", coupon);
+            Assert.Equal(new[] { ("H3SPLIT-A", 2m, 0m, 0m), ("H3SPLIT-B", 1m, 0m, 0m), ("H3SPLIT-A", 1m, 1m, 0m), ("H3SPLIT-B", 1m, 0m, 1m) },
+                doc.DetailList.Select(d => (d.Sku, d.Quantity, d.QtySaleMarked, d.QtyComboMarked)));
+            Assert.Equal(4m, doc.DetailList[3].DiscCombo);
+        }
     }
 }
