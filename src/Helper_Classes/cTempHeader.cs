@@ -131,6 +131,8 @@ namespace FrontEndV1_4.Helper_Classes
             ShipStationTrackingNum = pHeader.ShipStationTrackingNum;
             ShipStationUrl = pHeader.ShipStationUrl;
             ShipToCustomer = pHeader.ShipToCustomer;
+            ShipToAddressId = pHeader.ShipToAddressId;
+            BillToAddressId = pHeader.BillToAddressId;
             CustNotes = pHeader.CustNotes;
             CustTerms = pHeader.CustTerms;
 

@@ -499,7 +499,7 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(4m, Assert.Single(order.Generate_SalesOrder().SOPayments).Amount);
         }
 
-        // An order whose ship-to and bill-to were chosen keeps them when its customer info opens.
+        // An order whose ship-to and bill-to were chosen keeps them when it is recalled and its customer info opens.
         [Fact]
         public void AnOrdersChosenAddressesStayWhenItsCustomerInfoOpens()
         {
@@ -519,8 +519,11 @@ namespace FrontEndV1_4.Tests
             (shipTo.Companycode, shipTo.CustomerCode, shipTo.AddressId, shipTo.Nickname) = (StoreFixture.CompanyCode, buyer.CustomerCode, dock.AddressId, "Dock");
             shipTo.AddToManager();
             Assert.True(pm.SaveChanges().Ok);
+            var so = SOHeader.Create(pm, StoreFixture.CompanyCode, cEmployee.EmployeeId, cCompany.currentInvGroupId, cCompany.LocationId);
+            (so.SONum, so.CustomerCode, so.ShipToAddressId, so.BillToAddressId) = (1, buyer.CustomerCode, dock.AddressId, dock.AddressId);
+            Assert.True(pm.SaveChanges().Ok);
 
-            var doc = new cTempHeader { Customer = buyer, CustomerCode = buyer.CustomerCode, ShipToAddressId = dock.AddressId, BillToAddressId = dock.AddressId };
+            var doc = new cTempHeader(so);
             SalesJob.Answer(() => SalesForms.Sales_Order.xSoCustInfo.ShowForm(doc), ("Sales Order Customer Info", f => f.Close()));
             Assert.Equal(((long?)dock.AddressId, (long?)dock.AddressId), (doc.ShipToAddressId, doc.BillToAddressId));
         }
