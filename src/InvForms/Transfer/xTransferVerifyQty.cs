@@ -16,7 +16,7 @@ namespace FrontEndV1_4.InvForms.Transfer
         {
             InitializeComponent();
             transferHeader = header;
-            mResult = true;
+            mResult = false;
         }
 
         public static bool ShowForm(cTransHeaderTemp header)
@@ -81,6 +81,7 @@ namespace FrontEndV1_4.InvForms.Transfer
                     item.Quantity = item.VerifyQty;
                     if (item.TransferDetail != null) item.TransferDetail.Quantity = (long)item.VerifyQty;
                 }
+                mResult = true;
                 this.Close();
             }
         }
