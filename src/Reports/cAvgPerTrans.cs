@@ -359,7 +359,7 @@ namespace FrontEndV1_4.Reports
                 decimal tReturn = 0;
                 try
                 {
-                    tReturn = Margin / extcost;
+                    tReturn = Margin / extprice;
                 }
                 catch { }
                 return tReturn;

@@ -142,5 +142,19 @@ namespace FrontEndV1_4.Tests
 
             Assert.Contains("61", shown.Single());
         }
+
+        // Two sold for 80 that cost 30 each: the margin of 20 is a quarter of the price.
+        [Fact]
+        public void AveragePerTransactionMarginPercentIsTheMarginOverThePrice()
+        {
+            var pm = store.Central();
+            var day = new DateTime(2011, 3, 12, 10, 0, 0);
+            var sale = Sale(pm, "H2AP", 2, day, null, 0, (Item(pm, "H2-CLAMP", "Bar clamp", 92019, null), 2, 80m));
+            sale.ReceiptDetails.First().Cost = 30m;
+            Save(pm);
+
+            var row = cAvgPerTransReport.RunReport(new cDateRange(day.Date, day.Date)).Single();
+            Assert.Equal((20m, 0.25m), (row.Margin, row.MarginPerc));
+        }
     }
 }
