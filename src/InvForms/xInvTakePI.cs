@@ -38,11 +38,11 @@ namespace FrontEndV1_4.InvForms
             }
         }
 
-        private void xInvTakePI_Load(object sender, EventArgs e)
+        private async void xInvTakePI_Load(object sender, EventArgs e)
         {
             cPersMgr.mPersMgr.BeginCheckpoint();
             InitializeBindingSources();
-            LoadData();
+            await LoadData();
             SetBindingSources();
         }
 
