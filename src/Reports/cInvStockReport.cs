@@ -23,68 +23,68 @@ namespace FrontEndV1_4.Reports
         if (filters.ItemLoc1Use)
         {
           query.AddClause(InvStoreQuantityDataRow.ItemLoc1EntityColumn, EntityQueryOp.EQ, filters.ItemLoc1);
-          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
           if (filters.ItemLoc1 == "")
           {
             query.AddClause(InvStoreQuantityDataRow.ItemLoc1EntityColumn, EntityQueryOp.EQ, null);
             query.AddOperator(EntityBooleanOp.Or);
             isOrNeeded = true;
           }
+          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
         }
         if (filters.ItemLoc2Use)
         {
           query.AddClause(InvStoreQuantityDataRow.ItemLoc2EntityColumn, EntityQueryOp.EQ, filters.ItemLoc2);
-          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
           if (filters.ItemLoc2 == "")
           {
             query.AddClause(InvStoreQuantityDataRow.ItemLoc2EntityColumn, EntityQueryOp.EQ, null);
             query.AddOperator(EntityBooleanOp.Or);
             isOrNeeded = true;
           }
+          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
         }
         if (filters.ItemLoc3Use)
         {
           query.AddClause(InvStoreQuantityDataRow.ItemLoc3EntityColumn, EntityQueryOp.EQ, filters.ItemLoc3);
-          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
           if (filters.ItemLoc3 == "")
           {
             query.AddClause(InvStoreQuantityDataRow.ItemLoc3EntityColumn, EntityQueryOp.EQ, null);
             query.AddOperator(EntityBooleanOp.Or);
             isOrNeeded = true;
           }
+          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
         }
         if (filters.ItemLoc4Use)
         {
           query.AddClause(InvStoreQuantityDataRow.ItemLoc4EntityColumn, EntityQueryOp.EQ, filters.ItemLoc4);
-          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
           if (filters.ItemLoc4 == "")
           {
             query.AddClause(InvStoreQuantityDataRow.ItemLoc4EntityColumn, EntityQueryOp.EQ, null);
             query.AddOperator(EntityBooleanOp.Or);
             isOrNeeded = true;
           }
+          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
         }
         if (filters.ItemLoc5Use)
         {
           query.AddClause(InvStoreQuantityDataRow.ItemLoc5EntityColumn, EntityQueryOp.EQ, filters.ItemLoc5);
-          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
           if (filters.ItemLoc5 == "")
           {
             query.AddClause(InvStoreQuantityDataRow.ItemLoc5EntityColumn, EntityQueryOp.EQ, null);
             query.AddOperator(EntityBooleanOp.Or);
             isOrNeeded = true;
           }
+          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
         }
         if (filters.ItemLoc6Use)
         {
           query.AddClause(InvStoreQuantityDataRow.ItemLoc6EntityColumn, EntityQueryOp.EQ, filters.ItemLoc6);
-          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
           if (filters.ItemLoc6 == "")
           {
             query.AddClause(InvStoreQuantityDataRow.ItemLoc6EntityColumn, EntityQueryOp.EQ, null);
             query.AddOperator(EntityBooleanOp.Or);
             isOrNeeded = true;
           }
+          if (isOrNeeded) query.AddOperator(EntityBooleanOp.And);
         }
         query.AddSpan(EntityRelations.Inventory_InvStoreQuantity);
         var subquery = query.AddSubquery(EntityRelations.Inventory_InvStoreQuantity);

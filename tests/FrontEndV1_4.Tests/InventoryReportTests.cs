@@ -60,6 +60,29 @@ namespace FrontEndV1_4.Tests
             Assert.True(text.IndexOf("H2-STK1" + tag) < text.IndexOf("H2-STK2" + tag));
         }
 
+        // Two bins checked with nothing typed: the sheet lists only the items with neither bin set.
+        [Fact]
+        public void StockCountSheetWithTwoEmptyBinsListsOnlyItemsWithNeither()
+        {
+            var pm = store.Central();
+            Stock(pm, Item(pm, "H2-BIN-N", "No bins", 92021, null), null, 4);
+            Stock(pm, Item(pm, "H2-BIN-1", "First bin", 92021, null), "D4", 2);
+            Save(pm);
+
+            var timer = Dialogs.Answer(f =>
+            {
+                if (!(f is Filters.xStockCountFilter)) return false;
+                var bins = Dialogs.Field<DevExpress.XtraEditors.CheckEdit[]>(f, "checkLoc");
+                bins[0].Checked = bins[1].Checked = true;
+                All(f).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Continue").PerformClick();
+                return true;
+            });
+            System.Collections.Generic.List<InvStoreQuantity> rows;
+            try { rows = cInvStockReport.RunReport().ToList(); }
+            finally { timer.Stop(); }
+            Assert.Equal(new[] { "H2-BIN-N" }, rows.Select(r => r.Inventory.Sku).Where(s => s.StartsWith("H2-BIN")));
+        }
+
         [Fact]
         public void AvailableSerialNumbersPrintsThisStoresUnsoldSerialsByItem()
         {
