@@ -50,5 +50,15 @@ namespace FrontEndV1_4.Tests
                 Settings.PrintingSettings.Default.Label_DefaultLayout = layout;
             }
         }
+
+        // Square labels: an 11-digit item number prints as a UPC-A bar code.
+        [Fact]
+        public void SquareLabelsPrintAnElevenDigitNumberAsUpcA()
+        {
+            var report = new Reports.InvReports.LabelReports.XtraLabelSq();
+            report.ConfigureMultiLabels(new System.Collections.Generic.List<cLabelData> { new cLabelData { Barcode = "03600029145", Description1 = "Brass hinge", Price = "9.99" } });
+            Printed("H2 Labels", () => report.Print("H2 Labels"));
+            Assert.IsType<DevExpress.XtraPrinting.BarCode.UPCAGenerator>(Dialogs.Field<DevExpress.XtraReports.UI.XRBarCode>(report, "xrBarCode1").Symbology);
+        }
     }
 }
