@@ -188,7 +188,8 @@ namespace FrontEndV1_4.Tests
             Assert.Equal((item.ItemNum, 3L), (d.ItemNum ?? 0, d.Quantity ?? 0));
         }
 
-        // Receiving with scan verification takes in only what was scanned.
+        // Receiving with scan verification takes in only what was scanned, and nothing when the verify
+        // window is closed with its close box.
         [Fact]
         public void AVerifiedReceiptTakesInOnlyTheScannedCount()
         {
@@ -201,6 +202,10 @@ namespace FrontEndV1_4.Tests
             Assert.True(t.ShipTransfer());
 
             Settings.TerminalSettings.Default.TransferVerifyQtyShip = true;
+            var closer = Dialogs.Answer(f => { if (!(f is xTransferVerifyQty)) return false; f.Close(); return true; });
+            try { Assert.False(t.ReceiveTransfer()); }
+            finally { closer.Stop(); }
+            Assert.Equal(1, OnHand(item, b));
             int scans = 0;
             var timer = Dialogs.Answer(f =>
             {
@@ -217,25 +222,6 @@ namespace FrontEndV1_4.Tests
             try { Assert.True(t.ReceiveTransfer()); }
             finally { timer.Stop(); Settings.TerminalSettings.Default.TransferVerifyQtyShip = false; }
             Assert.Equal(3, OnHand(item, b));
-        }
-
-        // Closing the scan-verify window with its close box stops the receipt: nothing is taken in.
-        [Fact]
-        public void AVerifyWindowClosedWithItsCloseBoxStopsTheReceipt()
-        {
-            var pm = store.Central();
-            var a = NewStore(pm, "H8 Yard"); var b = NewStore(pm, "H8 Annex");
-            Assert.True(pm.SaveChanges().Ok);
-            var item = NewItem(pm, "H8-TR-5", (a, 9), (b, 1));
-            Settings.TerminalSettings.Default.TransferVerifyQtyShip = false;
-            var t = SavedTransfer(a, b, item, 3);
-            Assert.True(t.ShipTransfer());
-
-            Settings.TerminalSettings.Default.TransferVerifyQtyShip = true;
-            var timer = Dialogs.Answer(f => { if (!(f is xTransferVerifyQty)) return false; f.Close(); return true; });
-            try { Assert.False(t.ReceiveTransfer()); }
-            finally { timer.Stop(); Settings.TerminalSettings.Default.TransferVerifyQtyShip = false; }
-            Assert.Equal(1, OnHand(item, b));
         }
 
         // A stock request saves the items scanned into it; a cancelled request leaves the store's list.
