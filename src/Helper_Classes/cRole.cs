@@ -34,7 +34,7 @@ namespace FrontEndV1_4.Helper_Classes
         }
 
         // Active roles of an employee.
-        private static List<Role> RolesOf(Employee pEmployee)
+        internal static List<Role> RolesOf(Employee pEmployee)
         {
             RdbQuery q = new RdbQuery(typeof(EmployeeRole));
             q.AddClause(EmployeeRoleDataRow.EmployeeIdEntityColumn, EntityQueryOp.EQ, pEmployee.EmployeeId);
@@ -47,7 +47,7 @@ namespace FrontEndV1_4.Helper_Classes
         }
 
         // Names of the rights the roles authorize.
-        private static List<string> RightNames(List<Role> pRoles)
+        internal static List<string> RightNames(List<Role> pRoles)
         {
             if (pRoles.Count == 0) return new List<string>();
             RdbQuery q = new RdbQuery(typeof(RoleRights));

@@ -139,7 +139,7 @@ namespace FrontEndV1_4.Services
         public static bool HasSecurityClearence(Model.Employee employee)
         {
             if (cEmployee.isNullEntity(employee)) return false;
-            return employee.IsSysadmin == true || employee.EmployeeRoles.Where(er => er.Inactive == false).Any(er => cRoleRights.getList(er.Role).Any(rr => rr.Authorized));
+            return employee.IsSysadmin == true || cRole.RightNames(cRole.RolesOf(employee)).Count > 0;
         }
         #endregion
         #endregion
