@@ -111,7 +111,8 @@ namespace FrontEndV1_4.Tests
         }
 
         // The card-processing settings as the settings file holds them: the gateway addresses, the
-        // processor's name and the merchant's logon are text, and are read back as written.
+        // processor's name, the merchant's logon and the DataCap terminal ids are text, and are read
+        // back as written.
         [Fact]
         public void CardProcessingSettingsReadTheirAddressesAndNamesFromTheSettingsFile()
         {
@@ -120,6 +121,9 @@ namespace FrontEndV1_4.Tests
                 "\"HPS_Username\": \"h5clerk\", \"HPS_Password\": \"h5 pass\", \"AuthNet_AdditionalField\": \"None\", \"Mercury_MerchantId\": \"0123456\" }");
             Assert.Equal("https://hps.example/pay https://gateway.example/api DataCap h5clerk h5 pass None 0123456",
                 $"{s.HPS_URL} {s.URL} {s.processor} {s.HPS_Username} {s.HPS_Password} {s.AuthNet_AdditionalField} {s.Mercury_MerchantId}");
+            var dc = Newtonsoft.Json.JsonConvert.DeserializeObject<Settings.Model.DataCapSettings>(
+                "{ \"MerchantId\": \"0123456\", \"TerminalId\": \"T-0042\", \"PrePaid_TermId\": \"P-0042\", \"Loyalty_TermId\": \"L-0042\" }");
+            Assert.Equal("0123456 T-0042 P-0042 L-0042", $"{dc.MerchantId} {dc.TerminalId} {dc.PrePaid_TermId} {dc.Loyalty_TermId}");
         }
 
         // Terminal setup opens only for an employee whose security group grants the right to change

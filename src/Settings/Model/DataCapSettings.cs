@@ -69,7 +69,7 @@ namespace FrontEndV1_4.Settings.Model
         public string EmvEnabled { get; set; }
         
         [JsonProperty(propertyName: "TerminalId")]
-        public bool TerminalId { get; set; }
+        public string TerminalId { get; set; }
 
         [JsonProperty(propertyName: "HostOrIP")]
         public string HostOrIP { get; set; }
@@ -114,6 +114,6 @@ namespace FrontEndV1_4.Settings.Model
         public bool Loyalty_isFactor4 { get; set; }
 
         [JsonProperty(propertyName: "Loyalty_TermId")]
-        public bool Loyalty_TermId { get; set; }
+        public string Loyalty_TermId { get; set; }
     }
 }
