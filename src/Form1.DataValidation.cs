@@ -460,7 +460,7 @@ namespace FrontEndV1_4 {
 					if (vStrSP.Contains("There is already an object named") || vStrSP == "Success") Helper_Classes.cStoredProc.runLocal_set(scriptName, false);
 				}
 				if (runLocalAlter) {
-					if (vStrSP.Contains("There is already an object named") || vStrSP == "Success") {
+					if (!runLocal || vStrSP.Contains("There is already an object named") || vStrSP == "Success") {
 						vStrSP = Model.DB_Upgrade.AddLocalStoredProc(alter, Settings.AppSettings.Default.localDb);
 						vConHistory += Environment.NewLine + string.Format("Alter Local {0}: {1}", scriptName, vStrSP);
 						if (vStrSP.Contains("There is already an object named") || vStrSP == "Success") Helper_Classes.cStoredProc.runLocalAlter_set(scriptName, false);

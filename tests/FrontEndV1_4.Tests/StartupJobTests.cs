@@ -234,7 +234,8 @@ namespace FrontEndV1_4.Tests
         // upgrades) is brought into the central database at start: a missing address, store or right
         // is added, a differing company, store, workstation or tender is updated, and the upgrade scripts
         // run when the database is behind. A workstation that the centre doesn't know is added; the
-        // register's own workstation is the one confirmed, though the set holds another one first.
+        // register's own workstation is the one confirmed, though the set holds another one first. A view
+        // made before and flagged for altering alone is altered in the local database.
         [Theory]
         [InlineData("H3-WKST", true)]
         [InlineData("H3-WKST2", false)]
@@ -294,6 +295,12 @@ namespace FrontEndV1_4.Tests
                     Assert.True((bool)Call(form, "ConnectToDataServer"));
                     Assert.True(Form1.HasInternectConnection);
                     Call(form, "ValidateDataServerInfo");
+                    SqlLocalDbService.RunScript_Local("CREATE OR REPLACE VIEW H3View AS SELECT 1 AS N");
+                    cStoredProc.runRemote_set("H3View", false); cStoredProc.runRemoteAlter_set("H3View", false);
+                    cStoredProc.runLocal_set("H3View", false); cStoredProc.runLocalAlter_set("H3View", true);
+                    Call(form, "RunViewScripts", "CREATE VIEW H3View AS SELECT 1 AS N", "CREATE OR REPLACE VIEW H3View AS SELECT 2 AS N", "H3View");
+                    Assert.Equal(2L, Convert.ToInt64(SqlLocalDbService.RunQuery_Local("SELECT N FROM H3View")[0][0]));
+                    Assert.False(cStoredProc.runLocalAlter_get("H3View"));
                 }
                 if (known) Assert.Equal(wkstId, cCompany.LocationId);
             }
