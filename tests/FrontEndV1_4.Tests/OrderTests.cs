@@ -552,5 +552,34 @@ namespace FrontEndV1_4.Tests
             }));
             Assert.DoesNotContain(store.Central().GetEntities<TransferHeader>(QueryStrategy.DataSourceOnly), t => t.SOId == so.Id);
         }
+
+        // Of the whole-receipt coupons a sales order qualifies for, taken highest amount first, the highest stays on it.
+        [Fact]
+        public void TheHighestWholeReceiptCouponStaysOnTheSalesOrder()
+        {
+            var pm = SalesJob.Store(store, "H5SOCP");
+            Func<decimal, SaleCouponHeader> coupon = amount =>
+            {
+                var c = pm.CreateEntity<SaleCouponHeader>();
+                pm.GenerateId(c, SaleCouponHeaderDataRow.IdEntityColumn);
+                (c.IsEnabled, c.IsWholeReceipt, c.IsPerc, c.Amount, c.MinAmt, c.AllowPrice) = (true, true, false, amount, 0m, true);
+                c.AllowSunday = c.AllowMonday = c.AllowTuesday = c.AllowWednesday = c.AllowThursday = c.AllowFriday = c.AllowSaturday = true;
+                return c;
+            };
+            var high = coupon(20m);
+            var low = coupon(5m);
+            using (var order = new SalesForms.Sales_Order.ucSalesOrder(pm))
+            {
+                var doc = (cTempSOHeader)SalesJob.Get(order, "docHeader");
+                typeof(SalesForms.Sales_Order.ucSalesOrder).GetField("mSaleCoupon", SalesJob.Any).SetValue(order, new EntityList<SaleCouponHeader> { low, high });
+                typeof(SalesForms.Sales_Order.ucSalesOrder).GetField("mSODetail", SalesJob.Any).SetValue(order, new EntityList<SODetail>());
+                foreach (string check in new[] { "CheckSaleCoupon", "CheckSaleCouponV2" })
+                {
+                    (doc.SubTotal, doc.Total, doc.ReceiptDiscAmt, doc.SaleCouponId) = (100m, 100m, null, null);
+                    SalesJob.Call(order, check);
+                    Assert.Equal((high.Id, (decimal?)20m), (doc.SaleCouponId, doc.ReceiptDiscAmt));
+                }
+            }
+        }
     }
 }

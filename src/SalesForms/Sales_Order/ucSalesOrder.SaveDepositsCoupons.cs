@@ -556,8 +556,10 @@ namespace FrontEndV1_4.SalesForms.Sales_Order
             if (docHeader.ReceiptDiscAmt > decimal.Zero)
                 iTotalAmt += cConvert.ToDecimal(docHeader.ReceiptDiscAmt);
 
-            if (iTotalAmt > vHeader.MinAmt)
+            // the coupons come highest amount first: the first whole-receipt coupon the order qualifies for stays
+            if (iTotalAmt > vHeader.MinAmt && mEligableCoupons.Count == 0)
             {
+                mEligableCoupons.Add(vHeader);
                 #region Check Is Percent
                 if (vHeader.IsPerc == true)
                 {
