@@ -281,10 +281,11 @@ namespace FrontEndV1_4.ZalvatiaClasses
             return (double)rAmount.Amount;
         }
 
-        public static double ShowCheckForm(double AmountDue, bool aFromTillAdjust)
+        public static double ShowCheckForm(double AmountDue, bool aFromTillAdjust, out string checkNumber)
         {
             xAmountsWindow frm = new xAmountsWindow(AmountDue, aFromTillAdjust, false);
             DialogResult dr = frm.ShowDialog();
+            checkNumber = frm.mCheckNum;
             frm.Dispose();
             return (double)rAmount.Amount;
         }
@@ -312,6 +313,7 @@ namespace FrontEndV1_4.ZalvatiaClasses
                 mPaymentAmount = Convert.ToDecimal(paymentAmountToDecimal);
                 rAmount.Amount = Convert.ToDecimal(mPaymentAmount);
                 rAmount.Proceed = true;
+                mCheckNum = mCheckNumberTE.Text;
                 Close();
             }
             catch

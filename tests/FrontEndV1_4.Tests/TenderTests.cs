@@ -140,7 +140,7 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(-15m, h.TotalDue);
         }
 
-        // A check needs its number; the tender keeps it.
+        // A check needs its number; the tender keeps it, and the amount pad's check form returns it.
         [Fact]
         public void ACheckTenderKeepsItsCheckNumber()
         {
@@ -149,6 +149,10 @@ namespace FrontEndV1_4.Tests
                 f => { UiSteps.Type(f, "textCheckNum", "4417"); UiSteps.Click(f, "buttonAccept"); }, f => UiSteps.Click(f, "buttonAccept"));
             var t = Assert.Single(h.TenderList);
             Assert.Equal(("Check", 18.50m, "4417"), (t.TenderType, t.Amount, t.CheckNumber));
+            double amount = 0; string number = null;
+            UiSteps.Run(() => amount = ZalvatiaClasses.xAmountsWindow.ShowCheckForm(18.50, false, out number),
+                f => { UiSteps.Type(f, "mCheckNumberTE", "4418"); UiSteps.Click(f, "mAcceptButton"); });
+            Assert.Equal((18.50, "4418"), (amount, number));
         }
 
         // A credit card tender is run on the Datacap reader and host: approved for the amount, with the card's last four digits.
