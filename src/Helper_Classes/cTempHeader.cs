@@ -172,7 +172,7 @@ namespace FrontEndV1_4.Helper_Classes
             TechnicianCode = pHeader.TechnicianCode;
             Status = pHeader.Status;
             PriorityLevel = pHeader.PriorityLevel ?? 0;
-            isTaxInclusive = pHeader.IsTaxInclusive ?? false;
+            IsTaxInclusive = pHeader.IsTaxInclusive ?? false;
             IsVoided = pHeader.IsVoided ?? false;
             StatusModifyDate = pHeader.StatusModifyDate;
             IsPOGenerated = pHeader.IsPoGenerated ?? false;

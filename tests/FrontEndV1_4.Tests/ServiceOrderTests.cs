@@ -108,7 +108,7 @@ namespace FrontEndV1_4.Tests
         }
 
         // Service Orders -> View lists the store's open service order with its lines; Edit recalls it on
-        // the sales screen, the rest is paid and the order is closed as complete.
+        // the sales screen, the rest is paid and the order is closed as complete, still tax-inclusive.
         [Fact]
         public void TheOpenServiceOrderIsViewedRecalledPaidInFullAndCompleted()
         {
@@ -120,6 +120,7 @@ namespace FrontEndV1_4.Tests
             owner.AddToManager();
             order.CustomerCode = owner.CustomerCode;
             order.Status = "In Repair";
+            order.IsTaxInclusive = true;
             order.SubTotalActual = order.TotalActual = order.TotalEstimate = 315m;
             order.TaxActual = 0m;
             foreach (var (what, hours, price) in new[] { ("H6 overhaul", 2, 120m), ("H6 brakes", 1, 75m) })
@@ -159,6 +160,7 @@ namespace FrontEndV1_4.Tests
 
             var done = store.Central().GetEntities<ServiceHeader>(new RdbQuery(typeof(ServiceHeader))).Single(h => h.Id == order.Id);
             Assert.True(done.IsComplete);
+            Assert.True(done.IsTaxInclusive);
             Assert.Equal(315m, cServiceTender.getList(done).Sum(t => t.Amount));
         }
     }
