@@ -2562,7 +2562,7 @@ namespace FrontEndV1_4.Helper_Classes
             if (thing.Exception != null)
             {
                 cDebug.log_Exception(thing.Exception, "GenerateReceiptNum");
-                flargle = GetLastReceiptNumFromCache(doc);
+                thing = GetLastReceiptNumFromCache(doc);
             }
 
             return thing;

@@ -98,7 +98,8 @@ namespace FrontEndV1_4.Tests
         }
 
         // The sales document asks the server method for the store's next receipt number: one past the
-        // store's last receipt, whatever other stores and companies have reached.
+        // store's last receipt, whatever other stores and companies have reached; the register's own
+        // receipts give it when the server fails.
         [Fact]
         public void TheNextReceiptNumberIsCountedAtItsOwnStore()
         {
@@ -118,8 +119,19 @@ namespace FrontEndV1_4.Tests
             cCompany.currentInvGroup = store.Store;
             cEmployee.currentUser = store.Cashier;
             typeof(cTempHeader).GetField("firstReceipt", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
-            try { Assert.Equal(18, cTempHeader.GenerateReceiptNum().DocNum); }
-            finally { ts.Connected = connected; Form1.HasInternectConnection = online; cCompany.LocationId = null; cCompany.currentInvGroup = null; cEmployee.currentUser = null; }
+            try
+            {
+                Assert.Equal(18, cTempHeader.GenerateReceiptNum().DocNum);
+
+                // A server that cannot count them answers with its error: the number is then one past the
+                // store's last receipt the register holds.
+                IdeaBlade.Util.IdeaBladeConfig.Instance.RdbKeys.Add(new IdeaBlade.Util.IdeaBladeConfig.XmlRdbKey { Name = "H1NODB", Connection = "Data Source=127.0.0.1;Initial Catalog=master;User ID=root;Password=" });
+                Form1.mPersMgr = new PersistenceManager(true, "H1NODB");
+                ReceiptHeader.Create(Form1.mPersMgr, StoreFixture.CompanyCode, "H1RCP", 30, ReceiptType.SALE, 1);
+                typeof(cTempHeader).GetField("firstReceipt", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+                Assert.Equal(31, cTempHeader.GenerateReceiptNum().DocNum);
+            }
+            finally { Form1.mPersMgr = store.Central(); ts.Connected = connected; Form1.HasInternectConnection = online; cCompany.LocationId = null; cCompany.currentInvGroup = null; cEmployee.currentUser = null; }
         }
     }
 }
