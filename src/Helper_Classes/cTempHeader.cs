@@ -1136,7 +1136,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                     for (int tMax = 0; tMax < maxApply; tMax++)
                     {
-                        copyList.AddRange(WorkingItemList.FindAll(x => x.SaleCouponId == null));
+                        copyList = WorkingItemList.FindAll(x => x.SaleCouponId == null);
 
                         long minQty = cConvert.ToInt64(vHeader.MinQty);
                         if (copyList.Count < vHeader.MinQty)
@@ -1496,7 +1496,7 @@ namespace FrontEndV1_4.Helper_Classes
                                 return false;
                             };
 
-                            copyList.AddRange(WorkingItemList.FindAll(predicate));
+                            copyList = WorkingItemList.FindAll(predicate);
 
                             copyList.Sort((p, q) => q.DiscAmt.CompareTo(p.DiscAmt));
 

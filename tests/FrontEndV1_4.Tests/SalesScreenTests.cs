@@ -777,7 +777,8 @@ namespace FrontEndV1_4.Tests
             Assert.Equal(-30m, Total(screen));
         }
         // Coupon (F7) lists the store's coupons; one asking for a validation code applies only with
-        // the right code, and a whole-receipt coupon takes its percent off the receipt.
+        // the right code, and a whole-receipt coupon takes its percent off the receipt; an item coupon
+        // applied more than once discounts each item at most once.
         [Fact]
         public void ACouponWithItsValidationCodeTakesItsPercentOffTheReceipt()
         {
@@ -822,6 +823,50 @@ namespace FrontEndV1_4.Tests
             apply("H5CODE")();
             Assert.Equal(coupon.Id, Doc(screen).SaleCouponId);
             Assert.Equal(45m, Total(screen));
+
+            // An item coupon of 5.00 off after two, applied up to twice, takes it off the third of three items
+            // only: the second round finds just the two items left, which make its minimum and no more. So
+            // does a promotion applied by itself.
+            Func<string, bool, SaleCouponHeader> itemCoupon = (sku, auto) =>
+            {
+                Item(sku, 10m, 5);
+                var c = pm.CreateEntity<SaleCouponHeader>();
+                pm.GenerateId(c, SaleCouponHeaderDataRow.IdEntityColumn);
+                (c.CompanyCode, c.IsEnabled, c.IsAutoApply, c.IsWholeReceipt, c.AlwaysValid) = (StoreFixture.CompanyCode, true, auto, false, true);
+                (c.Amount, c.IsPerc, c.MinQty, c.MaxApplyCount, c.AllowPrice) = (5, false, 2, 2, true);
+                (c.StartDate, c.EndDate) = (DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
+                c.AllowSunday = c.AllowMonday = c.AllowTuesday = c.AllowWednesday = true;
+                c.AllowThursday = c.AllowFriday = c.AllowSaturday = true;
+                c.AddToManager();
+                var at = pm.CreateEntity<SaleCouponStore>();
+                pm.GenerateId(at, SaleCouponStoreDataRow.IdEntityColumn);
+                (at.CouponId, at.InvGroupId) = (c.Id, Group);
+                at.AddToManager();
+                var filter = pm.CreateEntity<SaleCouponFilter>();
+                pm.GenerateId(filter, SaleCouponFilterDataRow.IdEntityColumn);
+                (filter.CouponId, filter.FilterField, filter.FilterDescription, filter.Inactive) = (c.Id, cSaleCouponFilter.field_ItemNumber, sku, false);
+                filter.AddToManager();
+                Assert.True(pm.SaveChanges().Ok);
+                typeof(cSaleCouponHeader).GetField("couponIdList", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null); // as a register started after the coupon was made
+                return c;
+            };
+            var third = itemCoupon("H5COUP3", false);
+            var items = Open();
+            for (int i = 0; i < 3; i++) Scan(items, "H5COUP3");
+            Answering(() => items.tileCoupon_ItemClick(items, new TileItemEventArgs()), (Action<Form>)(f =>
+            {
+                var list = (EntityList<SaleCouponHeader>)Field(f, "mSaleCoupon");
+                ((GridView)Field(f, "gridView1")).FocusedRowHandle = list.IndexOf(list.First(x => x.Id == third.Id));
+                Call(f, "mSelectButton_Click", f, EventArgs.Empty);
+            }));
+            Assert.Equal(3m, Doc(items).DetailList.Sum(d => d.Quantity));
+            Assert.Equal(25m, Total(items));
+
+            itemCoupon("H5PROMO3", true);
+            var promo = Open();
+            for (int i = 0; i < 3; i++) Scan(promo, "H5PROMO3");
+            Assert.Equal(3m, Doc(promo).DetailList.Sum(d => d.Quantity));
+            Assert.Equal(25m, Total(promo));
         }
         // Item List (F3) searches the inventory; each item given a quantity there is rung up.
         [Fact]
