@@ -1305,7 +1305,7 @@ namespace FrontEndV1_4.Helper_Classes
                             cEpsLogging.WriteLogEntry("No Reply from Processor");
                             XtraMessageBox.Show("No reply from processor!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
-                        else if (result.Code == "1")
+                        else if (result != null && result.Code == "1")
                         {
                             return true;
                         }
@@ -1314,7 +1314,7 @@ namespace FrontEndV1_4.Helper_Classes
                     {
                         cDebug.log_Eps(String.Format("Exception voiding EPS transaction. Message: {0}", ex.Message));
                     }
-
+                    return false;
                 }
             }
 

@@ -261,17 +261,22 @@ namespace FrontEndV1_4.Tests
             }
         }
 
-        // Removing a card tender voids it at the processor (the card is refunded) and takes it off the sale.
+        // Removing a card tender voids it at the processor (the card is refunded) and takes it off the sale;
+        // a refund cancelled at the card reader leaves the tender on the sale.
         [Fact]
         public void RemovingACardTenderRefundsItAtTheProcessor()
         {
             using (DataCap())
             {
                 var h = Sale(store, 20m);
+                int keptAfterCancel = -1;
                 var seen = UiSteps.Run(() => xTenderForm.ShowForm(h),
                     f => UiSteps.Tile(f, "Credit Card"), f => UiSteps.Click(f, "mAcceptButton"), UiSteps.Card("5454545454545454"), UiSteps.Accept,
+                    f => UiSteps.Click(f, "buttonRemove"), f => UiSteps.Click(f, "mAcceptButton"), f => UiSteps.Click(f, "Cancel"), UiSteps.Accept,
+                    f => keptAfterCancel = h.TenderList.Count,
                     f => UiSteps.Click(f, "buttonRemove"), f => UiSteps.Click(f, "mAcceptButton"), UiSteps.Card("5454545454545454"), UiSteps.Accept,
                     f => UiSteps.Click(f, "buttonCancel"));
+                Assert.True(keptAfterCancel == 1, string.Join(Environment.NewLine, seen));
                 Assert.Empty(h.TenderList);
                 Assert.Contains(seen, s => s.Contains("Credit Sale 20.00"));
                 Assert.Contains(seen, s => s.Contains("Credit Return 20.00"));
