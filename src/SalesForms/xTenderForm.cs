@@ -436,8 +436,8 @@ namespace FrontEndV1_4.SalesForms
             {
                 // All other types, including 102, delete the tender through the header. Removing a
                 // credit card sets processingTransaction, so Cancel is refused while it runs, and
-                // callers clear the flag afterwards. This path returns true even when the header
-                // refuses the removal.
+                // callers clear the flag afterwards. A removal the header refuses (a card refund not
+                // made) answers false.
                 if (aItem.TenderType == "Credit Card")
                 {
                     processingTransaction = true;
@@ -450,6 +450,11 @@ namespace FrontEndV1_4.SalesForms
                     if (_voucherTenders.TryGetValue(aItem, out removedWrapper))
                         _voucherWrappers.Remove(removedWrapper);
                     RefreshList();
+                }
+                else
+                {
+                    processingTransaction = false;
+                    return false;
                 }
             }
 

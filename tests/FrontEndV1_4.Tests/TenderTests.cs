@@ -262,7 +262,7 @@ namespace FrontEndV1_4.Tests
         }
 
         // Removing a card tender voids it at the processor (the card is refunded) and takes it off the sale;
-        // a refund cancelled at the card reader leaves the tender on the sale.
+        // a refund cancelled at the card reader leaves the tender on the sale and the tender window open.
         [Fact]
         public void RemovingACardTenderRefundsItAtTheProcessor()
         {
@@ -271,15 +271,15 @@ namespace FrontEndV1_4.Tests
                 var h = Sale(store, 20m);
                 int keptAfterCancel = -1;
                 var seen = UiSteps.Run(() => xTenderForm.ShowForm(h),
-                    f => UiSteps.Tile(f, "Credit Card"), f => UiSteps.Click(f, "mAcceptButton"), UiSteps.Card("5454545454545454"), UiSteps.Accept,
-                    f => UiSteps.Click(f, "buttonRemove"), f => UiSteps.Click(f, "mAcceptButton"), f => UiSteps.Click(f, "Cancel"), UiSteps.Accept,
+                    f => UiSteps.Tile(f, "Credit Card"), f => { UiSteps.Type(f, "mAmountTB", "15.00"); UiSteps.Click(f, "mAcceptButton"); }, UiSteps.Card("5454545454545454"), UiSteps.Accept,
+                    f => UiSteps.Click(f, "buttonCancel"), f => UiSteps.Click(f, "mAcceptButton"), f => UiSteps.Click(f, "Cancel"), UiSteps.Accept, UiSteps.Accept,
                     f => keptAfterCancel = h.TenderList.Count,
                     f => UiSteps.Click(f, "buttonRemove"), f => UiSteps.Click(f, "mAcceptButton"), UiSteps.Card("5454545454545454"), UiSteps.Accept,
                     f => UiSteps.Click(f, "buttonCancel"));
-                Assert.True(keptAfterCancel == 1, string.Join(Environment.NewLine, seen));
+                Assert.True(keptAfterCancel == 1 && seen.Any(s => s.Contains("You must cancel all tenders")), string.Join(Environment.NewLine, seen));
                 Assert.Empty(h.TenderList);
-                Assert.Contains(seen, s => s.Contains("Credit Sale 20.00"));
-                Assert.Contains(seen, s => s.Contains("Credit Return 20.00"));
+                Assert.Contains(seen, s => s.Contains("Credit Sale 15.00"));
+                Assert.Contains(seen, s => s.Contains("Credit Return 15.00"));
             }
         }
 
