@@ -65,17 +65,17 @@ namespace FrontEndV1_4.Reports
 
             mItemNumber.DataBindings.Add("Text", DataSource, "Barcode");
             mDescription.DataBindings.Add("Text", DataSource, "Description");
-            mQty.DataBindings.Add("Text", DataSource, "TotalQty");
-            mExtPrice.DataBindings.Add("Text", DataSource, "TotalPrice");
+            mQty.DataBindings.Add("Text", DataSource, "Quantity");
+            mExtPrice.DataBindings.Add("Text", DataSource, "ExtPrice");
             mExtPrice.Summary.FormatString = "{0:c}";
 
             mGroupBy1.DataBindings.Add("Text", DataSource, "DepartmentName");
             mGroupBy2.Text = "Department Total";
-            mQtyGroup.DataBindings.Add("Text", DataSource, "TotalQty");
-            mExtPriceGroup.DataBindings.Add("Text", DataSource, "TotalPrice");
+            mQtyGroup.DataBindings.Add("Text", DataSource, "Quantity");
+            mExtPriceGroup.DataBindings.Add("Text", DataSource, "ExtPrice");
             mExtPriceGroup.Summary.FormatString = "{0:c}";
 
-            mExtPriceTotal.DataBindings.Add("Text", DataSource, "TotalPrice");
+            mExtPriceTotal.DataBindings.Add("Text", DataSource, "ExtPrice");
             mExtPriceTotal.Summary.FormatString = "{0:c}";
         }
 
@@ -99,7 +99,7 @@ namespace FrontEndV1_4.Reports
                 GroupField gf3 = new GroupField();
                 gf3.FieldName = "TotalPrice";
                 gf3.SortOrder = XRColumnSortOrder.Descending;
-                GroupHeader1.GroupFields.Add(gf3);
+                GroupHeader1.GroupFields.Insert(0, gf3);
             }
             
 
@@ -136,7 +136,7 @@ namespace FrontEndV1_4.Reports
 
 
             mItemNumber.DataBindings.Add("Text", DataSource, "Barcode");
-            mDescription.DataBindings.Add("Text", DataSource, "Description");
+            mDescription.DataBindings.Add("Text", DataSource, "ItemDescription");
             mQty.DataBindings.Add("Text", DataSource, "TotalQty");
             mExtPrice.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPrice.Summary.FormatString = "{0:c}";
@@ -147,7 +147,7 @@ namespace FrontEndV1_4.Reports
             mExtPriceGroup.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPriceGroup.Summary.FormatString = "{0:c}";
 
-            mExtPriceTotal.DataBindings.Add("Text", DataSource, "ExtPrice");
+            mExtPriceTotal.DataBindings.Add("Text", DataSource, "TotalPrice");
             mExtPriceTotal.Summary.FormatString = "{0:c}";
         }
     } //end class

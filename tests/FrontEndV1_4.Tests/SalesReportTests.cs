@@ -54,6 +54,12 @@ namespace FrontEndV1_4.Tests
 
             Assert.Matches(@"Department Total\s+7\s+\S?55\.00", text);
             Assert.Matches(@"Department Total\s+7\s+\S?55\.00", letter);
+
+            // the same report from a date range, and from the sale lines themselves
+            string byRange = Printed(Printer, () => xrSalesByItemLetter.PrintReport(result.reportData, new cDateRange(day.Date, day.Date)));
+            Assert.Matches(@"H2-SAW\s+Hand saw[\s\S]*Department Total\s+7\s+\S?55\.00[\s-]+\S?55\.00", byRange);
+            string byLine = Printed(Printer, () => xrSalesByItemLetter.PrintReport(cReceiptDetail.getList(day.Date, day.Date.AddDays(1), 92027), filter));
+            Assert.Matches(@"H2-FILE\s+Flat file\s+5(\.0+)?\s+\S?15\.00[\s\S]*Department Total\s+7(\.0+)?\s+\S?55\.00[\s-]+\S?55\.00", byLine);
         }
 
         [Fact]
@@ -65,6 +71,9 @@ namespace FrontEndV1_4.Tests
             var b = Item(pm, "H2-TOPB", "Trimmer", 92013, null);
             var c = Item(pm, "H2-TOPC", "Gloves", 92013, null);
             Sale(pm, "H2TS", 1, day, null, 0, (a, 1, 300m), (b, 2, 120m), (c, 5, 25m));
+            var d = Item(pm, "H2-TOPD", "Hedge shears", 92028, null);
+            var e = Item(pm, "H2-TOPE", "Chainsaw", 92028, null);
+            Sale(pm, "H2TS", 2, day, null, 0, (d, 1, 40m), (e, 1, 250m));
             Save(pm);
             Settings.PrintingSettings.Default.ReportLayout = "Letter";
 
@@ -77,6 +86,11 @@ namespace FrontEndV1_4.Tests
             Assert.DoesNotContain("H2-TOPC", text);
             Assert.Contains("Trimmer", text);
             Assert.Matches(@"420\.00[\s-]+\S?420\.00", text);
+
+            // the best seller comes first, whatever its item number
+            var ranked = new cTopSellersFilter { isContinue = true, dateStart = day.Date, dateEnd = day.Date, DepartmentCodes = { 92028 }, UseTopSellers = true, TopItemsToShow = 2 };
+            string byRank = Printed(Printer, () => xrSalesByItemLetter.PrintReport(cSalesByItem.RunReportAsync(store.Central(), ranked).reportData, ranked));
+            Assert.Matches(@"H2-TOPE[\s\S]*H2-TOPD", byRank);
         }
 
         [Fact]
