@@ -382,7 +382,7 @@ namespace FrontEndV1_4.Reports
 
             var endDate = filters.getEndDate;
 
-            var rtnDictEmpCommission = new Dictionary<Int64, Dictionary<DateTime, cEmpCommission>>();
+            var rtnDictEmpCommission = new Dictionary<Int64, Dictionary<string, cEmpCommission>>();
 
             progressString = "Loading";
 
@@ -407,7 +407,7 @@ namespace FrontEndV1_4.Reports
                 var id = emp.EmployeeId;
 
                 if (!rtnDictEmpCommission.ContainsKey(id))
-                    rtnDictEmpCommission.Add(id, new Dictionary<DateTime, cEmpCommission>());
+                    rtnDictEmpCommission.Add(id, new Dictionary<string, cEmpCommission>());
 
                 count++;
             }
@@ -428,27 +428,29 @@ namespace FrontEndV1_4.Reports
                         {
                             DateTime curDate = rcptStaff.ReceiptHeader.ReceiptDateTime.Value.Date;
 
-                            if (!rtnDictEmpCommission[employeeId].ContainsKey(curDate))
-                            {
-                                rtnDictEmpCommission[employeeId].Add(curDate, new cEmpCommission(rcptStaff));
+                            var docKey = "Receipt " + rcptStaff.ReceiptHeader.Id;
 
-                                rtnDictEmpCommission[employeeId][curDate].SaleDate = curDate;
+                            if (!rtnDictEmpCommission[employeeId].ContainsKey(docKey))
+                            {
+                                rtnDictEmpCommission[employeeId].Add(docKey, new cEmpCommission(rcptStaff));
+
+                                rtnDictEmpCommission[employeeId][docKey].SaleDate = curDate;
 
                                 if (rcptStaff.CommissionEarned != null)
                                 {
                                     if (rcptStaff.CommMultiplyer != null)
                                     {
-                                        rtnDictEmpCommission[employeeId][curDate].CommissionRate = rcptStaff.CommMultiplyer.ToDecimal();
+                                        rtnDictEmpCommission[employeeId][docKey].CommissionRate = rcptStaff.CommMultiplyer.ToDecimal();
                                     }
                                     else
                                     {
 
                                         try
                                         {
-                                            var percTotal = rtnDictEmpCommission[employeeId][curDate].TotalCommissions / rtnDictEmpCommission[employeeId][curDate].TotalSales;
+                                            var percTotal = rtnDictEmpCommission[employeeId][docKey].TotalCommissions / rtnDictEmpCommission[employeeId][docKey].TotalSales;
 
                                             percTotal = percTotal * 100;
-                                            rtnDictEmpCommission[employeeId][curDate].CommissionRate = Math.Round(percTotal, 2);
+                                            rtnDictEmpCommission[employeeId][docKey].CommissionRate = Math.Round(percTotal, 2);
                                         }
                                         catch (Exception ex)
                                         {
@@ -459,9 +461,9 @@ namespace FrontEndV1_4.Reports
                             }
                             else
                             {
-                                rtnDictEmpCommission[employeeId][curDate].TotalSales += rcptStaff.ReceiptHeader.SubTotalAdj;
+                                rtnDictEmpCommission[employeeId][docKey].TotalSales += rcptStaff.ReceiptHeader.SubTotalAdj;
 
-                                rtnDictEmpCommission[employeeId][curDate].TotalCommissions += rcptStaff.CommissionEarned ?? 0;
+                                rtnDictEmpCommission[employeeId][docKey].TotalCommissions += rcptStaff.CommissionEarned ?? 0;
                             }
                         }
                     }
@@ -486,11 +488,13 @@ namespace FrontEndV1_4.Reports
                         {
                             DateTime curDate = obj.OrderCompleteDate.Value.Date;
 
-                            if (!rtnDictEmpCommission[employeeId].ContainsKey(curDate))
-                            {
-                                rtnDictEmpCommission[employeeId].Add(curDate, new cEmpCommission(obj.Employee));
+                            var docKey = "Sales Order " + obj.Id;
 
-                                rtnDictEmpCommission[employeeId][curDate].SaleDate = curDate;
+                            if (!rtnDictEmpCommission[employeeId].ContainsKey(docKey))
+                            {
+                                rtnDictEmpCommission[employeeId].Add(docKey, new cEmpCommission(obj.Employee));
+
+                                rtnDictEmpCommission[employeeId][docKey].SaleDate = curDate;
                             }
 
                             decimal totalCommission = 0;
@@ -511,7 +515,7 @@ namespace FrontEndV1_4.Reports
                             }
                             else if (employee.UsesCommissionLevels ?? false)
                             {
-                                var lvl = employee.CommissionLevelses.FirstOrDefault(x => totalPrice > x.StartAmount && totalPrice < x.EndAmount);
+                                var lvl = employee.CommissionLevelses.FirstOrDefault(x => totalPrice >= x.StartAmount && totalPrice <= x.EndAmount);
 
                                 if (lvl != null)
                                 {
@@ -541,17 +545,17 @@ namespace FrontEndV1_4.Reports
 
                             if (totalCommission != 0 || spiffAmt != 0)
                             {
-                                rtnDictEmpCommission[employeeId][curDate].WkstName = obj.CompanyLocation.StoreNum;
+                                rtnDictEmpCommission[employeeId][docKey].WkstName = obj.CompanyLocation.StoreNum;
 
-                                rtnDictEmpCommission[employeeId][curDate].ReceiptNum = obj.SONum.ToInt64();
+                                rtnDictEmpCommission[employeeId][docKey].ReceiptNum = obj.SONum.ToInt64();
 
-                                rtnDictEmpCommission[employeeId][curDate].DocType = "Sales Order";
+                                rtnDictEmpCommission[employeeId][docKey].DocType = "Sales Order";
 
 
-                                rtnDictEmpCommission[employeeId][curDate].TotalSales += totalPrice;
-                                rtnDictEmpCommission[employeeId][curDate].TotalCommissions += totalCommission;
+                                rtnDictEmpCommission[employeeId][docKey].TotalSales += totalPrice;
+                                rtnDictEmpCommission[employeeId][docKey].TotalCommissions += totalCommission;
 
-                                rtnDictEmpCommission[employeeId][curDate].SpiffAmt += spiffAmt;
+                                rtnDictEmpCommission[employeeId][docKey].SpiffAmt += spiffAmt;
                             }
                         }
                     }
@@ -575,11 +579,13 @@ namespace FrontEndV1_4.Reports
                         {
                             DateTime curDate = serviceHeader.CompleteDate.Value.Date;
 
-                            if (!rtnDictEmpCommission[employeeId].ContainsKey(curDate))
-                            {
-                                rtnDictEmpCommission[employeeId].Add(curDate, new cEmpCommission(serviceHeader.Employee));
+                            var docKey = "Service Order " + serviceHeader.Id;
 
-                                rtnDictEmpCommission[employeeId][curDate].SaleDate = curDate;
+                            if (!rtnDictEmpCommission[employeeId].ContainsKey(docKey))
+                            {
+                                rtnDictEmpCommission[employeeId].Add(docKey, new cEmpCommission(serviceHeader.Employee));
+
+                                rtnDictEmpCommission[employeeId][docKey].SaleDate = curDate;
                             }
 
                             decimal totalCommission = 0;
@@ -600,7 +606,7 @@ namespace FrontEndV1_4.Reports
                             }
                             else if (employee.UsesCommissionLevels ?? false)
                             {
-                                var lvl = employee.CommissionLevelses.FirstOrDefault(x => totalPrice > x.StartAmount && totalPrice < x.EndAmount);
+                                var lvl = employee.CommissionLevelses.FirstOrDefault(x => totalPrice >= x.StartAmount && totalPrice <= x.EndAmount);
 
                                 if (lvl != null)
                                 {
@@ -632,18 +638,18 @@ namespace FrontEndV1_4.Reports
 
                             if (totalCommission != 0 || spiffAmt != 0)
                             {
-                                rtnDictEmpCommission[employeeId][curDate].WkstName = serviceHeader.WkstName;
+                                rtnDictEmpCommission[employeeId][docKey].WkstName = serviceHeader.WkstName;
 
-                                rtnDictEmpCommission[employeeId][curDate].ReceiptNum = serviceHeader.ServiceNum.ToInt64();
+                                rtnDictEmpCommission[employeeId][docKey].ReceiptNum = serviceHeader.ServiceNum.ToInt64();
 
-                                rtnDictEmpCommission[employeeId][curDate].DocType = "Service Order";
+                                rtnDictEmpCommission[employeeId][docKey].DocType = "Service Order";
 
 
 
-                                rtnDictEmpCommission[employeeId][curDate].TotalSales += totalPrice;
-                                rtnDictEmpCommission[employeeId][curDate].TotalCommissions += totalCommission;
+                                rtnDictEmpCommission[employeeId][docKey].TotalSales += totalPrice;
+                                rtnDictEmpCommission[employeeId][docKey].TotalCommissions += totalCommission;
 
-                                rtnDictEmpCommission[employeeId][curDate].SpiffAmt += spiffAmt;
+                                rtnDictEmpCommission[employeeId][docKey].SpiffAmt += spiffAmt;
                             }
                         }
                     }
@@ -652,7 +658,7 @@ namespace FrontEndV1_4.Reports
                 count++;
             }
 
-            var rtnList = (from x in rtnDictEmpCommission.Values.SelectMany(x => x.Values) where x.TotalCommissions > 0 select x).ToList();
+            var rtnList = (from x in rtnDictEmpCommission.Values.SelectMany(x => x.Values) where x.TotalCommissions > 0 || x.SpiffAmt > 0 select x).ToList();
 
             return rtnList;
         }

@@ -50,13 +50,29 @@ namespace FrontEndV1_4.Tests
             lvl.AddToManager();
             var so = pm.CreateEntity<SOHeader>();
             pm.GenerateId(so, SOHeaderDataRow.IdEntityColumn);
-            so.CompanyCode = StoreFixture.CompanyCode; so.InvGroupId = Group; so.EmployeeId = gus.EmployeeId; so.SubTotal = 100m;
+            so.CompanyCode = StoreFixture.CompanyCode; so.LocationId = "H2ST"; so.InvGroupId = Group; so.EmployeeId = gus.EmployeeId; so.SubTotal = 100m;
             so.OrderComplete = true; so.OrderCompleteDate = day; so.IsVoided = false;
             so.AddToManager();
+            // an order that earns its salesperson only the item's spiff
+            var hal = Employee(pm, "h2hal");
+            var router = Item(pm, "H2-SPIFF", "Router", 92019, null);
+            router.EmpSpiffAmt = 2m;
+            var spiffOrder = pm.CreateEntity<SOHeader>();
+            pm.GenerateId(spiffOrder, SOHeaderDataRow.IdEntityColumn);
+            spiffOrder.CompanyCode = StoreFixture.CompanyCode; spiffOrder.LocationId = "H2ST"; spiffOrder.InvGroupId = Group; spiffOrder.EmployeeId = hal.EmployeeId; spiffOrder.SubTotal = 30m;
+            spiffOrder.OrderComplete = true; spiffOrder.OrderCompleteDate = day.AddDays(1); spiffOrder.IsVoided = false;
+            spiffOrder.AddToManager();
+            var line = pm.CreateEntity<SODetail>();
+            pm.GenerateId(line, SODetailDataRow.IdEntityColumn);
+            line.CompanyCode = StoreFixture.CompanyCode; line.SOId = spiffOrder.Id; line.ItemNum = router.ItemNum; line.Quantity = 3;
+            line.AddToManager();
             Save(pm);
 
             var rows = cCommissionsReport.RunReport(store.Central(), new cDateRange(day.Date, day.Date));
             Assert.Equal(5m, rows.Single(r => r.UserName == "h2gus").TotalCommissions);
+            var detail = cCommissionsReportDetail.RunReportDetail(store.Central(), new cDateRange(day.Date, day.Date.AddDays(1)));
+            Assert.Equal(5m, detail.Single(r => r.UserName == "h2gus").TotalCommissions);
+            Assert.Equal(6m, detail.Single(r => r.UserName == "h2hal").SpiffAmt);
         }
 
         [Fact]
@@ -68,6 +84,7 @@ namespace FrontEndV1_4.Tests
             var item = Item(pm, "H2-CMD", "Drill", 92018, null);
             Sale(pm, "H2CD1", 11, day, dee, 4m, (item, 1, 80m));
             Sale(pm, "H2CD1", 12, day.AddDays(1), dee, 1.5m, (item, 1, 30m));
+            Sale(pm, "H2CD1", 13, day.AddHours(2), dee, 3m, (item, 1, 60m));
             Save(pm);
 
             var range = new cDateRange(day.Date, day.Date.AddDays(1));
@@ -78,7 +95,8 @@ namespace FrontEndV1_4.Tests
 
             Assert.Matches(@"H2CD1 11\s+80\.00\s+4\.00", text);
             Assert.Matches(@"H2CD1 12\s+30\.00\s+1\.50", text);
-            Assert.Contains("110.00", text);
+            Assert.Matches(@"H2CD1 13\s+60\.00\s+3\.00", text);
+            Assert.Contains("170.00", text);
         }
 
         [Fact]
