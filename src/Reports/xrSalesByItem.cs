@@ -149,7 +149,7 @@ namespace FrontEndV1_4.Reports
                 gf = new GroupField();
                 gf.FieldName = "TotalPrice";
                 gf.SortOrder = DevExpress.XtraReports.UI.XRColumnSortOrder.Descending;
-                GroupHeader1.GroupFields.Add(gf);
+                GroupHeader1.GroupFields.Insert(0, gf);
             }
 
             // Detail Items
@@ -198,7 +198,7 @@ namespace FrontEndV1_4.Reports
                 gf = new GroupField();
                 gf.FieldName = "TotalPrice";
                 gf.SortOrder = DevExpress.XtraReports.UI.XRColumnSortOrder.Descending;
-                GroupHeader1.GroupFields.Add(gf);
+                GroupHeader1.GroupFields.Insert(0, gf);
             }
 
             // Detail Items

@@ -91,6 +91,7 @@ namespace FrontEndV1_4.Tests
             var ranked = new cTopSellersFilter { isContinue = true, dateStart = day.Date, dateEnd = day.Date, DepartmentCodes = { 92028 }, UseTopSellers = true, TopItemsToShow = 2 };
             string byRank = Printed(Printer, () => xrSalesByItemLetter.PrintReport(cSalesByItem.RunReportAsync(store.Central(), ranked).reportData, ranked));
             Assert.Matches(@"H2-TOPE[\s\S]*H2-TOPD", byRank);
+            Assert.Matches(@"H2-TOPE[\s\S]*H2-TOPD", Printed(Printer, () => xrSalesByItem.PrintReport(cSalesByItem.RunReportAsync(store.Central(), ranked).reportData, ranked)));
         }
 
         [Fact]
