@@ -51,7 +51,7 @@ namespace FrontEndV1_4.Tests
             }
         }
 
-        // Square labels: an 11-digit item number prints as a UPC-A bar code.
+        // Square labels: an 11-digit item number prints as a UPC-A bar code; an item number with letters never does.
         [Fact]
         public void SquareLabelsPrintAnElevenDigitNumberAsUpcA()
         {
@@ -59,6 +59,11 @@ namespace FrontEndV1_4.Tests
             report.ConfigureMultiLabels(new System.Collections.Generic.List<cLabelData> { new cLabelData { Barcode = "03600029145", Description1 = "Brass hinge", Price = "9.99" } });
             Printed("H2 Labels", () => report.Print("H2 Labels"));
             Assert.IsType<DevExpress.XtraPrinting.BarCode.UPCAGenerator>(Dialogs.Field<DevExpress.XtraReports.UI.XRBarCode>(report, "xrBarCode1").Symbology);
+
+            // a 10-character item number with letters keeps its Code128 bar code on a 2.25 x 1.25 label
+            var wide = new Reports.InvReports.LabelReports.XtraLabel2_25x1_25();
+            wide.ConfigureDataBindings(new cLabelPref { Barcode = "AB12345678", Description = "Brass hinge", Price = "9.99" });
+            Assert.IsType<DevExpress.XtraPrinting.BarCode.Code128Generator>(Dialogs.Field<DevExpress.XtraReports.UI.XRBarCode>(wide, "xrBarCode1").Symbology);
         }
     }
 }

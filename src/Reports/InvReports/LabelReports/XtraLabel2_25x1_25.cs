@@ -43,12 +43,12 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
             xAttr.Text = ValidateData(LabelData[0].Attribute);
             xDept.Text = ValidateData(LabelData[0].Department);
 
-            if (ValidateData(LabelData[0].Barcode).Length == 10)
+            if (ValidateData(LabelData[0].Barcode).Length == 10 && long.TryParse(ValidateData(LabelData[0].Barcode), out _))
             {
                 xrBarCode1.Symbology = myupc;
                 xrBarCode1.Symbology.CalcCheckSum = false;
             }
-            else if (ValidateData(LabelData[0].Barcode).Length == 11)
+            else if (ValidateData(LabelData[0].Barcode).Length == 11 && long.TryParse(ValidateData(LabelData[0].Barcode), out _))
             {
                 xrBarCode1.Symbology = myupc;
                 xrBarCode1.Symbology.CalcCheckSum = false;
@@ -123,12 +123,12 @@ namespace FrontEndV1_4.Reports.InvReports.LabelReports {
             xSize.Text = pLabel.Size;
             xAttr.Text = pLabel.Attribute;
             xDept.Text = pLabel.Department;
-            if (pLabel.Barcode.Length == 10)
+            if (pLabel.Barcode.Length == 10 && long.TryParse(pLabel.Barcode, out _))
             {
                 xrBarCode1.Symbology = myupc;
                 xrBarCode1.Symbology.CalcCheckSum = false;
             }
-            else if (pLabel.Barcode.Length == 11)
+            else if (pLabel.Barcode.Length == 11 && long.TryParse(pLabel.Barcode, out _))
             {
                 xrBarCode1.Symbology = myupc;
                 xrBarCode1.Symbology.CalcCheckSum = false;
