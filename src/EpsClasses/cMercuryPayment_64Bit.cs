@@ -49,7 +49,7 @@ namespace FrontEndV1_4.EpsClasses
             SetupTransaction();
             if (validSwipe == true)
             {
-                Dictionary<string, object> dict = BuildTransaction(cMercurySettings.MerchantId, "Credit", "VoidSale", cMercurySettings.InvoiceNumber, Convert.ToDecimal(amount));
+                Dictionary<string, object> dict = BuildTransaction(cMercurySettings.MerchantId, "Credit", "VoidSale", cMercurySettings.InvoiceNumber, Convert.ToDecimal(amount), pCharge.TransNum);
                 dict.Add("AuthCode", pCharge.ApprovalCode);
                 if (pCharge.AcqRefData != "" & pCharge.ProcessData != "")
                 {
