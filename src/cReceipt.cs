@@ -282,6 +282,9 @@ namespace FrontEndV1_4
                             cust.TotalReceipts = cust.TotalReceipts - cConvert.ToDecimal(pHeader.Total);
                             if (!cust.TotalReceiptsCount.HasValue) cust.TotalReceiptsCount = 0;
                             cust.TotalReceiptsCount = cust.TotalReceiptsCount - 1;
+
+                            // saved with the receipt: these totals, and the store credit and on-account balance the tenders and lines gave back
+                            if (!Results.Contains(cust)) Results.Add(cust);
                         }
                         catch { }
 
@@ -368,7 +371,7 @@ namespace FrontEndV1_4
                         {
                             if (Settings.TerminalSettings.Default.QtyUpdateStoredProc == true)
                             {
-                                cQtyUpdate.UpdateQty(pDetail.ItemNum, pDetail.ReceiptHeader.CompanyLocation.InvGroupId, System.Convert.ToInt64(qtyQty), pDetail.ReceiptHeader.ReceiptNumFull, "POS Sales Void");
+                                cQtyUpdate.UpdateQty(qtyItemNum, pDetail.ReceiptHeader.CompanyLocation.InvGroupId, System.Convert.ToInt64(qtyQty), pDetail.ReceiptHeader.ReceiptNumFull, "POS Sales Void");
                             }
                             else
                             {
@@ -465,13 +468,15 @@ namespace FrontEndV1_4
                         else
                         {
                             cEpsLogging.WriteLogEntry("Attempting Credit Void Unbatched");
-                            rslt = trans.RunVoid(pCharge, cConvert.ToDecimal(pTender.Amount), sTransNote);
+                            rslt = trans.RunVoid(pCharge, pCharge.Amount, sTransNote);
                         }
 
                         cEpsLogging.WriteLogEntry("Void Response Code: " + rslt.Code);
                         if (rslt.Code == "1")
                         {
+                            // the processor has voided the charge: it is saved as voided now, even if a later tender's void fails
                             pCharge.Voided = true;
+                            Helper_Classes.cSave.SaveChanges_Basic(new[] { pCharge });
                             pTender.Amount = 0M;
                         }
                         else
@@ -502,6 +507,7 @@ namespace FrontEndV1_4
                                 if (rslt.Code == "1")
                                 {
                                     pGCCharge.Voided = true;
+                                    Helper_Classes.cSave.SaveChanges_Basic(new[] { pGCCharge });
                                     pTender.Amount = 0M;
                                 }
                                 else
@@ -515,10 +521,17 @@ namespace FrontEndV1_4
                                 if (returnValue != "" && returnValue != null)
                                 {
                                     cValutec valutec = new cValutec();
-                                    cValutecResponse rslt = valutec.Void_GiftCard(pGCCharge.MaskedCardNum, pGCCharge.AuthorizationCode);
+                                    cValutecResponse rslt = valutec.Void_GiftCard(returnValue, pGCCharge.AuthorizationCode);
 
-                                    pGCCharge.Voided = true;
-                                    pTender.Amount = 0M;
+                                    // a declined or failed void comes back null
+                                    if (rslt != null)
+                                    {
+                                        pGCCharge.Voided = true;
+                                        Helper_Classes.cSave.SaveChanges_Basic(new[] { pGCCharge });
+                                        pTender.Amount = 0M;
+                                    }
+                                    else
+                                        return null;
                                 }
                             }
 
@@ -529,6 +542,7 @@ namespace FrontEndV1_4
                                 if (rslt.Code == "1")
                                 {
                                     pGCCharge.Voided = true;
+                                    Helper_Classes.cSave.SaveChanges_Basic(new[] { pGCCharge });
                                     pTender.Amount = 0M;
                                 }
                                 else

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using FrontEndV1_4.EpsClasses;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Settings;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
 using Model;
 using Xunit;
 
@@ -77,6 +79,130 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal(("Declined", "INVALID ACCOUNT"), (bad.CmdStatus, bad.ReasonText));
             }
             finally { ms.MerchantId = merchant; ms.ServerPri = server; }
+        }
+
+        // End of Day -> Review Sales -> Void on today's receipt: each card charge is voided at the processor under its own
+        // reference and amount and is saved voided, the customer gets the store credit back, and a case of a pack item puts
+        // its units back on the single item. When a later tender's void is declined, the receipt is not voided, and the card
+        // charge the processor already voided is saved as voided.
+        [Fact]
+        public void VoidingAReceiptVoidsEachChargeAtTheProcessorAndSavesWhatWasVoided()
+        {
+            var eps = EpsSettings.Default; var ms = MercurySettings.Default;
+            var ts = TerminalSettings.Default; var dbg = DebugSettings.Default; var company = CompanySettings.Default;
+            var was = (eps.SettlementCutOff, ms.MerchantId, ms.ServerPri, ts.QtyUpdateStoredProc, dbg.DebugMercuryXmlLog, company.InvGroupId, Form1.HasInternectConnection);
+            eps.SettlementCutOff = DateTime.Today; // settled at midnight: today's charges are not batched yet
+            (ms.MerchantId, ms.ServerPri) = ("H1MERCURY", "127.0.0.1:18186");
+            (ts.QtyUpdateStoredProc, dbg.DebugMercuryXmlLog, company.InvGroupId, Form1.HasInternectConnection) = (true, true, store.Store.InvGroupId, true);
+            PersistenceManager pm = null;
+            long num = 4500;
+            ReceiptHeader Receipt(decimal total, Customer customer)
+            {
+                var h = pm.CreateEntity<ReceiptHeader>();
+                pm.GenerateId(h, ReceiptHeaderDataRow.IdEntityColumn);
+                h.CompanyCode = StoreFixture.CompanyCode; h.LocationId = "FX1"; h.ReceiptNum = ++num; h.ReceiptNumFull = "FX1-" + num;
+                h.ReceiptType = ReceiptType.SALE; h.ReceiptDateTime = DateTime.Now; h.SubTotal = h.Total = total; h.Tax = 0m; h.CustomerCode = customer?.CustomerCode;
+                h.AddToManager();
+                return h;
+            }
+            ReceiptTender Tender(ReceiptHeader h, string type, decimal amount)
+            {
+                var t = ReceiptTender.Create(pm, StoreFixture.CompanyCode, "FX1", h.ReceiptNum, DateTime.Now, null);
+                t.TenderType = type; t.Amount = amount;
+                return t;
+            }
+            ReceiptCharge Charge(ReceiptTender t, CardProcessor.Result sale)
+            {
+                Assert.True(sale.Approved);
+                var c = ReceiptCharge.Create(pm, CardProcessor.Host.Mask(sale.Account), sale.AuthCode, sale.RefNo, t.Id, StoreFixture.CompanyCode, sale.CardType, "FX1");
+                c.Amount = sale.Authorized; c.AcqRefData = c.ProcessData = ""; c.Voided = false;
+                return c;
+            }
+            T Saved<T>(EntityColumn key, object value) where T : Entity
+            {
+                var q = new RdbQuery(typeof(T));
+                q.AddClause(key, EntityQueryOp.EQ, value);
+                return store.Central().GetEntities<T>(q).Single();
+            }
+            Action<Form> manual = f => UiSteps.Click(f, "buttonManual");
+            Action<Form> card(string pan) => f => { UiSteps.Type(f, "mCardNumTB", pan); UiSteps.Type(f, "mExpDateTB", "1230"); UiSteps.Click(f, "mAcceptButton"); };
+            Action<Form>[] confirm = { f => UiSteps.Click(f, "mVoidButton"), f => { UiSteps.Type(f, null, "customer changed their mind"); UiSteps.Click(f, "Confirm"); } };
+            using (Processors("https://127.0.0.1:18186/"))
+            try
+            {
+                bool voided = true;
+                using (TenderTests.DataCap())
+                {
+                    eps.GiftCard_Online = true; eps.GiftCard_Processor = "DataCap";
+                    pm = store.Central(); Form1.mPersMgr = pm; Form1.IsCurrentlyLoggedIn = false;
+                    var declined = Receipt(30m, null);
+                    var charge = Charge(Tender(declined, "Credit Card", 20m), CardProcessor.Host.Run("H7MERCH", "Sale", "4111111111111111", 20m));
+                    Assert.True(CardProcessor.Host.Run("H7GIFT", "GiftIssue", "7000444455556666", 25m).Approved);
+                    var sale = CardProcessor.Host.Run("H7GIFT", "GiftSale", "7000444455556666", 10m);
+                    var gift = ReceiptGiftCard.Create(pm, null, Tender(declined, "Gift Card", 10m).Id, "XXXXXXXXXXXX6666", sale.AuthCode, "", sale.RefNo, 10m, 15m);
+                    Assert.True(pm.SaveChanges().Ok);
+                    Assert.True(CardProcessor.Host.Run("H7GIFT", "GiftDeactivate", "7000444455556666", 0).Approved); // the gift card was closed since
+                    var seen = UiSteps.Run(() => voided = cReceipt.VoidReceipt(declined), confirm);
+                    Assert.False(voided, string.Join(Environment.NewLine, seen));
+                    Assert.Equal(ReceiptType.SALE, Saved<ReceiptHeader>(ReceiptHeaderDataRow.IdEntityColumn, declined.Id).ReceiptType);
+                    Assert.Equal(new bool?[] { true, false }, new[] { Saved<ReceiptCharge>(ReceiptChargeDataRow.IdEntityColumn, charge.Id).Voided, Saved<ReceiptGiftCard>(ReceiptGiftCardDataRow.IdEntityColumn, gift.Id).Voided });
+                }
+
+                using (TenderTests.Eps("Mercury TranSentry"))
+                {
+                    eps.GiftCard_Online = true; eps.GiftCard_Processor = "Mercury TranSentry";
+                    pm = store.Central(); Form1.mPersMgr = pm;
+                    var customer = pm.CreateEntity<Customer>();
+                    pm.GenerateId(customer, CustomerDataRow.CustomerCodeEntityColumn);
+                    customer.CompanyCode = StoreFixture.CompanyCode; customer.LastName = "H1Void"; customer.StoreCredit = 0m;
+                    customer.AddToManager();
+                    Inventory Item(string sku)
+                    {
+                        var i = pm.CreateEntity<Inventory>();
+                        pm.GenerateId(i, InventoryDataRow.ItemNumEntityColumn);
+                        i.CompanyCode = StoreFixture.CompanyCode; i.Sku = sku; i.Inactive = false;
+                        i.AddToManager();
+                        return i;
+                    }
+                    var single = Item("H1-WATER");
+                    var pack = Item("H1-WATER-6");
+                    Assert.True(pm.SaveChanges().Ok);
+                    pack.IsUOMSubItem = true; pack.UOMParentItemNum = single.ItemNum; pack.UOMQtyMultiplyer = 6;
+                    var singleQty = InvStoreQuantity.Create(pm, "FX1", store.Store.InvGroupId, single.ItemNum, 40, StoreFixture.CompanyCode, 0, 0);
+                    var packQty = InvStoreQuantity.Create(pm, "FX1", store.Store.InvGroupId, pack.ItemNum, 3, StoreFixture.CompanyCode, 0, 0);
+                    var paid = Receipt(45m, customer);
+                    var line = pm.CreateEntity<ReceiptDetail>();
+                    pm.GenerateId(line, ReceiptDetailDataRow.IdEntityColumn);
+                    line.CompanyCode = StoreFixture.CompanyCode; line.LocationId = "FX1"; line.ReceiptNum = paid.ReceiptNum; line.ItemNum = pack.ItemNum;
+                    line.Quantity = 2; line.Price = line.PriceAdj = 22.5m; line.ExtPrice = line.ExtPriceAdj = 45m;
+                    line.AddToManager();
+                    var credit = Tender(paid, "Credit Card", 30m);
+                    var first = Charge(credit, CardProcessor.Host.Run("H1MERCURY", "Sale", "4111111111111111", 18m));
+                    var second = Charge(credit, CardProcessor.Host.Run("H1MERCURY", "Sale", "4111111111111111", 12m));
+                    Tender(paid, "Store Credit", 15m);
+                    Assert.True(pm.SaveChanges().Ok);
+                    string log = Path.Combine(cFolder.DataFolder, "MercuryXml", "Mercury_" + DateTime.Today.ToString("yyyyMMdd") + ".xml");
+                    long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
+
+                    var seen = UiSteps.Run(() => voided = cReceipt.VoidReceipt(paid), confirm[0], confirm[1],
+                        manual, card("4111111111111111"), f => f.Close(), manual, card("4111111111111111"), f => f.Close());
+                    Assert.True(voided, string.Join(Environment.NewLine, seen));
+                    string text; using (var r = new StreamReader(log)) { r.BaseStream.Seek(logged, SeekOrigin.Begin); text = r.ReadToEnd(); }
+                    var voids = text.Split(new[] { "<!-- " }, StringSplitOptions.RemoveEmptyEntries).Where(b => b.StartsWith("Request"))
+                        .Select(b => System.Xml.Linq.XElement.Parse(b.Substring(b.IndexOf('<')))).Where(x => (string)x.Descendants("TranCode").Single() == "VoidSale")
+                        .Select(x => ((string)x.Descendants("RefNo").Single(), decimal.Parse((string)x.Descendants("Purchase").Single(), System.Globalization.CultureInfo.InvariantCulture)));
+                    Assert.Equal(new[] { (first.TransNum, 18m), (second.TransNum, 12m) }, voids);
+                    Assert.Equal(new bool?[] { true, true }, new[] { Saved<ReceiptCharge>(ReceiptChargeDataRow.IdEntityColumn, first.Id).Voided, Saved<ReceiptCharge>(ReceiptChargeDataRow.IdEntityColumn, second.Id).Voided });
+                    Assert.Equal(15m, Saved<Customer>(CustomerDataRow.CustomerCodeEntityColumn, customer.CustomerCode).StoreCredit);
+                    Assert.Equal(new long?[] { 52, 3 }, new[] { Saved<InvStoreQuantity>(InvStoreQuantityDataRow.IdEntityColumn, singleQty.Id).LocationOHQty, Saved<InvStoreQuantity>(InvStoreQuantityDataRow.IdEntityColumn, packQty.Id).LocationOHQty });
+                    Assert.Equal(ReceiptType.VOID, Saved<ReceiptHeader>(ReceiptHeaderDataRow.IdEntityColumn, paid.Id).ReceiptType);
+                }
+            }
+            finally
+            {
+                (eps.SettlementCutOff, ms.MerchantId, ms.ServerPri, ts.QtyUpdateStoredProc, dbg.DebugMercuryXmlLog, company.InvGroupId, Form1.HasInternectConnection) = was;
+                ms.Save();
+            }
         }
 
         // The card slip printed for a card tender shows the store, the masked card, the amount and the approval code.
