@@ -7,7 +7,6 @@ using FrontEndV1_4.EpsClasses;
 using FrontEndV1_4.Helper_Classes;
 using FrontEndV1_4.Settings;
 using IdeaBlade.Persistence;
-using IdeaBlade.Persistence.Rdb;
 using Model;
 using Xunit;
 
@@ -118,12 +117,7 @@ namespace FrontEndV1_4.Tests
                 c.Amount = sale.Authorized; c.AcqRefData = c.ProcessData = ""; c.Voided = false;
                 return c;
             }
-            T Saved<T>(EntityColumn key, object value) where T : Entity
-            {
-                var q = new RdbQuery(typeof(T));
-                q.AddClause(key, EntityQueryOp.EQ, value);
-                return store.Central().GetEntities<T>(q).Single();
-            }
+            T Saved<T>(EntityColumn key, object value) where T : Entity => new TenderTests(store).Saved<T>(key, value).Single();
             Action<Form> manual = f => UiSteps.Click(f, "buttonManual");
             Action<Form> card(string pan) => f => { UiSteps.Type(f, "mCardNumTB", pan); UiSteps.Type(f, "mExpDateTB", "1230"); UiSteps.Click(f, "mAcceptButton"); };
             Action<Form>[] confirm = { f => UiSteps.Click(f, "mVoidButton"), f => { UiSteps.Type(f, null, "customer changed their mind"); UiSteps.Click(f, "Confirm"); } };
